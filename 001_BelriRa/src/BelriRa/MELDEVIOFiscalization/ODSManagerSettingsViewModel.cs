@@ -1,0 +1,22 @@
+using System.ComponentModel;
+using System.Runtime.CompilerServices;
+using LanvoLix.Models.Documents.Sales;
+using BelriRa.Managers;
+using BelriRa.MELDEVIOFiscalization.MELDEVIODirect;
+using BelriRa.Properties;
+using BelriRa.Views;
+
+namespace BelriRa.MELDEVIOFiscalization
+{
+	public class ODSManagerSettingsViewModel: BaseViewModel
+	{
+		/// <summary>
+		/// Конструктор класса
+		/// </summary>
+		/// <param name="synchronizeInvoke">Интерфейс через который будем менять ViewModel</param>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+        public ODSManagerSettingsViewModel(ISynchronizeInvoke synchronizeInvoke) : base(synchronizeInvoke)
+		{
+		}
+	}
+}

@@ -1,0 +1,648 @@
+using BelriRa.Services;
+using DevExpress.XtraEditors;
+using DevExpress.XtraBars;
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Linq;
+using System.Windows.Forms;
+using BelriRa.Views.ClientWindow;
+using BelriRa.Managers;
+using BelriRa.Views.Settings;
+using BelriRa.Views.SaveLoadView;
+using BaseForm = BelriRa.Views.SaveLoadView.BaseForm;
+using BelriRa.Views;
+using BelriRa.Views.RestView;
+using BelriRa.Views.NKM.Base;
+using BelriRa.Views.SaleView;
+using System.ComponentModel;
+using BelriRa.Views.NKM;
+using static BelriRa.Services.PrintService;
+using BelriRa.Views.DocumentView.SaleView;
+using BarcodeLib;
+using System.IO;
+using System.Drawing.Printing;
+using BelriRa.Helpers;
+using Managers.UDS;
+using Managers;
+using static Managers.UDS.AccrualCalculator;
+using BelriRa.Views.DocumentView.SaleReturnView;
+using AppManager;
+using BelriRa.Views.MoneOperationView;
+using BelriRa.Views.ShiftView;
+using BelriRa.MELDEVIOFiscalization;
+using BelriRa.Views.CashboxView;
+using System.Threading.Tasks;
+using BelriRa.Views.CustomerView;
+using BelriRa.Views.DocumentView;
+using BelriRa.Views.Report;
+using BelriRa.Views.Reports.SalesByUser;
+using BelriRa.Views.SupplierView;
+using BelriRa.Managers.NotificationManager.NotificationView;
+using ExcelDataReader;
+using BelriRa.Views.NotificationView;
+using BelriRa.Views.NotCompletedView;
+using BelriRa.Views.NotCompletedSaleView;
+using BelriRa.Views.ProductPromotion;
+using BelriRa.Views.ProductLabel;
+using BelriRa.Views.UDS;
+using BelriRa.Managers.FTP;
+using BelriRa.Views.SaleView.MarkedProduct;
+using System.Linq.Expressions;
+using BelriRa.Helpers.HTTP;
+using BelriRa.Views.SearchView.ProductSearch;
+using BelriRa.Components;
+using Barcode;
+using Models.Request.MarkingCode;
+using ExchangeDataLib.Models;
+using System.Threading.Tasks.Schedulers;
+using BelriRa.Views.REPORTS.Reports;
+
+namespace BelriRa
+{
+    public partial class MainForm : BaseForm
+    {
+        /// <summary>
+        /// Blink timer: each tick toggles highlight colors, so the blink rate equals the timer
+        /// interval. Any exception is swallowed so a failed tick never stops the timer.
+        /// </summary>
+        void timer_Tick(object sender, EventArgs e)
+        {
+            try
+            {
+                // Highlights when an unfinished document belongs to the current user or has no
+                // owner (Guid.Empty).
+                if (NotCompletedDocs.Any(i => i.OwnerId == AppStateManager.CurrentUser.Id) || NotCompletedDocs.Any(i => i.OwnerId == Guid.Empty))
+                {
+                    // Toggles on the fore color: any color other than InfoForeColor switches the
+                    // item to the info colors, otherwise it reverts to the colors of Kx7i48S4kc.
+                    if (cKhb7Lao7m.ItemAppearance.Normal.ForeColor != InfoForeColor)
+                    {
+                        cKhb7Lao7m.ItemAppearance.Normal.BackColor = InfoColor;
+                        cKhb7Lao7m.ItemAppearance.Normal.ForeColor = InfoForeColor;
+                    }
+                    else
+                    {
+                        cKhb7Lao7m.ItemAppearance.Normal.ForeColor = Kx7i48S4kc.ItemAppearance.Normal.ForeColor;
+                        cKhb7Lao7m.ItemAppearance.Normal.BackColor = Kx7i48S4kc.ItemAppearance.Normal.BackColor;
+                    }
+                }
+                else
+                    cKhb7Lao7m.ItemAppearance.Normal.BackColor = Kx7i48S4kc.ItemAppearance.Normal.BackColor;
+
+                // Sale and return items blink whenever any unfinished document of that type
+                // exists, regardless of owner.
+                if (NotCompletedDocs.Any(i => i.DocNormalType == DocNormalType.Sale))
+                    SetItemInfoColor(UOMbrWZnTm);
+                else
+                    UOMbrWZnTm.ItemInMenuAppearance.Normal.BackColor = Kx7i48S4kc.ItemAppearance.Normal.BackColor;
+
+                if (NotCompletedDocs.Any(i => i.DocNormalType == DocNormalType.SaleReturn))
+                    SetItemInfoColor(iU0buOBFRs);
+                else
+                    iU0buOBFRs.ItemInMenuAppearance.Normal.BackColor = Kx7i48S4kc.ItemAppearance.Normal.BackColor;
+            }
+            catch { }
+        }
+
+        /// <summary>
+        /// Flips a menu item between the info colors and the colors of Kx7i48S4kc; called once per
+        /// tick, so two ticks make one blink cycle.
+        /// </summary>
+        private void SetItemInfoColor(DevExpress.XtraBars.BarButtonItem barButtonItem)
+        {
+            // The toggle keys on back color here, unlike the fore-color check used for cKhb7Lao7m.
+            if (barButtonItem.ItemInMenuAppearance.Normal.BackColor != InfoColor)
+            {
+                barButtonItem.ItemInMenuAppearance.Normal.BackColor = InfoColor;
+                barButtonItem.ItemInMenuAppearance.Normal.ForeColor = InfoForeColor;
+            }
+            else
+            {
+                barButtonItem.ItemInMenuAppearance.Normal.BackColor = Kx7i48S4kc.ItemAppearance.Normal.BackColor;
+                barButtonItem.ItemInMenuAppearance.Normal.ForeColor = Kx7i48S4kc.ItemAppearance.Normal.ForeColor;
+            }
+        }
+
+        public List<NotCompletedDocs> NotCompletedDocs { get => qeGiHUFQSI; set => qeGiHUFQSI = value; }
+
+        /// <summary>
+        /// Ticks are skipped while the previous GetTimeOff run is still in flight; the flag is set
+        /// here and only cleared on this thread if starting the task throws, so clearing it after
+        /// the work finishes is GetTimeOff's job.
+        /// </summary>
+        private void timer_Tick_1(object sender, EventArgs e)
+        {
+            if (cSciqUrQji)
+            {
+                return;
+            }
+
+            cSciqUrQji = true;
+            try
+            {
+                // StartNew runs GetTimeOff off the UI thread, so any control it touches must be
+                // marshalled back to the form.
+                Task.Factory.StartNew(GetTimeOff);
+            }
+            catch (Exception ex)
+            {
+                // Reset so the next tick can retry after a failed start.
+                cSciqUrQji = false;
+                Logger.Warn(ex);
+            }
+        }
+
+        private void MainForm_FormClosing(object sender, CancelEventArgs e)
+        {
+        }
+
+        private void barButtonItem81_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            try
+            {
+                SalesByUserListView salesByUserListView = new SalesByUserListView();
+                salesByUserListView.ShowDialog();
+                salesByUserListView.Dispose();
+            }
+            catch (Exception ex)
+            {
+                Logger.Error(ex);
+            }
+        }
+
+        private void splitterControl1_SplitterMoved(object sender, SplitterEventArgs e)
+        {
+            // Saved on every splitter move, so each drag step writes the config.
+            AppConfigManager.Model.SplitPosition = CcPiBSSlrW.SplitPosition;
+            AppConfigManager.Save();
+        }
+
+        private void barButtonItem1_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            try
+            {
+                FontSizeForm fontSizeForm = new FontSizeForm();
+                fontSizeForm.ShowDialog();
+            }
+            catch (Exception ex)
+            {
+                Logger.Error(ex);
+            }
+        }
+
+        private void MainForm_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            try
+            {
+                this.DestroyHandle();
+            }
+            catch { }
+        }
+
+        private void barButtonItem30_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            try
+            {
+                CustomerPaymentListView customerPaymentListView = new CustomerPaymentListView();
+                customerPaymentListView.ShowDialog();
+                customerPaymentListView.Dispose();
+            }
+            catch (Exception ex)
+            {
+                Logger.Error(ex);
+            }
+        }
+
+        private void barCheckItem1_CheckedChanged(object sender, ItemClickEventArgs e)
+        {
+            try
+            {
+                // Enabling auto order needs a Yes confirmation; unchecking is saved without
+                // asking.
+                if (RdebH0dXoL.Checked && XtraMessageBox.Show(Informations.Infos.QEvent0411, Informations.Infos.QEvent0420,
+                    MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
+                {
+                    // Setting Checked may raise CheckedChanged again; with Checked false the
+                    // condition fails and that pass just saves false.
+                    RdebH0dXoL.Checked = false;
+                    return;
+                }
+                AppConfigManager.Model.ProductAutoOrder = RdebH0dXoL.Checked;
+                AppConfigManager.Save();
+            }
+            catch (Exception ex)
+            {
+                Logger.Error(ex);
+            }
+        }
+
+        private void barButtonItem21_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            try
+            {
+                LoyaltyCardBalance s = new LoyaltyCardBalance();
+                s.ShowDialog();
+                s.Dispose();
+            }
+            catch (Exception ex)
+            {
+                Logger.Error(ex);
+            }
+        }
+
+        private void barButtonItem27_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            try
+            {
+                ProductMarketinListView marketinListView = new ProductMarketinListView();
+                marketinListView.ShowDialog();
+                marketinListView.Dispose();
+            }
+            catch (Exception ex)
+            {
+                Logger.Error(ex);
+            }
+        }
+
+        private void barButtonItem53_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            try
+            {
+                SupplierPaymentListView supplierPaymentListView = new SupplierPaymentListView();
+                supplierPaymentListView.ShowDialog();
+                supplierPaymentListView.Dispose();
+            }
+            catch (Exception ex)
+            {
+                Logger.Error(ex);
+            }
+        }
+
+        private void barButtonItem51_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            try
+            {
+                // The report URL is built from AppStateManager.Domain; an empty or malformed
+                // domain yields an invalid URL, and the exception is logged.
+                Process.Start(@"https://" + AppStateManager.Domain + @"/report/jdpLogin/st/Biznesh/call/balans");
+            }
+            catch (Exception ex)
+            {
+                Logger.Error(ex);
+            }
+        }
+
+        private void barButtonItem72_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            try
+            {
+                Process.Start(@"https://" + AppStateManager.Domain + @"/report/jdpLogin/st/Biznesh/call/kasler#contentr2");
+            }
+            catch (Exception ex)
+            {
+                Logger.Error(ex);
+            }
+        }
+
+        private void barButtonItem73_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            try
+            {
+                Process.Start(@"https://" + AppStateManager.Domain + @"/report/jdpLogin/st/Biznesh/call/dphisoblangan");
+            }
+            catch (Exception ex)
+            {
+                Logger.Error(ex);
+            }
+        }
+
+        private void barButtonItem74_ItemClick(object sender, ItemClickEventArgs e)
+        {
+        }
+
+        private void barButtonItem63_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            try
+            {
+                MoneyOperationListView moneyOperation = new MoneyOperationListView();
+                moneyOperation.ShowDialog();
+                moneyOperation.Dispose();
+            }
+            catch (Exception ex)
+            {
+                Logger.Error(ex);
+            }
+        }
+
+        private void barButtonItem10_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            try
+            {
+                ODSManagerSettingsForm oDSManagerSettingsForm = new ODSManagerSettingsForm();
+                oDSManagerSettingsForm.ShowDialog();
+                // The factory is recreated after the settings dialog so fiscal changes take effect
+                // without a restart.
+                arMiAFErDN = new FiscalizationManagerFactory();
+                FiscalMessageForm();
+            }
+            catch (Exception ex)
+            {
+                Logger.Error(ex);
+            }
+
+            try
+            {
+                // Runs even if the settings step failed, so the config is reloaded in either case.
+                AppConfigManager.Init();
+            }
+            catch (Exception ex)
+            {
+                Logger.Error(ex);
+            }
+
+        }
+
+        private void barButtonItem64_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            try
+            {
+                ShiftListViewForm shiftListView = new ShiftListViewForm();
+                shiftListView.ShowDialog();
+            }
+            catch (Exception ex)
+            {
+                Logger.Error(ex);
+            }
+        }
+
+        private void barButtonItem4_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            try
+            {
+                // Only one customer display at a time; a second click does nothing while one is
+                // open.
+                if (hKEipdoSje != null)
+                {
+                    return;
+                }
+                // Records that the customer display is open, so barSubItem9_BeforePopup can reopen
+                // it later.
+                FileManager.SaveToFile(T9AiPwMc5S, true);
+
+                hKEipdoSje = new ClientWindowForm();
+                // Closing the display window by hand goes through CloseClientWindow so the saved
+                // state and field are reset.
+                hKEipdoSje.FormClosing += clientWindowForm_FormClosing;
+                hKEipdoSje.Show();
+                (ActiveDocumentForm as SaleDetailForm)?.UpdateClientWindow();
+            }
+            catch (Exception ex)
+            {
+                Logger.Error(ex);
+            }
+        }
+
+        private void clientWindowForm_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            try
+            {
+                CloseClientWindow();
+            }
+            catch (Exception ex)
+            {
+                Logger.Error(ex);
+            }
+        }
+
+        private void barButtonItem22_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            try
+            {
+                CloseClientWindow();
+            }
+            catch (Exception ex)
+            {
+                Logger.Error(ex);
+            }
+        }
+
+        /// <summary>
+        /// Unsubscribes before Close so the FormClosing handler does not call back into this method
+        /// while it runs.
+        /// </summary>
+        private void CloseClientWindow()
+        {
+            if (hKEipdoSje != null)
+            {
+                // Saves false so the display is not reopened automatically.
+                FileManager.SaveToFile(T9AiPwMc5S, false);
+                hKEipdoSje.FormClosing -= clientWindowForm_FormClosing;
+                hKEipdoSje.Close();
+                hKEipdoSje = null;
+            }
+        }
+
+        private void barSubItem9_BeforePopup(object sender, EventArgs e)
+        {
+            try
+            {
+                // If the saved flag says the display was open, it is reopened when this submenu
+                // pops up.
+                if (File.Exists(T9AiPwMc5S) && FileManager.Load<bool>(T9AiPwMc5S))
+                {
+                    cxfb9uGHHY.PerformClick();
+                }
+            }
+            catch(Exception ex)
+            {
+                Logger.Error(ex);
+            }
+        }
+
+        private void tabbedView_DocumentChanged(object sender, DevExpress.XtraBars.Docking2010.Views.DocumentEventArgs e)
+        {
+            try
+            {
+                if (ActiveDocumentForm is SaleDetailForm)
+                {
+                    (ActiveDocumentForm as SaleDetailForm)?.UpdateClientWindow();
+                }
+            }
+            catch (Exception ex)
+            {
+                Logger.Error(ex);
+            }
+        }
+
+        private void MainForm_InputLanguageChanged(object sender, InputLanguageChangedEventArgs e)
+        {
+            try
+            {
+                // Layout changes are ignored while input comes from the barcode device, so a
+                // scanner's keystrokes do not change the stored language.
+                if (!AppConfigManager.InputFromBarcodeDevice && vlViRmh7dh.LayoutName != InputLanguage.CurrentInputLanguage.LayoutName)
+                {
+                    vlViRmh7dh = InputLanguage.CurrentInputLanguage;
+                    nRXiktwJof.SetInputLanguage(vlViRmh7dh);
+                    System.Console.WriteLine("Input language changed to: " + vlViRmh7dh.LayoutName);
+                }
+            } 
+            catch(Exception ex)
+            {
+                Logger.Error(ex);
+            }
+        }
+
+        /// <summary>
+        /// Each of the three steps has its own try, so CompleteActiveTab still runs if opening the
+        /// tab or the dialog fails.
+        /// </summary>
+        private void barButtonItem89_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            try
+            {
+                OpenActiveTab();
+            }
+            catch (Exception ex)
+            {
+                Logger.Error(ex);
+            }
+
+            try
+            {
+                // ChangeOwnerOnPayment stays off only while the receipt journal is open; finally
+                // turns it back on even if the dialog throws.
+                AppConfigManager.ChangeOwnerOnPayment = false;
+                var Jurnal = new SaleReceiptCheckDetailView();
+                Jurnal.WindowState = FormWindowState.Maximized;
+                Jurnal.ShowDialog();
+            }
+            catch(Exception ex)
+            {
+                Logger.Error(ex);
+            }
+            finally
+            {
+                AppConfigManager.ChangeOwnerOnPayment = true;
+            }
+
+            try
+            {
+                CompleteActiveTab();
+            }
+            catch (Exception ex)
+            {
+                Logger.Error(ex);
+            }
+        }
+
+        private void barButtonItem91_ItemClick(object sender, EventArgs e)
+        {
+
+        }
+
+        private void barButtonItem100_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            // The dialog returns early only on No; any other result goes on to the launch.
+            if (MessageHelper.ShowQuestion("Расчет BarcodeService Init, Process and closing запустится автоматически и потом закроется. Хотите запустить?", null) == DialogResult.No)
+            {
+                return;
+            }
+
+            // Получаем директорию, где хранятся файлы
+            string baseDirectory = AppDomain.CurrentDomain.BaseDirectory;
+            // The settings program is expected in barcode_service under the application folder.
+            string filePath = System.IO.Path.Combine(baseDirectory, "barcode_service", "settings.exe");
+
+            // Проверка наличия файла
+            if (!System.IO.File.Exists(filePath))
+            {
+                System.Windows.Forms.MessageBox.Show($"Файл не найден:\n{filePath}", "Ошибка", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+                return;
+            }
+
+            // The "runas" verb needs UseShellExecute = true and brings up the UAC elevation
+            // prompt.
+            try
+            {
+                // Запуск файла от имени администратора
+                Process.Start(new ProcessStartInfo
+                {
+                    FileName = filePath,
+                    WorkingDirectory = baseDirectory,   // 👈 Устанавливаем рабочую папку
+                    UseShellExecute = true,
+                    Verb = "runas"
+                });
+            }
+            catch (System.ComponentModel.Win32Exception win32ex)
+            {
+                // Win32 error 1223 means the user declined the UAC prompt; it gets a warning
+                // rather than an error.
+                if (win32ex.NativeErrorCode == 1223) // ERROR_CANCELLED
+                {
+                    // Пользователь отказался от запроса UAC
+                    System.Windows.Forms.MessageBox.Show("Запуск программы был отменён пользователем.", "Отмена", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
+                }
+                else
+                {
+                    System.Windows.Forms.MessageBox.Show($"Ошибка запуска программы: {win32ex.Message}", "Ошибка", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+                }
+            }
+            catch (Exception ex)
+            {
+                System.Windows.Forms.MessageBox.Show($"Ошибка запуска программы: {ex.Message}", "Ошибка", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+            }
+        }
+
+        private void barButtonItem102_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            try
+            {
+                ProductLabelHistoryViewForm productLabelHistory = new ProductLabelHistoryViewForm();
+                productLabelHistory.ShowDialog();
+            }
+            catch(Exception ex)
+            {
+                Logger.Error(ex);
+            }
+        }
+
+        private void barButtonItem104_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            try
+            {
+                UDSSettingsForm uDSSettingsForm = new UDSSettingsForm();
+                UdsManager.Manager.ReInit();
+                uDSSettingsForm.ShowDialog();
+            }
+            catch (Exception ex)
+            {
+                Logger.Error(ex);
+            }
+        }
+
+        private void barButtonItem105_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            try
+            {
+                var motivation = new Views.MotivationView.MotivationView();
+                motivation.ShowDialog();
+            }
+            catch (Exception ex)
+            {
+                Logger.Error(ex);
+            }
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            // EiZisQfOK0 is released only on explicit disposal, not from the finalizer path.
+            if (disposing && (EiZisQfOK0 != null))
+            {
+                EiZisQfOK0.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+    }
+}

@@ -1,0 +1,13 @@
+using BelriRa.Models.Resource;
+
+namespace BelriRa.Views.DMED.Models
+{
+    /// <summary>
+    /// Route lookup entry with a three-language title.
+    /// </summary>
+    public class DrugAdministrationRouteResource
+    {
+        public int? Id { get; set; }
+        public DrugMultilangResource Title { get; set; }
+    }
+}

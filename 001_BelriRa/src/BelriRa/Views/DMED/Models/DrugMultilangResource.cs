@@ -1,0 +1,14 @@
+using BelriRa.Models.Resource;
+
+namespace BelriRa.Views.DMED.Models
+{
+    /// <summary>
+    /// Any of the three language titles may be null.
+    /// </summary>
+    public class DrugMultilangResource
+    {
+        public string En { get; set; }
+        public string Ru { get; set; }
+        public string Uz { get; set; }
+    }
+}

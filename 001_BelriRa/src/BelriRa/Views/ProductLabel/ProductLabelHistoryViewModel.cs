@@ -1,0 +1,56 @@
+using LanvoLix.Models.Documents;
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.ComponentModel.DataAnnotations;
+using System.Net.Http;
+
+namespace BelriRa.Views.ProductLabel
+{
+    public class ProductLabelHistoryViewModel : BaseViewModel
+    {
+        List<SaleItemModelWithProductLabel> items;
+        public ProductLabelHistoryViewModel(ISynchronizeInvoke synchronizeInvoke) : base(synchronizeInvoke)
+        {
+            // Starts with an empty list so a grid bound to Items has rows to read before any
+            // history is loaded; the setter still accepts null.
+            items = new List<SaleItemModelWithProductLabel>();
+        }
+        public List<SaleItemModelWithProductLabel> Items
+        {
+            get
+            {
+                return items;
+            }
+            set
+            {
+                items = value;
+            }
+        }
+
+
+    }
+    public class SaleItemModelWithProductLabel : SaleView.SaleItemModel
+    {
+        /// <summary>
+        /// DisplayName supplies the grid column caption; the property name is what the code binds
+        /// to.
+        /// </summary>
+        [DisplayName("Маркировка (кол-во)")]
+        public decimal ProductLabelQuantity { get; set; }
+        [DisplayName("Дата и время (отсканировано)")]
+        public DateTime ProductLabelScannedDate { get; set; }
+        [DisplayName("Кассир")]
+        public string UserName { get; set; }
+        [DisplayName("Чек")]
+        public int SaleNumber { get; set; }
+        [DisplayName("Статус чека")]
+        public SaleState SaleState { get; set; }
+        /// <summary>
+        /// Internal setter means only this assembly fills the receipt date, while other code can
+        /// only read it.
+        /// </summary>
+        [DisplayName("Дата и время (чек)")]
+        public DateTime SaleDate { get; internal set; }
+    }
+}

@@ -1,0 +1,102 @@
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Grid;
+using LanvoLix.Models.Documents;
+using System;
+using BelriRa.Controls;
+using BelriRa.Models;
+using System.Windows.Forms;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraLayout;
+using System.Drawing;
+
+namespace BelriRa.Views.Reports.SalesByUser
+{
+    public partial class SalesByUserListView : BaseForm
+    {
+        private SalesByUserViewModel viewModel;
+
+        public SalesByUserListView() : base()
+        {
+            InitializeComponent();
+            // The view model receives the form itself; it must exist before it becomes the binding
+            // source's data.
+            viewModel = new SalesByUserViewModel(this);
+            bindingSource.DataSource = viewModel;
+        }
+
+        private void faq_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                // EndEdit pushes any pending editor value into the view model before LoadItems
+                // reads the filter.
+                bindingSource.EndEdit();
+                LoadData(viewModel.LoadItems);
+            }
+            catch (Exception ex)
+            {
+                Log.Error(ex);
+                return;
+            }
+        }
+
+        private void SalesByUserListView_Shown(object sender, EventArgs e)
+        {
+            try
+            {
+                // The cashier list is loaded once, when the form is first shown, so the lookup is
+                // filled before the user can pick from it.
+                LoadData(viewModel.LoadUsers);
+            }
+            catch (Exception ex)
+            {
+                Log.Error(ex);
+                return;
+            }
+        }
+
+        private void gridView1_RowCellStyle(object sender, RowCellStyleEventArgs e)
+        {
+            if (e.RowHandle < 0)
+                return;
+
+            // Cell styling is only applied to data rows, whose handles are non-negative; other
+            // handles are skipped because GetRow has no record to cast for them.
+            var record = (SaleByUserItem)gridView1.GetRow(e.RowHandle);
+
+            if(record == null)
+            {
+                return;
+            }
+
+            if(record.SaleType == SaleType.Return)
+            {
+                e.Appearance.BackColor = Color.Pink;
+            }
+        }
+
+        private void printExcelButton_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                SaveFileDialog dlg = new SaveFileDialog();
+                dlg.Filter = "Excel files (.xlsx)|*.xlsx";
+                // The file name starts with the value of edToDate, which the layout labels "От
+                // даты", followed by the value of edFromDate.
+                dlg.FileName = "Продажа по кассирам" + edToDate.Text + " - " + edFromDate.Text;
+
+                if (dlg.ShowDialog() == DialogResult.OK)
+                {
+                    grid.ExportToXlsx(dlg.FileName);
+                }
+            }
+            catch (Exception ex)
+            {
+                Log.Error(ex);
+                return;
+            }
+        }
+    }
+}

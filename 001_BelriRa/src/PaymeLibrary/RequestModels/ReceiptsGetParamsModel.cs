@@ -1,0 +1,13 @@
+namespace PaymeLibrary.RequestModels
+{
+    /// <summary>
+    /// Only the receipt id is sent.
+    /// </summary>
+    public class ReceiptsGetParamsModel
+    {
+        /// <summary>
+        /// Идентификатор чека
+        /// </summary>
+        public string id { set; get; }
+    }
+}

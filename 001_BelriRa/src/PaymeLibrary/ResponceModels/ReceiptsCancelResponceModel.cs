@@ -1,0 +1,15 @@
+namespace PaymeLibrary.ResponceModels
+{
+    /// <summary>
+    /// Reply to a cancel call; either Result or Error is expected to be set.
+    /// </summary>
+    public class ReceiptsCancelResponceModel
+    {
+        public ReceiptsCancelModelResult Result { set; get; }
+        public Error Error { get; set; }
+    }
+    public class ReceiptsCancelModelResult
+    {
+        public Payme.ReceiptModel.receipt receipt { set; get; }
+    }
+}

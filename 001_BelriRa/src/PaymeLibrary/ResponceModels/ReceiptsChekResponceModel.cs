@@ -1,0 +1,14 @@
+namespace PaymeLibrary.ResponceModels
+{
+    /// <summary>
+    /// Reply to a check call; carries only the state string and no error.
+    /// </summary>
+    public class ReceiptsChekResponceModel
+    {
+        public ReceiptsChekResponceModelResult Result { set; get; }
+    }
+    public class ReceiptsChekResponceModelResult
+    {
+        public string state { set; get; }
+    }
+}

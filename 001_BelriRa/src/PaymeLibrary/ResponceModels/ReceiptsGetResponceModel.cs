@@ -1,0 +1,14 @@
+namespace PaymeLibrary.ResponceModels
+{
+    /// <summary>
+    /// Reply to a get call; has no Error field, so failures leave Result null.
+    /// </summary>
+    public class ReceiptsGetResponceModel
+    {
+        public ReceiptsGetModelResult Result { set; get; }
+    }
+    public class ReceiptsGetModelResult
+    {
+        public Payme.ReceiptModel.receipt receipt { set; get; }
+    }
+}

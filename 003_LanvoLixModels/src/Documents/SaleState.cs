@@ -1,0 +1,20 @@
+using System.ComponentModel;
+
+namespace LanvoLix.Models.Documents
+{
+    public enum SaleState : byte
+    {
+        [Description("Открыто")]
+        Open = 0,
+        [Description("Закрыто")]
+        Close = 1,
+        [Description("Отложено")]
+        Delay = 2,
+        [Description("Процесс оплаты")]
+        PaymentProcess = 3,
+        [Description("Процесс проверки")]
+        CheckProcess = 4,
+        [Description("Проверен")]
+        Checked = 5,
+    }
+}

@@ -1,0 +1,11 @@
+namespace LanvoLix.Models.Documents.Sales
+{
+    public enum FiscalizationAppType
+    {
+        None,
+        FiscalDriveAPI,
+        EPOS,
+        OnlineNKMPAXA930,
+        TSPOS
+    }
+}

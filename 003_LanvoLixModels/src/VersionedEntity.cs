@@ -1,0 +1,9 @@
+using System;
+
+namespace LanvoLix.Models
+{
+    public class VersionedEntity
+    {
+        public long Version { get; set; }
+    }
+}
