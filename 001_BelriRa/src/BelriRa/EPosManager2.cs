@@ -1,4 +1,3 @@
-using ePosCSharpSample;
 using eposApiClient;
 using eposApiClient.Models;
 using eposApiClient.Models.Responce;
@@ -211,7 +210,7 @@ namespace BelriRa
                     // overwrites the VAT set in the item factory. This step must come after both
                     // spreading loops.
                     var totalItemAmount = item.price - item.discount - item.other;
-                    item.vat = (long)MathRoundCustom.RoundHalfUp(totalItemAmount, item.vatPercent);
+                    item.vat = (long)VatCalculator.GetVatAmount(totalItemAmount, item.vatPercent);
 
                     // An item whose discounts and other payments cover its whole price is sent
                     // with a zero VAT percent.
@@ -317,22 +316,22 @@ namespace BelriRa
         public eposSaleItemModel eposItemModelFoctory(decimal quantity, SaleItemModel item, string productLabel)
         {
             var itemModel = new eposSaleItemModel();
-            SaleItemAmountCalculator.Calculate(quantity, item.PiecesCount, item.SalePrice);
+            PackageCalculator.Calculate(quantity, item.PiecesCount, item.SalePrice);
             // Prices are sent as positive minor units, so refund lines with negative totals become
             // positive as well.
-            itemModel.price = (long)Math.Abs(SaleItemAmountCalculator.TotalAmount * 100);
+            itemModel.price = (long)Math.Abs(PackageCalculator.TotalAmount * 100);
             // The discount percentage is applied to this split quantity's total and rounded to 2
             // places before converting. Example: 0.1 × 25.55 = 2.555, which rounds to 2.56 and
             // becomes 256.
-            itemModel.discount = (long)Math.Abs(Math.Round((item.DiscountPercentage ?? 0) * SaleItemAmountCalculator.TotalAmount, 2) * 100);
+            itemModel.discount = (long)Math.Abs(Math.Round((item.DiscountPercentage ?? 0) * PackageCalculator.TotalAmount, 2) * 100);
             itemModel.vatPercent = (long)item.VAT;
             if (item.VAT != 0)
             {
                 // The calculator is run again with SoldPrice, so VAT is based on the sold amount,
                 // not the list price used for price. The static TotalAmount is overwritten by this
                 // call.
-                SaleItemAmountCalculator.Calculate(quantity, item.PiecesCount, item.SoldPrice);
-                itemModel.vat = (long)Math.Abs(MathRoundCustom.RoundHalfUp(SaleItemAmountCalculator.TotalAmount, item.VAT) * 100);
+                PackageCalculator.Calculate(quantity, item.PiecesCount, item.SoldPrice);
+                itemModel.vat = (long)Math.Abs(VatCalculator.GetVatAmount(PackageCalculator.TotalAmount, item.VAT) * 100);
             }
             if (!string.IsNullOrWhiteSpace(item.Barcode))
             {

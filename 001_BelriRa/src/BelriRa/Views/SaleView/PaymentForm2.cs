@@ -3,7 +3,6 @@ using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraLayout;
 using DevExpress.XtraLayout.Utils;
 using eposApiClient.Models.Responce;
-using eposApiClient.Models.Settings;
 using Newtonsoft.Json;
 using MELDEVIO.VirtualPOS;
 using MELDEVIO.VirtualPOS.Models;

@@ -1,8 +1,5 @@
 using eposApiClient;
-using eposApiClient.Extension.Data;
-using eposApiClient.Extension.Model;
 using eposApiClient.Models;
-using eposApiClient.Models.Common;
 using eposApiClient.Models.Responce;
 using BelriRa.Models;
 using BelriRa.MELDEVIOFiscalization;
