@@ -77,7 +77,7 @@ namespace BelriRa.Views
 
         private CarouselRespose ReqGetResponse()
         {
-            return RestSharpWebApiClient.GetInstance().Req<CarouselRespose>("api/v1/engagement/carousel/getall");
+            return Managers.API.ApiManager.Instance.GET<CarouselRespose>("api/v1/engagement/carousel/getall");
         }
         /// <summary>
         /// The panel starts hidden and only appears once GetData receives at least one banner.
