@@ -1,4 +1,3 @@
-using Baracode.BarcodeLabelCreator;
 using LanvoLix.Models.Documents;
 using LanvoLix.Models.Documents.Sales;
 using LanvoLix.Models.Shared.Labels;
@@ -460,7 +459,7 @@ namespace BelriRa.Views.DocumentView.SaleView.PrintForms
             // The QR image is set only for a non-blank URL. Otherwise the image stays empty.
             if (!String.IsNullOrWhiteSpace(fiscalReceiptInfo.QrCodeURL))
             {
-                QRCode.Source = QrCodeGenerator.GetQrCode(fiscalReceiptInfo.QrCodeURL);
+                QRCode.Source = Barcodes.BarcodeImageFactory.CreateQrCodeImage(fiscalReceiptInfo.QrCodeURL);
             }
         }
     }
