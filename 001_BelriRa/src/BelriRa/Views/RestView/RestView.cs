@@ -18,6 +18,7 @@ using Timer = System.Windows.Forms.Timer;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using System.Drawing;
 using BelriRa.MELDEVIOFiscalization;
+using Sentry;
 
 namespace BelriRa.Views.RestView
 {
