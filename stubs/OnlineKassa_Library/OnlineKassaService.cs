@@ -46,7 +46,7 @@ namespace OnlineKassa_Library
             }
             lock (terminals)
             {
-                var key = uri.GetLeftPart(UriPartial.Authority);
+                var key = "127.0.0.1:" + uri.Port; // every loopback name reaches the same module
                 if (!terminals.TryGetValue(key, out var t))
                     terminals[key] = t = new Terminal { FmId = "PX" + Digits(key, 12) };
                 return t;
@@ -94,7 +94,7 @@ namespace OnlineKassa_Library
             {
                 var r = new SaleReceipt { fmId = t.FmId, saleId = (++t.LastSaleId).ToString(), date = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") };
                 r.fSign = Digits($"{r.fmId}|{r.saleId}|{r.date}|{kind}|{refundOf}|{id}|{amount}", 12);
-                r.qr = $"{server.TrimEnd('/')}/check?t={r.fmId}&r={r.saleId}&c={r.date.Replace(" ", "T")}&s={r.fSign}&sum={amount}";
+                r.qr = $"{server.TrimEnd('/').Replace("ws://", "http://").Replace("wss://", "https://")}/check?t={r.fmId}&r={r.saleId}&c={r.date.Replace(" ", "T")}&s={r.fSign}&sum={amount}";
                 return r;
             }
         }

@@ -48,7 +48,7 @@ namespace eposApiClient
                 throw new WebException("Нет связи с E-POS по адресу " + address);
             lock (devices)
             {
-                var key = uri.GetLeftPart(UriPartial.Authority);
+                var key = "127.0.0.1:" + uri.Port; // every loopback name reaches the same module
                 if (!devices.TryGetValue(key, out var device))
                     devices[key] = device = new Device { TerminalId = "EP" + Digits(key, 12), VirtualNumber = Digits("virtual " + key, 10) };
                 return device;
