@@ -13,7 +13,6 @@ using MELDEVIO.VirtualPOS;
 using MELDEVIO.VirtualPOS.MeldevioJsonModel;
 using MELDEVIO.VirtualPOS.MeldevioJsonModel.Checks;
 using MELDEVIO.VirtualPOS.MeldevioJsonModel.Events;
-using OfflineFiscalization;
 using OnlineNKM;
 using LanvoLix;
 using LanvoLix.Entities;

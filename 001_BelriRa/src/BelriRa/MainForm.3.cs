@@ -19,7 +19,6 @@ using System.ComponentModel;
 using BelriRa.Views.NKM;
 using static BelriRa.Services.PrintService;
 using BelriRa.Views.DocumentView.SaleView;
-using BarcodeLib;
 using System.IO;
 using System.Drawing.Printing;
 using BelriRa.Helpers;
@@ -27,7 +26,6 @@ using Managers.UDS;
 using Managers;
 using static Managers.UDS.AccrualCalculator;
 using BelriRa.Views.DocumentView.SaleReturnView;
-using AppManager;
 using BelriRa.Views.MoneOperationView;
 using BelriRa.Views.ShiftView;
 using BelriRa.MELDEVIOFiscalization;
@@ -52,10 +50,6 @@ using System.Linq.Expressions;
 using BelriRa.Helpers.HTTP;
 using BelriRa.Views.SearchView.ProductSearch;
 using BelriRa.Components;
-using Barcode;
-using Models.Request.MarkingCode;
-using ExchangeDataLib.Models;
-using System.Threading.Tasks.Schedulers;
 using BelriRa.Views.REPORTS.Reports;
 
 namespace BelriRa

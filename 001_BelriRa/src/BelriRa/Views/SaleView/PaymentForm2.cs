@@ -33,7 +33,6 @@ using DevExpress.Data;
 using DevExpress.Utils.Win;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Popup;
-using Management;
 using Managers.UDS;
 using OnlineNKM.Models.RequestModel;
 using LanvoLix.Models.Settings.AppSettings;

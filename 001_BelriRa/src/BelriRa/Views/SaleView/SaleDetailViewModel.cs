@@ -1,6 +1,5 @@
 using Newtonsoft.Json;
 using MELDEVIO.VirtualPOS.Services;
-using OFDiscount;
 using LanvoLix;
 using LanvoLix.Models;
 using LanvoLix.Models.Documents;
