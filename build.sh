@@ -7,6 +7,15 @@ dotnet build BelriRa.sln -nologo -v q -clp:NoSummary
 [ "${1:-}" = test ] || exit 0
 packages=$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')
 runner="$packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
+# A throwaway PostgreSQL cluster on 127.0.0.1 and a free port for the database tests (as user postgres when run as root).
+pgbin=$(ls -d /usr/lib/postgresql/*/bin | sort -V | tail -1)
+pgdir=$(mktemp -d)
+port=$(python3 -c 'import socket; s=socket.socket(); s.bind(("127.0.0.1", 0)); print(s.getsockname()[1])')
+as_pg() { if [ "$(id -u)" = 0 ]; then chown -R postgres "$pgdir"; su postgres -s /bin/sh -c "$*"; else sh -c "$*"; fi; }
+as_pg "'$pgbin/initdb' -D '$pgdir/data' -U belrira -A trust -E UTF8 --locale-provider=icu --icu-locale=und --locale=C.UTF-8 >/dev/null"
+as_pg "'$pgbin/pg_ctl' -D '$pgdir/data' -l '$pgdir/log' -w -o \"-c listen_addresses=127.0.0.1 -p $port -k '$pgdir'\" start >/dev/null"
+trap 'as_pg "\"$pgbin/pg_ctl\" -D \"$pgdir/data\" -m fast stop >/dev/null"; rm -rf "$pgdir"' EXIT
+export BELRIRA_TEST_DB="Host=127.0.0.1;Port=$port;Username=belrira;Password=belrira"
 set +e
 mono "$runner" tests/bin/Debug/net48/BelriRa.Tests.dll -noappdomain -xml tests/bin/results.xml
 rc=$?
