@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using LanvoLix;
 using Xunit;
@@ -39,6 +40,14 @@ namespace BelriRa.Tests
                 Assert.Equal("Парацетамол 500 мг №10", stock.Single().Name);
                 Assert.Equal(20m, stock.Single().Quantity);
             }
+        }
+
+        // Views/BaseViewModel.cs asks the server for its time with SQL Server's "select getdate()".
+        [Fact]
+        public void GetDate_ReturnsServerLocalTime()
+        {
+            using (var db = new QuameniaKassaContext())
+                Assert.InRange(db.Database.SqlQuery<DateTime>("select getdate()").First(), DateTime.Now.AddMinutes(-1), DateTime.Now.AddMinutes(1));
         }
     }
 }
