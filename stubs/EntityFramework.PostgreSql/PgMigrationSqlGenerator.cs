@@ -13,7 +13,7 @@ namespace EntityFramework.PostgreSql
         public override IEnumerable<MigrationStatement> Generate(IEnumerable<MigrationOperation> migrationOperations, string providerManifestToken)
         {
             // The program sends "select getdate()" as SQL Server would answer it: the server's local time.
-            var sql = new List<string> { "CREATE OR REPLACE FUNCTION public.getdate() RETURNS timestamp LANGUAGE sql STABLE AS 'SELECT LOCALTIMESTAMP'" };
+            var sql = new List<string> { "CREATE OR REPLACE FUNCTION public.getdate() RETURNS timestamp LANGUAGE sql STABLE AS 'SELECT CAST(statement_timestamp() AS timestamp)'" };
             foreach (var op in migrationOperations) sql.AddRange(Sql(op));
             return sql.Select(s => new MigrationStatement { Sql = s });
         }

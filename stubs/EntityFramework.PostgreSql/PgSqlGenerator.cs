@@ -280,7 +280,8 @@ namespace EntityFramework.PostgreSql
                 case DbLikeExpression l:
                     return "(" + E(l.Argument) + " ILIKE " + E(l.Pattern) + (l.Escape is DbNullExpression ? "" : " ESCAPE " + E(l.Escape)) + ")";
                 case DbInExpression i:
-                    return i.List.Count == 0 ? "FALSE" : "(" + E(i.Item) + " IN (" + string.Join(", ", i.List.Select(E)) + "))";
+                    Func<DbExpression, string> ci = x => IsString(x) && !_dml ? "lower(" + E(x) + ")" : E(x);
+                    return i.List.Count == 0 ? "FALSE" : "(" + ci(i.Item) + " IN (" + string.Join(", ", i.List.Select(ci)) + "))";
                 case DbArithmeticExpression a:
                     if (a.ExpressionKind == DbExpressionKind.UnaryMinus) return "(-" + E(a.Arguments[0]) + ")";
                     var aop = a.ExpressionKind == DbExpressionKind.Plus ? " + " : a.ExpressionKind == DbExpressionKind.Minus ? " - " : a.ExpressionKind == DbExpressionKind.Multiply ? " * "
@@ -319,7 +320,7 @@ namespace EntityFramework.PostgreSql
                 case "Left": return "left(" + a[0] + ", " + a[1] + ")";
                 case "Right": return "right(" + a[0] + ", " + a[1] + ")";
                 case "Reverse": return "reverse(" + a[0] + ")";
-                case "CurrentDateTime": return "LOCALTIMESTAMP";
+                case "CurrentDateTime": return "CAST(statement_timestamp() AS timestamp)";
                 case "CurrentUtcDateTime": return "(now() AT TIME ZONE 'utc')";
                 case "CurrentDateTimeOffset": return "now()";
                 case "Year": case "Month": case "Day": case "Hour": case "Minute": return Part(f.Function.Name.ToLowerInvariant());
