@@ -19,9 +19,12 @@ namespace BelriRa.Tests
             var dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "belrira-" + Guid.NewGuid().ToString("N"))).FullName;
             File.WriteAllText(Path.Combine(dir, "DbCon.txt"), StringCipher.EncryptString(server + ";Database=" + Path.GetFileName(dir).Replace('-', '_')));
             File.WriteAllText(Path.Combine(dir, "DbMig.txt"), "");
+            var cwd = Environment.CurrentDirectory;
             Environment.CurrentDirectory = dir;
             DbConnectionFactory.ReloadConfig();
             using (var db = new QuameniaKassaContext()) SyncSeed.Seed.Fill(db);
+            Environment.CurrentDirectory = cwd; // both files are read once, by the first context
+
         }
     }
 
