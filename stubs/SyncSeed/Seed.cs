@@ -42,7 +42,7 @@ namespace SyncSeed
             user.IsActive = user.HasAccessToBranch = true;
             user.ModifiedAt = now;
             db.Users.Add(user);
-            foreach (var name in new[] { "AddNewSale", "ReturnSale", "CloseShift", "Reports" })
+            foreach (var name in new[] { "rightCashbox", "rightReport", "rightSettings", "CHECK_PAYMENT" })
             {
                 var p = New<Permission>();
                 p.Id = Guid.NewGuid();
@@ -67,7 +67,7 @@ namespace SyncSeed
                 db.Batchs.Add(batch);
                 db.BatchOperations.Add(new BatchOperation { Id = Guid.NewGuid(), BatchId = batch.Id, DocType = DocType.Supply, DocId = batch.supplyItemId, Quantity = 20, IsActivated = true, TimeStamp = now, Document = "Приход" });
             }
-            db.Settings.Add(new Setting { Key = "1", Value = "" });
+            db.Settings.Add(new Setting { Key = "ShiftSettings", Value = "{\"ShiftByUser\":false,\"MaxShiftHour\":24,\"ShowPaymentTotalByFakt\":false}" });
             db.SaveChanges();
         }
     }
