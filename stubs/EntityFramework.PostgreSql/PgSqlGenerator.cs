@@ -79,30 +79,25 @@ namespace EntityFramework.PostgreSql
 
         public string Generate(DbCommandTree tree)
         {
+            _dml = tree is DbModificationCommandTree;
             switch (tree)
             {
                 case DbQueryCommandTree q:
                     var r = R(q.Query);
                     return "SELECT " + string.Join(", ", r.Cols.Select(c => "t." + Quote(c.Value))) + " FROM " + r.From + " AS t";
                 case DbInsertCommandTree i:
-                    _dml = true;
-                    var it = Target(i.Target);
-                    return "INSERT INTO " + it + (i.SetClauses.Count == 0 ? " DEFAULT VALUES" :
+                    return "INSERT INTO " + Bind(i.Target) + (i.SetClauses.Count == 0 ? " DEFAULT VALUES" :
                         " (" + string.Join(", ", i.SetClauses.Cast<DbSetClause>().Select(s => Quote(((DbPropertyExpression)s.Property).Property.Name))) +
                         ") VALUES (" + string.Join(", ", i.SetClauses.Cast<DbSetClause>().Select(s => E(s.Value))) + ")") + Returning(i.Returning);
                 case DbUpdateCommandTree u:
-                    _dml = true;
-                    return "UPDATE " + Target(u.Target) + " SET " + string.Join(", ", u.SetClauses.Cast<DbSetClause>().Select(s =>
+                    return "UPDATE " + Bind(u.Target) + " SET " + string.Join(", ", u.SetClauses.Cast<DbSetClause>().Select(s =>
                         Quote(((DbPropertyExpression)s.Property).Property.Name) + " = " + E(s.Value))) + " WHERE " + E(u.Predicate) + Returning(u.Returning);
                 case DbDeleteCommandTree d:
-                    _dml = true;
-                    return "DELETE FROM " + Target(d.Target) + " WHERE " + E(d.Predicate);
+                    return "DELETE FROM " + Bind(d.Target) + " WHERE " + E(d.Predicate);
                 default:
                     throw new NotSupportedException(tree.GetType().Name);
             }
         }
-
-        private string Target(DbExpressionBinding b) => Bind(b);
 
         private string Returning(DbExpression e) => e == null ? "" : " RETURNING " + string.Join(", ", F(e).Select(c => c.Value));
 
