@@ -24,7 +24,7 @@ namespace BelriRa.Tests
             DbConnectionFactory.ReloadConfig();
             using (var db = new QuameniaKassaContext()) SyncSeed.Seed.Fill(db);
             Environment.CurrentDirectory = cwd; // both files are read once, by the first context
-
+            Directory.Delete(dir, true);
         }
     }
 
