@@ -19,6 +19,7 @@ using BelriRa.Views.RestView;
 using BelriRa.Views.SaleView;
 using BelriRa.Views.SaleView.SalePrint;
 using RawInput_dll;
+using NordaRo.Helpers;
 
 namespace BelriRa
 {
@@ -60,7 +61,7 @@ namespace BelriRa
 			}
 			catch (Exception ex)
 			{
-				ErrorHandler.ProcessError(ex);
+				ex.ShowError();
 			}
 			// The language active at startup is kept alongside the target one.
 			originalInputLang = InputLanguage.CurrentInputLanguage;
@@ -314,7 +315,7 @@ namespace BelriRa
 			}
 			catch (Exception ex)
 			{
-				ErrorHandler.ProcessError(ex);
+				ex.ShowError();
 			}
 		}
 
@@ -329,7 +330,7 @@ namespace BelriRa
 			}
 			catch (Exception ex)
 			{
-				ErrorHandler.ProcessError(ex);
+				ex.ShowError();
 			}
 		}
 
@@ -361,7 +362,7 @@ namespace BelriRa
 			}
 			catch (Exception ex)
 			{
-				ErrorHandler.ProcessError(ex);
+				ex.ShowError();
 			}
 		}
 
@@ -440,7 +441,7 @@ namespace BelriRa
 			}
 			catch (Exception ex)
 			{
-				ErrorHandler.ProcessError(ex);
+				ex.ShowError();
 			}
 		}
 
@@ -470,7 +471,7 @@ namespace BelriRa
 			}
 			catch (Exception ex)
 			{
-				ErrorHandler.ProcessError(ex);
+				ex.ShowError();
 			}
 		}
 

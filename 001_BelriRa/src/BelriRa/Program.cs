@@ -1,6 +1,6 @@
 using DevExpress.UserSkins;
 using DevExpress.XtraEditors;
-using h1Gb2jAAUbRlRComhVl;
+using NordaRo.Helpers;
 using BelriRa;
 using BelriRa.Managers;
 using BelriRa.Views;
@@ -39,8 +39,8 @@ namespace BelriRa {
 			try {
 				AppSkinManager.RestorePalette();
 			} catch (Exception ex) {
-				EjXI4SAIIXpQawNUQ3w.CxWDb577rg(ex);
-				EjXI4SAIIXpQawNUQ3w.Y5YDRo923l(ex);
+				ex.WriteErrorToFile();
+				ex.ShowError();
 			}
 			try {
 				// Each pass shows the login and then the main window, so logging out returns to
@@ -52,8 +52,8 @@ namespace BelriRa {
 						AppStateManager.IsTestMode = File.Exists(PAMPSLBLgyTTDNc4uTc.pNmpSKBMMaWj2IKBTh6.GjBT6aGO3jj(45966));
 					} catch {
 					}
-					SbYGpkBxH7BbStB9lYi.WDpnMhBn7wrniqbJi2r.wcaTCe6CIOo();
-					AppStateManager.rq5yvdvYDi();
+					Managers.API.ApiManager.ResetInstance();
+					AppStateManager.ResetUser();
 					LoginForm loginForm = new LoginForm();
 					if (((Form)loginForm).ShowDialog() != DialogResult.OK) {
 						break;
@@ -67,8 +67,8 @@ namespace BelriRa {
 					GC.Collect();
 				} while (!AppStateManager.ExitApp);
 			} catch (Exception ex2) {
-				EjXI4SAIIXpQawNUQ3w.CxWDb577rg(ex2);
-				EjXI4SAIIXpQawNUQ3w.Y5YDRo923l(ex2);
+				ex2.WriteErrorToFile();
+				ex2.ShowError();
 			}
 		}
 	}

@@ -6,7 +6,7 @@ namespace BelriRa.OnlinePayment
     /// </summary>
     public class ClickPassSettingsForm : BaseForm
     {
-        private crtlFOBH6ucfO085Qe3.onTSU1BdRn0J21Y0gon viewModel;
+        private ViewModel.ClickSettingViewModel viewModel;
         private System.ComponentModel.IContainer components;
         private DevExpress.XtraDataLayout.DataLayoutControl dataLayoutControl;
         private DevExpress.XtraEditors.SimpleButton saveButton;
@@ -35,7 +35,7 @@ namespace BelriRa.OnlinePayment
             SYtxI70AoHUwMjp0EmY.XXTQFb0IK8ljZ3tfyDs.VbjPR1azf956s();
             InitializeComponent();
             // The view model receives this form and becomes the binding root for every editor.
-            viewModel = new crtlFOBH6ucfO085Qe3.onTSU1BdRn0J21Y0gon(this);
+            viewModel = new ViewModel.ClickSettingViewModel(this);
             viewModelBindingSource.DataSource = viewModel;
         }
 
@@ -48,7 +48,7 @@ namespace BelriRa.OnlinePayment
                 // to the view model source through a data member, so both are committed.
                 viewModelBindingSource.EndEdit();
                 settingsBindingSource.EndEdit();
-                viewModel.plaTt4YaDka();
+                viewModel.Save();
                 // The dialog only returns OK after a save that did not throw; a failure leaves the
                 // form open with the entered values.
                 this.DialogResult = System.Windows.Forms.DialogResult.OK;
@@ -56,7 +56,7 @@ namespace BelriRa.OnlinePayment
             }
             catch (System.Exception ex)
             {
-                h1Gb2jAAUbRlRComhVl.EjXI4SAIIXpQawNUQ3w.Y5YDRo923l(ex);
+                NordaRo.Helpers.Extensions.ShowError(ex);
             }
         }
 
@@ -64,7 +64,7 @@ namespace BelriRa.OnlinePayment
         {
             try
             {
-                viewModel.VC5TtjfJTby();
+                viewModel.Load();
                 // The account fields are only editable while the service is switched on; this
                 // mirrors the loaded value once, after loading, since the check box handler only
                 // runs on a change.
@@ -72,7 +72,7 @@ namespace BelriRa.OnlinePayment
             }
             catch (System.Exception ex)
             {
-                h1Gb2jAAUbRlRComhVl.EjXI4SAIIXpQawNUQ3w.Y5YDRo923l(ex);
+                NordaRo.Helpers.Extensions.ShowError(ex);
             }
         }
 
@@ -196,7 +196,7 @@ namespace BelriRa.OnlinePayment
             // 
             // viewModelBindingSource
             // 
-            viewModelBindingSource.DataSource = typeof(crtlFOBH6ucfO085Qe3.onTSU1BdRn0J21Y0gon);
+            viewModelBindingSource.DataSource = typeof(ViewModel.ClickSettingViewModel);
             // 
             // saveButton
             // 

@@ -5,7 +5,6 @@ namespace BelriRa.OnlinePayment
     using ClickLibrary;
     using Pharmacy.POS.Win.View.Cheque.OnlinePayment;
     using BelriRa.ViewModel;
-    using A2iXE8Bouo7vsARTDYr;
     using LanvoLix.Models.Settings;
     using LanvoLix.Models.Documents;
     public class OnlinePaymentResul

@@ -2,7 +2,7 @@ namespace BelriRa.ViewModel
 {
     using PAMPSLBLgyTTDNc4uTc;
     /// <summary>
-    /// Settings with only merchant id, secret key and the active flag.
+    /// Settings with merchant id, merchant user id, service id, secret key and the active flag.
     /// </summary>
     internal class ClickMerchantUserClientSettingModel
     {
@@ -11,5 +11,9 @@ namespace BelriRa.ViewModel
         public string merchant_id { get; set; }
 
         public string secret_key { get; set; }
+
+        public string merchant_user_id { get; set; }
+
+        public int service_id { get; set; }
     }
 }

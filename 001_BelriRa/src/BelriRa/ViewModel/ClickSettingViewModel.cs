@@ -11,7 +11,7 @@ namespace BelriRa.ViewModel
     internal class ClickSettingViewModel : BaseViewModel
     {
         private string folderPath;
-        private A2iXE8Bouo7vsARTDYr.wk6aIMBucrlfCgd3aIW settings;
+        private ClickMerchantUserClientSettingModel settings;
 
         public ClickSettingViewModel(ISynchronizeInvoke synchronizeInvoke = null) : base(synchronizeInvoke)
         {
@@ -20,7 +20,7 @@ namespace BelriRa.ViewModel
             this.SetFolderPath(PAMPSLBLgyTTDNc4uTc.pNmpSKBMMaWj2IKBTh6.GjBT6aGO3jj(151730));
             // Starts with empty settings so Save and Settings work before Load; Load replaces this
             // object.
-            this.Settings = new A2iXE8Bouo7vsARTDYr.wk6aIMBucrlfCgd3aIW();
+            this.Settings = new ClickMerchantUserClientSettingModel();
         }
 
         /// <summary>
@@ -44,7 +44,7 @@ namespace BelriRa.ViewModel
             }
         }
 
-        public A2iXE8Bouo7vsARTDYr.wk6aIMBucrlfCgd3aIW Settings
+        public ClickMerchantUserClientSettingModel Settings
         {
             get => this.settings;
             set => this.settings = value;
@@ -63,8 +63,8 @@ namespace BelriRa.ViewModel
             using (System.IO.StreamReader streamReader = new System.IO.StreamReader(this.GetFolderPath() + PAMPSLBLgyTTDNc4uTc.pNmpSKBMMaWj2IKBTh6.GjBT6aGO3jj(151900), true))
             {
                 // The file text is decoded before parsing; Save must apply the matching encoding.
-                string value = egXshjAHmkaaxpSCKvF.OFiLLxAdPwscNS936He.YB7RYk36Uk(streamReader.ReadToEnd());
-                this.Settings = Newtonsoft.Json.JsonConvert.DeserializeObject<A2iXE8Bouo7vsARTDYr.wk6aIMBucrlfCgd3aIW>(value);
+                string value = LanvoLix.Common.StringCipher.DecryptString(streamReader.ReadToEnd());
+                this.Settings = Newtonsoft.Json.JsonConvert.DeserializeObject<ClickMerchantUserClientSettingModel>(value);
             }
             this.RaisePropertyChanged(PAMPSLBLgyTTDNc4uTc.pNmpSKBMMaWj2IKBTh6.GjBT6aGO3jj(54908));
         }
@@ -98,7 +98,7 @@ namespace BelriRa.ViewModel
             using (System.IO.StreamWriter streamWriter = new System.IO.StreamWriter(this.GetFolderPath() + PAMPSLBLgyTTDNc4uTc.pNmpSKBMMaWj2IKBTh6.GjBT6aGO3jj(151900), false))
             {
                 string value = Newtonsoft.Json.JsonConvert.SerializeObject(this.Settings);
-                value = egXshjAHmkaaxpSCKvF.OFiLLxAdPwscNS936He.VFDRwtWGEa(value);
+                value = LanvoLix.Common.StringCipher.EncryptString(value);
                 streamWriter.Write(value);
             }
             this.RaisePropertyChanged(PAMPSLBLgyTTDNc4uTc.pNmpSKBMMaWj2IKBTh6.GjBT6aGO3jj(54908));

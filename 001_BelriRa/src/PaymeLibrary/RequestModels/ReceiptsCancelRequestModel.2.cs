@@ -11,7 +11,7 @@ namespace PaymeLibrary.RequestModels
         public ReceiptsCancelRequestModel()
         {
             this.id = 123;
-            this.method = SocialStringRedactor.ObfuscatedTk(22000);
+            this.method = PAMPSLBLgyTTDNc4uTc.pNmpSKBMMaWj2IKBTh6.GjBT6aGO3jj(22000);
         }
 
         [Required]

@@ -7,7 +7,7 @@ namespace PaymeLibrary.RequestModels
         public ReceiptsChekRequestModel()
         {
             this.id = 123;
-            this.method = SocialStringRedactor.ObfuscatedTk(22034);
+            this.method = PAMPSLBLgyTTDNc4uTc.pNmpSKBMMaWj2IKBTh6.GjBT6aGO3jj(22034);
         }
 
         [Required]

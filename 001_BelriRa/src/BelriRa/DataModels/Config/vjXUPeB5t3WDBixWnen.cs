@@ -1,10 +1,10 @@
-using egXshjAHmkaaxpSCKvF;
+using LanvoLix.Common;
 using Newtonsoft.Json;
 using Org.BouncyCastle.Asn1.X509;
 using Org.BouncyCastle.Crypto.Parameters;
 using Org.BouncyCastle.Security;
 using BelriRa.Views;
-using p1c4ByBNifUpHMNuq9W;
+using BelriRa.MELDEVIO.MultiKassa;
 using PAMPSLBLgyTTDNc4uTc;
 using System;
 using System.ComponentModel;
@@ -25,7 +25,7 @@ namespace BelriRa.DataModels.Config
 	{
 		private string folder;
 
-		private SPuGw8BDanH3PU2hZN0 settings;
+		private MultiKassaPaymentSettings settings;
 
 		public string Folder
 		{
@@ -48,7 +48,7 @@ namespace BelriRa.DataModels.Config
 			// Folder is fixed here, so every instance reads and writes the same settings file and
 			// log tree.
 			Folder = pNmpSKBMMaWj2IKBTh6.GjBT6aGO3jj(153088);
-			Settings = new SPuGw8BDanH3PU2hZN0();
+			Settings = new MultiKassaPaymentSettings();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -83,7 +83,7 @@ namespace BelriRa.DataModels.Config
 			}
 		}
 
-		public SPuGw8BDanH3PU2hZN0 Settings
+		public MultiKassaPaymentSettings Settings
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
@@ -115,7 +115,7 @@ namespace BelriRa.DataModels.Config
 				string json = JsonConvert.SerializeObject(Settings);
 				// Load must undo exactly this transform before deserializing, so the two calls
 				// have to change together.
-				json = OFiLLxAdPwscNS936He.VFDRwtWGEa(json);
+				json = StringCipher.EncryptString(json);
 				writer.Write(json);
 			}
 			RaisePropertyChanged(pNmpSKBMMaWj2IKBTh6.GjBT6aGO3jj(54908));
@@ -132,10 +132,10 @@ namespace BelriRa.DataModels.Config
 			using (StreamReader reader = new StreamReader(Folder + pNmpSKBMMaWj2IKBTh6.GjBT6aGO3jj(151900), detectEncodingFromByteOrderMarks: true))
 			{
 				string json = reader.ReadToEnd();
-				json = OFiLLxAdPwscNS936He.YB7RYk36Uk(json);
+				json = StringCipher.DecryptString(json);
 				// Newtonsoft returns null for empty or "null" text, which leaves Settings null
 				// after this assignment.
-				Settings = JsonConvert.DeserializeObject<SPuGw8BDanH3PU2hZN0>(json);
+				Settings = JsonConvert.DeserializeObject<MultiKassaPaymentSettings>(json);
 			}
 			RaisePropertyChanged(pNmpSKBMMaWj2IKBTh6.GjBT6aGO3jj(54908));
 		}

@@ -4,9 +4,9 @@ using BelriRa.Views;
 using System;
 using System.ComponentModel;
 using System.IO;
-using egXshjAHmkaaxpSCKvF;
+using LanvoLix.Common;
 using SYtxI70AoHUwMjp0EmY;
-using YaXBKyBAI64sFwSwbWQ;
+using BelriRa.Settings;
 
 namespace BelriRa.MELDEVIO.PaymeUz
 {
@@ -17,7 +17,7 @@ namespace BelriRa.MELDEVIO.PaymeUz
     internal class PaymeSettingsViewModel : BaseViewModel
     {
         private string folderPath;
-        private VFY6bRBIfbQ9hTq9esq settings;
+        private OnlinePaymentPayme settings;
 
         public string FolderPath
         {
@@ -29,7 +29,7 @@ namespace BelriRa.MELDEVIO.PaymeUz
         {
             XXTQFb0IK8ljZ3tfyDs.VbjPR1azf956s();
             this.FolderPath = pNmpSKBMMaWj2IKBTh6.GjBT6aGO3jj(148448);
-            this.Settings = new VFY6bRBIfbQ9hTq9esq();
+            this.Settings = new OnlinePaymentPayme();
         }
 
         /// <summary>
@@ -59,7 +59,7 @@ namespace BelriRa.MELDEVIO.PaymeUz
             }
         }
 
-        public VFY6bRBIfbQ9hTq9esq Settings
+        public OnlinePaymentPayme Settings
         {
             get => this.settings;
             set => this.settings = value;
@@ -95,7 +95,7 @@ namespace BelriRa.MELDEVIO.PaymeUz
                 var json = JsonConvert.SerializeObject(Settings);
                 // LoadSettings reverses this with the matching decode call, so the two have to
                 // stay paired.
-                json = OFiLLxAdPwscNS936He.VFDRwtWGEa(json);
+                json = StringCipher.EncryptString(json);
                 sw.Write(json);
             }
             RaisePropertyChanged(pNmpSKBMMaWj2IKBTh6.GjBT6aGO3jj(54908));
@@ -115,9 +115,9 @@ namespace BelriRa.MELDEVIO.PaymeUz
               this.FolderPath + pNmpSKBMMaWj2IKBTh6.GjBT6aGO3jj(151900), true))
             {
                 var json = sr.ReadToEnd();
-                json = OFiLLxAdPwscNS936He.YB7RYk36Uk(json);
+                json = StringCipher.DecryptString(json);
                 Settings = JsonConvert.DeserializeObject
-                  <VFY6bRBIfbQ9hTq9esq>(json);
+                  <OnlinePaymentPayme>(json);
             }
             RaisePropertyChanged(pNmpSKBMMaWj2IKBTh6.GjBT6aGO3jj(54908));
         }

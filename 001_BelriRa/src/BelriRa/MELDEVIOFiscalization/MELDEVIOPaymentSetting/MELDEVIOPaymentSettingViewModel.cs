@@ -60,7 +60,7 @@ namespace BelriRa.MELDEVIOFiscalization.MELDEVIOPaymentSetting
             {
                 this.Model = new BelriRa.MELDEVIOFiscalization.MELDEVIOPaymentSetting.MELDEVIOPaymentSettingModel();
                 this.Model.Items = new List<BelriRa.MELDEVIOFiscalization.MELDEVIOPaymentSetting.MELDEVIOPaymentSettingItemModel>();
-                using (var quameniaKassaContext = this.A3Pq0LVRAO())
+                using (var quameniaKassaContext = this.DbContext())
                 {
                     foreach (var paymentInfo in quameniaKassaContext.PaymentTypes.ToList())
                     {
@@ -92,7 +92,7 @@ namespace BelriRa.MELDEVIOFiscalization.MELDEVIOPaymentSetting
             // Reloading replaces the seeded instance, so anything not persisted by Save is not
             // kept.
             this.Model = BelriRa.Managers.FileManager.Load<MELDEVIOPaymentSettingModel>(this.settingsFilePath, false);
-            using (var quameniaKassaContext = this.A3Pq0LVRAO())
+            using (var quameniaKassaContext = this.DbContext())
             {
                 // Payment types created after the file was written are added here with the default
                 // mapping, but only in memory until Save is called; entries for deleted types are

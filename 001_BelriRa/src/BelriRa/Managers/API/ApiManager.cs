@@ -11,9 +11,8 @@ using LanvoLix;
 using LanvoLix.Models.Settings;
 using BelriRa;
 using BelriRa.Managers;
-using egXshjAHmkaaxpSCKvF;
+using LanvoLix.Common;
 using PAMPSLBLgyTTDNc4uTc;
-using S2AaLCAenELrI4T2ZBr;
 using SYtxI70AoHUwMjp0EmY;
 
 namespace BelriRa.Managers.API
@@ -90,12 +89,12 @@ namespace BelriRa.Managers.API
         /// </summary>
         public void Authorize()
         {
-            using (var db = q5boaaAaRV6Yo1upYKX.xIQynNeNCl())
+            using (var db = KassaContextFactory.CreateContext())
             {
                 var loginInfo = new LoginInfo()
                 {
                     userName = AppStateManager.User.UserName,
-                    password = OFiLLxAdPwscNS936He.YB7RYk36Uk(AppStateManager.User.StoredPasswordHash)
+                    password = StringCipher.DecryptString(AppStateManager.User.StoredPasswordHash)
                 };
 
                 // Only the first register row is used; with none stored the login cannot proceed

@@ -4,7 +4,7 @@ using System;
 using System.ComponentModel;
 using System.IO;
 using PAMPSLBLgyTTDNc4uTc;
-using egXshjAHmkaaxpSCKvF;
+using LanvoLix.Common;
 using SYtxI70AoHUwMjp0EmY;
 namespace BelriRa.OnlinePayment.Xazna
 {
@@ -93,7 +93,7 @@ namespace BelriRa.OnlinePayment.Xazna
                 var ser = JsonConvert.SerializeObject(Settings);
                 // The JSON is encoded before writing; LoadSettings must apply the matching decode
                 // to the same file, so both calls have to change together.
-                ser = OFiLLxAdPwscNS936He.VFDRwtWGEa(ser);
+                ser = StringCipher.EncryptString(ser);
                 sw.Write(ser);
             }
 
@@ -108,7 +108,7 @@ namespace BelriRa.OnlinePayment.Xazna
             using (StreamReader sw = new StreamReader(RootDirectory + pNmpSKBMMaWj2IKBTh6.GjBT6aGO3jj(151900), true))
             {
                 var res = sw.ReadToEnd();
-                res = OFiLLxAdPwscNS936He.YB7RYk36Uk(res);
+                res = StringCipher.DecryptString(res);
                 // A file holding JSON null would leave Settings null here.
                 Settings = JsonConvert.DeserializeObject<XaznaSettings>(res);
             }

@@ -39,7 +39,7 @@ namespace BelriRa.Views.CancelView
         public void AssignUser(System.Guid id, AppUser appUser)
         {
             AppStateManager.CurrentShift(false);
-            using (QuameniaKassaContext context = A3Pq0LVRAO())
+            using (QuameniaKassaContext context = DbContext())
             {
                 var sales = context.Sales.FirstOrDefault(x => x.Id == id);
                 sales.CreatedBy = appUser.Name;
@@ -63,7 +63,7 @@ namespace BelriRa.Views.CancelView
             {
                 throw new Exception("Суммы по оплатам (наличными и картой) не могут быть больше общей суммы к уплате/возврату");
             }
-            using (QuameniaKassaContext db = A3Pq0LVRAO())
+            using (QuameniaKassaContext db = DbContext())
             {
                 // This finds the receipt numbered just before this one. If its date is later than
                 // the PC clock, the clock is taken to be wrong and the cancellation is refused.
@@ -120,7 +120,7 @@ namespace BelriRa.Views.CancelView
 
         internal void SaveFiscalReceiptInfo(FiscalReceipInfo s2)
         {
-            using (QuameniaKassaContext context = A3Pq0LVRAO())
+            using (QuameniaKassaContext context = DbContext())
             {
                 // A fiscal record already exists for this sale. The new one is still stored, but
                 // under a fresh random SaleId, so it no longer points to the sale.
@@ -135,7 +135,7 @@ namespace BelriRa.Views.CancelView
 
         internal void ClearSale()
         {
-            using (QuameniaKassaContext db = A3Pq0LVRAO())
+            using (QuameniaKassaContext db = DbContext())
             {
                 Sale sale = (from x in db.Sales
                              where x.Id == Model.Id
@@ -222,7 +222,7 @@ namespace BelriRa.Views.CancelView
 
         public void Load(Guid saleId)
         {
-            using (QuameniaKassaContext db = A3Pq0LVRAO())
+            using (QuameniaKassaContext db = DbContext())
             {
                 Sale dbSale = db.Sales.FirstOrDefault(x => x.Id == saleId);
                 if (dbSale == null)
@@ -268,7 +268,7 @@ namespace BelriRa.Views.CancelView
 
         public void MarkAsFiscalized()
         {
-            using (QuameniaKassaContext context = A3Pq0LVRAO())
+            using (QuameniaKassaContext context = DbContext())
             {
                 (from x in context.Sales
                  where x.Id == Model.Id
@@ -285,7 +285,7 @@ namespace BelriRa.Views.CancelView
             {
                 throw new Exception("Суммы по оплатам (наличными и картой) не могут быть больше общей суммы к уплате/возврату");
             }
-            using (QuameniaKassaContext db = A3Pq0LVRAO())
+            using (QuameniaKassaContext db = DbContext())
             {
                 Sale sale = (from x in db.Sales
                              where x.Id == Model.Id
@@ -356,7 +356,7 @@ namespace BelriRa.Views.CancelView
                     batchOperation.DocType = LanvoLix.Models.DocType.Отмена;
                     batchOperation.IsActivated = true;
                     batchOperation.Quantity = saleItem.Quantity;
-                    batchOperation.TimeStamp = this.Jviqt6vEgw();
+                    batchOperation.TimeStamp = this.GetDatabaseTime();
                     batchOperation.IsActivated = true;
                     batchOperation.TimeStamp = System.DateTime.Now;
                     db.BatchOperations.Add(batchOperation);
@@ -366,7 +366,7 @@ namespace BelriRa.Views.CancelView
                 sale.SaleState = SaleState.Отменённый;
                 // The receipt date is reset at cancellation time, so it dates from the cancel, not
                 // from the original sale.
-                sale.Date = this.Jviqt6vEgw();
+                sale.Date = this.GetDatabaseTime();
                 // An empty note is replaced with the application version, so a cancelled receipt
                 // always has a non-empty note.
                 if (string.IsNullOrEmpty(sale.Notes))

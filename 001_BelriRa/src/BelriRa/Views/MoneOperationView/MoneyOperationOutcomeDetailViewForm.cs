@@ -8,6 +8,7 @@ using BelriRa.Controls;
 using BelriRa.Controller.Attribute;
 using BelriRa.Model.Entity;
 using BelriRa;
+using NordaRo.Helpers;
 
 namespace BelriRa.Views.MoneOperationView
 {
@@ -51,7 +52,7 @@ namespace BelriRa.Views.MoneOperationView
             }
             catch(Exception ex)
             {
-                OsErrorHandler.Instance.CatchErrorAndShow(ex);
+                ex.ShowError();
             }
         }
 

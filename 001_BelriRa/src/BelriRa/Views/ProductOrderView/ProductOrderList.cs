@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using BelriRa.View;
 using BelriRa.ViewModels.ProductOrderViewModel;
+using NordaRo.Helpers;
 
 namespace BelriRa.Views.ProductOrderView
 {
@@ -53,7 +54,7 @@ namespace BelriRa.Views.ProductOrderView
         
         private void BtnLoadProductOrderClick(object sender, EventArgs e)
         {
-            // Errors are passed to ProcessError so a failed reload does not escape the event
+            // Errors are passed to ShowError so a failed reload does not escape the event
             // handler.
             try
             {
@@ -61,7 +62,7 @@ namespace BelriRa.Views.ProductOrderView
             }
             catch (Exception exception)
             {
-                exception.ProcessError();
+                exception.ShowError();
             }
         }
 
@@ -86,7 +87,7 @@ namespace BelriRa.Views.ProductOrderView
             }
             catch (Exception exception)
             {
-                exception.ProcessError();
+                exception.ShowError();
             }
         }
 
@@ -100,7 +101,7 @@ namespace BelriRa.Views.ProductOrderView
             }
             catch (Exception exception)
             {
-                exception.ProcessError();
+                exception.ShowError();
             }
         }
 

@@ -123,7 +123,7 @@ internal class SaleReturnViewModel : BaseViewModel
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	public void Load()
 	{
-		using (QuameniaKassaContext quameniaKassaContext = A3Pq0LVRAO())
+		using (QuameniaKassaContext quameniaKassaContext = DbContext())
 		{
 			Sale sale = quameniaKassaContext.Sales.FirstOrDefault((Sale x) => x.Id == Model.Id);
 			if (sale == null)
@@ -161,14 +161,14 @@ internal class SaleReturnViewModel : BaseViewModel
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	internal void Delete()
 	{
-		using QuameniaKassaContext quameniaKassaContext = A3Pq0LVRAO();
+		using QuameniaKassaContext quameniaKassaContext = DbContext();
 		EnsureEditable(quameniaKassaContext);
 		// Batch operations for the receipt are deleted inside the same transaction as the receipt
 		// data, so a failure before Commit leaves neither removed.
 		DbContextTransaction dbContextTransaction = quameniaKassaContext.Database.BeginTransaction();
 		List<BatchOperation> list = quameniaKassaContext.BatchOperations.Where((BatchOperation x) => x.DocId == Model.Id).ToList();
 		quameniaKassaContext.BatchOperations.RemoveRange(list);
-		new n1QLx9AfJtr7gjkhjBU.tUcHI4AvtIjWRsrsb9P().bMCTutJxUdj(quameniaKassaContext, Model.Id);
+		new DataLayer.Methods.Cloud.SalesDeleted().DeleteSale(quameniaKassaContext, Model.Id);
 		quameniaKassaContext.SaveChanges();
 		dbContextTransaction.Commit();
 	}
@@ -192,13 +192,13 @@ internal class SaleReturnViewModel : BaseViewModel
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	internal void RemoveItem(Guid itemId)
 	{
-		using QuameniaKassaContext quameniaKassaContext = A3Pq0LVRAO();
+		using QuameniaKassaContext quameniaKassaContext = DbContext();
 		EnsureEditable(quameniaKassaContext);
 		DbContextTransaction dbContextTransaction = quameniaKassaContext.Database.BeginTransaction();
 		// Labels attached to the line are removed before the line itself.
 		IQueryable<SaleItemProductLabel> queryable = quameniaKassaContext.SaleItemProductLabels.Where((SaleItemProductLabel x) => x.SaleLineItemId == itemId);
 		quameniaKassaContext.SaleItemProductLabels.RemoveRange(queryable);
-		new n1QLx9AfJtr7gjkhjBU.tUcHI4AvtIjWRsrsb9P().mjETuXoA8p3(quameniaKassaContext, itemId);
+		new DataLayer.Methods.Cloud.SalesDeleted().DeleteSaleItem(quameniaKassaContext, itemId);
 		quameniaKassaContext.SaveChanges();
 		RecalculateTotals(quameniaKassaContext);
 		dbContextTransaction.Commit();
@@ -207,9 +207,9 @@ internal class SaleReturnViewModel : BaseViewModel
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	public void Create(Guid parentId)
 	{
-		using QuameniaKassaContext quameniaKassaContext = A3Pq0LVRAO();
+		using QuameniaKassaContext quameniaKassaContext = DbContext();
 		Sale sale = quameniaKassaContext.Sales.OrderByDescending((Sale x) => x.Number).FirstOrDefault();
-		DateTime dateTime = Jviqt6vEgw();
+		DateTime dateTime = GetDatabaseTime();
 		if (sale != null)
 		{
 			// The newest receipt must be no more than 15 days old and not dated after the current
@@ -248,7 +248,7 @@ internal class SaleReturnViewModel : BaseViewModel
 			ShiftNumber = shift.Number,
 			ShiftId = shift.Id,
 			SaleState = SaleState.NotReady,
-			Date = Jviqt6vEgw(),
+			Date = GetDatabaseTime(),
 			Id = (Model.Id = Guid.NewGuid()),
 			CreatedBy = AppStateManager.User.Name,
 			UpdatedBy = AppStateManager.User.Name,
@@ -269,7 +269,7 @@ internal class SaleReturnViewModel : BaseViewModel
 		{
 			throw new Exception("Поставьте корректное количество для чека");
 		}
-		using QuameniaKassaContext quameniaKassaContext = A3Pq0LVRAO();
+		using QuameniaKassaContext quameniaKassaContext = DbContext();
 		EnsureEditable(quameniaKassaContext);
 		BatchRestService batchRestService = new BatchRestService(quameniaKassaContext);
 		BelriRa.Views.RestView.RestModel rest = batchRestService.GetBatchRest(batchId);
@@ -312,12 +312,12 @@ internal class SaleReturnViewModel : BaseViewModel
 		};
 		// The calculator keeps its result in a shared TotalAmount, so each call must be read
 		// straight after it, before the next call overwrites it.
-		FMLWAOARMP5mBTody8A.KKTKV7AjpiXdF2kmcyJ.dPEH7BU9Lw(quantity, rest.PieceCount, rest.PriceBuy);
-		saleItem.BuyAmount = FMLWAOARMP5mBTody8A.KKTKV7AjpiXdF2kmcyJ.TotalAmount;
-		FMLWAOARMP5mBTody8A.KKTKV7AjpiXdF2kmcyJ.dPEH7BU9Lw(quantity, rest.PieceCount, rest.PriceSales);
-		saleItem.SaleAmount = FMLWAOARMP5mBTody8A.KKTKV7AjpiXdF2kmcyJ.TotalAmount;
-		FMLWAOARMP5mBTody8A.KKTKV7AjpiXdF2kmcyJ.dPEH7BU9Lw(quantity, rest.PieceCount, rest.PriceSales);
-		saleItem.SoldAmount = FMLWAOARMP5mBTody8A.KKTKV7AjpiXdF2kmcyJ.TotalAmount;
+		PackageCalculator.Calculate(quantity, rest.PieceCount, rest.PriceBuy);
+		saleItem.BuyAmount = PackageCalculator.TotalAmount;
+		PackageCalculator.Calculate(quantity, rest.PieceCount, rest.PriceSales);
+		saleItem.SaleAmount = PackageCalculator.TotalAmount;
+		PackageCalculator.Calculate(quantity, rest.PieceCount, rest.PriceSales);
+		saleItem.SoldAmount = PackageCalculator.TotalAmount;
 		saleItem.SupplyItemId = rest.SupplyItemId;
 		// InsertedIndex is the highest on this receipt plus one, 1 for the first line; indexes of
 		// removed lines are not reused.
@@ -337,7 +337,7 @@ internal class SaleReturnViewModel : BaseViewModel
 		// line keeps its default VAT fields.
 		if (rest.VAT.HasValue && !AppStateManager.IsNoVat)
 		{
-			saleItem.VATAmount = kWkWrVASrLJnMp655eG.mgCE6yAl6Nw9mW4HAVG.RJQHYBKwJD(saleItem.SaleAmount, rest.VAT.Value);
+			saleItem.VATAmount = VatCalculator.GetVatAmount(saleItem.SaleAmount, rest.VAT.Value);
 			saleItem.VAT = rest.VAT.Value;
 		}
 		quameniaKassaContext.SaleItems.Add(saleItem);
@@ -355,7 +355,7 @@ internal class SaleReturnViewModel : BaseViewModel
 		{
 			throw new Exception("Поставьте корректное количество для чека");
 		}
-		using QuameniaKassaContext quameniaKassaContext = A3Pq0LVRAO();
+		using QuameniaKassaContext quameniaKassaContext = DbContext();
 		EnsureEditable(quameniaKassaContext);
 		BatchRestService batchRestService = new BatchRestService(quameniaKassaContext);
 		BelriRa.Views.RestView.RestModel rest = batchRestService.GetBatchRest(batchId);
@@ -390,12 +390,12 @@ internal class SaleReturnViewModel : BaseViewModel
 			DiscountAmount = discountAmount,
 			Discount = discount
 		};
-		FMLWAOARMP5mBTody8A.KKTKV7AjpiXdF2kmcyJ.dPEH7BU9Lw(quantity, rest.PieceCount, rest.PriceBuy);
-		saleItem.BuyAmount = FMLWAOARMP5mBTody8A.KKTKV7AjpiXdF2kmcyJ.TotalAmount;
-		FMLWAOARMP5mBTody8A.KKTKV7AjpiXdF2kmcyJ.dPEH7BU9Lw(quantity, rest.PieceCount, salePrice);
-		saleItem.SaleAmount = FMLWAOARMP5mBTody8A.KKTKV7AjpiXdF2kmcyJ.TotalAmount;
-		FMLWAOARMP5mBTody8A.KKTKV7AjpiXdF2kmcyJ.dPEH7BU9Lw(quantity, rest.PieceCount, saleItem.SoldPrice);
-		saleItem.SoldAmount = FMLWAOARMP5mBTody8A.KKTKV7AjpiXdF2kmcyJ.TotalAmount;
+		PackageCalculator.Calculate(quantity, rest.PieceCount, rest.PriceBuy);
+		saleItem.BuyAmount = PackageCalculator.TotalAmount;
+		PackageCalculator.Calculate(quantity, rest.PieceCount, salePrice);
+		saleItem.SaleAmount = PackageCalculator.TotalAmount;
+		PackageCalculator.Calculate(quantity, rest.PieceCount, saleItem.SoldPrice);
+		saleItem.SoldAmount = PackageCalculator.TotalAmount;
 		saleItem.SupplyItemId = rest.SupplyItemId;
 		int? num2 = (from x in quameniaKassaContext.SaleItems
 			where x.SaleId == Model.Id
@@ -413,7 +413,7 @@ internal class SaleReturnViewModel : BaseViewModel
 		{
 			// VAT here is figured on the discounted SoldAmount, while AddItem and UpdateQuantity
 			// use SaleAmount.
-			saleItem.VATAmount = kWkWrVASrLJnMp655eG.mgCE6yAl6Nw9mW4HAVG.RJQHYBKwJD(saleItem.SoldAmount, rest.VAT.Value);
+			saleItem.VATAmount = VatCalculator.GetVatAmount(saleItem.SoldAmount, rest.VAT.Value);
 			saleItem.VAT = rest.VAT.Value;
 		}
 		quameniaKassaContext.SaleItems.Add(saleItem);
@@ -431,7 +431,7 @@ internal class SaleReturnViewModel : BaseViewModel
 		{
 			throw new Exception("Поставьте корректное количество для чека");
 		}
-		using QuameniaKassaContext quameniaKassaContext = A3Pq0LVRAO();
+		using QuameniaKassaContext quameniaKassaContext = DbContext();
 		EnsureEditable(quameniaKassaContext);
 		using DbContextTransaction dbContextTransaction = quameniaKassaContext.Database.BeginTransaction();
 		SaleItem saleItem = quameniaKassaContext.SaleItems.FirstOrDefault((SaleItem x) => x.Id == itemId);
@@ -453,15 +453,15 @@ internal class SaleReturnViewModel : BaseViewModel
 		saleItem.Quantity = quantity;
 		// Prices come again from the batch, so a discount or custom price set through
 		// AddItemWithPrice is replaced by the batch sale price here.
-		FMLWAOARMP5mBTody8A.KKTKV7AjpiXdF2kmcyJ.dPEH7BU9Lw(quantity, rest.PieceCount, rest.PriceBuy);
-		saleItem.BuyAmount = FMLWAOARMP5mBTody8A.KKTKV7AjpiXdF2kmcyJ.TotalAmount;
-		FMLWAOARMP5mBTody8A.KKTKV7AjpiXdF2kmcyJ.dPEH7BU9Lw(quantity, rest.PieceCount, rest.PriceSales);
-		saleItem.SaleAmount = FMLWAOARMP5mBTody8A.KKTKV7AjpiXdF2kmcyJ.TotalAmount;
-		FMLWAOARMP5mBTody8A.KKTKV7AjpiXdF2kmcyJ.dPEH7BU9Lw(quantity, rest.PieceCount, rest.PriceSales);
-		saleItem.SoldAmount = FMLWAOARMP5mBTody8A.KKTKV7AjpiXdF2kmcyJ.TotalAmount;
+		PackageCalculator.Calculate(quantity, rest.PieceCount, rest.PriceBuy);
+		saleItem.BuyAmount = PackageCalculator.TotalAmount;
+		PackageCalculator.Calculate(quantity, rest.PieceCount, rest.PriceSales);
+		saleItem.SaleAmount = PackageCalculator.TotalAmount;
+		PackageCalculator.Calculate(quantity, rest.PieceCount, rest.PriceSales);
+		saleItem.SoldAmount = PackageCalculator.TotalAmount;
 		if (rest.VAT.HasValue && !AppStateManager.IsNoVat)
 		{
-			saleItem.VATAmount = kWkWrVASrLJnMp655eG.mgCE6yAl6Nw9mW4HAVG.RJQHYBKwJD(saleItem.SaleAmount, rest.VAT.Value);
+			saleItem.VATAmount = VatCalculator.GetVatAmount(saleItem.SaleAmount, rest.VAT.Value);
 			saleItem.VAT = rest.VAT.Value;
 		}
 		quameniaKassaContext.SaveChanges();
@@ -479,7 +479,7 @@ internal class SaleReturnViewModel : BaseViewModel
 	internal void AddAll(Guid batchId)
 	{
 		decimal quantity = default(decimal);
-		using (QuameniaKassaContext quameniaKassaContext = A3Pq0LVRAO())
+		using (QuameniaKassaContext quameniaKassaContext = DbContext())
 		{
 			BatchRestService batchRestService = new BatchRestService(quameniaKassaContext);
 			BelriRa.Views.RestView.RestModel restModel = batchRestService.GetBatchRest(batchId);

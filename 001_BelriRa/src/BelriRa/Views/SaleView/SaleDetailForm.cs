@@ -160,7 +160,7 @@ namespace BelriRa.Views.SaleView
             InitializeComponent();
             _viewModel = new SaleDetailViewModel(this);
             saleDetailViewModelBindingSource.DataSource = _viewModel;
-            new UserActionsManager(gridView2, EncryptedStrings.Get(113668));
+            new UserActionsManager(gridView2, PAMPSLBLgyTTDNc4uTc.pNmpSKBMMaWj2IKBTh6.GjBT6aGO3jj(113668));
             _viewModel.New();
             _viewModel.Load();
             LoadGridLayout();
@@ -181,7 +181,7 @@ namespace BelriRa.Views.SaleView
             InitializeComponent();
             _viewModel = new SaleDetailViewModel(this);
             saleDetailViewModelBindingSource.DataSource = _viewModel;
-            new UserActionsManager(gridView2, EncryptedStrings.Get(113668));
+            new UserActionsManager(gridView2, PAMPSLBLgyTTDNc4uTc.pNmpSKBMMaWj2IKBTh6.GjBT6aGO3jj(113668));
             _viewModel.Attach(saleId);
             _viewModel.Load();
             ShowDiscountInfoIfExists();
@@ -209,7 +209,7 @@ namespace BelriRa.Views.SaleView
         }
         public void LoadGridLayout()
         {
-            new UserActionsManager(gridView1, EncryptedStrings.Get(113724));
+            new UserActionsManager(gridView1, PAMPSLBLgyTTDNc4uTc.pNmpSKBMMaWj2IKBTh6.GjBT6aGO3jj(113724));
         }
 
         /// <summary>
@@ -243,24 +243,24 @@ namespace BelriRa.Views.SaleView
         /// </summary>
         void CheckAccessButton()
         {
-            if (UserPermisionManager.HasAccess(EncryptedStrings.Get(113760)))
+            if (UserPermisionManager.HasAccess(PAMPSLBLgyTTDNc4uTc.pNmpSKBMMaWj2IKBTh6.GjBT6aGO3jj(113760)))
             {
                 skipTakePayment.Visibility = BarItemVisibility.Always;
             }
             else
                 skipTakePayment.Visibility = BarItemVisibility.Never;
 
-            refreshReccomendations.Enabled = UserPermisionManager.HasAccess(EncryptedStrings.Get(113778));
-            barLinkContainerItem1.Enabled = UserPermisionManager.HasAccess(EncryptedStrings.Get(113800));
-            addPromotion.Enabled = UserPermisionManager.HasAccess(EncryptedStrings.Get(113832));
+            refreshReccomendations.Enabled = UserPermisionManager.HasAccess(PAMPSLBLgyTTDNc4uTc.pNmpSKBMMaWj2IKBTh6.GjBT6aGO3jj(113778));
+            barLinkContainerItem1.Enabled = UserPermisionManager.HasAccess(PAMPSLBLgyTTDNc4uTc.pNmpSKBMMaWj2IKBTh6.GjBT6aGO3jj(113800));
+            addPromotion.Enabled = UserPermisionManager.HasAccess(PAMPSLBLgyTTDNc4uTc.pNmpSKBMMaWj2IKBTh6.GjBT6aGO3jj(113832));
             // These six buttons depend on the same permission, so granting or revoking it switches
             // them together.
-            payment.Enabled = UserPermisionManager.HasAccess(EncryptedStrings.Get(113880));
-            save.Enabled = UserPermisionManager.HasAccess(EncryptedStrings.Get(113880));
-            prescriptionInfo.Enabled = UserPermisionManager.HasAccess(EncryptedStrings.Get(113880));
-            addRecipe.Enabled = UserPermisionManager.HasAccess(EncryptedStrings.Get(113880));
-            printChequeAndSave.Enabled = UserPermisionManager.HasAccess(EncryptedStrings.Get(113880));
-            showRecommendations.Enabled = UserPermisionManager.HasAccess(EncryptedStrings.Get(113880));
+            payment.Enabled = UserPermisionManager.HasAccess(PAMPSLBLgyTTDNc4uTc.pNmpSKBMMaWj2IKBTh6.GjBT6aGO3jj(113880));
+            save.Enabled = UserPermisionManager.HasAccess(PAMPSLBLgyTTDNc4uTc.pNmpSKBMMaWj2IKBTh6.GjBT6aGO3jj(113880));
+            prescriptionInfo.Enabled = UserPermisionManager.HasAccess(PAMPSLBLgyTTDNc4uTc.pNmpSKBMMaWj2IKBTh6.GjBT6aGO3jj(113880));
+            addRecipe.Enabled = UserPermisionManager.HasAccess(PAMPSLBLgyTTDNc4uTc.pNmpSKBMMaWj2IKBTh6.GjBT6aGO3jj(113880));
+            printChequeAndSave.Enabled = UserPermisionManager.HasAccess(PAMPSLBLgyTTDNc4uTc.pNmpSKBMMaWj2IKBTh6.GjBT6aGO3jj(113880));
+            showRecommendations.Enabled = UserPermisionManager.HasAccess(PAMPSLBLgyTTDNc4uTc.pNmpSKBMMaWj2IKBTh6.GjBT6aGO3jj(113880));
         }
         /// <summary>
         /// The tax column is always hidden. The state, log and URL columns and the print-and-save
@@ -324,11 +324,11 @@ namespace BelriRa.Views.SaleView
         {
             if (!string.IsNullOrEmpty(lineItem.ProductLabel))
             {
-                throw new Exception(EncryptedStrings.Get(113912));
+                throw new Exception(PAMPSLBLgyTTDNc4uTc.pNmpSKBMMaWj2IKBTh6.GjBT6aGO3jj(113912));
             }
             if (GetPrescription() != null)
             {
-                throw new Exception(EncryptedStrings.Get(114280));
+                throw new Exception(PAMPSLBLgyTTDNc4uTc.pNmpSKBMMaWj2IKBTh6.GjBT6aGO3jj(114280));
             }
             AddToSaleDetailView addToSaleDecommentailView = new AddToSaleDetailView("");
             addToSaleDecommentailView.LoadInfo(lineItem.BatchId, lineItem.Quantity,true);
@@ -535,7 +535,7 @@ namespace BelriRa.Views.SaleView
             {
                 try
                 {
-                    DialogResult result = PopupManager.ShowQuestion(EncryptedStrings.Get(108530), null);
+                    DialogResult result = PopupManager.ShowQuestion(PAMPSLBLgyTTDNc4uTc.pNmpSKBMMaWj2IKBTh6.GjBT6aGO3jj(108530), null);
 
                     if (result == DialogResult.Yes)
                     {

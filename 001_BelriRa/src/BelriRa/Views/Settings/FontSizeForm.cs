@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using NordaRo.Helpers;
 
 namespace BelriRa.Views.Settings
 {

@@ -86,7 +86,7 @@ namespace BelriRa.Views.Settings
                 AppConfigManager.Save();
                 // The button stays visible on this open form; it is hidden only when the form is
                 // built again.
-                MessageBox.Show(StringTable.Get(148198));
+                MessageBox.Show(PAMPSLBLgyTTDNc4uTc.pNmpSKBMMaWj2IKBTh6.GjBT6aGO3jj(148198));
             }
             catch (Exception ex)
             {

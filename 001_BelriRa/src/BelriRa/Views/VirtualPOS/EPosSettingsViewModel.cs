@@ -1,7 +1,7 @@
 using Newtonsoft.Json;
 using BelriRa.Managers;
 using System;
-using Strings = Protection.StringDecoder;
+using Strings = PAMPSLBLgyTTDNc4uTc.pNmpSKBMMaWj2IKBTh6;
 namespace BelriRa.Views.VirtualPOS
 {
     /// <summary>
@@ -32,8 +32,8 @@ namespace BelriRa.Views.VirtualPOS
     {
         #region "Fields"
         private EPosSettingsModel _Settings;
-        private static string SettingsFilePath = Strings.Decode(56836);
-        private static string ShiftFilePath = Strings.Decode(56860);
+        private static string SettingsFilePath = Strings.GjBT6aGO3jj(56836);
+        private static string ShiftFilePath = Strings.GjBT6aGO3jj(56860);
         #endregion
 
         #region "Constructors"
@@ -45,8 +45,8 @@ namespace BelriRa.Views.VirtualPOS
             {
                 PaperSize = 58,
                 IsEnabled = false,
-                Token = Strings.Decode(56436),
-                APIAddress = Strings.Decode(56482)
+                Token = Strings.GjBT6aGO3jj(56436),
+                APIAddress = Strings.GjBT6aGO3jj(56482)
             };
         }
         #endregion
@@ -76,13 +76,13 @@ namespace BelriRa.Views.VirtualPOS
             if (Settings.IsEnabled)
             {
                 if (string.IsNullOrEmpty(Settings.INN))
-                    throw new Exception(Strings.Decode(56540));
+                    throw new Exception(Strings.GjBT6aGO3jj(56540));
                 if (string.IsNullOrEmpty(Settings.Token))
-                    throw new Exception(Strings.Decode(56596));
+                    throw new Exception(Strings.GjBT6aGO3jj(56596));
                 if (string.IsNullOrEmpty(Settings.СompanyAddress))
-                    throw new Exception(Strings.Decode(56656));
+                    throw new Exception(Strings.GjBT6aGO3jj(56656));
                 if (string.IsNullOrEmpty(Settings.СompanyName))
-                    throw new Exception(Strings.Decode(56752));
+                    throw new Exception(Strings.GjBT6aGO3jj(56752));
             }
             var jsonStr = JsonConvert.SerializeObject(Settings, Formatting.Indented);
             // Writes to the older settings path, so the next Load or LoadSettings call moves this
@@ -108,7 +108,7 @@ namespace BelriRa.Views.VirtualPOS
             {
                 Settings = FileManager.Load<EPosSettingsModel>(ShiftFilePath, true);
             }
-            RaisePropertyChanged(Strings.Decode(54908));
+            RaisePropertyChanged(Strings.GjBT6aGO3jj(54908));
         }
 
         /// <summary>

@@ -6,7 +6,7 @@ using DevExpress.Utils;
 using DevExpress.XtraDataLayout;
 using DevExpress.XtraEditors;
 using DevExpress.XtraLayout;
-using h1Gb2jAAUbRlRComhVl;
+using NordaRo.Helpers;
 using BelriRa.MELDEVIOFiscalization;
 using static PAMPSLBLgyTTDNc4uTc.pNmpSKBMMaWj2IKBTh6;
 
@@ -116,7 +116,7 @@ namespace BelriRa.Views.VirtualPOS
 			}
 			catch (Exception ex)
 			{
-				EjXI4SAIIXpQawNUQ3w.Y5YDRo923l(ex);
+				ex.ShowError();
 			}
 		}
 
@@ -133,7 +133,7 @@ namespace BelriRa.Views.VirtualPOS
 			}
 			catch (Exception ex)
 			{
-				EjXI4SAIIXpQawNUQ3w.Y5YDRo923l(ex);
+				ex.ShowError();
 			}
 		}
 
@@ -157,7 +157,7 @@ namespace BelriRa.Views.VirtualPOS
 			catch (Exception ex)
 			{
 				CloseLoadingPanel();
-				EjXI4SAIIXpQawNUQ3w.Y5YDRo923l(ex);
+				ex.ShowError();
 			}
 		}
 
@@ -171,7 +171,7 @@ namespace BelriRa.Views.VirtualPOS
 			}
 			catch (Exception ex)
 			{
-				EjXI4SAIIXpQawNUQ3w.Y5YDRo923l(ex);
+				ex.ShowError();
 			}
 		}
 
@@ -185,7 +185,7 @@ namespace BelriRa.Views.VirtualPOS
 			}
 			catch (Exception ex)
 			{
-				EjXI4SAIIXpQawNUQ3w.Y5YDRo923l(ex);
+				ex.ShowError();
 			}
 		}
 

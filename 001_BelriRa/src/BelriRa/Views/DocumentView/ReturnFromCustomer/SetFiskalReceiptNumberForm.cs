@@ -29,7 +29,7 @@ namespace BelriRa.Views.DocumentView.ReturnFromCustomer
             // Zero is refused even though the editor minimum is 1, so OK never closes with zero.
             if (ReceiptSeq == 0)
             {
-                MessageHelper.Show(StringTable.Get(139780), null);
+                MessageHelper.Show(PAMPSLBLgyTTDNc4uTc.pNmpSKBMMaWj2IKBTh6.GjBT6aGO3jj(139780), null);
                 return;
             }
             // DialogResult is set only after the check passes; closing any other way leaves it
@@ -86,11 +86,11 @@ namespace BelriRa.Views.DocumentView.ReturnFromCustomer
             ((System.ComponentModel.ISupportInitialize)(this.layoutItemCancelLocalSale)).BeginInit();
             this.SuspendLayout();
             this.btnOk.Location = new System.Drawing.Point(429, 160);
-            this.btnOk.Name = StringTable.Get(54776);
+            this.btnOk.Name = PAMPSLBLgyTTDNc4uTc.pNmpSKBMMaWj2IKBTh6.GjBT6aGO3jj(54776);
             this.btnOk.Size = new System.Drawing.Size(143, 24);
             this.btnOk.StyleController = this.layoutControl;
             this.btnOk.TabIndex = 0;
-            this.btnOk.Text = StringTable.Get(104304);
+            this.btnOk.Text = PAMPSLBLgyTTDNc4uTc.pNmpSKBMMaWj2IKBTh6.GjBT6aGO3jj(104304);
             this.btnOk.Click += new System.EventHandler(this.btnOk_Click);
             this.layoutControl.Controls.Add(this.lblCancelLocalSale);
             this.layoutControl.Controls.Add(this.spinReceiptSeq);
@@ -98,32 +98,32 @@ namespace BelriRa.Views.DocumentView.ReturnFromCustomer
             this.layoutControl.Controls.Add(this.chkCancelLocalSale);
             this.layoutControl.Dock = System.Windows.Forms.DockStyle.Fill;
             this.layoutControl.Location = new System.Drawing.Point(0, 0);
-            this.layoutControl.Name = StringTable.Get(49312);
+            this.layoutControl.Name = PAMPSLBLgyTTDNc4uTc.pNmpSKBMMaWj2IKBTh6.GjBT6aGO3jj(49312);
             this.layoutControl.OptionsCustomizationForm.DesignTimeCustomizationFormPositionAndSize = new System.Drawing.Rectangle(735, 260, 650, 400);
             this.layoutControl.Root = this.layoutRoot;
             this.layoutControl.Size = new System.Drawing.Size(584, 196);
             this.layoutControl.TabIndex = 2;
-            this.layoutControl.Text = StringTable.Get(49312);
+            this.layoutControl.Text = PAMPSLBLgyTTDNc4uTc.pNmpSKBMMaWj2IKBTh6.GjBT6aGO3jj(49312);
             this.lblCancelLocalSale.Appearance.Options.UseTextOptions = true;
             this.lblCancelLocalSale.Appearance.TextOptions.WordWrap = DevExpress.Utils.WordWrap.Wrap;
             this.lblCancelLocalSale.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.Vertical;
             this.lblCancelLocalSale.Location = new System.Drawing.Point(37, 66);
-            this.lblCancelLocalSale.Name = StringTable.Get(23904);
+            this.lblCancelLocalSale.Name = PAMPSLBLgyTTDNc4uTc.pNmpSKBMMaWj2IKBTh6.GjBT6aGO3jj(23904);
             this.lblCancelLocalSale.Size = new System.Drawing.Size(535, 38);
             this.lblCancelLocalSale.StyleController = this.layoutControl;
             this.lblCancelLocalSale.TabIndex = 5;
-            this.lblCancelLocalSale.Text = StringTable.Get(140086);
+            this.lblCancelLocalSale.Text = PAMPSLBLgyTTDNc4uTc.pNmpSKBMMaWj2IKBTh6.GjBT6aGO3jj(140086);
             this.spinReceiptSeq.EditValue = new decimal(new int[] {
             1,
             0,
             0,
             0});
             this.spinReceiptSeq.Location = new System.Drawing.Point(12, 36);
-            this.spinReceiptSeq.Name = StringTable.Get(72258);
+            this.spinReceiptSeq.Name = PAMPSLBLgyTTDNc4uTc.pNmpSKBMMaWj2IKBTh6.GjBT6aGO3jj(72258);
             this.spinReceiptSeq.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.spinReceiptSeq.Properties.IsFloatValue = false;
-            this.spinReceiptSeq.Properties.MaskSettings.Set(StringTable.Get(57804), StringTable.Get(72104));
+            this.spinReceiptSeq.Properties.MaskSettings.Set(PAMPSLBLgyTTDNc4uTc.pNmpSKBMMaWj2IKBTh6.GjBT6aGO3jj(57804), PAMPSLBLgyTTDNc4uTc.pNmpSKBMMaWj2IKBTh6.GjBT6aGO3jj(72104));
             this.spinReceiptSeq.Properties.MaxValue = new decimal(new int[] {
             999999,
             0,
@@ -138,7 +138,7 @@ namespace BelriRa.Views.DocumentView.ReturnFromCustomer
             this.spinReceiptSeq.StyleController = this.layoutControl;
             this.spinReceiptSeq.TabIndex = 4;
             this.chkCancelLocalSale.Location = new System.Drawing.Point(12, 66);
-            this.chkCancelLocalSale.Name = StringTable.Get(61050);
+            this.chkCancelLocalSale.Name = PAMPSLBLgyTTDNc4uTc.pNmpSKBMMaWj2IKBTh6.GjBT6aGO3jj(61050);
             this.chkCancelLocalSale.Properties.Caption = "";
             this.chkCancelLocalSale.Size = new System.Drawing.Size(21, 20);
             this.chkCancelLocalSale.StyleController = this.layoutControl;
@@ -152,37 +152,37 @@ namespace BelriRa.Views.DocumentView.ReturnFromCustomer
             this.layoutItemReceiptSeq,
             this.layoutItemLabel,
             this.layoutItemCancelLocalSale});
-            this.layoutRoot.Name = StringTable.Get(49460);
+            this.layoutRoot.Name = PAMPSLBLgyTTDNc4uTc.pNmpSKBMMaWj2IKBTh6.GjBT6aGO3jj(49460);
             this.layoutRoot.Size = new System.Drawing.Size(584, 196);
             this.layoutRoot.TextVisible = false;
             this.emptySpaceBottom.AllowHotTrack = false;
             this.emptySpaceBottom.Location = new System.Drawing.Point(0, 148);
-            this.emptySpaceBottom.Name = StringTable.Get(50406);
+            this.emptySpaceBottom.Name = PAMPSLBLgyTTDNc4uTc.pNmpSKBMMaWj2IKBTh6.GjBT6aGO3jj(50406);
             this.emptySpaceBottom.Size = new System.Drawing.Size(417, 28);
             this.emptySpaceBottom.TextSize = new System.Drawing.Size(0, 0);
             this.layoutItemOk.Control = this.btnOk;
             this.layoutItemOk.Location = new System.Drawing.Point(417, 148);
-            this.layoutItemOk.Name = StringTable.Get(49512);
+            this.layoutItemOk.Name = PAMPSLBLgyTTDNc4uTc.pNmpSKBMMaWj2IKBTh6.GjBT6aGO3jj(49512);
             this.layoutItemOk.Size = new System.Drawing.Size(147, 28);
             this.layoutItemOk.TextSize = new System.Drawing.Size(0, 0);
             this.layoutItemOk.TextVisible = false;
             this.emptySpaceMiddle.AllowHotTrack = false;
             this.emptySpaceMiddle.Location = new System.Drawing.Point(0, 96);
-            this.emptySpaceMiddle.Name = StringTable.Get(49552);
+            this.emptySpaceMiddle.Name = PAMPSLBLgyTTDNc4uTc.pNmpSKBMMaWj2IKBTh6.GjBT6aGO3jj(49552);
             this.emptySpaceMiddle.Size = new System.Drawing.Size(564, 52);
             this.emptySpaceMiddle.TextSize = new System.Drawing.Size(0, 0);
             this.layoutItemReceiptSeq.Control = this.spinReceiptSeq;
             this.layoutItemReceiptSeq.Location = new System.Drawing.Point(0, 0);
-            this.layoutItemReceiptSeq.Name = StringTable.Get(50440);
+            this.layoutItemReceiptSeq.Name = PAMPSLBLgyTTDNc4uTc.pNmpSKBMMaWj2IKBTh6.GjBT6aGO3jj(50440);
             this.layoutItemReceiptSeq.Size = new System.Drawing.Size(564, 54);
-            this.layoutItemReceiptSeq.Text = StringTable.Get(140248);
+            this.layoutItemReceiptSeq.Text = PAMPSLBLgyTTDNc4uTc.pNmpSKBMMaWj2IKBTh6.GjBT6aGO3jj(140248);
             this.layoutItemReceiptSeq.TextAlignMode = DevExpress.XtraLayout.TextAlignModeItem.AutoSize;
             this.layoutItemReceiptSeq.TextLocation = DevExpress.Utils.Locations.Left;
             this.layoutItemReceiptSeq.TextSize = new System.Drawing.Size(502, 19);
             this.layoutItemReceiptSeq.TextToControlDistance = 5;
             this.layoutItemLabel.Control = this.lblCancelLocalSale;
             this.layoutItemLabel.Location = new System.Drawing.Point(25, 54);
-            this.layoutItemLabel.Name = StringTable.Get(50490);
+            this.layoutItemLabel.Name = PAMPSLBLgyTTDNc4uTc.pNmpSKBMMaWj2IKBTh6.GjBT6aGO3jj(50490);
             this.layoutItemLabel.Size = new System.Drawing.Size(539, 42);
             this.layoutItemLabel.TextSize = new System.Drawing.Size(0, 0);
             this.layoutItemLabel.TextVisible = false;
@@ -190,9 +190,9 @@ namespace BelriRa.Views.DocumentView.ReturnFromCustomer
             this.layoutItemCancelLocalSale.AppearanceItemCaption.TextOptions.WordWrap = DevExpress.Utils.WordWrap.Wrap;
             this.layoutItemCancelLocalSale.Control = this.chkCancelLocalSale;
             this.layoutItemCancelLocalSale.Location = new System.Drawing.Point(0, 54);
-            this.layoutItemCancelLocalSale.Name = StringTable.Get(49472);
+            this.layoutItemCancelLocalSale.Name = PAMPSLBLgyTTDNc4uTc.pNmpSKBMMaWj2IKBTh6.GjBT6aGO3jj(49472);
             this.layoutItemCancelLocalSale.Size = new System.Drawing.Size(25, 42);
-            this.layoutItemCancelLocalSale.Text = StringTable.Get(140374);
+            this.layoutItemCancelLocalSale.Text = PAMPSLBLgyTTDNc4uTc.pNmpSKBMMaWj2IKBTh6.GjBT6aGO3jj(140374);
             this.layoutItemCancelLocalSale.TextLocation = DevExpress.Utils.Locations.Left;
             this.layoutItemCancelLocalSale.TextSize = new System.Drawing.Size(0, 0);
             this.layoutItemCancelLocalSale.TextVisible = false;
@@ -200,9 +200,9 @@ namespace BelriRa.Views.DocumentView.ReturnFromCustomer
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(584, 196);
             this.Controls.Add(this.layoutControl);
-            this.IconOptions.Icon = ((System.Drawing.Icon)(resources.GetObject(StringTable.Get(140566))));
-            this.Name = StringTable.Get(140656);
-            this.Text = StringTable.Get(140712);
+            this.IconOptions.Icon = ((System.Drawing.Icon)(resources.GetObject(PAMPSLBLgyTTDNc4uTc.pNmpSKBMMaWj2IKBTh6.GjBT6aGO3jj(140566))));
+            this.Name = PAMPSLBLgyTTDNc4uTc.pNmpSKBMMaWj2IKBTh6.GjBT6aGO3jj(140656);
+            this.Text = PAMPSLBLgyTTDNc4uTc.pNmpSKBMMaWj2IKBTh6.GjBT6aGO3jj(140712);
             ((System.ComponentModel.ISupportInitialize)(this.layoutControl)).EndInit();
             this.layoutControl.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.spinReceiptSeq.Properties)).EndInit();

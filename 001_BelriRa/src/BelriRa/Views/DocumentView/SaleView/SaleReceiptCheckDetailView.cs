@@ -189,8 +189,8 @@ namespace BelriRa.Views.DocumentView.SaleView
             InitializeComponent();
             // Files that keep the splitter positions between runs; they are written on closing and
             // read in OnInitDefaultLayout.
-            CacheLocationInfoPath = StringTable.Get(133674);
-            CacheItemLocationInfoPath = StringTable.Get(133748);
+            CacheLocationInfoPath = PAMPSLBLgyTTDNc4uTc.pNmpSKBMMaWj2IKBTh6.GjBT6aGO3jj(133674);
+            CacheItemLocationInfoPath = PAMPSLBLgyTTDNc4uTc.pNmpSKBMMaWj2IKBTh6.GjBT6aGO3jj(133748);
             _fiscalizationManagerFactory = new FiscalizationManagerFactory();
 
             _rmu = new ReceiptViewModel(this);
@@ -198,7 +198,7 @@ namespace BelriRa.Views.DocumentView.SaleView
             _bviewModel = new SaleDetailViewModel(this);
             bViewModelBindingSource.DataSource = _bviewModel;
 
-            if (UserPermisionManager.HasAccess(StringTable.Get(133822)))
+            if (UserPermisionManager.HasAccess(PAMPSLBLgyTTDNc4uTc.pNmpSKBMMaWj2IKBTh6.GjBT6aGO3jj(133822)))
                 lqsmItem.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Always;
             else lqsmItem.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
 
@@ -208,7 +208,7 @@ namespace BelriRa.Views.DocumentView.SaleView
             {
                 // Picks the first installed layout whose culture name contains the configured
                 // text.
-                if (lang.Culture.Name.ToLower().Contains(StringTable.Get(26050)))
+                if (lang.Culture.Name.ToLower().Contains(PAMPSLBLgyTTDNc4uTc.pNmpSKBMMaWj2IKBTh6.GjBT6aGO3jj(26050)))
                 {
                     _русскийInputLanguage = lang;
                     break;
@@ -217,7 +217,7 @@ namespace BelriRa.Views.DocumentView.SaleView
 
             // The form cannot be built without that layout, because scanner input switches to it.
             if (_русскийInputLanguage == null)
-                throw new Exception(StringTable.Get(26058));
+                throw new Exception(PAMPSLBLgyTTDNc4uTc.pNmpSKBMMaWj2IKBTh6.GjBT6aGO3jj(26058));
 
             // A failed raw input registration is shown to the user and the form still opens, but
             // scanner detection then does not work.
@@ -231,9 +231,9 @@ namespace BelriRa.Views.DocumentView.SaleView
             }
 
             // Each grid is wrapped with its own key, so the grids keep separate settings.
-            new BaseGridView(gridView1, StringTable.Get(133884));
-            new BaseGridView(gridView2, StringTable.Get(133952));
-            new BaseGridView(gridView3, StringTable.Get(134020));
+            new BaseGridView(gridView1, PAMPSLBLgyTTDNc4uTc.pNmpSKBMMaWj2IKBTh6.GjBT6aGO3jj(133884));
+            new BaseGridView(gridView2, PAMPSLBLgyTTDNc4uTc.pNmpSKBMMaWj2IKBTh6.GjBT6aGO3jj(133952));
+            new BaseGridView(gridView3, PAMPSLBLgyTTDNc4uTc.pNmpSKBMMaWj2IKBTh6.GjBT6aGO3jj(134020));
 
 
             var fiscalizationManagerFactory = new FiscalizationManagerFactory();
@@ -248,10 +248,10 @@ namespace BelriRa.Views.DocumentView.SaleView
 
             // Groups the user has no rights for are hidden. Groups the user may use keep their
             // designer visibility.
-            if (!UserPermisionManager.HasAccess(StringTable.Get(113880)))
+            if (!UserPermisionManager.HasAccess(PAMPSLBLgyTTDNc4uTc.pNmpSKBMMaWj2IKBTh6.GjBT6aGO3jj(113880)))
                 layoutControlGroup5.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
 
-            if (!UserPermisionManager.HasAccess(StringTable.Get(113800)))
+            if (!UserPermisionManager.HasAccess(PAMPSLBLgyTTDNc4uTc.pNmpSKBMMaWj2IKBTh6.GjBT6aGO3jj(113800)))
                 layoutControlGroup6.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
         }
 
@@ -270,9 +270,9 @@ namespace BelriRa.Views.DocumentView.SaleView
             // Sets an empty item list and raises change notifications so bound controls drop the
             // old rows, then resets the receipt and the buttons.
             _bviewModel.Items = new List<SaleItemModel>();
-            _bviewModel.RaisePropertyChanged(StringTable.Get(50880));
-            _bviewModel.RaisePropertyChanged(StringTable.Get(125742));
-            _bviewModel.RaisePropertyChanged(StringTable.Get(125770));
+            _bviewModel.RaisePropertyChanged(PAMPSLBLgyTTDNc4uTc.pNmpSKBMMaWj2IKBTh6.GjBT6aGO3jj(50880));
+            _bviewModel.RaisePropertyChanged(PAMPSLBLgyTTDNc4uTc.pNmpSKBMMaWj2IKBTh6.GjBT6aGO3jj(125742));
+            _bviewModel.RaisePropertyChanged(PAMPSLBLgyTTDNc4uTc.pNmpSKBMMaWj2IKBTh6.GjBT6aGO3jj(125770));
 
             _rmu.Reset();
             UpdateBtnState();

@@ -15,6 +15,7 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraLayout;
 using LanvoLix.Models;
+using NordaRo.Helpers;
 
 namespace BelriRa.Views.Reports.ProductMovement;
 
@@ -45,7 +46,7 @@ public class ProductMovementViewForm : BaseForm
         }
         catch (Exception ex)
         {
-            ErrorHandlingService.HandleError(ex);
+            ex.ShowError();
         }
     }
 
@@ -76,7 +77,7 @@ public class ProductMovementViewForm : BaseForm
         }
         catch (Exception ex)
         {
-            ErrorHandlingService.HandleError(ex);
+            ex.ShowError();
         }
     }
 
@@ -115,7 +116,7 @@ public class ProductMovementViewForm : BaseForm
         }
         catch (Exception ex)
         {
-            ErrorHandlingService.HandleError(ex);
+            ex.ShowError();
         }
     }
 
@@ -138,7 +139,7 @@ public class ProductMovementViewForm : BaseForm
         }
         catch (Exception ex)
         {
-            ErrorHandlingService.HandleError(ex);
+            ex.ShowError();
         }
     }
 
@@ -156,7 +157,7 @@ public class ProductMovementViewForm : BaseForm
         }
         catch (Exception ex)
         {
-            ErrorHandlingService.HandleError(ex);
+            ex.ShowError();
         }
     }
 
@@ -174,7 +175,7 @@ public class ProductMovementViewForm : BaseForm
         }
         catch (Exception ex)
         {
-            ErrorHandlingService.HandleError(ex);
+            ex.ShowError();
         }
     }
 

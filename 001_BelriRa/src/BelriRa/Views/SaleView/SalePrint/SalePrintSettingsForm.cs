@@ -9,6 +9,7 @@ using DevExpress.XtraDataLayout;
 using DevExpress.XtraEditors;
 using DevExpress.XtraLayout;
 using DevExpress.XtraLayout.Utils;
+using NordaRo.Helpers;
 
 namespace BelriRa.Views.SaleView.SalePrint
 {
@@ -36,7 +37,7 @@ namespace BelriRa.Views.SaleView.SalePrint
 			}
 			catch (Exception ex)
 			{
-				ExceptionProcessors.PutException(ex);
+				ex.ShowError();
 			}
 		}
 
