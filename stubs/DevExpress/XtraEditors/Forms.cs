@@ -1,0 +1,167 @@
+// Stands in for the DevExpress.XtraEditors forms, buttons, labels and panels, which no registry here serves.
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.LookAndFeel;
+using DevExpress.Utils;
+using DevExpress.Utils.Svg;
+using DevExpress.XtraEditors.Controls;
+
+namespace DevExpress.XtraEditors
+{
+    public enum LabelAutoSizeMode { Default, None, Horizontal, Vertical }
+    public enum ImageLocation { Default, TopCenter, TopLeft, TopRight, MiddleCenter, MiddleLeft, MiddleRight, BottomCenter, BottomLeft, BottomRight }
+
+    public class FormIconOptions
+    {
+        readonly Form form;
+        Image image;
+        internal FormIconOptions(Form f) { form = f; }
+        public Icon Icon { get => form.Icon; set => form.Icon = value; }
+        public Image Image { get => image; set { image = value; if (value is Bitmap b) form.Icon = Icon.FromHandle(b.GetHicon()); } }
+        public SvgImage SvgImage { get; set; }
+    }
+
+    public class XtraForm : Form
+    {
+        public XtraForm() { IconOptions = new FormIconOptions(this); }
+        public FormIconOptions IconOptions { get; }
+        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public bool ShowMdiChildCaptionInParentTitle { get; set; }
+    }
+
+    public class XtraUserControl : UserControl
+    {
+        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+    }
+
+    /// <summary>Shows a message box and returns the user's answer.</summary>
+    public static class XtraMessageBox
+    {
+        public static DialogResult Show(string text) => MessageBox.Show(text);
+        public static DialogResult Show(string text, string caption) => MessageBox.Show(text, caption ?? "");
+        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons) => MessageBox.Show(text, caption ?? "", buttons);
+        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) => MessageBox.Show(text, caption ?? "", buttons, icon);
+        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton) =>
+            MessageBox.Show(text, caption ?? "", buttons, icon, defaultButton);
+        public static DialogResult Show(IWin32Window owner, string text) => MessageBox.Show(owner, text);
+        public static DialogResult Show(IWin32Window owner, string text, string caption) => MessageBox.Show(owner, text, caption ?? "");
+        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) =>
+            MessageBox.Show(owner, text, caption ?? "", buttons, icon);
+    }
+
+    public class SimpleButtonImageOptions
+    {
+        readonly ButtonBase button;
+        internal SimpleButtonImageOptions(ButtonBase b) { button = b; }
+        public Image Image { get => button.Image; set { button.Image = value; Location = Location; } }
+        public SvgImage SvgImage { get; set; }
+        ImageLocation location;
+        public ImageLocation Location
+        {
+            get => location;
+            set
+            {
+                location = value;
+                button.ImageAlign = value == ImageLocation.MiddleCenter ? ContentAlignment.MiddleCenter : ContentAlignment.MiddleLeft;
+                button.TextImageRelation = value == ImageLocation.MiddleCenter || button.Image == null ? TextImageRelation.Overlay : TextImageRelation.ImageBeforeText;
+            }
+        }
+    }
+
+    public class SimpleButton : Button
+    {
+        static readonly ToolTip tips = new ToolTip();
+        string toolTip;
+        public SimpleButton() { ImageOptions = new SimpleButtonImageOptions(this); }
+        public SimpleButtonImageOptions ImageOptions { get; }
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public PaintStyles PaintStyle { get => FlatStyle == FlatStyle.Flat ? PaintStyles.Light : PaintStyles.Default; set => FlatStyle = value == PaintStyles.Light ? FlatStyle.Flat : FlatStyle.Standard; }
+        public object StyleController { get; set; }
+        public bool AllowFocus { get => TabStop; set => TabStop = value; }
+        public string ToolTip { get => toolTip; set { toolTip = value; tips.SetToolTip(this, value); } }
+        public SuperToolTip SuperTip { get; set; }
+        protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); Appearance.ApplyTo(this); }
+    }
+
+    /// <summary>A push button that stays down while Checked.</summary>
+    public class CheckButton : CheckBox
+    {
+        public CheckButton() { Appearance = System.Windows.Forms.Appearance.Button; TextAlign = ContentAlignment.MiddleCenter; ImageOptions = new SimpleButtonImageOptions(this); }
+        public SimpleButtonImageOptions ImageOptions { get; }
+        public new AppearanceObject Appearance { get; } = new AppearanceObject();
+        public object StyleController { get; set; }
+        public string GroupIndex { get; set; }
+        protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); Appearance.ApplyTo(this); }
+    }
+
+    public class LabelControl : Label
+    {
+        LabelAutoSizeMode autoSizeMode;
+        public LabelControl() { AutoSize = true; }
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public object StyleController { get; set; }
+        public bool AllowHtmlString { get; set; }
+        public LabelAutoSizeMode AutoSizeMode { get => autoSizeMode; set { autoSizeMode = value; AutoSize = value != LabelAutoSizeMode.None && value != LabelAutoSizeMode.Vertical; } }
+        protected override void OnHandleCreated(EventArgs e)
+        {
+            base.OnHandleCreated(e);
+            Appearance.ApplyTo(this);
+            if (Appearance.TextOptions.HAlignment != HorzAlignment.Default) TextAlign = AppearanceObject.ToContent(Appearance.TextOptions.HAlignment);
+        }
+    }
+
+    public class HyperlinkLabelControl : LinkLabel
+    {
+        public HyperlinkLabelControl() { AutoSize = true; LinkClicked += (s, e) => OnClick(EventArgs.Empty); }
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public object StyleController { get; set; }
+    }
+
+    public class PanelControl : Panel, System.ComponentModel.ISupportInitialize
+    {
+        public void BeginInit() { }
+        public void EndInit() { }
+        public new BorderStyles BorderStyle { get => base.BorderStyle == System.Windows.Forms.BorderStyle.None ? BorderStyles.NoBorder : BorderStyles.Default; set => base.BorderStyle = value == BorderStyles.NoBorder ? System.Windows.Forms.BorderStyle.None : System.Windows.Forms.BorderStyle.FixedSingle; }
+        public PanelControl() { base.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle; }
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+    }
+
+    public class GroupControl : GroupBox, System.ComponentModel.ISupportInitialize
+    {
+        public void BeginInit() { }
+        public void EndInit() { }
+        public AppearanceObject AppearanceCaption { get; } = new AppearanceObject();
+        public bool ShowCaption { get; set; } = true;
+    }
+
+    public class SplitterControl : Splitter { }
+
+    /// <summary>A progress bar that runs without end while work goes on.</summary>
+    public class MarqueeProgressBarControl : BaseEdit
+    {
+        protected override Control CreateInner() => new ProgressBar { Style = ProgressBarStyle.Marquee };
+    }
+
+    /// <summary>Application-wide look settings.</summary>
+    public static class WindowsFormsSettings
+    {
+        public static Font DefaultFont { get; set; } = Control.DefaultFont;
+        public static void LoadApplicationSettings() { }
+        public static void EnableFormSkins() { }
+    }
+}
+
+namespace DevExpress.XtraEditors.DXErrorProvider
+{
+    /// <summary>Shows an error mark with text next to a control.</summary>
+    public class DXErrorProvider : ErrorProvider
+    {
+        public DXErrorProvider() { }
+        public DXErrorProvider(System.ComponentModel.IContainer container) : base(container) { }
+        public void SetError(Control control, string text, ErrorType type) => SetError(control, text);
+    }
+    public enum ErrorType { None, Default, Information, Warning, Critical, User1 }
+}

@@ -1,0 +1,281 @@
+// Stands in for DevExpress.XtraEditors.Repository (editor settings shared by editors, grid columns and bars), which no registry here serves.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Windows.Forms;
+using DevExpress.Utils;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraEditors.Mask;
+
+namespace DevExpress.XtraEditors.Repository
+{
+    /// <summary>The settings of an editor. An editor owns one as its Properties; a grid column or bar item
+    /// may hold one and make an editor from it with CreateEditor.</summary>
+    public class RepositoryItem : Component, ISupportInitialize
+    {
+        bool readOnly;
+        public string Name { get; set; }
+        public bool AutoHeight { get; set; } = true;
+        public bool ReadOnly { get => readOnly; set { readOnly = value; OnChanged(); } }
+        public bool AllowFocused { get; set; } = true;
+        public DefaultBoolean AllowNullInput { get; set; }
+        public string NullText { get; set; } = "";
+        public string NullValuePrompt { get; set; }
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public FormatInfo DisplayFormat { get; } = new FormatInfo();
+        public FormatInfo EditFormat { get; } = new FormatInfo();
+        public EditValueChangedFiringMode EditValueChangedFiringMode { get; set; }
+        public BorderStyles BorderStyle { get; set; }
+        public BaseEdit OwnerEdit { get; internal set; }
+        public object Tag { get; set; }
+
+        public event EventHandler EditValueChanged;
+        internal void RaiseEditValueChanged(object sender) => EditValueChanged?.Invoke(sender, EventArgs.Empty);
+
+        protected void OnChanged() => OwnerEdit?.OnPropertiesChanged();
+        public void BeginInit() { }
+        public void EndInit() => OnChanged();
+
+        /// <summary>An editor of this item's kind whose Properties take this item's settings.</summary>
+        public virtual BaseEdit CreateEditor() => new TextEdit().Use(this);
+        public virtual string GetDisplayText(object value) =>
+            value == null || value is DBNull ? NullText : DisplayFormat.GetDisplayText(value);
+    }
+
+    public class MaskProperties
+    {
+        public MaskType MaskType { get; set; }
+        public string EditMask { get; set; } = "";
+        public bool UseMaskAsDisplayFormat { get; set; }
+    }
+
+    /// <summary>Mask given as named settings ("MaskManagerType", "mask").</summary>
+    public class MaskSettings
+    {
+        readonly Dictionary<string, object> values = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
+        public void Set(string name, object value) => values[name] = value;
+        public object Get(string name) => values.TryGetValue(name, out var v) ? v : null;
+    }
+
+    public class RepositoryItemTextEdit : RepositoryItem
+    {
+        int maxLength; char passwordChar;
+        public MaskProperties Mask { get; } = new MaskProperties();
+        public MaskSettings MaskSettings { get; } = new MaskSettings();
+        public int MaxLength { get => maxLength; set { maxLength = value; OnChanged(); } }
+        public char PasswordChar { get => passwordChar; set { passwordChar = value; OnChanged(); } }
+        public CharacterCasing CharacterCasing { get; set; }
+
+        /// <summary>True when a numeric mask is set either way; such an editor's value is a decimal.</summary>
+        public bool IsNumericMask => Mask.MaskType == MaskType.Numeric || MaskSettings.Get("MaskManagerType") as Type == typeof(DevExpress.Data.Mask.NumericMaskManager);
+        public string NumericFormat => (MaskSettings.Get("mask") as string) ?? (Mask.EditMask != "" ? Mask.EditMask : "n2");
+
+        public override string GetDisplayText(object value)
+        {
+            if (value == null || value is DBNull) return NullText;
+            if (DisplayFormat.FormatType == FormatType.None && IsNumericMask && value is IFormattable f) return f.ToString(NumericFormat, null);
+            return base.GetDisplayText(value);
+        }
+    }
+
+    public class RepositoryItemButtonEdit : RepositoryItemTextEdit
+    {
+        TextEditStyles textEditStyle;
+        public RepositoryItemButtonEdit() { Buttons.Changed += (s, e) => OnChanged(); }
+        public EditorButtonCollection Buttons { get; } = new EditorButtonCollection();
+        public TextEditStyles TextEditStyle { get => textEditStyle; set { textEditStyle = value; OnChanged(); } }
+        public KeyShortcut CloseUpKey { get; set; }
+        public bool ImmediatePopup { get; set; }
+        public event ButtonPressedEventHandler ButtonClick;
+        public event ButtonPressedEventHandler ButtonPressed;
+        internal void RaiseButtonClick(object sender, EditorButton b)
+        {
+            ButtonPressed?.Invoke(sender, new ButtonPressedEventArgs(b));
+            ButtonClick?.Invoke(sender, new ButtonPressedEventArgs(b));
+        }
+        public override BaseEdit CreateEditor() => new ButtonEdit().Use(this);
+    }
+
+    public class ClearButton : EditorButton { public ClearButton() : base(ButtonPredefines.Clear) { } }
+    public class SearchButton : EditorButton { public SearchButton() : base(ButtonPredefines.Search) { } }
+
+    public class RepositoryItemHyperLinkEdit : RepositoryItemButtonEdit
+    {
+        public event EventHandler Click;
+        internal void RaiseClick(object sender) => Click?.Invoke(sender, EventArgs.Empty);
+        public override BaseEdit CreateEditor() => new HyperLinkEdit().Use(this);
+    }
+
+    public class RepositoryItemMemoEdit : RepositoryItemTextEdit
+    {
+        public ScrollBars ScrollBars { get; set; } = ScrollBars.Vertical;
+        public DefaultBoolean UseAdvancedMode { get; set; }
+        public bool WordWrap { get; set; } = true;
+        public override BaseEdit CreateEditor() => new MemoEdit().Use(this);
+    }
+
+    public class RepositoryItemSpinEdit : RepositoryItemButtonEdit
+    {
+        public decimal Increment { get; set; } = 1;
+        public decimal MinValue { get; set; }
+        public decimal MaxValue { get; set; }
+        public bool IsFloatValue { get; set; } = true;
+        public override BaseEdit CreateEditor() => new SpinEdit().Use(this);
+    }
+
+    public class RepositoryItemCalcEdit : RepositoryItemButtonEdit
+    {
+        public int Precision { get; set; } = 2;
+        public override BaseEdit CreateEditor() => new CalcEdit().Use(this);
+    }
+
+    public class RepositoryItemTimeEdit : RepositoryItemButtonEdit { }
+
+    public class RepositoryItemDateEdit : RepositoryItemButtonEdit
+    {
+        public RepositoryItemTimeEdit CalendarTimeProperties { get; } = new RepositoryItemTimeEdit();
+        public DateTime MinValue { get; set; }
+        public DateTime MaxValue { get; set; }
+        public override BaseEdit CreateEditor() => new DateEdit().Use(this);
+    }
+
+    public class RepositoryItemCheckEdit : RepositoryItem
+    {
+        public string Caption { get; set; } = "";
+        public HorzAlignment GlyphAlignment { get; set; }
+        public CheckStyles CheckStyle { get; set; }
+        public object ValueChecked { get; set; } = true;
+        public object ValueUnchecked { get; set; } = false;
+        public override BaseEdit CreateEditor() => new CheckEdit().Use(this);
+        public override string GetDisplayText(object value) => Equals(value, ValueChecked) ? "✓" : "";
+    }
+
+    public class RepositoryItemToggleSwitch : RepositoryItemCheckEdit
+    {
+        public string OnText { get; set; } = "On";
+        public string OffText { get; set; } = "Off";
+        public override BaseEdit CreateEditor() => new ToggleSwitch().Use(this);
+        public override string GetDisplayText(object value) => Equals(value, ValueChecked) ? OnText : OffText;
+    }
+
+    public class ComboBoxItemCollection : List<object>
+    {
+        internal event EventHandler Changed;
+        public new void Add(object item) { base.Add(item); Changed?.Invoke(this, EventArgs.Empty); }
+        public void AddRange(ICollection items) { foreach (var i in items) base.Add(i); Changed?.Invoke(this, EventArgs.Empty); }
+        public new void Clear() { base.Clear(); Changed?.Invoke(this, EventArgs.Empty); }
+    }
+
+    public class RepositoryItemComboBox : RepositoryItemButtonEdit
+    {
+        public RepositoryItemComboBox() { Items.Changed += (s, e) => OnChanged(); }
+        public ComboBoxItemCollection Items { get; } = new ComboBoxItemCollection();
+        public bool UseCtrlScroll { get; set; }
+        public override BaseEdit CreateEditor() => new ComboBoxEdit().Use(this);
+    }
+
+    public class RepositoryItemImageComboBox : RepositoryItemComboBox
+    {
+        public override BaseEdit CreateEditor() => new ImageComboBoxEdit().Use(this);
+        public override string GetDisplayText(object value)
+        {
+            foreach (var o in Items) if (o is ImageComboBoxItem i && Equals(i.Value, value)) return i.Description;
+            return base.GetDisplayText(value);
+        }
+    }
+
+    public class RepositoryItemFontEdit : RepositoryItemComboBox
+    {
+        public override BaseEdit CreateEditor() => new FontEdit().Use(this);
+    }
+
+    public class RepositoryItemRadioGroup : RepositoryItem
+    {
+        public RepositoryItemRadioGroup() { Items.Changed += (s, e) => OnChanged(); }
+        public RadioGroupItemCollection Items { get; } = new RadioGroupItemCollection();
+        public override BaseEdit CreateEditor() => new RadioGroup().Use(this);
+    }
+
+    public class RadioGroupItemCollection : List<RadioGroupItem>
+    {
+        internal event EventHandler Changed;
+        public new void Add(RadioGroupItem item) { base.Add(item); Changed?.Invoke(this, EventArgs.Empty); }
+        public void AddRange(RadioGroupItem[] items) { base.AddRange(items); Changed?.Invoke(this, EventArgs.Empty); }
+    }
+
+    /// <summary>Look-up settings: the list (DataSource), the field shown (DisplayMember) and the field that is the value (ValueMember).</summary>
+    public class RepositoryItemLookUpEditBase : RepositoryItemButtonEdit
+    {
+        object dataSource; string displayMember = "", valueMember = "";
+        public object DataSource { get => dataSource; set { dataSource = value; OnChanged(); } }
+        public string DisplayMember { get => displayMember; set { displayMember = value ?? ""; OnChanged(); } }
+        public string ValueMember { get => valueMember; set { valueMember = value ?? ""; OnChanged(); } }
+        public event AddNewValueEventHandler AddNewValue;
+        internal void RaiseAddNewValue(object sender, AddNewValueEventArgs e) => AddNewValue?.Invoke(sender, e);
+
+        public IList List => DataSource is IListSource ls ? ls.GetList() : DataSource as IList;
+        public object GetMember(object row, string member)
+        {
+            if (row == null || string.IsNullOrEmpty(member)) return row;
+            var p = TypeDescriptor.GetProperties(row)[member];
+            return p == null ? row : p.GetValue(row);
+        }
+        public object GetRowByValue(object value)
+        {
+            var list = List;
+            if (list == null || value == null) return null;
+            foreach (var row in list) if (Equals(GetMember(row, ValueMember), value)) return row;
+            return null;
+        }
+        public override string GetDisplayText(object value)
+        {
+            var row = GetRowByValue(value);
+            return row == null ? base.GetDisplayText(value) : Convert.ToString(GetMember(row, DisplayMember));
+        }
+    }
+
+    public class LookUpColumnInfoCollection : List<LookUpColumnInfo>
+    {
+        public void AddRange(LookUpColumnInfo[] c) => base.AddRange(c);
+    }
+
+    public class RepositoryItemLookUpEdit : RepositoryItemLookUpEditBase
+    {
+        public LookUpColumnInfoCollection Columns { get; } = new LookUpColumnInfoCollection();
+        public bool ShowFooter { get; set; } = true;
+        public bool ShowHeader { get; set; } = true;
+        public bool ShowLines { get; set; } = true;
+        public override BaseEdit CreateEditor() => new LookUpEdit().Use(this);
+    }
+
+    public class RepositoryItemGridLookUpEdit : RepositoryItemLookUpEditBase
+    {
+        /// <summary>The grid view the popup is designed with; the stand-in's popup is a plain list.</summary>
+        public object PopupView { get; set; }
+        public override BaseEdit CreateEditor() => new GridLookUpEdit().Use(this);
+    }
+
+    public class RepositoryItemSearchLookUpEdit : RepositoryItemGridLookUpEdit
+    {
+        public override BaseEdit CreateEditor() => new SearchLookUpEdit().Use(this);
+    }
+
+    public class RepositoryItemSearchControl : RepositoryItemButtonEdit
+    {
+        public object Client { get; set; }
+        public int FindDelay { get; set; } = 1000;
+        public ComboBoxItemCollection Items { get; } = new ComboBoxItemCollection();
+        public override BaseEdit CreateEditor() => new SearchControl().Use(this);
+    }
+
+    public class RepositoryItemCollection : List<RepositoryItem>
+    {
+        public void AddRange(RepositoryItem[] items) => base.AddRange(items);
+    }
+}
+
+namespace DevExpress.XtraEditors.Mask
+{
+    public enum MaskType { None, Numeric, DateTime, DateTimeAdvancingCaret, RegEx, Simple, Regular, Custom }
+}

@@ -1,0 +1,49 @@
+// Stands in for DevExpress.XtraSplashScreen (wait forms), which no registry here serves.
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace DevExpress.XtraSplashScreen
+{
+    /// <summary>Shows one wait form over a parent form and closes it.</summary>
+    public static class SplashScreenManager
+    {
+        static Form current;
+
+        public static bool IsSplashFormVisible => current != null && !current.IsDisposed && current.Visible;
+
+        public static void ShowForm(Form parentForm, Type splashFormType, bool useFadeIn, bool useFadeOut, bool throwExceptionIfAlreadyOpened)
+        {
+            if (IsSplashFormVisible)
+            {
+                if (throwExceptionIfAlreadyOpened) throw new InvalidOperationException("Splash form has already been displayed");
+                return;
+            }
+            current = (Form)Activator.CreateInstance(splashFormType);
+            current.StartPosition = FormStartPosition.Manual;
+            current.ShowInTaskbar = false;
+            current.TopMost = true;
+            var area = parentForm != null && parentForm.Visible ? parentForm.Bounds : Screen.PrimaryScreen.WorkingArea;
+            current.Location = new Point(area.Left + (area.Width - current.Width) / 2, area.Top + (area.Height - current.Height) / 2);
+            current.Show();
+            current.Refresh();
+        }
+
+        public static void ShowForm(Type splashFormType) => ShowForm(null, splashFormType, false, false, false);
+
+        public static void CloseForm(bool throwExceptionIfAlreadyClosed)
+        {
+            if (current == null || current.IsDisposed)
+            {
+                current = null;
+                if (throwExceptionIfAlreadyClosed) throw new InvalidOperationException("Splash form is not displayed");
+                return;
+            }
+            var f = current;
+            current = null;
+            if (f.InvokeRequired) f.Invoke(new Action(f.Close)); else f.Close();
+        }
+
+        public static void CloseForm() => CloseForm(true);
+    }
+}
