@@ -89,7 +89,7 @@ namespace DevExpress.XtraEditors
     /// <summary>A push button that stays down while Checked.</summary>
     public class CheckButton : CheckBox
     {
-        public CheckButton() { Appearance = System.Windows.Forms.Appearance.Button; TextAlign = ContentAlignment.MiddleCenter; ImageOptions = new SimpleButtonImageOptions(this); }
+        public CheckButton() { base.Appearance = System.Windows.Forms.Appearance.Button; TextAlign = ContentAlignment.MiddleCenter; ImageOptions = new SimpleButtonImageOptions(this); }
         public SimpleButtonImageOptions ImageOptions { get; }
         public new AppearanceObject Appearance { get; } = new AppearanceObject();
         public object StyleController { get; set; }
