@@ -54,6 +54,7 @@ namespace DevExpress.XtraEditors
 
         public RepositoryItem Properties => properties;
         public object StyleController { get; set; }
+        public object MenuManager { get; set; }
         public bool EnterMoveNextControl { get; set; }
         public bool ReadOnly { get => properties.ReadOnly; set => properties.ReadOnly = value; }
         public string ToolTip { get => toolTip; set { toolTip = value; tips.SetToolTip(Inner, value); } }

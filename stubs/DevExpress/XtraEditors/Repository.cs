@@ -43,6 +43,13 @@ namespace DevExpress.XtraEditors.Repository
             value == null || value is DBNull ? NullText : DisplayFormat.GetDisplayText(value);
     }
 
+    /// <summary>An image shown inside the text box; kept for looks.</summary>
+    public class ContextImageOptions
+    {
+        public System.Drawing.Image Image { get; set; }
+        public ContextImageAlignment Alignment { get; set; }
+    }
+
     public class MaskProperties
     {
         public MaskType MaskType { get; set; }
@@ -66,6 +73,7 @@ namespace DevExpress.XtraEditors.Repository
         public int MaxLength { get => maxLength; set { maxLength = value; OnChanged(); } }
         public char PasswordChar { get => passwordChar; set { passwordChar = value; OnChanged(); } }
         public CharacterCasing CharacterCasing { get; set; }
+        public ContextImageOptions ContextImageOptions { get; } = new ContextImageOptions();
 
         /// <summary>True when a numeric mask is set either way; such an editor's value is a decimal.</summary>
         public bool IsNumericMask => Mask.MaskType == MaskType.Numeric || MaskSettings.Get("MaskManagerType") as Type == typeof(DevExpress.Data.Mask.NumericMaskManager);
@@ -273,6 +281,11 @@ namespace DevExpress.XtraEditors.Repository
     {
         public void AddRange(RepositoryItem[] items) => base.AddRange(items);
     }
+}
+
+namespace DevExpress.XtraEditors
+{
+    public enum ContextImageAlignment { Near, Far }
 }
 
 namespace DevExpress.XtraEditors.Mask
