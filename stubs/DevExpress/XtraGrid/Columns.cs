@@ -54,6 +54,8 @@ namespace DevExpress.XtraGrid.Columns
                 return s;
             }
         }
+        /// <summary>0 when the view groups its rows by this column, else -1.</summary>
+        public int GroupIndex { get => View != null && View.GroupCount > 0 && View.SortInfo.FirstOrDefault()?.Column == this ? 0 : -1; set => View?.SetGroup(this, value); }
         public ColumnSortOrder SortOrder
         {
             get => View?.SortInfo.FirstOrDefault(s => s.Column == this)?.SortOrder ?? ColumnSortOrder.None;

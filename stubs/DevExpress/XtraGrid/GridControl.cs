@@ -53,13 +53,18 @@ namespace DevExpress.XtraGrid
         /// <summary>A search box's text: only rows showing each of its words in some visible column stay.</summary>
         public void ApplyFindFilter(string text) => (mainView as GridView)?.ApplyFindFilter(text);
 
-        /// <summary>The DataGridView that shows the rows; Enter is left to the view's KeyDown handlers instead of moving down a row.</summary>
+        /// <summary>The DataGridView that shows the rows. Enter goes to the view's KeyDown handlers (or closes the cell
+        /// editor) instead of moving down a row.</summary>
         internal class Table : DataGridView
         {
-            protected override bool ProcessDialogKey(Keys keyData) =>
-                (keyData & Keys.KeyCode) == Keys.Enter && !IsCurrentCellInEditMode ? false : base.ProcessDialogKey(keyData);
-            protected override bool ProcessDataGridViewKey(KeyEventArgs e) =>
-                e.KeyCode == Keys.Enter && !IsCurrentCellInEditMode ? false : base.ProcessDataGridViewKey(e);
+            protected override bool IsInputKey(Keys keyData) => (keyData & Keys.KeyCode) == Keys.Enter || base.IsInputKey(keyData);
+            protected override bool ProcessDialogKey(Keys keyData)
+            {
+                if ((keyData & Keys.KeyCode) != Keys.Enter) return base.ProcessDialogKey(keyData);
+                if (IsCurrentCellInEditMode) EndEdit();
+                return true;
+            }
+            protected override bool ProcessDataGridViewKey(KeyEventArgs e) => e.KeyCode != Keys.Enter && base.ProcessDataGridViewKey(e);
         }
     }
 

@@ -110,7 +110,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         public int FocusedRowHandle { get => focused; set => SetFocus(value, true); }
         public GridColumn FocusedColumn
         {
-            get => G?.CurrentCell != null && G.CurrentCell.ColumnIndex < shown.Count ? shown[G.CurrentCell.ColumnIndex] : focusedColumn;
+            get => G?.CurrentCell != null && G.CurrentCell.ColumnIndex < shown.Count ? shown[G.CurrentCell.ColumnIndex]
+                : focusedColumn ?? Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex).FirstOrDefault();
             set { focusedColumn = value; int c = shown.IndexOf(value), r = vis.IndexOf(focused); if (c >= 0 && r >= 0 && G.RowCount > r) G.CurrentCell = G[c, r]; }
         }
 
@@ -233,8 +234,10 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (!ReferenceEquals(l, list))
             {
                 if (list is IBindingList a) a.ListChanged -= OnListChanged;
+                if (list is BindingSource p) p.PositionChanged -= OnPositionChanged;
                 list = l; layoutKey = null;
                 if (l is IBindingList b) b.ListChanged += OnListChanged;
+                if (l is BindingSource n) n.PositionChanged += OnPositionChanged;
             }
             RefreshData();
         }
@@ -243,6 +246,14 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             if (e.ListChangedType == ListChangedType.ItemChanged && SortInfo.Count == 0 && string.IsNullOrEmpty(find)) { G?.Invalidate(); GridControl?.Footer.Invalidate(); }
             else RefreshData();
+        }
+
+        /// <summary>A BindingSource's Position and the focused row follow each other.</summary>
+        void OnPositionChanged(object sender, EventArgs e)
+        {
+            var bs = (BindingSource)sender;
+            int h = bs.Position >= 0 && bs.Position < bs.Count ? data.IndexOf(bs[bs.Position]) : -1;
+            if (h >= 0) SetFocus(h, true);
         }
 
         internal void Changed() { if (GridControl?.IsHandleCreated == true) RefreshData(); }
@@ -304,6 +315,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             }
             var prev = focused; focused = handle;
             if (move) SyncSoon();
+            if (list is BindingSource bs && GetRow(handle) is object row && bs.IndexOf(row) is int i && i >= 0 && bs.Position != i) bs.Position = i;
             if (prev != handle) FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(prev, handle));
         }
 
@@ -326,6 +338,15 @@ namespace DevExpress.XtraGrid.Views.Grid
             else if (s == null) SortInfo.Add(new GridColumnSortInfo(column, order));
             else s.SortOrder = order;
             RefreshData();
+        }
+
+        internal void SetGroup(GridColumn column, int index)
+        {
+            var s = SortInfo.FirstOrDefault(x => x.Column == column);
+            if (index < 0) { if (GroupCount > 0 && SortInfo.IndexOf(s) == 0) GroupCount = 0; RefreshData(); return; }
+            SortInfo.Remove(s);
+            SortInfo.Insert(0, s ?? new GridColumnSortInfo(column, ColumnSortOrder.Ascending));
+            GroupCount = 1; layoutKey = null; RefreshData();
         }
 
         int Compare(GridColumn c, object a, object b)
@@ -398,9 +419,11 @@ namespace DevExpress.XtraGrid.Views.Grid
             g.AutoSizeColumnsMode = OptionsView.ColumnAutoWidth ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
             GridControl.Footer.Visible = OptionsView.ShowFooter;
             if (Appearance.Row.FontSet) g.DefaultCellStyle.Font = Appearance.Row.Font;
+            g.RowTemplate.Height = (g.DefaultCellStyle.Font ?? g.Font).Height + 9;
             if (Appearance.HeaderPanel.FontSet) g.ColumnHeadersDefaultCellStyle.Font = Appearance.HeaderPanel.Font;
             var grouped = GroupCount > 0 ? SortInfo.FirstOrDefault()?.Column : null;
             var cols = Columns.Where(c => c.Visible && c != grouped).OrderBy(c => c.VisibleIndex).ToList();
+            for (int i = 0; i < cols.Count; i++) cols[i].visibleIndex = i;
             var key = string.Join("|", cols.Select(c => c.FieldName + "/" + c.Caption + "/" + c.ColumnEdit?.GetHashCode()));
             if (key != layoutKey)
             {
@@ -564,4 +587,16 @@ namespace DevExpress.XtraGrid.Views.Grid
             layoutKey = null; Changed();
         }
     }
+}
+
+namespace DevExpress.XtraGrid.Views.Layout
+{
+    /// <summary>A view showing each row as a card; the stand-in shows it as rows like GridView.</summary>
+    public class LayoutView : Grid.GridView { }
+}
+
+namespace DevExpress.XtraGrid.Menu
+{
+    /// <summary>The context menu of a grid view: a plain WinForms context menu.</summary>
+    public class GridViewMenu : System.Windows.Forms.ContextMenuStrip { }
 }
