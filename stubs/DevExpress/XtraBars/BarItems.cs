@@ -1,0 +1,205 @@
+// Stands in for DevExpress XtraBars items: each item keeps its state and shows it on the WinForms menu/tool strip items made for its links.
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.Utils;
+
+namespace DevExpress.XtraBars
+{
+    public enum BarItemVisibility { Always, Never, OnlyInCustomizing, OnlyInRuntime }
+    public enum BarItemPaintStyle { Standard, Caption, CaptionInMenu, CaptionGlyph }
+    public enum BarItemLinkAlignment { Default, Left, Right }
+    public enum BarItemContentAlignment { Default, Near, Center, Far }
+    public enum BarCheckStyles { Standard, Radio }
+
+    public delegate void ItemClickEventHandler(object sender, ItemClickEventArgs e);
+
+    public class ItemClickEventArgs : EventArgs
+    {
+        public ItemClickEventArgs(BarItem item, BarItemLink link) { Item = item; Link = link; }
+        public BarItem Item { get; }
+        public BarItemLink Link { get; }
+    }
+
+    public class BarShortcut
+    {
+        public BarShortcut(Keys key) { Key = key; }
+        public Keys Key { get; }
+        public override string ToString() => new KeysConverter().ConvertToString(Key);
+    }
+
+    public class BarItemLink
+    {
+        public BarItemLink(BarItem item, bool beginGroup) { Item = item; BeginGroup = beginGroup; }
+        public BarItem Item { get; }
+        public bool BeginGroup { get; set; }
+    }
+
+    public class LinkPersistInfo : BarItemLink
+    {
+        public LinkPersistInfo(BarItem item) : base(item, false) { }
+        public LinkPersistInfo(BarItem item, bool beginGroup) : base(item, beginGroup) { }
+    }
+
+    public class BarItemImageOptions
+    {
+        public Image Image { get; set; }
+        public Image LargeImage { get; set; }
+        public DevExpress.Utils.Svg.SvgImage SvgImage { get; set; }
+    }
+
+    public class BarItemAppearance
+    {
+        public AppearanceObject Normal { get; } = new AppearanceObject();
+    }
+
+    /// <summary>An item's links show as strip items; setting Caption, Enabled, Visibility or Checked updates them.</summary>
+    public class BarItem : Component
+    {
+        string caption; bool enabled = true; BarItemVisibility visibility; BarItemLinkAlignment alignment;
+        internal readonly List<ToolStripItem> Views = new List<ToolStripItem>();
+
+        public BarManager Manager { get; set; }
+        public int Id { get; set; }
+        public string Name { get; set; }
+        public string Caption { get => caption; set { caption = value; Sync(); } }
+        public bool Enabled { get => enabled; set { enabled = value; Sync(); } }
+        public BarItemVisibility Visibility { get => visibility; set { visibility = value; Sync(); } }
+        public BarItemLinkAlignment Alignment { get => alignment; set { alignment = value; Sync(); } }
+        public BarItemPaintStyle PaintStyle { get; set; }
+        public BarShortcut ItemShortcut { get; set; }
+        public string Hint { get; set; }
+        public string Description { get; set; }
+        public SuperToolTip SuperTip { get; set; }
+        public object Tag { get; set; }
+        public int GroupIndex { get; set; }
+        public BarItemImageOptions ImageOptions { get; } = new BarItemImageOptions();
+        public BarItemAppearance ItemAppearance { get; } = new BarItemAppearance();
+        public BarItemAppearance ItemInMenuAppearance { get; } = new BarItemAppearance();
+
+        public event ItemClickEventHandler ItemClick;
+
+        public void PerformClick() => OnClick(null);
+
+        internal virtual void OnClick(BarItemLink link)
+        {
+            if (!enabled) return;
+            var e = new ItemClickEventArgs(this, link);
+            ItemClick?.Invoke(this, e);
+            Manager?.RaiseItemClick(e);
+        }
+
+        internal virtual ToolStripItem CreateView(bool inMenu)
+        {
+            ToolStripItem v = inMenu ? new ToolStripMenuItem() : (ToolStripItem)new ToolStripButton();
+            v.Click += (s, e) => OnClick(v.Tag as BarItemLink);
+            return v;
+        }
+
+        internal ToolStripItem View(BarItemLink link, bool inMenu)
+        {
+            var v = CreateView(inMenu);
+            v.Tag = link;
+            Views.Add(v);
+            v.Disposed += (s, e) => Views.Remove(v);
+            Sync(v);
+            return v;
+        }
+
+        internal void Sync() { foreach (var v in Views.ToList()) Sync(v); }
+
+        internal virtual void Sync(ToolStripItem v)
+        {
+            bool inMenu = v.Owner is ToolStripDropDown;
+            v.Text = caption;
+            v.Enabled = enabled;
+            v.Available = visibility != BarItemVisibility.Never && visibility != BarItemVisibility.OnlyInCustomizing;
+            v.Alignment = alignment == BarItemLinkAlignment.Right ? ToolStripItemAlignment.Right : ToolStripItemAlignment.Left;
+            v.Image = ImageOptions.Image;
+            v.DisplayStyle = v.Image == null || PaintStyle == BarItemPaintStyle.Caption ? ToolStripItemDisplayStyle.Text : ToolStripItemDisplayStyle.ImageAndText;
+            v.ToolTipText = SuperTip?.ToString() ?? Hint;
+            (inMenu ? ItemInMenuAppearance : ItemAppearance).Normal.ApplyTo(v);
+            if (v is ToolStripMenuItem mi && ItemShortcut != null) mi.ShortcutKeyDisplayString = ItemShortcut.ToString();
+        }
+    }
+
+    static class AppearanceExtensions
+    {
+        public static void ApplyTo(this AppearanceObject a, ToolStripItem v)
+        {
+            if (a.FontSet) v.Font = a.Font;
+            if (!a.ForeColor.IsEmpty) v.ForeColor = a.ForeColor;
+            if (!a.BackColor.IsEmpty) v.BackColor = a.BackColor;
+        }
+    }
+
+    public class BarButtonItem : BarItem { }
+    public class BarLargeButtonItem : BarButtonItem { }
+    public class SkinPaletteDropDownButtonItem : BarButtonItem { }
+
+    public class BarStaticItem : BarItem
+    {
+        public bool AutoSize { get; set; }
+        public int Width { get; set; }
+        public BarItemContentAlignment ContentAlignment { get; set; }
+        internal override ToolStripItem CreateView(bool inMenu) => new ToolStripLabel();
+    }
+
+    /// <summary>A check item toggles on click; items sharing a GroupIndex behave as radio buttons.</summary>
+    public class BarCheckItem : BarItem
+    {
+        bool isChecked;
+        public bool BindableChecked { get => Checked; set => Checked = value; }
+        public BarCheckStyles CheckStyle { get; set; }
+        public bool Checked
+        {
+            get => isChecked;
+            set
+            {
+                if (isChecked == value) return;
+                isChecked = value;
+                if (value && GroupIndex > 0 && Manager != null)
+                    foreach (var other in Manager.Items.OfType<BarCheckItem>().Where(i => i != this && i.GroupIndex == GroupIndex)) other.Checked = false;
+                Sync();
+                CheckedChanged?.Invoke(this, new ItemClickEventArgs(this, null));
+            }
+        }
+        public event ItemClickEventHandler CheckedChanged;
+
+        internal override void OnClick(BarItemLink link)
+        {
+            if (Enabled) Checked = GroupIndex > 0 || !Checked;
+            base.OnClick(link);
+        }
+
+        internal override void Sync(ToolStripItem v)
+        {
+            base.Sync(v);
+            if (v is ToolStripMenuItem mi) mi.Checked = isChecked;
+            else if (v is ToolStripButton b) b.Checked = isChecked;
+        }
+    }
+
+    public class BarToggleSwitchItem : BarCheckItem { }
+
+    /// <summary>A sub item opens its links as a drop-down menu.</summary>
+    public class BarSubItem : BarItem
+    {
+        public List<LinkPersistInfo> LinksPersistInfo { get; } = new List<LinkPersistInfo>();
+        public event EventHandler Popup;
+
+        internal override ToolStripItem CreateView(bool inMenu)
+        {
+            ToolStripDropDownItem v = inMenu ? new ToolStripMenuItem() : (ToolStripDropDownItem)new ToolStripDropDownButton();
+            v.DropDownOpening += (s, e) => Popup?.Invoke(this, EventArgs.Empty);
+            BarManager.Fill(v.DropDownItems, LinksPersistInfo, true);
+            return v;
+        }
+    }
+
+    /// <summary>A link container puts its links in place of itself.</summary>
+    public class BarLinkContainerItem : BarSubItem { }
+}

@@ -1,0 +1,197 @@
+// Stands in for DevExpress XtraLayout/XtraDataLayout: places each item's control with its caption at the designer's positions.
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraLayout.Utils;
+
+namespace DevExpress.XtraLayout.Utils
+{
+    public enum LayoutVisibility { Always, Never, OnlyInCustomization, OnlyInRuntime }
+
+    public struct Padding
+    {
+        public Padding(int all) : this(all, all, all, all) { }
+        public Padding(int left, int right, int top, int bottom) { Left = left; Right = right; Top = top; Bottom = bottom; }
+        public int Left { get; set; }
+        public int Right { get; set; }
+        public int Top { get; set; }
+        public int Bottom { get; set; }
+    }
+}
+
+namespace DevExpress.XtraLayout
+{
+    public enum TextAlignModeItem { UseParentOptions, AutoSize, CustomSize }
+    public enum SizeConstraintsType { Default, SupportHorzAlignment, Custom }
+
+    public class OptionsCustomizationForm { public Rectangle DesignTimeCustomizationFormPositionAndSize { get; set; } }
+
+    /// <summary>Lays out Root: each item's rectangle comes from its designer Location/Size, widened in proportion and
+    /// stretched down when the control is larger than designed; groups become group boxes, tabbed groups tab strips.</summary>
+    public class LayoutControl : ContainerControl, ISupportInitialize
+    {
+        LayoutControlGroup root;
+        bool initializing;
+        readonly Dictionary<BaseLayoutItem, Control> decor = new Dictionary<BaseLayoutItem, Control>();
+
+        public LayoutControl() { AutoScroll = true; Root = new LayoutControlGroup { GroupBordersVisible = false }; }
+
+        public LayoutControlGroup Root
+        {
+            get => root;
+            set { root = value; if (value != null) value.Owner = this; PerformLayout(); }
+        }
+        public List<BaseLayoutItem> HiddenItems { get; } = new List<BaseLayoutItem>();
+        public OptionsCustomizationForm OptionsCustomizationForm { get; } = new OptionsCustomizationForm();
+
+        protected override void OnBindingContextChanged(EventArgs e)
+        {
+            base.OnBindingContextChanged(e);
+            foreach (var item in root?.All().Concat(HiddenItems) ?? HiddenItems) item.BindingContext = BindingContext;
+        }
+
+        public void BeginInit() => initializing = true;
+        public void EndInit() { initializing = false; PerformLayout(); }
+        public void BeginUpdate() => initializing = true;
+        public void EndUpdate() => EndInit();
+
+        protected override void OnLayout(LayoutEventArgs e)
+        {
+            base.OnLayout(e);
+            if (initializing || root == null) return;
+            foreach (var hidden in HiddenItems) Place(hidden, Rectangle.Empty, false);
+            var p = AutoScrollPosition;
+            Place(root, new Rectangle(p.X, p.Y, Math.Max(ClientSize.Width, root.Size.Width), Math.Max(ClientSize.Height, root.Size.Height)), true);
+            AutoScrollMinSize = root.Size;
+        }
+
+        T Decor<T>(BaseLayoutItem item) where T : Control, new()
+        {
+            if (!decor.TryGetValue(item, out var c))
+            {
+                decor[item] = c = new T();
+                Controls.Add(c);
+                if (c is TabControl tabs) tabs.SelectedIndexChanged += (s, e) => { if (tabs.SelectedTab != null) ((TabbedControlGroup)item).SelectedTabPage = (LayoutControlGroup)tabs.SelectedTab.Tag; };
+                if (c is GroupBox || c is TabControl) c.SendToBack(); else c.BringToFront();
+            }
+            return (T)c;
+        }
+
+        void Place(BaseLayoutItem item, Rectangle r, bool shown)
+        {
+            shown &= item.Visibility == LayoutVisibility.Always || item.Visibility == LayoutVisibility.OnlyInRuntime;
+            if (item is LayoutControlItem li) PlaceItem(li, r, shown);
+            else if (item is TabbedControlGroup tg)
+            {
+                var tabs = Decor<TabControl>(tg);
+                var pages = tg.TabPages.OfType<LayoutControlGroup>().Where(g => g.Visibility != LayoutVisibility.Never).ToList();
+                if (!tabs.TabPages.Cast<TabPage>().Select(t => t.Tag).SequenceEqual(pages))
+                {
+                    tabs.TabPages.Clear();
+                    foreach (var g in pages) tabs.TabPages.Add(new TabPage(g.Text) { Tag = g });
+                }
+                foreach (TabPage t in tabs.TabPages) t.Text = ((LayoutControlGroup)t.Tag).Text;
+                var selected = tg.SelectedTabPage;
+                if (selected != null && tabs.TabPages.Count > 0 && tabs.SelectedTab?.Tag != selected)
+                    tabs.SelectedIndex = Math.Max(0, pages.IndexOf(selected));
+                tabs.Bounds = r; tabs.Visible = shown;
+                var inner = Inner(r, tg.Size, tg.TabPages.Select(g => g.Size).FirstOrDefault(), 24);
+                var current = (LayoutControlGroup)tabs.SelectedTab?.Tag ?? selected;
+                foreach (var g in tg.TabPages.OfType<LayoutControlGroup>()) PlaceChildren(g, inner, shown && g == current);
+            }
+            else if (item is LayoutControlGroup g)
+            {
+                if (g.GroupBordersVisible && g != root)
+                {
+                    var box = Decor<GroupBox>(g);
+                    box.Text = g.TextVisible ? g.Text : ""; box.Bounds = r; box.Visible = shown;
+                }
+                PlaceChildren(g, r, shown);
+            }
+            else if (item is SimpleLabelItem sl)
+            {
+                var label = Decor<Label>(sl);
+                label.Text = sl.Text; label.Bounds = r; label.Visible = shown; label.TextAlign = ContentAlignment.MiddleLeft;
+                sl.AppearanceItemCaption.ApplyTo(label);
+            }
+            else if (item is SimpleSeparator)
+            {
+                var line = Decor<Label>(item);
+                line.BorderStyle = BorderStyle.Fixed3D; line.Bounds = r.Width > r.Height ? new Rectangle(r.X, r.Y + r.Height / 2, r.Width, 2) : new Rectangle(r.X + r.Width / 2, r.Y, 2, r.Height); line.Visible = shown;
+            }
+        }
+
+        static Size Extent(IEnumerable<BaseLayoutItem> items) =>
+            new Size(items.Select(i => i.Location.X + i.Size.Width).DefaultIfEmpty(0).Max(), items.Select(i => i.Location.Y + i.Size.Height).DefaultIfEmpty(0).Max());
+
+        // The frame around a group's children is what its designer size leaves around them.
+        static Rectangle Inner(Rectangle r, Size design, Size content, int caption)
+        {
+            if (design.IsEmpty || content.IsEmpty) return Rectangle.FromLTRB(r.Left + 4, r.Top + caption, r.Right - 4, r.Bottom - 4);
+            int side = Math.Max(0, (design.Width - content.Width) / 2), top = Math.Max(0, design.Height - content.Height - side);
+            return Rectangle.FromLTRB(r.Left + side, r.Top + top, r.Right - side, r.Bottom - Math.Min(side, design.Height - content.Height - top));
+        }
+
+        void PlaceChildren(LayoutControlGroup g, Rectangle r, bool shown)
+        {
+            var ext = Extent(g.Items);
+            var inner = Inner(r, g.Size, ext, g.GroupBordersVisible && g != root ? 20 : 0);
+            double sx = ext.Width > 0 ? Math.Max(1, (double)inner.Width / ext.Width) : 1;
+            int extraH = Math.Max(0, inner.Height - ext.Height);
+            foreach (var item in g.Items)
+            {
+                int x = inner.X + (int)(item.Location.X * sx), right = inner.X + (int)((item.Location.X + item.Size.Width) * sx);
+                int bottom = item.Location.Y + item.Size.Height;
+                Place(item, new Rectangle(x, inner.Y + item.Location.Y, right - x, item.Size.Height + (bottom >= ext.Height ? extraH : 0)), shown);
+            }
+        }
+
+        void PlaceItem(LayoutControlItem li, Rectangle r, bool shown)
+        {
+            var pad = li.Padding ?? new Utils.Padding(2);
+            r = Rectangle.FromLTRB(r.Left + pad.Left, r.Top + pad.Top, r.Right - pad.Right, r.Bottom - pad.Bottom);
+            bool hasText = li.TextVisible && !string.IsNullOrEmpty(li.Text);
+            var label = hasText || decor.ContainsKey(li) ? Decor<Label>(li) : null;
+            var c = li.Control;
+            if (c != null && c.Parent == null) Controls.Add(c);
+            if (label != null)
+            {
+                label.Visible = shown && hasText; label.Text = li.Text; label.AutoEllipsis = true;
+                li.AppearanceItemCaption.ApplyTo(label);
+                if (!hasText) label.Visible = false;
+                else if (IsTop(li))
+                {
+                    int h = li.TextSize.Height > 0 ? li.TextSize.Height : label.PreferredHeight;
+                    label.Bounds = new Rectangle(r.X, r.Y, r.Width, h); label.TextAlign = ContentAlignment.BottomLeft;
+                    r = Rectangle.FromLTRB(r.Left, r.Top + h + li.Distance(2), r.Right, r.Bottom);
+                }
+                else
+                {
+                    int w = li.TextSize.Width > 0 ? li.TextSize.Width : label.PreferredWidth;
+                    bool right = li.TextLocation == DevExpress.Utils.Locations.Right;
+                    label.Bounds = new Rectangle(right ? r.Right - w : r.X, r.Y, w, Math.Min(r.Height, Math.Max(c?.Height ?? 0, label.PreferredHeight)));
+                    label.TextAlign = ContentAlignment.MiddleLeft;
+                    int d = w + li.Distance(12);
+                    r = right ? Rectangle.FromLTRB(r.Left, r.Top, r.Right - d, r.Bottom) : Rectangle.FromLTRB(r.Left + d, r.Top, r.Right, r.Bottom);
+                }
+            }
+            if (c == null) return;
+            c.Visible = shown && li.ContentVisible;
+            if (shown) c.Bounds = r;
+        }
+
+        static bool IsTop(LayoutControlItem li) => li.TextLocation == DevExpress.Utils.Locations.Top;
+    }
+}
+
+namespace DevExpress.XtraDataLayout
+{
+    public class DataLayoutControl : DevExpress.XtraLayout.LayoutControl
+    {
+        public object DataSource { get; set; }
+        public string DataMember { get; set; }
+    }
+}
