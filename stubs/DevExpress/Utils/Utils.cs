@@ -51,10 +51,12 @@ namespace DevExpress.Utils
     public class AppearanceObject
     {
         public static Font DefaultFont { get; set; } = Control.DefaultFont;
-        Font font;
-        public Font Font { get => font ?? DefaultFont; set { font = value; Options.UseFont = value != null; } }
-        public Color ForeColor { get; set; }
-        public Color BackColor { get; set; }
+        Font font; Color foreColor, backColor;
+        public Font Font { get => font ?? DefaultFont; set { font = value; Options.UseFont = value != null; Changed?.Invoke(this, EventArgs.Empty); } }
+        public Color ForeColor { get => foreColor; set { foreColor = value; Changed?.Invoke(this, EventArgs.Empty); } }
+        public Color BackColor { get => backColor; set { backColor = value; Changed?.Invoke(this, EventArgs.Empty); } }
+        /// <summary>Raised when the font or a colour is set, so the owning control can show it.</summary>
+        public event EventHandler Changed;
         public Color BackColor2 { get; set; }
         public Color BorderColor { get; set; }
         public LinearGradientMode GradientMode { get; set; }

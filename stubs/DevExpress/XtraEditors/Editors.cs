@@ -45,6 +45,28 @@ namespace DevExpress.XtraEditors
             Controls.Add(Inner);
             Size = new Size(100, 20);
             TabStopChanged += (s, e) => Inner.TabStop = TabStop;
+            DataBindings.CollectionChanged += (s, e) => { if (e.Action == CollectionChangeAction.Add && e.Element is Binding b && b.PropertyName == "EditValue") Watch(b); };
+        }
+
+        /// <summary>Reads the bound value again whenever the source object tells that its property changed
+        /// (Mono's bindings listen only to Property+"Changed" events).</summary>
+        void Watch(Binding b)
+        {
+            INotifyPropertyChanged cur = null;
+            void Changed(object s, PropertyChangedEventArgs e)
+            {
+                if (!string.IsNullOrEmpty(e.PropertyName) && e.PropertyName != b.BindingMemberInfo.BindingField) return;
+                if (!IsHandleCreated || !InvokeRequired) b.ReadValue(); else BeginInvoke(new Action(b.ReadValue));
+            }
+            void Hook()
+            {
+                var src = b.DataSource is BindingSource bs ? (bs.Count > 0 ? bs.Current : null) : b.DataSource;
+                if (ReferenceEquals(src, cur)) return;
+                if (cur != null) cur.PropertyChanged -= Changed;
+                if ((cur = src as INotifyPropertyChanged) != null) cur.PropertyChanged += Changed;
+            }
+            Hook();
+            if (b.DataSource is BindingSource bsrc) { bsrc.CurrentChanged += (s, e) => Hook(); bsrc.DataSourceChanged += (s, e) => Hook(); }
         }
 
         protected virtual RepositoryItem CreateProperties() => new RepositoryItem();
@@ -148,7 +170,7 @@ namespace DevExpress.XtraEditors
         protected virtual bool IsNumeric => Properties.IsNumericMask;
         protected TextBox Box => Inner as TextBox;
 
-        public override string Text { get => Inner.Text; set { Inner.Text = value; if (Inner.Text != (value ?? "")) SetValue(value, false); } }
+        public override string Text { get => Inner?.Text ?? ""; set { if (Inner != null) Inner.Text = value; } }
 
         protected virtual object ParseText(string text)
         {
@@ -316,7 +338,7 @@ namespace DevExpress.XtraEditors
         public event EventHandler CheckedChanged;
         protected override void OnEditValueChanged() { base.OnEditValueChanged(); CheckedChanged?.Invoke(this, EventArgs.Empty); }
         protected override void UpdateDisplay() { Updating = true; try { Box.Checked = Checked; } finally { Updating = false; } }
-        public override string Text { get => Properties.Caption; set => Properties.Caption = value; }
+        public override string Text { get => Properties?.Caption ?? ""; set => Properties.Caption = value; }
         protected internal override void OnPropertiesChanged()
         {
             base.OnPropertiesChanged();
@@ -440,19 +462,21 @@ namespace DevExpress.XtraEditors
             Combo.SelectedIndexChanged += (s, e) => { if (!Updating && Combo.SelectedIndex >= 0) SetValue(Properties.GetMember(Combo.SelectedItem, Properties.ValueMember), true); };
             Combo.DropDown += (s, e) => OnPopup();
         }
+        IList watched;
+        void ListChanged(object s, ListChangedEventArgs e) { if (e.ListChangedType != ListChangedType.ItemChanged) OnPropertiesChanged(); }
         public event AddNewValueEventHandler AddNewValue { add => Properties.AddNewValue += value; remove => Properties.AddNewValue -= value; }
         public event EventHandler Popup;
         protected void OnPopup() => Popup?.Invoke(this, EventArgs.Empty);
         public object GetSelectedDataRow() => Properties.GetRowByValue(EditValue);
         protected override object ParseText(string text) => EditValue;
-        public override string Text { get => Properties.GetDisplayText(EditValue); set { } }
+        public override string Text { get => Properties?.GetDisplayText(EditValue) ?? ""; set { } }
 
         protected override void UpdateDisplay()
         {
             Updating = true;
             try
             {
-                if (Combo != null) Combo.SelectedIndex = Combo.Items.IndexOf(GetSelectedDataRow());
+                if (Combo != null) Combo.SelectedIndex = GetSelectedDataRow() is object row ? Combo.Items.IndexOf(row) : -1;
                 else Inner.Text = EditValue == null ? Properties.NullText : Properties.GetDisplayText(EditValue);
             }
             finally { Updating = false; }
@@ -461,11 +485,16 @@ namespace DevExpress.XtraEditors
         protected internal override void OnPropertiesChanged()
         {
             base.OnPropertiesChanged();
+            var list = Properties.List;
+            if (!ReferenceEquals(list, watched))
+            {
+                if (watched is IBindingList o) o.ListChanged -= ListChanged;
+                if ((watched = list) is IBindingList n) n.ListChanged += ListChanged;
+            }
             if (Combo == null) { UpdateDisplay(); return; }
             Updating = true;
             try
             {
-                var list = Properties.List;
                 if (!(list is IList l) || Combo.Items.Count != l.Count || !l.Cast<object>().SequenceEqual(Combo.Items.Cast<object>()))
                 {
                     Combo.Items.Clear();
@@ -513,7 +542,7 @@ namespace DevExpress.XtraEditors
         }
         public void ClosePopup() => popup?.Hide();
         internal void Pick(object row) { ClosePopup(); if (row != null) { SetValue(Properties.GetMember(row, Properties.ValueMember), true); UpdateDisplay(); } }
-        public override string Text { get => Inner.Text; set { } }
+        public override string Text { get => Inner?.Text ?? ""; set { } }
         protected internal override void OnPropertiesChanged()
         {
             base.OnPropertiesChanged();

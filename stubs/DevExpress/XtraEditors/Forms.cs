@@ -75,7 +75,7 @@ namespace DevExpress.XtraEditors
     {
         static readonly ToolTip tips = new ToolTip();
         string toolTip;
-        public SimpleButton() { ImageOptions = new SimpleButtonImageOptions(this); }
+        public SimpleButton() { ImageOptions = new SimpleButtonImageOptions(this); Appearance.Changed += (s, e) => Appearance.ApplyTo(this); }
         public SimpleButtonImageOptions ImageOptions { get; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public PaintStyles PaintStyle { get => FlatStyle == FlatStyle.Flat ? PaintStyles.Light : PaintStyles.Default; set => FlatStyle = value == PaintStyles.Light ? FlatStyle.Flat : FlatStyle.Standard; }
@@ -100,7 +100,7 @@ namespace DevExpress.XtraEditors
     public class LabelControl : Label
     {
         LabelAutoSizeMode autoSizeMode;
-        public LabelControl() { AutoSize = true; }
+        public LabelControl() { AutoSize = true; Appearance.Changed += (s, e) => Appearance.ApplyTo(this); }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public object StyleController { get; set; }
         public bool AllowHtmlString { get; set; }

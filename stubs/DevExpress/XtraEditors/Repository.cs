@@ -34,6 +34,7 @@ namespace DevExpress.XtraEditors.Repository
         internal void RaiseEditValueChanged(object sender) => EditValueChanged?.Invoke(sender, EventArgs.Empty);
 
         protected void OnChanged() => OwnerEdit?.OnPropertiesChanged();
+        public RepositoryItem() { Appearance.Changed += (s, e) => OnChanged(); }
         public void BeginInit() { }
         public void EndInit() => OnChanged();
 
@@ -150,7 +151,8 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemCheckEdit : RepositoryItem
     {
-        public string Caption { get; set; } = "";
+        string caption = "";
+        public string Caption { get => caption; set { caption = value ?? ""; OnChanged(); } }
         public HorzAlignment GlyphAlignment { get; set; }
         public CheckStyles CheckStyle { get; set; }
         public object ValueChecked { get; set; } = true;
