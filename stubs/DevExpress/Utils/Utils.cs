@@ -80,6 +80,12 @@ namespace DevExpress.Utils
 
     public class SerializableAppearanceObject : AppearanceObject { }
 
+    /// <summary>Which parts of a control's layout are saved and restored.</summary>
+    public class OptionsLayoutBase
+    {
+        public static OptionsLayoutBase FullLayout { get; } = new OptionsLayoutBase();
+    }
+
     public class ToolTipItem
     {
         public string Text { get; set; }

@@ -225,12 +225,7 @@ namespace DevExpress.XtraEditors.Repository
         internal void RaiseAddNewValue(object sender, AddNewValueEventArgs e) => AddNewValue?.Invoke(sender, e);
 
         public IList List => DataSource is IListSource ls ? ls.GetList() : DataSource as IList;
-        public object GetMember(object row, string member)
-        {
-            if (row == null || string.IsNullOrEmpty(member)) return row;
-            var p = TypeDescriptor.GetProperties(row)[member];
-            return p == null ? row : p.GetValue(row);
-        }
+        public object GetMember(object row, string member) => DevExpress.Data.Helpers.MemberReader.GetValue(row, member);
         public object GetRowByValue(object value)
         {
             var list = List;

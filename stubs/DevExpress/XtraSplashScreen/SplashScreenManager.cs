@@ -14,6 +14,11 @@ namespace DevExpress.XtraSplashScreen
 
         public static void ShowForm(Form parentForm, Type splashFormType, bool useFadeIn, bool useFadeOut, bool throwExceptionIfAlreadyOpened)
         {
+            if (parentForm != null && parentForm.IsHandleCreated && parentForm.InvokeRequired)
+            {
+                parentForm.Invoke(new Action(() => ShowForm(parentForm, splashFormType, useFadeIn, useFadeOut, throwExceptionIfAlreadyOpened)));
+                return;
+            }
             if (IsSplashFormVisible)
             {
                 if (throwExceptionIfAlreadyOpened) throw new InvalidOperationException("Splash form has already been displayed");
