@@ -47,7 +47,8 @@ namespace DevExpress.XtraGrid
         void Bind() { if (!initializing) (mainView as GridView)?.Bind(); }
         public void BeginInit() => initializing = true;
         public void EndInit() { initializing = false; Bind(); }
-        protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); (mainView as GridView)?.Sync(); }
+        protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); (mainView as GridView)?.RefreshData(); }
+        protected override void Dispose(bool disposing) { if (disposing) (mainView as GridView)?.Detach(); base.Dispose(disposing); }
 
         public void ExportToXlsx(string path) => (mainView as GridView)?.ExportToXlsx(path);
         /// <summary>A search box's text: only rows showing each of its words in some visible column stay.</summary>

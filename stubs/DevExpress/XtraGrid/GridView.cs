@@ -189,7 +189,12 @@ namespace DevExpress.XtraGrid.Views.Grid
             g.CurrentCellDirtyStateChanged += (s, e) => { if (g.IsCurrentCellDirty && g.CurrentCell is DataGridViewCheckBoxCell) g.CommitEdit(DataGridViewDataErrorContexts.Commit); };
             g.CurrentCellChanged += (s, e) => { if (!syncing && g.CurrentCell != null && g.CurrentCell.RowIndex < vis.Count) SetFocus(vis[g.CurrentCell.RowIndex], false); };
             g.CellContentClick += OnCellContentClick;
-            g.CellMouseDown += (s, e) => { if (e.RowIndex >= 0 && e.RowIndex < vis.Count && e.Clicks == 1 && vis[e.RowIndex] < 0) Toggle(vis[e.RowIndex]); };
+            g.CellMouseDown += (s, e) =>
+            {
+                if (e.RowIndex < 0 || e.RowIndex >= vis.Count) return;
+                if (e.Button == MouseButtons.Right && e.ColumnIndex >= 0) g.CurrentCell = g[e.ColumnIndex, e.RowIndex];
+                if (e.Button == MouseButtons.Left && e.Clicks == 1 && vis[e.RowIndex] < 0) Toggle(vis[e.RowIndex]);
+            };
             g.ColumnHeaderMouseClick += (s, e) =>
             {
                 if (e.Button != MouseButtons.Left || e.ColumnIndex >= shown.Count) return;
@@ -231,15 +236,17 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             OnAttach();
             var l = GridControl == null ? null : ListBindingHelper.GetList(GridControl.DataSource, GridControl.DataMember) as IList;
-            if (!ReferenceEquals(l, list))
-            {
-                if (list is IBindingList a) a.ListChanged -= OnListChanged;
-                if (list is BindingSource p) p.PositionChanged -= OnPositionChanged;
-                list = l; layoutKey = null;
-                if (l is IBindingList b) b.ListChanged += OnListChanged;
-                if (l is BindingSource n) n.PositionChanged += OnPositionChanged;
-            }
+            if (!ReferenceEquals(l, list)) { Detach(); list = l; layoutKey = null; }
+            if (l is IBindingList b) { b.ListChanged -= OnListChanged; b.ListChanged += OnListChanged; }
+            if (l is BindingSource n) { n.PositionChanged -= OnPositionChanged; n.PositionChanged += OnPositionChanged; }
             RefreshData();
+        }
+
+        /// <summary>Stops following the list (when it is replaced or the grid is disposed).</summary>
+        internal void Detach()
+        {
+            if (list is IBindingList a) a.ListChanged -= OnListChanged;
+            if (list is BindingSource p) p.PositionChanged -= OnPositionChanged;
         }
 
         void OnListChanged(object sender, ListChangedEventArgs e)
