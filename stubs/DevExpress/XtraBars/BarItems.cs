@@ -116,7 +116,8 @@ namespace DevExpress.XtraBars
             bool inMenu = v.Owner is ToolStripDropDown;
             v.Text = caption;
             v.Enabled = enabled;
-            v.Available = visibility != BarItemVisibility.Never && visibility != BarItemVisibility.OnlyInCustomizing;
+            bool available = visibility != BarItemVisibility.Never && visibility != BarItemVisibility.OnlyInCustomizing && !(this is SkinPaletteDropDownButtonItem);
+            if (v.Available != available) { v.Available = available; v.Owner?.PerformLayout(); }
             v.Alignment = alignment == BarItemLinkAlignment.Right ? ToolStripItemAlignment.Right : ToolStripItemAlignment.Left;
             v.Image = ImageOptions.Image;
             v.DisplayStyle = v.Image == null || PaintStyle == BarItemPaintStyle.Caption ? ToolStripItemDisplayStyle.Text : ToolStripItemDisplayStyle.ImageAndText;
@@ -138,6 +139,7 @@ namespace DevExpress.XtraBars
 
     public class BarButtonItem : BarItem { }
     public class BarLargeButtonItem : BarButtonItem { }
+    /// <summary>Skins are not part of the stand-in, so the palette item stays hidden.</summary>
     public class SkinPaletteDropDownButtonItem : BarButtonItem { }
 
     public class BarStaticItem : BarItem

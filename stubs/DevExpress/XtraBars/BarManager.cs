@@ -85,12 +85,15 @@ namespace DevExpress.XtraBars
             {
                 var host = bar.StandaloneBarDockControl ?? DockControls.FirstOrDefault(d => !(d is StandaloneBarDockControl) && d.Dock.ToString() == bar.DockStyle.ToString());
                 if (host == null) continue;
+                bool vertical = host.Dock == DockStyle.Left || host.Dock == DockStyle.Right;
                 ToolStrip strip = bar == MainMenu ? new MenuStrip() : bar == StatusBar ? new StatusStrip() : new ToolStrip { GripStyle = ToolStripGripStyle.Hidden };
-                strip.Dock = host.Dock == DockStyle.Left || host.Dock == DockStyle.Right ? DockStyle.Fill : DockStyle.Top;
-                if (host.Dock == DockStyle.Left || host.Dock == DockStyle.Right) strip.LayoutStyle = ToolStripLayoutStyle.VerticalStackWithOverflow;
+                strip.Dock = vertical ? DockStyle.Fill : DockStyle.Top;
+                // A menu wraps onto more rows rather than hiding what does not fit.
+                strip.LayoutStyle = vertical ? ToolStripLayoutStyle.VerticalStackWithOverflow : bar == MainMenu ? ToolStripLayoutStyle.Flow : strip.LayoutStyle;
                 Fill(strip.Items, bar.LinksPersistInfo, false);
                 host.Controls.Add(strip);
-                if (strip.Dock == DockStyle.Top) host.Height = strip.PreferredSize.Height; else host.Width = strip.PreferredSize.Width;
+                if (vertical) host.Width = strip.PreferredSize.Width;
+                else { host.Height = strip.Height; strip.SizeChanged += (s, e) => host.Height = strip.Height; }
             }
             lock (live) live.Add(this);
             if (filter == null) Application.AddMessageFilter(filter = new ShortcutFilter());

@@ -78,7 +78,7 @@ namespace DevExpress.XtraBars.Docking2010
             if (tabs != null || client == null) return;
             tabs = new TabControl { Dock = DockStyle.Top, Height = 24, Visible = false };
             parent.Controls.Add(tabs);
-            parent.Controls.SetChildIndex(tabs, parent.Controls.GetChildIndex(client));
+            parent.Controls.SetChildIndex(tabs, 0);
             client.ControlAdded += (s, e) => { if (e.Control is Form f) Adopt(f); };
             tabs.SelectedIndexChanged += (s, e) => Activate(tabs.SelectedTab?.Tag as BaseDocument);
             parent.MdiChildActivate += (s, e) => { var page = tabs.TabPages.Cast<TabPage>().FirstOrDefault(p => ((BaseDocument)p.Tag).Form == parent.ActiveMdiChild); if (page != null) tabs.SelectedTab = page; };

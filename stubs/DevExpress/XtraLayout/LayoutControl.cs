@@ -63,9 +63,11 @@ namespace DevExpress.XtraLayout
             base.OnLayout(e);
             if (initializing || root == null) return;
             foreach (var hidden in HiddenItems) Place(hidden, Rectangle.Empty, false);
-            var p = AutoScrollPosition;
-            Place(root, new Rectangle(p.X, p.Y, Math.Max(ClientSize.Width, root.Size.Width), Math.Max(ClientSize.Height, root.Size.Height)), true);
             AutoScrollMinSize = root.Size;
+            // Leave room for the scroll bar the other direction brings, so it does not bring a second one.
+            var p = AutoScrollPosition; var c = ClientSize;
+            int w = c.Width - (root.Size.Height > c.Height ? SystemInformation.VerticalScrollBarWidth : 0), h = c.Height - (root.Size.Width > c.Width ? SystemInformation.HorizontalScrollBarHeight : 0);
+            Place(root, new Rectangle(p.X, p.Y, Math.Max(w, root.Size.Width), Math.Max(h, root.Size.Height)), true);
         }
 
         T Decor<T>(BaseLayoutItem item) where T : Control, new()
