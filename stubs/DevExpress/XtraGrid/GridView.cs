@@ -182,7 +182,8 @@ namespace DevExpress.XtraGrid.Views.Grid
             {
                 if (e.RowIndex >= vis.Count || vis[e.RowIndex] < 0) return;
                 pushing = true;
-                try { SetRowCellValue(vis[e.RowIndex], shown[e.ColumnIndex], e.Value); } finally { pushing = false; }
+                var v = e.Value is bool b && shown[e.ColumnIndex].ColumnEdit is RepositoryItemCheckEdit ce ? (b ? ce.ValueChecked : ce.ValueUnchecked) : e.Value;
+                try { SetRowCellValue(vis[e.RowIndex], shown[e.ColumnIndex], v); } finally { pushing = false; }
             };
             g.CellFormatting += OnCellFormatting;
             g.CellBeginEdit += (s, e) => e.Cancel = e.RowIndex >= vis.Count || !CanEdit(vis[e.RowIndex], shown[e.ColumnIndex]);
@@ -381,7 +382,9 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (value == null || value is DBNull || (value is string s0 && s0.Trim() == "" && t != typeof(string)))
                 return t == type && t.IsValueType ? Activator.CreateInstance(t) : null;
             if (t.IsInstanceOfType(value)) return value;
-            if (value is string s) return TypeDescriptor.GetConverter(t).ConvertFromString(null, CultureInfo.CurrentCulture, s.Trim());
+            if (value is string s && !t.IsEnum && Type.GetTypeCode(t) >= TypeCode.SByte && Type.GetTypeCode(t) <= TypeCode.Decimal)
+                return Convert.ChangeType(decimal.TryParse(s, NumberStyles.Any, CultureInfo.CurrentCulture, out var d) ? d : decimal.Parse(s, NumberStyles.Any, CultureInfo.InvariantCulture), t);
+            if (value is string text) return TypeDescriptor.GetConverter(t).ConvertFromString(null, CultureInfo.CurrentCulture, text.Trim());
             return Convert.ChangeType(value, t, CultureInfo.CurrentCulture);
         }
 
