@@ -34,7 +34,7 @@ namespace DevExpress.XtraLayout
     public class LayoutControl : ContainerControl, ISupportInitialize
     {
         LayoutControlGroup root;
-        bool initializing;
+        bool initializing, syncingTabs;
         readonly Dictionary<BaseLayoutItem, Control> decor = new Dictionary<BaseLayoutItem, Control>();
 
         public LayoutControl() { AutoScroll = true; Root = new LayoutControlGroup { GroupBordersVisible = false }; }
@@ -76,7 +76,7 @@ namespace DevExpress.XtraLayout
             {
                 decor[item] = c = new T();
                 Controls.Add(c);
-                if (c is TabControl tabs) tabs.SelectedIndexChanged += (s, e) => { if (tabs.SelectedTab != null) ((TabbedControlGroup)item).SelectedTabPage = (LayoutControlGroup)tabs.SelectedTab.Tag; };
+                if (c is TabControl tabs) tabs.SelectedIndexChanged += (s, e) => { if (tabs.SelectedTab != null && !syncingTabs) ((TabbedControlGroup)item).SelectedTabPage = (LayoutControlGroup)tabs.SelectedTab.Tag; };
                 if (c is GroupBox || c is TabControl) c.SendToBack(); else c.BringToFront();
             }
             return (T)c;
@@ -90,18 +90,19 @@ namespace DevExpress.XtraLayout
             {
                 var tabs = Decor<TabControl>(tg);
                 var pages = tg.TabPages.OfType<LayoutControlGroup>().Where(g => g.Visibility != LayoutVisibility.Never).ToList();
+                var selected = tg.SelectedTabPage;
+                syncingTabs = true;
                 if (!tabs.TabPages.Cast<TabPage>().Select(t => t.Tag).SequenceEqual(pages))
                 {
                     tabs.TabPages.Clear();
                     foreach (var g in pages) tabs.TabPages.Add(new TabPage(g.Text) { Tag = g });
                 }
                 foreach (TabPage t in tabs.TabPages) t.Text = ((LayoutControlGroup)t.Tag).Text;
-                var selected = tg.SelectedTabPage;
-                if (selected != null && tabs.TabPages.Count > 0 && tabs.SelectedTab?.Tag != selected)
-                    tabs.SelectedIndex = Math.Max(0, pages.IndexOf(selected));
+                if (pages.Contains(selected)) tabs.SelectedIndex = pages.IndexOf(selected);
+                syncingTabs = false;
                 tabs.Bounds = r; tabs.Visible = shown;
                 var inner = Inner(r, tg.Size, tg.TabPages.Select(g => g.Size).FirstOrDefault(), 24);
-                var current = (LayoutControlGroup)tabs.SelectedTab?.Tag ?? selected;
+                var current = tabs.SelectedTab?.Tag as LayoutControlGroup;
                 foreach (var g in tg.TabPages.OfType<LayoutControlGroup>()) PlaceChildren(g, inner, shown && g == current);
             }
             else if (item is LayoutControlGroup g)
@@ -181,7 +182,9 @@ namespace DevExpress.XtraLayout
                 }
             }
             if (c == null) return;
-            c.Visible = shown && li.ContentVisible;
+            // Visibility is put on the control only when the item's changes, so code that hides the control itself stays in force.
+            bool visible = shown && li.ContentVisible;
+            if (li.AppliedVisible != visible) c.Visible = (li.AppliedVisible = visible).Value;
             if (shown) c.Bounds = r;
         }
 

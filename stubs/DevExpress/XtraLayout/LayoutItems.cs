@@ -74,7 +74,8 @@ namespace DevExpress.XtraLayout
     public class LayoutControlItem : BaseLayoutItem
     {
         Control control; bool contentVisible = true;
-        public Control Control { get => control; set { control = value; Changed(); } }
+        public Control Control { get => control; set { control = value; AppliedVisible = null; Changed(); } }
+        internal bool? AppliedVisible;
         public bool ContentVisible { get => contentVisible; set { contentVisible = value; Changed(); } }
         public ContentAlignment ControlAlignment { get; set; }
         public int BestFitWeight { get; set; }
