@@ -582,11 +582,11 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
 
         /// <summary>Saves each column's place, width and visibility.</summary>
-        public void SaveLayoutToXml(string path, object options) =>
+        public void SaveLayoutToXml(string path, OptionsLayoutBase options) =>
             new XElement("Layout", Columns.Select(c => new XElement("Column", new XAttribute("Name", c.Name ?? c.FieldName), new XAttribute("Visible", c.Visible),
                 new XAttribute("VisibleIndex", c.VisibleIndex), new XAttribute("Width", c.Width)))).Save(path);
 
-        public void RestoreLayoutFromXml(string path, object options)
+        public void RestoreLayoutFromXml(string path, OptionsLayoutBase options)
         {
             foreach (var x in XElement.Load(path).Elements("Column"))
             {
