@@ -1,6 +1,7 @@
 // Stands in for the DevExpress.XtraEditors editors (TextEdit, ButtonEdit, look-ups, …), which no registry here serves.
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Text;
@@ -206,10 +207,9 @@ namespace DevExpress.XtraEditors
     /// <summary>A text box with buttons; pressing a button raises ButtonClick.</summary>
     public class ButtonEdit : TextEdit
     {
-        readonly FlowLayoutPanel buttons = new FlowLayoutPanel { Dock = DockStyle.Right, AutoSize = true, WrapContents = false, Padding = Padding.Empty, Margin = Padding.Empty };
+        readonly List<Button> buttons = new List<Button>();
         protected override RepositoryItem CreateProperties() => new RepositoryItemButtonEdit();
         public new RepositoryItemButtonEdit Properties => (RepositoryItemButtonEdit)base.Properties;
-        public ButtonEdit() { Controls.Add(buttons); }
 
         public event ButtonPressedEventHandler ButtonClick { add => Properties.ButtonClick += value; remove => Properties.ButtonClick -= value; }
         public event ButtonPressedEventHandler ButtonPressed { add => Properties.ButtonPressed += value; remove => Properties.ButtonPressed -= value; }
@@ -223,16 +223,17 @@ namespace DevExpress.XtraEditors
         {
             base.OnPropertiesChanged();
             if (Box != null) { Box.ReadOnly |= Properties.TextEditStyle != TextEditStyles.Standard; Box.Visible = Properties.TextEditStyle != TextEditStyles.HideTextEditor; }
-            buttons.Controls.Clear();
+            foreach (var c in buttons) { Controls.Remove(c); c.Dispose(); }
+            buttons.Clear();
+            bool alone = Properties.TextEditStyle == TextEditStyles.HideTextEditor;
             foreach (var b in Properties.Buttons.Where(ShowsButton))
             {
                 var eb = b;
-                var c = new Button { Text = eb.Glyph, Image = eb.ImageOptions.Image, Enabled = eb.Enabled, Margin = Padding.Empty, TabStop = false,
-                    Width = eb.Width > 0 ? eb.Width : Properties.TextEditStyle == TextEditStyles.HideTextEditor ? Width : 24, Height = Height };
+                var c = new Button { Text = eb.Glyph, Image = eb.ImageOptions.Image, Enabled = eb.Enabled, TabStop = false, Width = eb.Width > 0 ? eb.Width : 24, Dock = alone ? DockStyle.Fill : DockStyle.Right };
                 c.Click += (s, e) => Properties.RaiseButtonClick(this, eb);
-                buttons.Controls.Add(c);
+                buttons.Add(c);
+                Controls.Add(c);
             }
-            buttons.Dock = Properties.TextEditStyle == TextEditStyles.HideTextEditor ? DockStyle.Fill : DockStyle.Right;
         }
 
         protected override void OnKeyDown(KeyEventArgs e)
@@ -546,7 +547,7 @@ namespace DevExpress.XtraEditors
         protected internal override void OnPropertiesChanged()
         {
             base.OnPropertiesChanged();
-            foreach (Button b in Controls.OfType<FlowLayoutPanel>().SelectMany(p => p.Controls.OfType<Button>()))
+            foreach (Button b in Controls.OfType<Button>())
                 if (b.Text == "▼") { b.Click -= ComboClick; b.Click += ComboClick; }
         }
         void ComboClick(object s, EventArgs e) => ShowPopup();
