@@ -56,7 +56,7 @@ namespace DevExpress.XtraEditors
             INotifyPropertyChanged cur = null;
             void Changed(object s, PropertyChangedEventArgs e)
             {
-                if (!string.IsNullOrEmpty(e.PropertyName) && e.PropertyName != b.BindingMemberInfo.BindingField) return;
+                if (writing || !string.IsNullOrEmpty(e.PropertyName) && e.PropertyName != b.BindingMemberInfo.BindingField) return;
                 if (!IsHandleCreated || !InvokeRequired) b.ReadValue(); else BeginInvoke(new Action(b.ReadValue));
             }
             void Hook()
@@ -119,10 +119,12 @@ namespace DevExpress.XtraEditors
             properties.RaiseEditValueChanged(this);
         }
 
+        bool writing;
         void WriteBindings()
         {
-            foreach (Binding b in DataBindings)
-                if (b.PropertyName == "EditValue") try { b.WriteValue(); } catch (Exception) { }
+            writing = true;
+            try { foreach (Binding b in DataBindings) if (b.PropertyName == "EditValue") try { b.WriteValue(); } catch (Exception) { } }
+            finally { writing = false; }
         }
 
         /// <summary>Shows EditValue in the hosted control.</summary>
