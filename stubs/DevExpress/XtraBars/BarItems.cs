@@ -113,7 +113,7 @@ namespace DevExpress.XtraBars
 
         internal virtual void Sync(ToolStripItem v)
         {
-            bool inMenu = v.Owner is ToolStripDropDown;
+            bool inMenu = v is ToolStripMenuItem;
             v.Text = caption;
             v.Enabled = enabled;
             bool available = visibility != BarItemVisibility.Never && visibility != BarItemVisibility.OnlyInCustomizing && !(this is SkinPaletteDropDownButtonItem);

@@ -95,7 +95,7 @@ namespace DevExpress.XtraBars
                 if (vertical) host.Width = strip.PreferredSize.Width;
                 else { host.Height = strip.Height; strip.SizeChanged += (s, e) => host.Height = strip.Height; }
             }
-            lock (live) live.Add(this);
+            live.Add(this);
             if (filter == null) Application.AddMessageFilter(filter = new ShortcutFilter());
         }
 
@@ -111,7 +111,7 @@ namespace DevExpress.XtraBars
 
         protected override void Dispose(bool disposing)
         {
-            lock (live) live.Remove(this);
+            live.Remove(this);
             base.Dispose(disposing);
         }
 
@@ -122,9 +122,7 @@ namespace DevExpress.XtraBars
             {
                 if (m.Msg != 0x100 && m.Msg != 0x104) return false;
                 var key = (Keys)(int)(long)m.WParam | Control.ModifierKeys;
-                List<BarManager> managers;
-                lock (live) managers = live.Where(b => b.Form != null && !b.Form.IsDisposed && b.Form.ContainsFocus).ToList();
-                foreach (var manager in managers.OrderByDescending(b => Depth(b.Form)))
+                foreach (var manager in live.Where(b => b.Form != null && !b.Form.IsDisposed && b.Form.ContainsFocus).OrderByDescending(b => Depth(b.Form)).ToList())
                 {
                     var item = manager.Items.FirstOrDefault(i => i.ItemShortcut != null && i.ItemShortcut.Key == key && i.Enabled && i.Visibility != BarItemVisibility.Never);
                     if (item == null) continue;

@@ -164,8 +164,8 @@ namespace DevExpress.XtraLayout
             {
                 label.Visible = shown && hasText; label.Text = li.Text; label.AutoEllipsis = true;
                 li.AppearanceItemCaption.ApplyTo(label);
-                if (!hasText) label.Visible = false;
-                else if (IsTop(li))
+                if (!hasText) { }
+                else if (li.TextLocation == DevExpress.Utils.Locations.Top)
                 {
                     int h = li.TextSize.Height > 0 ? li.TextSize.Height : label.PreferredHeight;
                     label.Bounds = new Rectangle(r.X, r.Y, r.Width, h); label.TextAlign = ContentAlignment.BottomLeft;
@@ -187,8 +187,6 @@ namespace DevExpress.XtraLayout
             if (li.AppliedVisible != visible) c.Visible = (li.AppliedVisible = visible).Value;
             if (shown) c.Bounds = r;
         }
-
-        static bool IsTop(LayoutControlItem li) => li.TextLocation == DevExpress.Utils.Locations.Top;
     }
 }
 
