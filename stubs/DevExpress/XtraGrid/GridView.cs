@@ -186,6 +186,12 @@ namespace DevExpress.XtraGrid.Views.Grid
                 try { SetRowCellValue(vis[e.RowIndex], shown[e.ColumnIndex], v); } finally { pushing = false; }
             };
             g.CellFormatting += OnCellFormatting;
+            g.CellPainting += (s, e) =>
+            {
+                if (e.RowIndex < 0 || e.RowIndex >= vis.Count || vis[e.RowIndex] >= 0 || e.Value is string) return;
+                e.Paint(e.ClipBounds, DataGridViewPaintParts.All & ~DataGridViewPaintParts.ContentForeground);
+                e.Handled = true;
+            };
             g.CellBeginEdit += (s, e) => e.Cancel = e.RowIndex >= vis.Count || !CanEdit(vis[e.RowIndex], shown[e.ColumnIndex]);
             g.CurrentCellDirtyStateChanged += (s, e) => { if (g.IsCurrentCellDirty && g.CurrentCell is DataGridViewCheckBoxCell) g.CommitEdit(DataGridViewDataErrorContexts.Commit); };
             g.CurrentCellChanged += (s, e) => { if (!syncing && g.CurrentCell != null && g.CurrentCell.RowIndex < vis.Count) SetFocus(vis[g.CurrentCell.RowIndex], false); };
