@@ -230,9 +230,13 @@ namespace DevExpress.XtraEditors.Repository
         {
             var list = List;
             if (list == null || value == null) return null;
-            foreach (var row in list) if (Equals(GetMember(row, ValueMember), value)) return row;
+            foreach (var row in list) if (Same(GetMember(row, ValueMember), value)) return row;
             return null;
         }
+        /// <summary>Equal values, numbers of different types (an int key and a long property) included.</summary>
+        static bool Same(object a, object b) => Equals(a, b) || a != null && b != null && !(a is string) && !(b is string) && a.GetType().IsPrimitive && b.GetType().IsPrimitive
+            && Convert.ToString(a, System.Globalization.CultureInfo.InvariantCulture) == Convert.ToString(b, System.Globalization.CultureInfo.InvariantCulture);
+
         public override string GetDisplayText(object value)
         {
             var row = GetRowByValue(value);
