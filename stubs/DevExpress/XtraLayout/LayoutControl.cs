@@ -53,6 +53,18 @@ namespace DevExpress.XtraLayout
             foreach (var item in root?.All().Concat(HiddenItems) ?? HiddenItems) item.BindingContext = BindingContext;
         }
 
+        // The designer's geometry follows the form when it scales to another font or DPI.
+        protected override void ScaleControl(SizeF factor, BoundsSpecified specified)
+        {
+            base.ScaleControl(factor, specified);
+            Size Scale(Size s) => new Size((int)Math.Round(s.Width * factor.Width), (int)Math.Round(s.Height * factor.Height));
+            foreach (var item in root?.All().Concat(HiddenItems) ?? HiddenItems)
+            {
+                if ((specified & BoundsSpecified.Location) != 0) item.Location = (Point)Scale((Size)item.Location);
+                if ((specified & BoundsSpecified.Size) != 0) { item.Size = Scale(item.Size); item.TextSize = Scale(item.TextSize); }
+            }
+        }
+
         public void BeginInit() => initializing = true;
         public void EndInit() { initializing = false; PerformLayout(); }
         public void BeginUpdate() => initializing = true;
