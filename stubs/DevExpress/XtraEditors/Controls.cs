@@ -105,9 +105,12 @@ namespace DevExpress.XtraEditors.Controls
     {
         public RadioGroupItem() { }
         public RadioGroupItem(object value, string description) { Value = value; Description = description; }
+        public RadioGroupItem(object value, string description, bool enabled, object tag, string toolTip) : this(value, description) { Enabled = enabled; Tag = tag; ToolTip = toolTip; }
         public object Value { get; set; }
         public string Description { get; set; }
         public bool Enabled { get; set; } = true;
+        public object Tag { get; set; }
+        public string ToolTip { get; set; }
     }
 
     /// <summary>Shows one image of a list at a time, with buttons to step through them.</summary>

@@ -22,7 +22,7 @@ namespace DevExpress.XtraEditors
     [DefaultBindingProperty("EditValue")]
     public class BaseEdit : Control
     {
-        static readonly ToolTip tips = new ToolTip();
+        protected static readonly ToolTip tips = new ToolTip();
         RepositoryItem properties;
         object editValue;
         protected bool Updating;
@@ -389,6 +389,7 @@ namespace DevExpress.XtraEditors
                 var it = item;
                 var r = new RadioButton { Text = it.Description, AutoSize = true, Enabled = it.Enabled && !Properties.ReadOnly };
                 r.CheckedChanged += (s, e) => { if (!Updating && r.Checked) SetValue(it.Value, true); };
+                if (!string.IsNullOrEmpty(it.ToolTip)) tips.SetToolTip(r, it.ToolTip);
                 Inner.Controls.Add(r);
             }
             UpdateDisplay();
