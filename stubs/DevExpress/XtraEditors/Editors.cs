@@ -84,6 +84,7 @@ namespace DevExpress.XtraEditors
         public SuperToolTip SuperTip { get; set; }
         public object OldEditValue { get; private set; }
         public bool IsModified { get; set; }
+        public new bool Focused => Inner.ContainsFocus || base.Focused;
         public string ErrorText { get; set; }
 
         public event EventHandler EditValueChanged;
@@ -462,7 +463,6 @@ namespace DevExpress.XtraEditors
         public LookUpEditBase()
         {
             if (Combo == null) return;
-            Combo.Format += (s, e) => e.Value = Convert.ToString(Properties.GetMember(e.ListItem, Properties.DisplayMember));
             Combo.SelectedIndexChanged += (s, e) => { if (!Updating && Combo.SelectedIndex >= 0) SetValue(Properties.GetMember(Combo.SelectedItem, Properties.ValueMember), true); };
             Combo.DropDown += (s, e) => OnPopup();
         }
@@ -504,6 +504,7 @@ namespace DevExpress.XtraEditors
                     Combo.Items.Clear();
                     if (list != null) foreach (var row in list) Combo.Items.Add(row);
                 }
+                Combo.DisplayMember = Properties.DisplayMember;
                 Combo.Enabled = Enabled && !Properties.ReadOnly;
             }
             finally { Updating = false; }
@@ -605,7 +606,6 @@ namespace DevExpress.XtraEditors.Popup
             Size = new Size(Math.Max(300, owner.Width), 300);
             SearchBox.Controls[0].Name = "Search";
             Controls.Add(list); Controls.Add(SearchBox);
-            list.Format += (s, e) => e.Value = Convert.ToString(owner.Properties.GetMember(e.ListItem, owner.Properties.DisplayMember));
             SearchBox.EditValueChanged += (s, e) => Fill();
             SearchBox.KeyDown += (s, e) =>
             {
@@ -624,6 +624,7 @@ namespace DevExpress.XtraEditors.Popup
             var p = owner.Properties;
             var text = SearchBox.Text ?? "";
             list.BeginUpdate();
+            list.DisplayMember = p.DisplayMember;
             list.Items.Clear();
             if (p.List != null)
                 foreach (var row in p.List)

@@ -24,7 +24,7 @@ namespace DevExpress.XtraEditors
 
     public class XtraForm : Form
     {
-        public XtraForm() { IconOptions = new FormIconOptions(this); }
+        public XtraForm() { IconOptions = new FormIconOptions(this); Font = WindowsFormsSettings.DefaultFont; }
         public FormIconOptions IconOptions { get; }
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
         public AppearanceObject Appearance { get; } = new AppearanceObject();
@@ -33,6 +33,7 @@ namespace DevExpress.XtraEditors
 
     public class XtraUserControl : UserControl
     {
+        public XtraUserControl() { Font = WindowsFormsSettings.DefaultFont; }
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
         public AppearanceObject Appearance { get; } = new AppearanceObject();
     }
