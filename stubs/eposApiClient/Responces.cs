@@ -3,7 +3,6 @@ namespace eposApiClient.Models.Responce
 {
     public class SimpleResponce
     {
-        public bool error { get; set; }
         public string message { get; set; }
     }
 
