@@ -1,4 +1,4 @@
-// Stands in for OnlineKassaService of OnlineKassa_Library: the PAX A930 terminal with fiscal module, kept in memory, one per address on this machine.
+// Stands in for OnlineKassaService of OnlineKassa_Library: the PAX A930 terminal with fiscal module, kept in memory, one per port on this machine (127.0.0.1, localhost).
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,4 +1,4 @@
-// Stands in for CallApiService of the E-POS client SDK: the fiscal module is kept in memory, one per address on this machine.
+// Stands in for CallApiService of the E-POS client SDK: the fiscal module is kept in memory, one per port on this machine (127.0.0.1, localhost).
 using System;
 using System.Collections.Generic;
 using System.Linq;
