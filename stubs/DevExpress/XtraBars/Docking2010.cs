@@ -81,6 +81,10 @@ namespace DevExpress.XtraBars.Docking2010
             parent.Controls.SetChildIndex(tabs, 0);
             client.ControlAdded += (s, e) => { if (e.Control is Form f) Adopt(f); };
             tabs.SelectedIndexChanged += (s, e) => Activate(tabs.SelectedTab?.Tag as BaseDocument);
+            // A tab's document is closed from the tab's context menu; pressing any button on a tab selects it first.
+            tabs.MouseDown += (s, e) => { for (int i = 0; i < tabs.TabCount; i++) if (tabs.GetTabRect(i).Contains(e.Location)) tabs.SelectedIndex = i; };
+            tabs.ContextMenuStrip = new ContextMenuStrip();
+            tabs.ContextMenuStrip.Items.Add("Закрыть", null, (s, e) => (tabs.SelectedTab?.Tag as BaseDocument)?.Form.Close());
             parent.MdiChildActivate += (s, e) => { var page = tabs.TabPages.Cast<TabPage>().FirstOrDefault(p => ((BaseDocument)p.Tag).Form == parent.ActiveMdiChild); if (page != null) tabs.SelectedTab = page; };
         }
 
