@@ -1,19 +1,18 @@
-// Stands in for DevExpress.BarCodes (bar code images); QR and Code 128 are drawn by ZXing.Net, Code 11 here.
+// Stands in for DevExpress.BarCodes (bar code images); QR codes are drawn by ZXing.Net, Code 11 here.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Text;
 using ZXing;
-using ZXing.Common;
 using ZXing.QrCode;
 using ZXing.QrCode.Internal;
 
 namespace DevExpress.BarCodes
 {
-    public enum Symbology { QRCode, Code128, Code11 }
-    public enum QRCodeErrorLevel { L, M, Q, H }
-    public enum QRCodeCompactionMode { AlphaNumeric, Byte, Numeric }
-    public enum QRCodeVersion { AutoVersion, Version1, Version2, Version3, Version4, Version5, Version6, Version7, Version8, Version9, Version10 }
+    public enum Symbology { QRCode, Code11 }
+    public enum QRCodeErrorLevel { M, L }
+    public enum QRCodeCompactionMode { AlphaNumeric, Byte }
+    public enum QRCodeVersion { AutoVersion, Version1 }
 
     public class CodeTextOptions { public bool ShowCodeText { get; set; } = true; }
 
@@ -50,20 +49,19 @@ namespace DevExpress.BarCodes
         {
             get
             {
-                var b = Symbology == Symbology.Code11 ? DrawCode11() : Symbology == Symbology.Code128 ? Draw(BarcodeFormat.CODE_128, CodeText, !Options.Code128.ShowCodeText) : DrawQr();
+                var b = Symbology == Symbology.Code11 ? DrawCode11() : DrawQr();
                 int turn = ((int)Math.Round(RotationAngle / 90) % 4 + 4) % 4;
                 if (turn != 0) b.RotateFlip(turn == 1 ? RotateFlipType.Rotate90FlipNone : turn == 2 ? RotateFlipType.Rotate180FlipNone : RotateFlipType.Rotate270FlipNone);
                 return b;
             }
         }
 
-        Bitmap Draw(BarcodeFormat format, string contents, bool pure, EncodingOptions o = null)
+        Bitmap Draw(string contents, QrCodeEncodingOptions o)
         {
-            o = o ?? new EncodingOptions();
-            o.PureBarcode = pure; o.Margin = 1; o.Width = 1; o.Height = format == BarcodeFormat.QR_CODE ? 1 : 50 * M;
-            var w = new BarcodeWriter { Format = format, Options = o, Renderer = new ZXing.Rendering.BitmapRenderer { Background = BackColor, Foreground = ForeColor } };
+            o.PureBarcode = true; o.Margin = 1; o.Width = o.Height = 1;
+            var w = new BarcodeWriter { Format = BarcodeFormat.QR_CODE, Options = o, Renderer = new ZXing.Rendering.BitmapRenderer { Background = BackColor, Foreground = ForeColor } };
             var m = w.Encode(contents);
-            if (M > 1 || format == BarcodeFormat.QR_CODE) { o.Width = m.Width * M; o.Height = format == BarcodeFormat.QR_CODE ? m.Height * M : o.Height; }
+            o.Width = m.Width * M; o.Height = m.Height * M;
             return w.Write(contents);
         }
 
@@ -71,14 +69,13 @@ namespace DevExpress.BarCodes
         {
             var q = Options.QRCode;
             var data = CodeBinaryData != null && q.CompactionMode == QRCodeCompactionMode.Byte ? Encoding.GetEncoding(28591).GetString(CodeBinaryData) : CodeText;
-            var levels = new[] { ErrorCorrectionLevel.L, ErrorCorrectionLevel.M, ErrorCorrectionLevel.Q, ErrorCorrectionLevel.H };
             QrCodeEncodingOptions Opts(bool version) => new QrCodeEncodingOptions
             {
-                ErrorCorrection = levels[(int)q.ErrorLevel], CharacterSet = "ISO-8859-1", DisableECI = true,
-                QrVersion = version && q.Version != QRCodeVersion.AutoVersion ? (int)q.Version : (int?)null
+                ErrorCorrection = q.ErrorLevel == QRCodeErrorLevel.L ? ErrorCorrectionLevel.L : ErrorCorrectionLevel.M, CharacterSet = "ISO-8859-1", DisableECI = true,
+                QrVersion = version && q.Version == QRCodeVersion.Version1 ? 1 : (int?)null
             };
-            try { return Draw(BarcodeFormat.QR_CODE, data, true, Opts(true)); }
-            catch (WriterException) { return Draw(BarcodeFormat.QR_CODE, data, true, Opts(false)); }
+            try { return Draw(data, Opts(true)); }
+            catch (WriterException) { return Draw(data, Opts(false)); }
         }
 
         // Code 11: each character is five elements (bar, space, bar, space, bar), 1 = wide, between characters a narrow space.

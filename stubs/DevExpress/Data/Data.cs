@@ -3,7 +3,6 @@ namespace DevExpress.Data
 {
     public enum SummaryItemType { Sum, Min, Max, Count, Average, Custom, None }
     public enum ColumnSortOrder { None, Ascending, Descending }
-    public enum UnboundColumnType { Bound, Integer, Decimal, DateTime, String, Boolean, Object }
 }
 
 namespace DevExpress.Data.Mask

@@ -7,13 +7,13 @@ using System.Windows.Forms;
 
 namespace DevExpress.Utils
 {
-    public enum DefaultBoolean { True, False, Default }
+    public enum DefaultBoolean { Default, True, False }
     public enum HorzAlignment { Default, Near, Center, Far }
-    public enum VertAlignment { Default, Top, Center, Bottom }
+    public enum VertAlignment { Default, Top, Center }
     public enum WordWrap { Default, Wrap, NoWrap }
     public enum FormatType { None, Numeric, DateTime, Custom }
-    public enum Locations { Default, Left, Top, Right, Bottom }
-    public enum ToolTipAnchor { Default, Object, Cursor }
+    public enum Locations { Default, Left, Top, Right }
+    public enum ToolTipAnchor { Default }
 
     /// <summary>Format of a value's display text: a .NET format string for numbers and dates.</summary>
     public class FormatInfo
@@ -36,8 +36,6 @@ namespace DevExpress.Utils
         public bool UseForeColor { get; set; }
         public bool UseBackColor { get; set; }
         public bool UseTextOptions { get; set; }
-        public bool UseBorderColor { get; set; }
-        public bool UseImage { get; set; }
     }
 
     public class TextOptions
@@ -58,7 +56,6 @@ namespace DevExpress.Utils
         /// <summary>Raised when the font or a colour is set, so the owning control can show it.</summary>
         public event EventHandler Changed;
         public Color BackColor2 { get; set; }
-        public Color BorderColor { get; set; }
         public LinearGradientMode GradientMode { get; set; }
         public AppearanceOptions Options { get; } = new AppearanceOptions();
         public TextOptions TextOptions { get; } = new TextOptions();
@@ -91,8 +88,6 @@ namespace DevExpress.Utils
         public string Text { get; set; }
     }
 
-    public class ToolTipTitleItem : ToolTipItem { }
-
     public class SuperToolTip
     {
         public List<ToolTipItem> Items { get; } = new List<ToolTipItem>();
@@ -103,8 +98,6 @@ namespace DevExpress.Utils
     {
         public KeyShortcut(Keys key) { Key = key; }
         public Keys Key { get; }
-        public bool IsExist => Key != Keys.None;
-        public static KeyShortcut Empty => new KeyShortcut(Keys.None);
     }
 
     public class DXMouseEventArgs : MouseEventArgs

@@ -8,12 +8,11 @@ using DevExpress.Utils;
 
 namespace DevExpress.XtraEditors.Controls
 {
-    public enum ButtonPredefines { Glyph, Combo, Ellipsis, Plus, Minus, Delete, OK, Close, Search, Clear, DropDown, Right, Left, Up, Down, Redo, Undo }
+    public enum ButtonPredefines { Glyph, Combo, Ellipsis, Plus, Search, Clear }
     public enum TextEditStyles { Standard, DisableTextEditor, HideTextEditor }
-    public enum BorderStyles { Default, NoBorder, Simple, Flat, HotFlat, UltraFlat, Style3D, Office2003 }
+    public enum BorderStyles { Default, NoBorder }
     public enum PaintStyles { Default, Light }
-    public enum EditValueChangedFiringMode { Default, Buffered }
-    public enum CheckStyles { Standard, Radio }
+    public enum EditValueChangedFiringMode { Default }
 
     public class EditorButtonImageOptions
     {
@@ -45,9 +44,8 @@ namespace DevExpress.XtraEditors.Controls
         public object Tag { get; set; }
 
         internal string Glyph => !string.IsNullOrEmpty(Caption) ? Caption :
-            Kind == ButtonPredefines.Combo || Kind == ButtonPredefines.DropDown ? "▼" : Kind == ButtonPredefines.Plus ? "+" :
-            Kind == ButtonPredefines.Minus ? "-" : Kind == ButtonPredefines.Delete || Kind == ButtonPredefines.Clear || Kind == ButtonPredefines.Close ? "×" :
-            Kind == ButtonPredefines.Search ? "?" : Kind == ButtonPredefines.OK ? "OK" : ImageOptions.Image != null ? "" : "…";
+            Kind == ButtonPredefines.Combo ? "▼" : Kind == ButtonPredefines.Plus ? "+" : Kind == ButtonPredefines.Clear ? "×" :
+            Kind == ButtonPredefines.Search ? "?" : ImageOptions.Image != null ? "" : "…";
     }
 
     public class EditorButtonCollection : List<EditorButton>
@@ -71,14 +69,6 @@ namespace DevExpress.XtraEditors.Controls
         public bool Cancel { get; set; }
     }
     public delegate void AddNewValueEventHandler(object sender, AddNewValueEventArgs e);
-
-    public class ChangingEventArgs : CancelEventArgs
-    {
-        public ChangingEventArgs(object oldValue, object newValue) { OldValue = oldValue; NewValue = newValue; }
-        public object OldValue { get; }
-        public object NewValue { get; set; }
-    }
-    public delegate void ChangingEventHandler(object sender, ChangingEventArgs e);
 
     /// <summary>A column of a look-up editor's list: the field shown and its caption.</summary>
     public class LookUpColumnInfo

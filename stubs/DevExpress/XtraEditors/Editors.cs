@@ -82,13 +82,9 @@ namespace DevExpress.XtraEditors
         public bool ReadOnly { get => properties.ReadOnly; set => properties.ReadOnly = value; }
         public string ToolTip { get => toolTip; set { toolTip = value; tips.SetToolTip(Inner, value); } }
         public SuperToolTip SuperTip { get; set; }
-        public object OldEditValue { get; private set; }
-        public bool IsModified { get; set; }
         public new bool Focused => Inner.ContainsFocus || base.Focused;
-        public string ErrorText { get; set; }
 
         public event EventHandler EditValueChanged;
-        public event ChangingEventHandler EditValueChanging;
 
         [Bindable(true)]
         public object EditValue
@@ -101,15 +97,7 @@ namespace DevExpress.XtraEditors
         protected void SetValue(object value, bool fromUser)
         {
             if (Equals(editValue, value)) return;
-            if (EditValueChanging != null)
-            {
-                var a = new ChangingEventArgs(editValue, value);
-                EditValueChanging(this, a);
-                if (a.Cancel) { UpdateDisplay(); return; }
-            }
-            OldEditValue = editValue;
             editValue = value;
-            if (fromUser) IsModified = true;
             OnEditValueChanged();
             if (fromUser) WriteBindings();
         }
@@ -215,9 +203,7 @@ namespace DevExpress.XtraEditors
         public new RepositoryItemButtonEdit Properties => (RepositoryItemButtonEdit)base.Properties;
 
         public event ButtonPressedEventHandler ButtonClick { add => Properties.ButtonClick += value; remove => Properties.ButtonClick -= value; }
-        public event ButtonPressedEventHandler ButtonPressed { add => Properties.ButtonPressed += value; remove => Properties.ButtonPressed -= value; }
         public TextEditStyles TextEditStyle { get => Properties.TextEditStyle; set => Properties.TextEditStyle = value; }
-        public void PerformClick(EditorButton b) => Properties.RaiseButtonClick(this, b);
 
         /// <summary>The drop-down button of a combo is the hosted control's own; other buttons are drawn here.</summary>
         protected virtual bool ShowsButton(EditorButton b) => b.Visible && b.Kind != ButtonPredefines.Combo;
@@ -242,7 +228,7 @@ namespace DevExpress.XtraEditors
         protected override void OnKeyDown(KeyEventArgs e)
         {
             base.OnKeyDown(e);
-            var b = e.Handled ? null : Properties.Buttons.FirstOrDefault(x => x.Shortcut != null && x.Shortcut.IsExist && x.Shortcut.Key == e.KeyData);
+            var b = e.Handled ? null : Properties.Buttons.FirstOrDefault(x => x.Shortcut != null && x.Shortcut.Key != Keys.None && x.Shortcut.Key == e.KeyData);
             if (b != null) { e.Handled = true; Properties.RaiseButtonClick(this, b); }
         }
     }
@@ -257,7 +243,7 @@ namespace DevExpress.XtraEditors
         protected override RepositoryItem CreateProperties() => new RepositoryItemMemoEdit();
         protected override Control CreateInner() => new TextBox { Multiline = true, AcceptsReturn = true, ScrollBars = ScrollBars.Vertical };
         public new RepositoryItemMemoEdit Properties => (RepositoryItemMemoEdit)base.Properties;
-        protected internal override void OnPropertiesChanged() { base.OnPropertiesChanged(); Box.ScrollBars = Properties.ScrollBars; Box.WordWrap = Properties.WordWrap; }
+        protected internal override void OnPropertiesChanged() { base.OnPropertiesChanged(); Box.ScrollBars = Properties.ScrollBars; }
     }
 
     /// <summary>A number editor: Value is the decimal typed.</summary>
@@ -338,7 +324,6 @@ namespace DevExpress.XtraEditors
             Box.CheckedChanged += (s, e) => { if (!Updating) SetValue(Box.Checked ? Properties.ValueChecked : Properties.ValueUnchecked, true); };
         }
         public bool Checked { get => Equals(EditValue, Properties.ValueChecked) || EditValue is bool b && b; set => EditValue = value ? Properties.ValueChecked : Properties.ValueUnchecked; }
-        public CheckState CheckState { get => Box.CheckState; set => Checked = value == CheckState.Checked; }
         public event EventHandler CheckedChanged;
         protected override void OnEditValueChanged() { base.OnEditValueChanged(); CheckedChanged?.Invoke(this, EventArgs.Empty); }
         protected override void UpdateDisplay() { Updating = true; try { Box.Checked = Checked; } finally { Updating = false; } }
@@ -357,10 +342,8 @@ namespace DevExpress.XtraEditors
         protected override RepositoryItem CreateProperties() => new RepositoryItemToggleSwitch();
         public new RepositoryItemToggleSwitch Properties => (RepositoryItemToggleSwitch)base.Properties;
         public ToggleSwitch() { Box.Appearance = Appearance.Button; Box.TextAlign = ContentAlignment.MiddleCenter; }
-        public bool IsOn { get => Checked; set => Checked = value; }
-        public event EventHandler Toggled { add => CheckedChanged += value; remove => CheckedChanged -= value; }
-        protected override void UpdateDisplay() { base.UpdateDisplay(); Box.Text = IsOn ? Properties.OnText : Properties.OffText; }
-        protected internal override void OnPropertiesChanged() { base.OnPropertiesChanged(); Box.Text = IsOn ? Properties.OnText : Properties.OffText; }
+        protected override void UpdateDisplay() { base.UpdateDisplay(); Box.Text = Checked ? Properties.OnText : Properties.OffText; }
+        protected internal override void OnPropertiesChanged() { base.OnPropertiesChanged(); Box.Text = Checked ? Properties.OnText : Properties.OffText; }
     }
 
     /// <summary>A set of radio buttons; its value is the picked item's Value.</summary>
@@ -471,7 +454,7 @@ namespace DevExpress.XtraEditors
         public event AddNewValueEventHandler AddNewValue { add => Properties.AddNewValue += value; remove => Properties.AddNewValue -= value; }
         public event EventHandler Popup;
         protected void OnPopup() => Popup?.Invoke(this, EventArgs.Empty);
-        public object GetSelectedDataRow() => Properties.GetRowByValue(EditValue);
+        object GetSelectedDataRow() => Properties.GetRowByValue(EditValue);
         protected override object ParseText(string text) => EditValue;
         public override string Text { get => Properties?.GetDisplayText(EditValue) ?? ""; set { } }
 
@@ -535,7 +518,7 @@ namespace DevExpress.XtraEditors
         protected override bool ShowsButton(EditorButton b) => b.Visible;
         public Form PopupWindow => popup;
         public PopupSearchLookUpEditForm GetPopupEditForm() => popup ?? (popup = new PopupSearchLookUpEditForm(this));
-        public void ShowPopup()
+        void ShowPopup()
         {
             if (Properties.ReadOnly) return;
             var f = GetPopupEditForm();
@@ -545,7 +528,7 @@ namespace DevExpress.XtraEditors
             f.Show(FindForm());
             f.SearchBox.Focus();
         }
-        public void ClosePopup() => popup?.Hide();
+        internal void ClosePopup() => popup?.Hide();
         internal void Pick(object row) { ClosePopup(); if (row != null) { SetValue(Properties.GetMember(row, Properties.ValueMember), true); UpdateDisplay(); } }
         public override string Text { get => Inner?.Text ?? ""; set { } }
         protected internal override void OnPropertiesChanged()

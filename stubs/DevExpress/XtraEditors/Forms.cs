@@ -9,8 +9,8 @@ using DevExpress.XtraEditors.Controls;
 
 namespace DevExpress.XtraEditors
 {
-    public enum LabelAutoSizeMode { Default, None, Horizontal, Vertical }
-    public enum ImageLocation { Default, TopCenter, TopLeft, TopRight, MiddleCenter, MiddleLeft, MiddleRight, BottomCenter, BottomLeft, BottomRight }
+    public enum LabelAutoSizeMode { Default, None, Vertical }
+    public enum ImageLocation { Default, MiddleCenter }
 
     public class FormIconOptions
     {
@@ -28,7 +28,6 @@ namespace DevExpress.XtraEditors
         public FormIconOptions IconOptions { get; }
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
         public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public bool ShowMdiChildCaptionInParentTitle { get; set; }
     }
 
     public class XtraUserControl : UserControl
@@ -43,14 +42,9 @@ namespace DevExpress.XtraEditors
     {
         public static DialogResult Show(string text) => MessageBox.Show(text);
         public static DialogResult Show(string text, string caption) => MessageBox.Show(text, caption ?? "");
-        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons) => MessageBox.Show(text, caption ?? "", buttons);
         public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) => MessageBox.Show(text, caption ?? "", buttons, icon);
         public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton) =>
             MessageBox.Show(text, caption ?? "", buttons, icon, defaultButton);
-        public static DialogResult Show(IWin32Window owner, string text) => MessageBox.Show(owner, text);
-        public static DialogResult Show(IWin32Window owner, string text, string caption) => MessageBox.Show(owner, text, caption ?? "");
-        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) =>
-            MessageBox.Show(owner, text, caption ?? "", buttons, icon);
     }
 
     public class SimpleButtonImageOptions
@@ -94,7 +88,6 @@ namespace DevExpress.XtraEditors
         public SimpleButtonImageOptions ImageOptions { get; }
         public new AppearanceObject Appearance { get; } = new AppearanceObject();
         public object StyleController { get; set; }
-        public string GroupIndex { get; set; }
         protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); Appearance.ApplyTo(this); }
     }
 
@@ -104,7 +97,6 @@ namespace DevExpress.XtraEditors
         public LabelControl() { AutoSize = true; Appearance.Changed += (s, e) => Appearance.ApplyTo(this); }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public object StyleController { get; set; }
-        public bool AllowHtmlString { get; set; }
         public LabelAutoSizeMode AutoSizeMode { get => autoSizeMode; set { autoSizeMode = value; AutoSize = value != LabelAutoSizeMode.None && value != LabelAutoSizeMode.Vertical; } }
         protected override void OnHandleCreated(EventArgs e)
         {
@@ -134,8 +126,6 @@ namespace DevExpress.XtraEditors
     {
         public void BeginInit() { }
         public void EndInit() { }
-        public AppearanceObject AppearanceCaption { get; } = new AppearanceObject();
-        public bool ShowCaption { get; set; } = true;
     }
 
     public class SplitterControl : Splitter { }
@@ -151,18 +141,11 @@ namespace DevExpress.XtraEditors
     {
         public static Font DefaultFont { get; set; } = Control.DefaultFont;
         public static void LoadApplicationSettings() { }
-        public static void EnableFormSkins() { }
     }
 }
 
 namespace DevExpress.XtraEditors.DXErrorProvider
 {
     /// <summary>Shows an error mark with text next to a control.</summary>
-    public class DXErrorProvider : ErrorProvider
-    {
-        public DXErrorProvider() { }
-        public DXErrorProvider(System.ComponentModel.IContainer container) : base(container) { }
-        public void SetError(Control control, string text, ErrorType type) => SetError(control, text);
-    }
-    public enum ErrorType { None, Default, Information, Warning, Critical, User1 }
+    public class DXErrorProvider : ErrorProvider { }
 }

@@ -73,7 +73,6 @@ namespace DevExpress.XtraEditors.Repository
         public MaskSettings MaskSettings { get; } = new MaskSettings();
         public int MaxLength { get => maxLength; set { maxLength = value; OnChanged(); } }
         public char PasswordChar { get => passwordChar; set { passwordChar = value; OnChanged(); } }
-        public CharacterCasing CharacterCasing { get; set; }
         public ContextImageOptions ContextImageOptions { get; } = new ContextImageOptions();
 
         /// <summary>True when a numeric mask is set either way; such an editor's value is a decimal.</summary>
@@ -97,12 +96,7 @@ namespace DevExpress.XtraEditors.Repository
         public KeyShortcut CloseUpKey { get; set; }
         public bool ImmediatePopup { get; set; }
         public event ButtonPressedEventHandler ButtonClick;
-        public event ButtonPressedEventHandler ButtonPressed;
-        internal void RaiseButtonClick(object sender, EditorButton b)
-        {
-            ButtonPressed?.Invoke(sender, new ButtonPressedEventArgs(b));
-            ButtonClick?.Invoke(sender, new ButtonPressedEventArgs(b));
-        }
+        internal void RaiseButtonClick(object sender, EditorButton b) => ButtonClick?.Invoke(sender, new ButtonPressedEventArgs(b));
         public override BaseEdit CreateEditor() => new ButtonEdit().Use(this);
     }
 
@@ -120,7 +114,6 @@ namespace DevExpress.XtraEditors.Repository
     {
         public ScrollBars ScrollBars { get; set; } = ScrollBars.Vertical;
         public DefaultBoolean UseAdvancedMode { get; set; }
-        public bool WordWrap { get; set; } = true;
         public override BaseEdit CreateEditor() => new MemoEdit().Use(this);
     }
 
@@ -144,8 +137,6 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemDateEdit : RepositoryItemButtonEdit
     {
         public RepositoryItemTimeEdit CalendarTimeProperties { get; } = new RepositoryItemTimeEdit();
-        public DateTime MinValue { get; set; }
-        public DateTime MaxValue { get; set; }
         public override BaseEdit CreateEditor() => new DateEdit().Use(this);
     }
 
@@ -154,7 +145,6 @@ namespace DevExpress.XtraEditors.Repository
         string caption = "";
         public string Caption { get => caption; set { caption = value ?? ""; OnChanged(); } }
         public HorzAlignment GlyphAlignment { get; set; }
-        public CheckStyles CheckStyle { get; set; }
         public object ValueChecked { get; set; } = true;
         public object ValueUnchecked { get; set; } = false;
         public override BaseEdit CreateEditor() => new CheckEdit().Use(this);
@@ -291,5 +281,5 @@ namespace DevExpress.XtraEditors
 
 namespace DevExpress.XtraEditors.Mask
 {
-    public enum MaskType { None, Numeric, DateTime, DateTimeAdvancingCaret, RegEx, Simple, Regular, Custom }
+    public enum MaskType { None, Numeric }
 }

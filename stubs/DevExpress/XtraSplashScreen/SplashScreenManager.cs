@@ -10,7 +10,7 @@ namespace DevExpress.XtraSplashScreen
     {
         static Form current;
 
-        public static bool IsSplashFormVisible => current != null && !current.IsDisposed && current.Visible;
+        static bool IsSplashFormVisible => current != null && !current.IsDisposed && current.Visible;
 
         public static void ShowForm(Form parentForm, Type splashFormType, bool useFadeIn, bool useFadeOut, bool throwExceptionIfAlreadyOpened)
         {
@@ -34,8 +34,6 @@ namespace DevExpress.XtraSplashScreen
             current.Refresh();
         }
 
-        public static void ShowForm(Type splashFormType) => ShowForm(null, splashFormType, false, false, false);
-
         public static void CloseForm(bool throwExceptionIfAlreadyClosed)
         {
             if (current == null || current.IsDisposed)
@@ -48,7 +46,5 @@ namespace DevExpress.XtraSplashScreen
             current = null;
             if (f.InvokeRequired) f.Invoke(new Action(f.Close)); else f.Close();
         }
-
-        public static void CloseForm() => CloseForm(true);
     }
 }
