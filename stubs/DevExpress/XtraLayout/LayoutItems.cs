@@ -63,7 +63,12 @@ namespace DevExpress.XtraLayout
         public BindingContext BindingContext
         {
             get => context;
-            set { context = value; if (bindings != null) foreach (Binding b in bindings) BindingContext.UpdateBinding(value, b); }
+            set
+            {
+                context = value;
+                // Adding a binding again attaches it through the new context.
+                foreach (var b in bindings?.Cast<Binding>().ToList() ?? new List<Binding>()) { bindings.Remove(b); bindings.Add(b); }
+            }
         }
         internal IEnumerable<BaseLayoutItem> All() => new[] { this }.Concat((this as LayoutControlGroup)?.Items.SelectMany(i => i.All()) ?? (this as TabbedControlGroup)?.TabPages.SelectMany(i => i.All()) ?? Enumerable.Empty<BaseLayoutItem>());
         internal void Changed() { var o = this; while (o.Owner == null && o.Parent != null) o = o.Parent; o.Owner?.PerformLayout(); }
