@@ -29,19 +29,16 @@ namespace DevExpress.XtraEditors.Controls
             SerializableAppearanceObject appearanceHovered, SerializableAppearanceObject appearancePressed,
             SerializableAppearanceObject appearanceDisabled, string toolTip, object tag, SuperToolTip superTip, ToolTipAnchor toolTipAnchor)
         {
-            Kind = kind; Caption = caption; Width = width; Enabled = enabled; Visible = visible; IsLeft = isLeft;
-            ImageOptions = imageOptions ?? new EditorButtonImageOptions(); Shortcut = shortcut; ToolTip = toolTip; Tag = tag;
+            Kind = kind; Caption = caption; Width = width; Enabled = enabled; Visible = visible;
+            ImageOptions = imageOptions ?? new EditorButtonImageOptions(); Shortcut = shortcut;
         }
         public ButtonPredefines Kind { get; set; }
         public string Caption { get; set; } = "";
         public int Width { get; set; } = -1;
         public bool Enabled { get; set; } = true;
         public bool Visible { get; set; } = true;
-        public bool IsLeft { get; set; }
         public EditorButtonImageOptions ImageOptions { get; set; } = new EditorButtonImageOptions();
         public KeyShortcut Shortcut { get; set; }
-        public string ToolTip { get; set; }
-        public object Tag { get; set; }
 
         internal string Glyph => !string.IsNullOrEmpty(Caption) ? Caption :
             Kind == ButtonPredefines.Combo ? "▼" : Kind == ButtonPredefines.Plus ? "+" : Kind == ButtonPredefines.Clear ? "×" :
@@ -63,11 +60,7 @@ namespace DevExpress.XtraEditors.Controls
     }
     public delegate void ButtonPressedEventHandler(object sender, ButtonPressedEventArgs e);
 
-    public class AddNewValueEventArgs : EventArgs
-    {
-        public object NewValue { get; set; }
-        public bool Cancel { get; set; }
-    }
+    public class AddNewValueEventArgs : EventArgs { }
     public delegate void AddNewValueEventHandler(object sender, AddNewValueEventArgs e);
 
     /// <summary>A column of a look-up editor's list: the field shown and its caption.</summary>
@@ -77,17 +70,14 @@ namespace DevExpress.XtraEditors.Controls
         public LookUpColumnInfo(string fieldName, string caption) { FieldName = fieldName; Caption = caption; }
         public string FieldName { get; set; }
         public string Caption { get; set; }
-        public bool Visible { get; set; } = true;
     }
 
     public class ImageComboBoxItem
     {
         public ImageComboBoxItem() { }
-        public ImageComboBoxItem(string description, object value, int imageIndex) { Description = description; Value = value; ImageIndex = imageIndex; }
-        public ImageComboBoxItem(string description, object value) : this(description, value, -1) { }
+        public ImageComboBoxItem(string description, object value, int imageIndex) { Description = description; Value = value; }
         public string Description { get; set; }
         public object Value { get; set; }
-        public int ImageIndex { get; set; }
         public override string ToString() => Description;
     }
 
@@ -95,11 +85,10 @@ namespace DevExpress.XtraEditors.Controls
     {
         public RadioGroupItem() { }
         public RadioGroupItem(object value, string description) { Value = value; Description = description; }
-        public RadioGroupItem(object value, string description, bool enabled, object tag, string toolTip) : this(value, description) { Enabled = enabled; Tag = tag; ToolTip = toolTip; }
+        public RadioGroupItem(object value, string description, bool enabled, object tag, string toolTip) : this(value, description) { Enabled = enabled; ToolTip = toolTip; }
         public object Value { get; set; }
         public string Description { get; set; }
         public bool Enabled { get; set; } = true;
-        public object Tag { get; set; }
         public string ToolTip { get; set; }
     }
 

@@ -72,14 +72,11 @@ namespace DevExpress.XtraEditors
 
         protected virtual RepositoryItem CreateProperties() => new RepositoryItem();
         protected virtual Control CreateInner() => new TextBox();
-        /// <summary>Takes another settings object (a grid column's or bar item's repository item).</summary>
-        public BaseEdit Use(RepositoryItem item) { properties = item; item.OwnerEdit = this; OnPropertiesChanged(); UpdateDisplay(); return this; }
 
         public RepositoryItem Properties => properties;
         public object StyleController { get; set; }
         public object MenuManager { get; set; }
         public bool EnterMoveNextControl { get; set; }
-        public bool ReadOnly { get => properties.ReadOnly; set => properties.ReadOnly = value; }
         public string ToolTip { get => toolTip; set { toolTip = value; tips.SetToolTip(Inner, value); } }
         public SuperToolTip SuperTip { get; set; }
         public new bool Focused => Inner.ContainsFocus || base.Focused;
@@ -231,11 +228,6 @@ namespace DevExpress.XtraEditors
             var b = e.Handled ? null : Properties.Buttons.FirstOrDefault(x => x.Shortcut != null && x.Shortcut.Key != Keys.None && x.Shortcut.Key == e.KeyData);
             if (b != null) { e.Handled = true; Properties.RaiseButtonClick(this, b); }
         }
-    }
-
-    public class HyperLinkEdit : ButtonEdit
-    {
-        public HyperLinkEdit() { Inner.Cursor = Cursors.Hand; Inner.ForeColor = Color.Blue; Inner.Click += (s, e) => (base.Properties as RepositoryItemHyperLinkEdit)?.RaiseClick(this); }
     }
 
     public class MemoEdit : TextEdit

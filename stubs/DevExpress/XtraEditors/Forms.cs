@@ -2,7 +2,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using DevExpress.LookAndFeel;
 using DevExpress.Utils;
 using DevExpress.Utils.Svg;
 using DevExpress.XtraEditors.Controls;
@@ -19,22 +18,18 @@ namespace DevExpress.XtraEditors
         internal FormIconOptions(Form f) { form = f; }
         public Icon Icon { get => form.Icon; set => form.Icon = value; }
         public Image Image { get => image; set { image = value; if (value is Bitmap b) form.Icon = Icon.FromHandle(b.GetHicon()); } }
-        public SvgImage SvgImage { get; set; }
     }
 
     public class XtraForm : Form
     {
         public XtraForm() { IconOptions = new FormIconOptions(this); Font = WindowsFormsSettings.DefaultFont; }
         public FormIconOptions IconOptions { get; }
-        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
         public AppearanceObject Appearance { get; } = new AppearanceObject();
     }
 
     public class XtraUserControl : UserControl
     {
         public XtraUserControl() { Font = WindowsFormsSettings.DefaultFont; }
-        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
-        public AppearanceObject Appearance { get; } = new AppearanceObject();
     }
 
     /// <summary>Shows a message box and returns the user's answer.</summary>
@@ -52,7 +47,6 @@ namespace DevExpress.XtraEditors
         readonly ButtonBase button;
         internal SimpleButtonImageOptions(ButtonBase b) { button = b; }
         public Image Image { get => button.Image; set { button.Image = value; Location = Location; } }
-        public SvgImage SvgImage { get; set; }
         ImageLocation location;
         public ImageLocation Location
         {
@@ -75,20 +69,15 @@ namespace DevExpress.XtraEditors
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public PaintStyles PaintStyle { get => FlatStyle == FlatStyle.Flat ? PaintStyles.Light : PaintStyles.Default; set => FlatStyle = value == PaintStyles.Light ? FlatStyle.Flat : FlatStyle.Standard; }
         public object StyleController { get; set; }
-        public bool AllowFocus { get => TabStop; set => TabStop = value; }
         public string ToolTip { get => toolTip; set { toolTip = value; tips.SetToolTip(this, value); } }
-        public SuperToolTip SuperTip { get; set; }
         protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); Appearance.ApplyTo(this); }
     }
 
     /// <summary>A push button that stays down while Checked.</summary>
     public class CheckButton : CheckBox
     {
-        public CheckButton() { base.Appearance = System.Windows.Forms.Appearance.Button; TextAlign = ContentAlignment.MiddleCenter; ImageOptions = new SimpleButtonImageOptions(this); }
+        public CheckButton() { Appearance = System.Windows.Forms.Appearance.Button; TextAlign = ContentAlignment.MiddleCenter; ImageOptions = new SimpleButtonImageOptions(this); }
         public SimpleButtonImageOptions ImageOptions { get; }
-        public new AppearanceObject Appearance { get; } = new AppearanceObject();
-        public object StyleController { get; set; }
-        protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); Appearance.ApplyTo(this); }
     }
 
     public class LabelControl : Label
@@ -109,7 +98,6 @@ namespace DevExpress.XtraEditors
     public class HyperlinkLabelControl : LinkLabel
     {
         public HyperlinkLabelControl() { AutoSize = true; LinkClicked += (s, e) => OnClick(EventArgs.Empty); }
-        public AppearanceObject Appearance { get; } = new AppearanceObject();
         public object StyleController { get; set; }
     }
 
@@ -119,7 +107,6 @@ namespace DevExpress.XtraEditors
         public void EndInit() { }
         public new BorderStyles BorderStyle { get => base.BorderStyle == System.Windows.Forms.BorderStyle.None ? BorderStyles.NoBorder : BorderStyles.Default; set => base.BorderStyle = value == BorderStyles.NoBorder ? System.Windows.Forms.BorderStyle.None : System.Windows.Forms.BorderStyle.FixedSingle; }
         public PanelControl() { base.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle; }
-        public AppearanceObject Appearance { get; } = new AppearanceObject();
     }
 
     public class GroupControl : GroupBox, System.ComponentModel.ISupportInitialize

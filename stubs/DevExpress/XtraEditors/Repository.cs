@@ -10,8 +10,7 @@ using DevExpress.XtraEditors.Mask;
 
 namespace DevExpress.XtraEditors.Repository
 {
-    /// <summary>The settings of an editor. An editor owns one as its Properties; a grid column or bar item
-    /// may hold one and make an editor from it with CreateEditor.</summary>
+    /// <summary>The settings of an editor: an editor owns one as its Properties; a grid column may hold one.</summary>
     public class RepositoryItem : Component, ISupportInitialize
     {
         bool readOnly;
@@ -28,7 +27,6 @@ namespace DevExpress.XtraEditors.Repository
         public EditValueChangedFiringMode EditValueChangedFiringMode { get; set; }
         public BorderStyles BorderStyle { get; set; }
         public BaseEdit OwnerEdit { get; internal set; }
-        public object Tag { get; set; }
 
         public event EventHandler EditValueChanged;
         internal void RaiseEditValueChanged(object sender) => EditValueChanged?.Invoke(sender, EventArgs.Empty);
@@ -39,7 +37,6 @@ namespace DevExpress.XtraEditors.Repository
         public void EndInit() => OnChanged();
 
         /// <summary>An editor of this item's kind whose Properties take this item's settings.</summary>
-        public virtual BaseEdit CreateEditor() => new TextEdit().Use(this);
         public virtual string GetDisplayText(object value) =>
             value == null || value is DBNull ? NullText : DisplayFormat.GetDisplayText(value);
     }
@@ -97,7 +94,6 @@ namespace DevExpress.XtraEditors.Repository
         public bool ImmediatePopup { get; set; }
         public event ButtonPressedEventHandler ButtonClick;
         internal void RaiseButtonClick(object sender, EditorButton b) => ButtonClick?.Invoke(sender, new ButtonPressedEventArgs(b));
-        public override BaseEdit CreateEditor() => new ButtonEdit().Use(this);
     }
 
     public class ClearButton : EditorButton { public ClearButton() : base(ButtonPredefines.Clear) { } }
@@ -107,14 +103,12 @@ namespace DevExpress.XtraEditors.Repository
     {
         public event EventHandler Click;
         internal void RaiseClick(object sender) => Click?.Invoke(sender, EventArgs.Empty);
-        public override BaseEdit CreateEditor() => new HyperLinkEdit().Use(this);
     }
 
     public class RepositoryItemMemoEdit : RepositoryItemTextEdit
     {
         public ScrollBars ScrollBars { get; set; } = ScrollBars.Vertical;
         public DefaultBoolean UseAdvancedMode { get; set; }
-        public override BaseEdit CreateEditor() => new MemoEdit().Use(this);
     }
 
     public class RepositoryItemSpinEdit : RepositoryItemButtonEdit
@@ -123,13 +117,11 @@ namespace DevExpress.XtraEditors.Repository
         public decimal MinValue { get; set; }
         public decimal MaxValue { get; set; }
         public bool IsFloatValue { get; set; } = true;
-        public override BaseEdit CreateEditor() => new SpinEdit().Use(this);
     }
 
     public class RepositoryItemCalcEdit : RepositoryItemButtonEdit
     {
         public int Precision { get; set; } = 2;
-        public override BaseEdit CreateEditor() => new CalcEdit().Use(this);
     }
 
     public class RepositoryItemTimeEdit : RepositoryItemButtonEdit { }
@@ -137,7 +129,6 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemDateEdit : RepositoryItemButtonEdit
     {
         public RepositoryItemTimeEdit CalendarTimeProperties { get; } = new RepositoryItemTimeEdit();
-        public override BaseEdit CreateEditor() => new DateEdit().Use(this);
     }
 
     public class RepositoryItemCheckEdit : RepositoryItem
@@ -147,7 +138,6 @@ namespace DevExpress.XtraEditors.Repository
         public HorzAlignment GlyphAlignment { get; set; }
         public object ValueChecked { get; set; } = true;
         public object ValueUnchecked { get; set; } = false;
-        public override BaseEdit CreateEditor() => new CheckEdit().Use(this);
         public override string GetDisplayText(object value) => Equals(value, ValueChecked) ? "✓" : "";
     }
 
@@ -155,7 +145,6 @@ namespace DevExpress.XtraEditors.Repository
     {
         public string OnText { get; set; } = "On";
         public string OffText { get; set; } = "Off";
-        public override BaseEdit CreateEditor() => new ToggleSwitch().Use(this);
         public override string GetDisplayText(object value) => Equals(value, ValueChecked) ? OnText : OffText;
     }
 
@@ -172,12 +161,10 @@ namespace DevExpress.XtraEditors.Repository
         public RepositoryItemComboBox() { Items.Changed += (s, e) => OnChanged(); }
         public ComboBoxItemCollection Items { get; } = new ComboBoxItemCollection();
         public bool UseCtrlScroll { get; set; }
-        public override BaseEdit CreateEditor() => new ComboBoxEdit().Use(this);
     }
 
     public class RepositoryItemImageComboBox : RepositoryItemComboBox
     {
-        public override BaseEdit CreateEditor() => new ImageComboBoxEdit().Use(this);
         public override string GetDisplayText(object value)
         {
             foreach (var o in Items) if (o is ImageComboBoxItem i && Equals(i.Value, value)) return i.Description;
@@ -187,14 +174,12 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemFontEdit : RepositoryItemComboBox
     {
-        public override BaseEdit CreateEditor() => new FontEdit().Use(this);
     }
 
     public class RepositoryItemRadioGroup : RepositoryItem
     {
         public RepositoryItemRadioGroup() { Items.Changed += (s, e) => OnChanged(); }
         public RadioGroupItemCollection Items { get; } = new RadioGroupItemCollection();
-        public override BaseEdit CreateEditor() => new RadioGroup().Use(this);
     }
 
     public class RadioGroupItemCollection : List<RadioGroupItem>
@@ -245,19 +230,16 @@ namespace DevExpress.XtraEditors.Repository
         public bool ShowFooter { get; set; } = true;
         public bool ShowHeader { get; set; } = true;
         public bool ShowLines { get; set; } = true;
-        public override BaseEdit CreateEditor() => new LookUpEdit().Use(this);
     }
 
     public class RepositoryItemGridLookUpEdit : RepositoryItemLookUpEditBase
     {
         /// <summary>The grid view the popup is designed with; the stand-in's popup is a plain list.</summary>
         public object PopupView { get; set; }
-        public override BaseEdit CreateEditor() => new GridLookUpEdit().Use(this);
     }
 
     public class RepositoryItemSearchLookUpEdit : RepositoryItemGridLookUpEdit
     {
-        public override BaseEdit CreateEditor() => new SearchLookUpEdit().Use(this);
     }
 
     public class RepositoryItemSearchControl : RepositoryItemButtonEdit
@@ -265,7 +247,6 @@ namespace DevExpress.XtraEditors.Repository
         public object Client { get; set; }
         public int FindDelay { get; set; } = 1000;
         public ComboBoxItemCollection Items { get; } = new ComboBoxItemCollection();
-        public override BaseEdit CreateEditor() => new SearchControl().Use(this);
     }
 
     public class RepositoryItemCollection : List<RepositoryItem>
