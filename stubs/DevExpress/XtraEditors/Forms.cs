@@ -97,7 +97,7 @@ namespace DevExpress.XtraEditors
 
     public class HyperlinkLabelControl : LinkLabel
     {
-        public HyperlinkLabelControl() { AutoSize = true; LinkClicked += (s, e) => OnClick(EventArgs.Empty); }
+        public HyperlinkLabelControl() { AutoSize = true; }
         public object StyleController { get; set; }
     }
 
