@@ -66,7 +66,7 @@ namespace DevExpress.Utils
         {
             if (font != null) c.Font = font;
             if (!ForeColor.IsEmpty) c.ForeColor = ForeColor;
-            if (!BackColor.IsEmpty) c.BackColor = BackColor;
+            if (!BackColor.IsEmpty) try { c.BackColor = BackColor; } catch (ArgumentException) { } // some controls take no transparent colour
         }
 
         public static ContentAlignment ToContent(HorzAlignment h) =>

@@ -122,7 +122,7 @@ namespace DevExpress.XtraEditors
             var a = properties.Appearance;
             if (a.FontSet) Inner.Font = a.Font;
             if (!a.ForeColor.IsEmpty) Inner.ForeColor = a.ForeColor;
-            if (!a.BackColor.IsEmpty) Inner.BackColor = a.BackColor;
+            if (a.BackColor.A == 255) Inner.BackColor = a.BackColor;
             Inner.TabStop = TabStop && properties.AllowFocused;
         }
 
@@ -132,7 +132,7 @@ namespace DevExpress.XtraEditors
         protected override void OnGotFocus(EventArgs e) { base.OnGotFocus(e); Inner.Focus(); }
         protected override void OnEnabledChanged(EventArgs e) { base.OnEnabledChanged(e); Inner.Enabled = Enabled; }
         protected override void OnForeColorChanged(EventArgs e) { base.OnForeColorChanged(e); Inner.ForeColor = ForeColor; }
-        protected override void OnBackColorChanged(EventArgs e) { base.OnBackColorChanged(e); Inner.BackColor = BackColor; }
+        protected override void OnBackColorChanged(EventArgs e) { base.OnBackColorChanged(e); if (BackColor.A == 255) Inner.BackColor = BackColor; }
         protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); OnPropertiesChanged(); }
     }
 
