@@ -526,6 +526,7 @@ namespace DevExpress.XtraEditors
         protected internal override void OnPropertiesChanged()
         {
             base.OnPropertiesChanged();
+            if (popup != null && popup.Visible) popup.Fill();
             foreach (Button b in Controls.OfType<Button>())
                 if (b.Text == "▼") { b.Click -= ComboClick; b.Click += ComboClick; }
         }
