@@ -103,7 +103,6 @@ namespace DevExpress.Utils
     public class DXMouseEventArgs : MouseEventArgs
     {
         public DXMouseEventArgs(MouseButtons button, int clicks, int x, int y, int delta) : base(button, clicks, x, y, delta) { }
-        public bool Handled { get; set; }
     }
 
     public class SearchControlQueryParamsEventArgs : EventArgs

@@ -78,7 +78,8 @@ namespace DevExpress.XtraEditors
         public object MenuManager { get; set; }
         public bool EnterMoveNextControl { get; set; }
         public string ToolTip { get => toolTip; set { toolTip = value; tips.SetToolTip(Inner, value); } }
-        public SuperToolTip SuperTip { get; set; }
+        SuperToolTip superTip;
+        public SuperToolTip SuperTip { get => superTip; set { superTip = value; tips.SetToolTip(Inner, value?.ToString()); } }
         public new bool Focused => Inner.ContainsFocus || base.Focused;
 
         public event EventHandler EditValueChanged;
