@@ -3,7 +3,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.Utils;
-using DevExpress.Utils.Svg;
 using DevExpress.XtraEditors.Controls;
 
 namespace DevExpress.XtraEditors
