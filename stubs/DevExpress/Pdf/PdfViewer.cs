@@ -5,8 +5,8 @@ using System.IO;
 
 namespace DevExpress.Pdf
 {
-    public enum PdfPrintPageOrientation { Auto, Portrait, Landscape }
-    public enum PdfPrintScaleMode { Fit, ActualSize, CustomScale }
+    public enum PdfPrintPageOrientation { Portrait }
+    public enum PdfPrintScaleMode { ActualSize }
 
     public class PdfPrinterSettings
     {

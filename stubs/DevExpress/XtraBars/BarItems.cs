@@ -9,19 +9,18 @@ using DevExpress.Utils;
 
 namespace DevExpress.XtraBars
 {
-    public enum BarItemVisibility { Always, Never, OnlyInCustomizing, OnlyInRuntime }
-    public enum BarItemPaintStyle { Standard, Caption, CaptionInMenu, CaptionGlyph }
-    public enum BarItemLinkAlignment { Default, Left, Right }
-    public enum BarItemContentAlignment { Default, Near, Center, Far }
+    public enum BarItemVisibility { Always, Never }
+    public enum BarItemPaintStyle { Standard, CaptionGlyph }
+    public enum BarItemLinkAlignment { Default, Right }
+    public enum BarItemContentAlignment { Default, Center }
     public enum BarCheckStyles { Standard, Radio }
 
     public delegate void ItemClickEventHandler(object sender, ItemClickEventArgs e);
 
     public class ItemClickEventArgs : EventArgs
     {
-        public ItemClickEventArgs(BarItem item, BarItemLink link) { Item = item; Link = link; }
+        public ItemClickEventArgs(BarItem item) { Item = item; }
         public BarItem Item { get; }
-        public BarItemLink Link { get; }
     }
 
     public class BarShortcut
@@ -31,17 +30,11 @@ namespace DevExpress.XtraBars
         public override string ToString() => new KeysConverter().ConvertToString(Key);
     }
 
-    public class BarItemLink
+    public class LinkPersistInfo
     {
-        public BarItemLink(BarItem item, bool beginGroup) { Item = item; BeginGroup = beginGroup; }
+        public LinkPersistInfo(BarItem item, bool beginGroup = false) { Item = item; BeginGroup = beginGroup; }
         public BarItem Item { get; }
-        public bool BeginGroup { get; set; }
-    }
-
-    public class LinkPersistInfo : BarItemLink
-    {
-        public LinkPersistInfo(BarItem item) : base(item, false) { }
-        public LinkPersistInfo(BarItem item, bool beginGroup) : base(item, beginGroup) { }
+        public bool BeginGroup { get; }
     }
 
     public class BarItemImageOptions
@@ -62,7 +55,7 @@ namespace DevExpress.XtraBars
         string caption; bool enabled = true; BarItemVisibility visibility; BarItemLinkAlignment alignment;
         internal readonly List<ToolStripItem> Views = new List<ToolStripItem>();
 
-        public BarManager Manager { get; set; }
+        internal BarManager Manager;
         public int Id { get; set; }
         public string Name { get; set; }
         public string Caption { get => caption; set { caption = value; Sync(); } }
@@ -74,7 +67,6 @@ namespace DevExpress.XtraBars
         public string Hint { get; set; }
         public string Description { get; set; }
         public SuperToolTip SuperTip { get; set; }
-        public object Tag { get; set; }
         public int GroupIndex { get; set; }
         public BarItemImageOptions ImageOptions { get; } = new BarItemImageOptions();
         public BarItemAppearance ItemAppearance { get; } = new BarItemAppearance();
@@ -82,27 +74,22 @@ namespace DevExpress.XtraBars
 
         public event ItemClickEventHandler ItemClick;
 
-        public void PerformClick() => OnClick(null);
-
-        internal virtual void OnClick(BarItemLink link)
+        internal virtual void OnClick()
         {
             if (!enabled) return;
-            var e = new ItemClickEventArgs(this, link);
-            ItemClick?.Invoke(this, e);
-            Manager?.RaiseItemClick(e);
+            ItemClick?.Invoke(this, new ItemClickEventArgs(this));
         }
 
         internal virtual ToolStripItem CreateView(bool inMenu)
         {
             ToolStripItem v = inMenu ? new ToolStripMenuItem() : (ToolStripItem)new ToolStripButton();
-            v.Click += (s, e) => OnClick(v.Tag as BarItemLink);
+            v.Click += (s, e) => OnClick();
             return v;
         }
 
-        internal ToolStripItem View(BarItemLink link, bool inMenu)
+        internal ToolStripItem View(bool inMenu)
         {
             var v = CreateView(inMenu);
-            v.Tag = link;
             Views.Add(v);
             v.Disposed += (s, e) => Views.Remove(v);
             Sync(v);
@@ -116,11 +103,11 @@ namespace DevExpress.XtraBars
             bool inMenu = v is ToolStripMenuItem;
             v.Text = caption;
             v.Enabled = enabled;
-            bool available = visibility != BarItemVisibility.Never && visibility != BarItemVisibility.OnlyInCustomizing && !(this is SkinPaletteDropDownButtonItem);
+            bool available = visibility != BarItemVisibility.Never && !(this is SkinPaletteDropDownButtonItem);
             if (v.Available != available) { v.Available = available; v.Owner?.PerformLayout(); }
             v.Alignment = alignment == BarItemLinkAlignment.Right ? ToolStripItemAlignment.Right : ToolStripItemAlignment.Left;
             v.Image = ImageOptions.Image;
-            v.DisplayStyle = v.Image == null || PaintStyle == BarItemPaintStyle.Caption ? ToolStripItemDisplayStyle.Text : ToolStripItemDisplayStyle.ImageAndText;
+            v.DisplayStyle = v.Image == null ? ToolStripItemDisplayStyle.Text : ToolStripItemDisplayStyle.ImageAndText;
             v.ToolTipText = SuperTip?.ToString() ?? Hint;
             (inMenu ? ItemInMenuAppearance : ItemAppearance).Normal.ApplyTo(v);
             if (v is ToolStripMenuItem mi && ItemShortcut != null) mi.ShortcutKeyDisplayString = ItemShortcut.ToString();
@@ -138,15 +125,15 @@ namespace DevExpress.XtraBars
     }
 
     public class BarButtonItem : BarItem { }
-    public class BarLargeButtonItem : BarButtonItem { }
+    public class BarLargeButtonItem : BarButtonItem
+    {
+        public BarItemContentAlignment ContentHorizontalAlignment { get; set; }
+    }
     /// <summary>Skins are not part of the stand-in, so the palette item stays hidden.</summary>
     public class SkinPaletteDropDownButtonItem : BarButtonItem { }
 
     public class BarStaticItem : BarItem
     {
-        public bool AutoSize { get; set; }
-        public int Width { get; set; }
-        public BarItemContentAlignment ContentAlignment { get; set; }
         internal override ToolStripItem CreateView(bool inMenu) => new ToolStripLabel();
     }
 
@@ -166,15 +153,15 @@ namespace DevExpress.XtraBars
                 if (value && GroupIndex > 0 && Manager != null)
                     foreach (var other in Manager.Items.OfType<BarCheckItem>().Where(i => i != this && i.GroupIndex == GroupIndex)) other.Checked = false;
                 Sync();
-                CheckedChanged?.Invoke(this, new ItemClickEventArgs(this, null));
+                CheckedChanged?.Invoke(this, new ItemClickEventArgs(this));
             }
         }
         public event ItemClickEventHandler CheckedChanged;
 
-        internal override void OnClick(BarItemLink link)
+        internal override void OnClick()
         {
             if (Enabled) Checked = GroupIndex > 0 || !Checked;
-            base.OnClick(link);
+            base.OnClick();
         }
 
         internal override void Sync(ToolStripItem v)
@@ -191,12 +178,10 @@ namespace DevExpress.XtraBars
     public class BarSubItem : BarItem
     {
         public List<LinkPersistInfo> LinksPersistInfo { get; } = new List<LinkPersistInfo>();
-        public event EventHandler Popup;
 
         internal override ToolStripItem CreateView(bool inMenu)
         {
             ToolStripDropDownItem v = inMenu ? new ToolStripMenuItem() : (ToolStripDropDownItem)new ToolStripDropDownButton();
-            v.DropDownOpening += (s, e) => Popup?.Invoke(this, EventArgs.Empty);
             BarManager.Fill(v.DropDownItems, LinksPersistInfo, true);
             return v;
         }

@@ -9,8 +9,8 @@ using DevExpress.XtraEditors.Repository;
 
 namespace DevExpress.XtraBars
 {
-    public enum BarDockStyle { None, Left, Top, Right, Bottom, Standalone }
-    public enum BarAutoPopupMode { Default, All, OnlyMenu, None }
+    public enum BarDockStyle { Top, Left, Standalone }
+    public enum BarAutoPopupMode { None, OnlyMenu }
 
     public class BarOptions
     {
@@ -22,20 +22,17 @@ namespace DevExpress.XtraBars
         public bool DrawDragBorder { get; set; }
         public bool DrawSizeGrip { get; set; }
         public bool UseWholeRow { get; set; }
-        public bool MultiLine { get; set; }
         public bool RotateWhenVertical { get; set; }
     }
 
     public class Bar
     {
-        public BarManager Manager { get; internal set; }
         public string BarName { get; set; }
         public string Text { get; set; }
         public int DockCol { get; set; }
         public int DockRow { get; set; }
         public BarDockStyle DockStyle { get; set; } = BarDockStyle.Top;
         public Point FloatLocation { get; set; }
-        public bool Visible { get; set; } = true;
         public BarOptions OptionsBar { get; } = new BarOptions();
         public StandaloneBarDockControl StandaloneBarDockControl { get; set; }
         public List<LinkPersistInfo> LinksPersistInfo { get; } = new List<LinkPersistInfo>();
@@ -48,45 +45,32 @@ namespace DevExpress.XtraBars
 
     public class StandaloneBarDockControl : BarDockControl { }
 
-    public class ItemCollection<T> : List<T>
-    {
-        readonly Action<T> added;
-        public ItemCollection(Action<T> added) { this.added = added; }
-        public new void Add(T item) { base.Add(item); added(item); }
-        public new void AddRange(IEnumerable<T> items) { foreach (var i in items) Add(i); }
-    }
-
     /// <summary>On EndInit builds each bar as a strip inside its dock control (the main menu as a MenuStrip).</summary>
     public class BarManager : Component, ISupportInitialize
     {
         static readonly List<BarManager> live = new List<BarManager>();
         static ShortcutFilter filter;
 
-        public BarManager() { Bars = new ItemCollection<Bar>(b => b.Manager = this); Items = new ItemCollection<BarItem>(i => i.Manager = this); }
-        public BarManager(IContainer container) : this() { container?.Add(this); }
+        public BarManager(IContainer container) { container?.Add(this); }
 
-        public ItemCollection<Bar> Bars { get; }
-        public ItemCollection<BarItem> Items { get; }
+        public List<Bar> Bars { get; } = new List<Bar>();
+        public List<BarItem> Items { get; } = new List<BarItem>();
         public List<BarDockControl> DockControls { get; } = new List<BarDockControl>();
         public List<RepositoryItem> RepositoryItems { get; } = new List<RepositoryItem>();
         public Control Form { get; set; }
         public Bar MainMenu { get; set; }
-        public Bar StatusBar { get; set; }
         public int MaxItemId { get; set; }
-        public event ItemClickEventHandler ItemClick;
-
-        internal void RaiseItemClick(ItemClickEventArgs e) => ItemClick?.Invoke(this, e);
-
         public void BeginInit() { }
 
         public void EndInit()
         {
-            foreach (var bar in Bars.Where(b => b.Visible))
+            foreach (var item in Items) item.Manager = this;
+            foreach (var bar in Bars)
             {
                 var host = bar.StandaloneBarDockControl ?? DockControls.FirstOrDefault(d => !(d is StandaloneBarDockControl) && d.Dock.ToString() == bar.DockStyle.ToString());
                 if (host == null) continue;
                 bool vertical = host.Dock == DockStyle.Left || host.Dock == DockStyle.Right;
-                ToolStrip strip = bar == MainMenu ? new MenuStrip() : bar == StatusBar ? new StatusStrip() : new ToolStrip { GripStyle = ToolStripGripStyle.Hidden };
+                ToolStrip strip = bar == MainMenu ? new MenuStrip() : new ToolStrip { GripStyle = ToolStripGripStyle.Hidden };
                 strip.Dock = vertical ? DockStyle.Fill : DockStyle.Top;
                 // A menu wraps onto more rows rather than hiding what does not fit.
                 strip.LayoutStyle = vertical ? ToolStripLayoutStyle.VerticalStackWithOverflow : bar == MainMenu ? ToolStripLayoutStyle.Flow : strip.LayoutStyle;
@@ -105,7 +89,7 @@ namespace DevExpress.XtraBars
             {
                 if (link.BeginGroup && into.Count > 0) into.Add(new ToolStripSeparator());
                 if (link.Item is BarLinkContainerItem container) Fill(into, container.LinksPersistInfo, inMenu);
-                else into.Add(link.Item.View(link, inMenu));
+                else into.Add(link.Item.View(inMenu));
             }
         }
 
@@ -126,7 +110,7 @@ namespace DevExpress.XtraBars
                 {
                     var item = manager.Items.FirstOrDefault(i => i.ItemShortcut != null && i.ItemShortcut.Key == key && i.Enabled && i.Visibility != BarItemVisibility.Never);
                     if (item == null) continue;
-                    item.PerformClick();
+                    item.OnClick();
                     return true;
                 }
                 return false;
@@ -139,7 +123,6 @@ namespace DevExpress.XtraBars
     /// <summary>A pop-up menu holding links of a manager's items.</summary>
     public class PopupMenu : Component, ISupportInitialize
     {
-        public PopupMenu() { }
         public PopupMenu(IContainer container) { container?.Add(this); }
         public BarManager Manager { get; set; }
         public string Name { get; set; }

@@ -23,7 +23,6 @@ namespace DevExpress.XtraBars.Docking2010.Views
         internal BaseDocument(Form form) { Form = form; }
         public Form Form { get; }
         public Control Control => Form;
-        public string Caption => Form.Text;
     }
 
     public class DocumentProperties
@@ -47,7 +46,6 @@ namespace DevExpress.XtraBars.Docking2010.Views.Tabbed
 {
     public class TabbedView : BaseView
     {
-        public TabbedView() { }
         public TabbedView(IContainer container) { container?.Add(this); }
     }
 }
@@ -59,7 +57,6 @@ namespace DevExpress.XtraBars.Docking2010
     {
         Form parent; TabControl tabs;
 
-        public DocumentManager() { }
         public DocumentManager(IContainer container) { container?.Add(this); }
 
         public Form MdiParent { get => parent; set { parent = value; Attach(); } }

@@ -9,7 +9,7 @@ using DevExpress.XtraLayout.Utils;
 
 namespace DevExpress.XtraLayout.Utils
 {
-    public enum LayoutVisibility { Always, Never, OnlyInCustomization, OnlyInRuntime }
+    public enum LayoutVisibility { Always, Never }
 
     public struct Padding
     {
@@ -24,8 +24,8 @@ namespace DevExpress.XtraLayout.Utils
 
 namespace DevExpress.XtraLayout
 {
-    public enum TextAlignModeItem { UseParentOptions, AutoSize, CustomSize }
-    public enum SizeConstraintsType { Default, SupportHorzAlignment, Custom }
+    public enum TextAlignModeItem { AutoSize, CustomSize }
+    public enum SizeConstraintsType { Default, Custom }
 
     public class OptionsCustomizationForm { public Rectangle DesignTimeCustomizationFormPositionAndSize { get; set; } }
 
@@ -67,19 +67,17 @@ namespace DevExpress.XtraLayout
 
         public void BeginInit() => initializing = true;
         public void EndInit() { initializing = false; PerformLayout(); }
-        public void BeginUpdate() => initializing = true;
-        public void EndUpdate() => EndInit();
 
         protected override void OnLayout(LayoutEventArgs e)
         {
             base.OnLayout(e);
             if (initializing || root == null) return;
             foreach (var hidden in HiddenItems) Place(hidden, Rectangle.Empty, false);
-            AutoScrollMinSize = root.Size;
+            var min = AutoScrollMinSize = new Size(root.Size.Width, root.Size.Height - Collapse(root));
             // Leave room for the scroll bar the other direction brings, so it does not bring a second one.
             var p = AutoScrollPosition; var c = ClientSize;
-            int w = c.Width - (root.Size.Height > c.Height ? SystemInformation.VerticalScrollBarWidth : 0), h = c.Height - (root.Size.Width > c.Width ? SystemInformation.HorizontalScrollBarHeight : 0);
-            Place(root, new Rectangle(p.X, p.Y, Math.Max(w, root.Size.Width), Math.Max(h, root.Size.Height)), true);
+            int w = c.Width - (min.Height > c.Height ? SystemInformation.VerticalScrollBarWidth : 0), h = c.Height - (min.Width > c.Width ? SystemInformation.HorizontalScrollBarHeight : 0);
+            Place(root, new Rectangle(p.X, p.Y, Math.Max(w, min.Width), Math.Max(h, min.Height)), true);
         }
 
         T Decor<T>(BaseLayoutItem item) where T : Control, new()
@@ -96,7 +94,7 @@ namespace DevExpress.XtraLayout
 
         void Place(BaseLayoutItem item, Rectangle r, bool shown)
         {
-            shown &= item.Visibility == LayoutVisibility.Always || item.Visibility == LayoutVisibility.OnlyInRuntime;
+            shown &= item.Visibility == LayoutVisibility.Always;
             if (item is LayoutControlItem li) PlaceItem(li, r, shown);
             else if (item is TabbedControlGroup tg)
             {
@@ -150,17 +148,37 @@ namespace DevExpress.XtraLayout
             return Rectangle.FromLTRB(r.Left + side, r.Top + top, r.Right - side, r.Bottom - Math.Min(side, design.Height - content.Height - top));
         }
 
+        // Rows held only by hidden items (or by a child group's own closed rows) close up, moving the items below up.
+        static List<(int top, int bottom)> Gaps(LayoutControlGroup g)
+        {
+            var shown = g.Items.Where(i => i.Visibility == LayoutVisibility.Always).ToList();
+            var gaps = new List<(int top, int bottom)>();
+            foreach (var i in g.Items.OrderBy(i => i.Location.Y))
+            {
+                int bottom = i.Location.Y + i.Size.Height, top = shown.Contains(i) ? bottom - Collapse(i) : i.Location.Y;
+                if (top >= bottom || shown.Any(s => s != i && s.Location.Y < bottom && s.Location.Y + s.Size.Height > top)) continue;
+                if (gaps.Count > 0 && top <= gaps[gaps.Count - 1].bottom) gaps[gaps.Count - 1] = (gaps[gaps.Count - 1].top, Math.Max(bottom, gaps[gaps.Count - 1].bottom));
+                else gaps.Add((top, bottom));
+            }
+            return gaps;
+        }
+
+        static int Collapse(BaseLayoutItem item) => item is LayoutControlGroup g ? Gaps(g).Sum(b => b.bottom - b.top) : 0;
+
         void PlaceChildren(LayoutControlGroup g, Rectangle r, bool shown)
         {
             var ext = Extent(g.Items);
-            var inner = Inner(r, g.Size, ext, g.GroupBordersVisible && g != root ? 20 : 0);
+            var gaps = Gaps(g);
+            int Shift(int y) => gaps.Where(b => b.bottom <= y).Sum(b => b.bottom - b.top);
+            int closed = Shift(int.MaxValue);
+            var inner = Inner(r, new Size(g.Size.Width, g.Size.Height - closed), new Size(ext.Width, ext.Height - closed), g.GroupBordersVisible && g != root ? 20 : 0);
             double sx = ext.Width > 0 ? Math.Max(1, (double)inner.Width / ext.Width) : 1;
-            int extraH = Math.Max(0, inner.Height - ext.Height);
+            int extraH = Math.Max(0, inner.Height - (ext.Height - closed));
             foreach (var item in g.Items)
             {
                 int x = inner.X + (int)(item.Location.X * sx), right = inner.X + (int)((item.Location.X + item.Size.Width) * sx);
-                int bottom = item.Location.Y + item.Size.Height;
-                Place(item, new Rectangle(x, inner.Y + item.Location.Y, right - x, item.Size.Height + (bottom >= ext.Height ? extraH : 0)), shown);
+                int bottom = item.Location.Y + item.Size.Height, h = item.Size.Height - Collapse(item) + (bottom >= ext.Height ? extraH : 0);
+                Place(item, new Rectangle(x, inner.Y + item.Location.Y - Shift(item.Location.Y), right - x, h), shown);
             }
         }
 
@@ -195,7 +213,7 @@ namespace DevExpress.XtraLayout
             }
             if (c == null) return;
             // Visibility is put on the control only when the item's changes, so code that hides the control itself stays in force.
-            bool visible = shown && li.ContentVisible;
+            bool visible = shown;
             if (li.AppliedVisible != visible) c.Visible = (li.AppliedVisible = visible).Value;
             if (shown) c.Bounds = r;
         }

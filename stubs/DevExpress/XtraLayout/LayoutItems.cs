@@ -21,6 +21,7 @@ namespace DevExpress.XtraLayout
     }
 
     public class OptionsItemText { public int TextToControlDistance { get; set; } = -1; }
+    public class CaptionImageOptions { public Image Image { get; set; } }
 
     /// <summary>An item of a layout; binding its properties (e.g. Enabled) works like a control's.</summary>
     public class BaseLayoutItem : Component, ISupportInitialize, IBindableComponent
@@ -32,9 +33,10 @@ namespace DevExpress.XtraLayout
         public string Text { get => text ?? Name; set { text = value; Changed(); } }
         public bool TextVisible { get => textVisible; set { textVisible = value; Changed(); } }
         public LayoutVisibility Visibility { get => visibility; set { visibility = value; Changed(); } }
-        public bool Visible => (visibility == LayoutVisibility.Always || visibility == LayoutVisibility.OnlyInRuntime) && (Parent?.Visible ?? true);
+        public bool Visible => visibility == LayoutVisibility.Always && (Parent?.Visible ?? true);
         /// <summary>Enables or disables the controls of this item and of all items inside it.</summary>
         public bool Enabled { get => enabled; set { enabled = value; foreach (var c in Controls()) c.Enabled = value; } }
+        public int Height => Size.Height;
         public Size MinSize { get; set; }
         public Size MaxSize { get; set; }
         public SizeConstraintsType SizeConstraintsType { get; set; }
@@ -49,8 +51,6 @@ namespace DevExpress.XtraLayout
         public bool AllowHotTrack { get; set; }
         public string CustomizationFormText { get; set; }
         public AppearanceObject AppearanceItemCaption { get; } = new AppearanceObject();
-        public int Width => Size.Width;
-        public int Height => Size.Height;
         internal int Distance(int normal)
         {
             if (TextToControlDistance >= 0) return TextToControlDistance;
@@ -78,10 +78,9 @@ namespace DevExpress.XtraLayout
 
     public class LayoutControlItem : BaseLayoutItem
     {
-        Control control; bool contentVisible = true;
+        Control control;
         public Control Control { get => control; set { control = value; AppliedVisible = null; Changed(); } }
         internal bool? AppliedVisible;
-        public bool ContentVisible { get => contentVisible; set { contentVisible = value; Changed(); } }
         public ContentAlignment ControlAlignment { get; set; }
         public int BestFitWeight { get; set; }
         internal override IEnumerable<Control> Controls() => control == null ? Enumerable.Empty<Control>() : new[] { control };
@@ -103,6 +102,7 @@ namespace DevExpress.XtraLayout
         public DefaultBoolean EnableIndentsWithoutBorders { get; set; }
         public bool AllowDrawBackground { get; set; }
         public OptionsItemText OptionsItemText { get; } = new OptionsItemText();
+        public CaptionImageOptions CaptionImageOptions { get; } = new CaptionImageOptions();
         internal override IEnumerable<Control> Controls() => Items.SelectMany(i => i.Controls());
     }
 
@@ -114,10 +114,9 @@ namespace DevExpress.XtraLayout
         public LayoutControlGroup SelectedTabPage
         {
             get => selected ?? (TabPages.Count > 0 ? (LayoutControlGroup)TabPages[0] : null);
-            set { if (selected == value) return; selected = value; Changed(); SelectedPageChanged?.Invoke(this, EventArgs.Empty); }
+            set { selected = value; Changed(); }
         }
         public int SelectedTabPageIndex { get => TabPages.IndexOf(SelectedTabPage); set => SelectedTabPage = (LayoutControlGroup)TabPages[value]; }
-        public event EventHandler SelectedPageChanged;
         internal override IEnumerable<Control> Controls() => TabPages.SelectMany(i => i.Controls());
     }
 }
