@@ -23,7 +23,6 @@ namespace DevExpress.XtraBars.Docking2010.Views
         internal BaseDocument(Form form) { Form = form; }
         public Form Form { get; }
         public Control Control => Form;
-        public string Caption => Form.Text;
     }
 
     public class DocumentProperties
@@ -47,7 +46,6 @@ namespace DevExpress.XtraBars.Docking2010.Views.Tabbed
 {
     public class TabbedView : BaseView
     {
-        public TabbedView() { }
         public TabbedView(IContainer container) { container?.Add(this); }
     }
 }
@@ -59,7 +57,6 @@ namespace DevExpress.XtraBars.Docking2010
     {
         Form parent; TabControl tabs;
 
-        public DocumentManager() { }
         public DocumentManager(IContainer container) { container?.Add(this); }
 
         public Form MdiParent { get => parent; set { parent = value; Attach(); } }
@@ -81,6 +78,10 @@ namespace DevExpress.XtraBars.Docking2010
             parent.Controls.SetChildIndex(tabs, 0);
             client.ControlAdded += (s, e) => { if (e.Control is Form f) Adopt(f); };
             tabs.SelectedIndexChanged += (s, e) => Activate(tabs.SelectedTab?.Tag as BaseDocument);
+            // A tab's document is closed from the tab's context menu; pressing any button on a tab selects it first.
+            tabs.MouseDown += (s, e) => { for (int i = 0; i < tabs.TabCount; i++) if (tabs.GetTabRect(i).Contains(e.Location)) tabs.SelectedIndex = i; };
+            tabs.ContextMenuStrip = new ContextMenuStrip();
+            tabs.ContextMenuStrip.Items.Add("Закрыть", null, (s, e) => (tabs.SelectedTab?.Tag as BaseDocument)?.Form.Close());
             parent.MdiChildActivate += (s, e) => { var page = tabs.TabPages.Cast<TabPage>().FirstOrDefault(p => ((BaseDocument)p.Tag).Form == parent.ActiveMdiChild); if (page != null) tabs.SelectedTab = page; };
         }
 
