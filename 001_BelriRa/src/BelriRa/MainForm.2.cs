@@ -133,7 +133,7 @@ namespace BelriRa
             saleAndReturnControl1.Focus();
         }
 
-        private void MainForm_Load(object sender, EventArgs e)
+        private void RestoreOpenedDocuments()
         {
             try
             {

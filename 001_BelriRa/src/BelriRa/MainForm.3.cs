@@ -9,8 +9,6 @@ using System.Windows.Forms;
 using BelriRa.Views.ClientWindow;
 using BelriRa.Managers;
 using BelriRa.Views.Settings;
-using BelriRa.Views.SaveLoadView;
-using BaseForm = BelriRa.Views.SaveLoadView.BaseForm;
 using BelriRa.Views;
 using BelriRa.Views.RestView;
 using BelriRa.Views.NKM.Base;
@@ -153,10 +151,6 @@ namespace BelriRa
             }
         }
 
-        private void MainForm_FormClosing(object sender, CancelEventArgs e)
-        {
-        }
-
         private void barButtonItem81_ItemClick(object sender, ItemClickEventArgs e)
         {
             try
@@ -178,7 +172,7 @@ namespace BelriRa
             AppConfigManager.Save();
         }
 
-        private void barButtonItem1_ItemClick(object sender, ItemClickEventArgs e)
+        private void barButtonItemFontSize_ItemClick(object sender, ItemClickEventArgs e)
         {
             try
             {
@@ -376,7 +370,7 @@ namespace BelriRa
             }
         }
 
-        private void barButtonItem4_ItemClick(object sender, ItemClickEventArgs e)
+        private void barButtonItemClientWindow_ItemClick(object sender, ItemClickEventArgs e)
         {
             try
             {

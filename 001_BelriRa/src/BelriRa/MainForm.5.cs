@@ -53,6 +53,7 @@ namespace BelriRa
         {
             try
             {
+                RestoreOpenedDocuments();
                 this.ShowLoadingPanel();
 
                 StartTimers();

@@ -66,7 +66,7 @@ namespace PaymeLibrary
             List<ReceiptsCreateDetailItem> Items=null,
             int requestId=0) 
         {
-            // jsonrpc and method on base_model are never set here, so they serialize as null.
+            // method comes from the request model's constructor; no jsonrpc field is sent.
             StringContent StringContent =
             new StringContent(
                 JsonConvert.SerializeObject(

@@ -512,6 +512,11 @@ namespace BelriRa.MELDEVIOFiscalization
 
             return g;
         }
+
+        public FiscalizationResult SendRefoundToMELDEVIO(Guid ReceipId, int receiptSeq)
+        {
+            throw new NotSupportedException();
+        }
         //Кредитные чеки
         public FiscalizationResult SendCreditCheck(Guid saleId, decimal cashAmount, decimal cardAmount)
         {

@@ -3,7 +3,6 @@ using System.Runtime.CompilerServices;
 using LanvoLix.Models.Documents.Sales;
 using BelriRa.Managers;
 using BelriRa.MELDEVIOFiscalization.MELDEVIODirect;
-using BelriRa.Properties;
 using BelriRa.Views;
 
 namespace BelriRa.MELDEVIOFiscalization

@@ -40,6 +40,7 @@ namespace ClickLibrary.Models
 
     }
 
+#if REPEAT
     /// <summary>
     /// This is the body for the receipt QR code call: the payment id of the transaction and the QR
     /// code string. Like the other models, its property names are the JSON field names sent to the
@@ -58,6 +59,7 @@ namespace ClickLibrary.Models
         public string qrcode { get; set; }
 
     }
+#endif
 
 
 }

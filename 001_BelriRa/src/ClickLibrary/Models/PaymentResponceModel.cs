@@ -58,7 +58,7 @@ namespace ClickLibrary.Models
     /// property changes the JSON field name the provider receives. line_no gives the order of the
     /// line in the document.
     /// </summary>
-    public class Product
+    public class ReceiptProduct
     {
         /// <summary>
         /// Наименование товара или услуги

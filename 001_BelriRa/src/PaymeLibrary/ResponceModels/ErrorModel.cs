@@ -1,5 +1,6 @@
 namespace PaymeLibrary.ResponceModels
 {
+#if REPEAT
     /// <summary>
     /// JSON-RPC error object; message holds texts in ru, uz and en.
     /// </summary>
@@ -9,6 +10,7 @@ namespace PaymeLibrary.ResponceModels
         public Message message { get; set; }
         public object data { get; set; }
     }
+#endif
 
     /// <summary>
     /// Error text per language; any of them may be null.

@@ -1,5 +1,6 @@
 namespace PaymeLibrary.ResponceModels
 {
+#if REPEAT
     /// <summary>
     /// Reply to a cancel call; either Result or Error is expected to be set.
     /// </summary>
@@ -8,6 +9,7 @@ namespace PaymeLibrary.ResponceModels
         public ReceiptsCancelModelResult Result { set; get; }
         public Error Error { get; set; }
     }
+#endif
     public class ReceiptsCancelModelResult
     {
         public Payme.ReceiptModel.receipt receipt { set; get; }

@@ -1,5 +1,6 @@
 namespace PaymeLibrary.ResponceModels
 {
+#if REPEAT
     /// <summary>
     /// Reply to a check call; carries only the state string and no error.
     /// </summary>
@@ -7,6 +8,7 @@ namespace PaymeLibrary.ResponceModels
     {
         public ReceiptsChekResponceModelResult Result { set; get; }
     }
+#endif
     public class ReceiptsChekResponceModelResult
     {
         public string state { set; get; }

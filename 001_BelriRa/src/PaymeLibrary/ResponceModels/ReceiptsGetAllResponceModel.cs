@@ -2,6 +2,7 @@ using System.Collections.Generic;
 
 namespace PaymeLibrary.ResponceModels
 {
+#if REPEAT
     /// <summary>
     /// Reply to a list call; receipts may be null when Error is set.
     /// </summary>
@@ -10,6 +11,7 @@ namespace PaymeLibrary.ResponceModels
         public ReceiptsGetAllModelResult Result { set; get; }
         public Error Error { get; set; }
     }
+#endif
     public class ReceiptsGetAllModelResult
     {
         public List<Payme.ReceiptModel.receipt> receipts { set; get; }

@@ -1,5 +1,6 @@
 namespace PaymeLibrary.ResponceModels
 {
+#if REPEAT
     /// <summary>
     /// Reply to a get call; has no Error field, so failures leave Result null.
     /// </summary>
@@ -7,6 +8,7 @@ namespace PaymeLibrary.ResponceModels
     {
         public ReceiptsGetModelResult Result { set; get; }
     }
+#endif
     public class ReceiptsGetModelResult
     {
         public Payme.ReceiptModel.receipt receipt { set; get; }

@@ -1,5 +1,6 @@
 namespace PaymeLibrary.ResponceModels
 {
+#if REPEAT
     /// <summary>
     /// Reply to a pay call; callers must check Error themselves because nothing is thrown.
     /// </summary>
@@ -8,6 +9,7 @@ namespace PaymeLibrary.ResponceModels
         public ReceiptsPayResponceModelResult Result { set; get; }
         public Error Error { set; get; }
     }
+#endif
     public class ReceiptsPayResponceModelResult
     {
         public Payme.ReceiptModel.receipt receipt { set; get; }

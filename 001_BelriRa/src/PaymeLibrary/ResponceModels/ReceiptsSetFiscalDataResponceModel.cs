@@ -1,5 +1,6 @@
 namespace PaymeLibrary.ResponceModels
 {
+#if REPEAT
     /// <summary>
     /// Reply to a fiscal-data call; note the lower-case result property name.
     /// </summary>
@@ -8,6 +9,7 @@ namespace PaymeLibrary.ResponceModels
         public ReceiptsSetFiscalDataResponceResult result { set; get; }
         public Error Error { get; set; }
     }
+#endif
     public class ReceiptsSetFiscalDataResponceResult
     {
         public bool success { set; get; }

@@ -1,4 +1,3 @@
-using UzumBank_Library.Utils;
 
 namespace UzumBank_Library.RequestModels
 {

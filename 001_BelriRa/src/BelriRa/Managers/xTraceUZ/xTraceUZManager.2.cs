@@ -1,6 +1,5 @@
 using DevExpress.XtraEditors;
 using Newtonsoft.Json;
-using BelriRa.EposApiOfline;
 using BelriRa.Settings;
 using System;
 using System.Net.Http;

@@ -1,8 +1,5 @@
 using DevExpress.XtraSplashScreen;
-using BelriRa.Client.Middleware.Enums;
-using BelriRa.Extensions;
 using LanvoLix;
-using LanvoLix.Models.Product;
 using System;
 using System.ComponentModel;
 

@@ -3,17 +3,14 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 using BelriRa;
-using LanvoLix.Entity;
 using System.Data.SqlTypes;
 using System.Data.SqlClient;
 using DevExpress.XtraGrid.Columns;
-using BelriRa.Classes;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using System.Windows.Documents;
 using System.Printing;
 using System.Windows.Threading;
-using BelriRa.Promotion;
 using DevExpress.XtraEditors.Repository;
 using System.Net.Http;
 using System.Net.Http.Headers;
@@ -24,8 +21,6 @@ using System.Drawing.Printing;
 using System.Collections.Concurrent;
 using DevExpress.XtraPrinting;
 using DevExpress.Pdf.Drawing;
-using Xatribut;
-using BelriRa.Views.PrintingFactory;
 using DevExpress.XtraGrid.Columns;
 
 namespace BelriRa.Views.CustomerView

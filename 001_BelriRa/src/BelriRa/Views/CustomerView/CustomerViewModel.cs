@@ -1,15 +1,10 @@
 using DevExpress.XtraGrid.Columns;
 using LanvoLix.Models.Customers;
-using LanvoLix.Models.ProductQuantities;
-using LanvoLix.Models.Products;
-using BelriRa.Models.Products;
-using BelriRa.Repository;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data.Entity.Migrations;
 using System.Linq;
-using static BelriRa.Views.CustomerView.CustomerView;
 
 namespace BelriRa.Views.CustomerView
 {

@@ -1,8 +1,5 @@
 using DevExpress.XtraEditors;
 using LanvoLix;
-using LanvoLix.EfModels;
-using BelriRa.Base;
-using BelriRa.Kkm;
 using BelriRa.Services;
 using BelriRa.Views;
 using BelriRa.Views.RestView;

@@ -3,10 +3,6 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraLayout;
-using BelriRa.Classes.Helpers;
-using BelriRa.Controls;
-using BelriRa.Controller.Attribute;
-using BelriRa.Model.Entity;
 using BelriRa;
 using NordaRo.Helpers;
 

@@ -4,7 +4,6 @@ using System.Data.SqlClient;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using LanvoLix;
-using DevExpress.Data.Helpers;
 using System.Collections.Generic;
 using BelriRa.Views.RestView;
 using DevExpress.XtraGrid.Views.Grid;

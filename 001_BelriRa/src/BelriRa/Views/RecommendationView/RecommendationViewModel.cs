@@ -1,8 +1,6 @@
 using System;
-using Evlalix.Core.MVVM;
 using LanvoLix;
 using System.Linq;
-using Evlalix.Core;
 using LanvoLix.Models.Documents;
 using LanvoLix.Models.Refs;
 using BelriRa.Views.SaleView;

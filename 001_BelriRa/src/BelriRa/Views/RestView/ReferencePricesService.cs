@@ -1,6 +1,5 @@
 using Newtonsoft.Json;
 using LanvoLix.MsSql.Conactors.StoreHouses;
-using LanvoLix.MsSql.Dtos;
 using System;
 using System.Collections.Generic;
 using System.Data.Entity;

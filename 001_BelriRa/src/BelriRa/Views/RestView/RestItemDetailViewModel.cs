@@ -1,6 +1,4 @@
-using LanvoLix.Models.NonSynced;
 using LanvoLix.Models.Refs;
-using BelriRa.Models;
 using BelriRa.Services;
 using BelriRa.Views.ProductPromotion;
 using System;

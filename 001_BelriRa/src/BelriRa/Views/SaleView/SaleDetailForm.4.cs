@@ -5,9 +5,7 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraBars;
-using BelriRa.Interface;
 using BelriRa.Helpers;
-using BelriRa.Views.PaymentForm;
 
 namespace BelriRa.Views.SaleView
 {

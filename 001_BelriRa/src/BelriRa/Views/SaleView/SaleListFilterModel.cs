@@ -1,4 +1,3 @@
-using LanvoLix.Models.Enums;
 using System;
 
 namespace BelriRa.Views.SaleView

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using LanvoLix.Common;
 using LanvoLix.Models.Documents;
-using LanvoLix.Models.Law;
 using BelriRa.Managers;
 using BelriRa.Services;
 using BelriRa.Views.ProductLabel;

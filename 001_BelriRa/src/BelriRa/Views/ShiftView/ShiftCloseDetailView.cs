@@ -1,5 +1,3 @@
-using BelriRa.Modul;
-using BelriRa.Modul.Http;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -270,7 +268,7 @@ namespace BelriRa.Views.ShiftView
             // 
             // shiftModelBindingSource
             // 
-            this.shiftModelBindingSource.DataSource = typeof(BelriRa.Modul.Http.ShiftModel);
+            this.shiftModelBindingSource.DataSource = typeof(ShiftModel);
             // 
             // ShiftCloseDetailView
             // 

@@ -2,7 +2,6 @@ using DevExpress.XtraEditors;
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using UnifiedSystem.CustomUserControls;
 
 namespace BelriRa.Views.ShiftView
 {

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Data.Entity;
 using System.Linq;
 using System.Net.Http;
-using LanvoLix.Models.Enums;
 
 namespace BelriRa.Views.ShiftView
 {

@@ -1,12 +1,9 @@
-using BaracodeLib.Entities;
 using DevExpress.XtraEditors;
 using DevExpress.XtraPrinting;
 using LanvoLix;
-using LanvoLix.Models.Enum;
 using LanvoLix.Models.Suppliers;
 using LanvoLix.Models.Settings;
 using BelriRa.Helpers;
-using BelriRa.Square;
 using BelriRa.Views.SupplierView;
 using System;
 using System.Collections.Concurrent;
@@ -15,7 +12,6 @@ using System.ComponentModel;
 using System.Linq;
 using System.Windows;
 using LanvoLix.Models.Documents;
-using BelriRa.Helpers.Test;
 
 namespace BelriRa.Views.SupplierView
 {

@@ -6,7 +6,6 @@ using Newtonsoft.Json;
 using LanvoLix;
 using LanvoLix.Models.Refs;
 using BelriRa.Views.RestView;
-using QuameniaCore.Core;
 using System.IO;
 using System.Data.Entity.Migrations;
 

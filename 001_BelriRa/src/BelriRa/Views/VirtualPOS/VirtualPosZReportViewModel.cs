@@ -4,7 +4,6 @@ using eposApiClient.Extension.Model;
 using eposApiClient.Models;
 using eposApiClient.Models.Common;
 using eposApiClient.Models.Responce;
-using BelriRa.Models;
 using BelriRa.MELDEVIOFiscalization;
 using BelriRa.Resources.Localization;
 using System;

@@ -1,4 +1,3 @@
-using BelriRa.Models.Resource;
 using System.Collections.Generic;
 
 namespace BelriRa.Views.DMED.Models

@@ -1,4 +1,3 @@
-using BelriRa.Models.Resource;
 
 namespace BelriRa.Views.DMED.Models
 {

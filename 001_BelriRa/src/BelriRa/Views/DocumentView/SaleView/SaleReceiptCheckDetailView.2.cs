@@ -10,7 +10,6 @@ using DevExpress.XtraLayout.Utils;
 using LanvoLix;
 using LanvoLix.Models.Documents;
 using LanvoLix.Models.Settings;
-using LanvoLix.Properties;
 using BelriRa.Views.SaleView;
 
 namespace BelriRa.Views.DocumentView.SaleView

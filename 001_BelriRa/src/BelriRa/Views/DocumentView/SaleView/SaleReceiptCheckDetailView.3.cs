@@ -225,15 +225,6 @@ namespace BelriRa.Views.DocumentView.SaleView
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        private void gridView2_KeyDown(object sender, KeyEventArgs e)
-        {
-            if ((e.Control && e.KeyCode == Keys.M) || e.KeyCode == Keys.Multiply)
-            {
-                PreviewLabelFromGrid2();
-            }
-        }
-
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void FoolscabPayment_Click(object sender, EventArgs e)

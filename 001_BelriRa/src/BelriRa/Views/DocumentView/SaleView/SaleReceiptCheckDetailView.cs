@@ -520,6 +520,11 @@ namespace BelriRa.Views.DocumentView.SaleView
                     ex.Show();
                 }
             }
+
+            if ((e.Control && e.KeyCode == Keys.M) || e.KeyCode == Keys.Multiply)
+            {
+                PreviewLabelFromGrid2();
+            }
         }
 
         private void searchControl_EditValueChanged(object sender, EventArgs e)

@@ -4,8 +4,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using LanvoLix.Models.Documents;
 using System;
-using BelriRa.Controls;
-using BelriRa.Models;
 using System.Windows.Forms;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraLayout;

@@ -1,6 +1,5 @@
 using LanvoLix;
 using LanvoLix.Models.UserAuthentification;
-using BelriRa.Views.Reports.PharmacyCashflow;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
