@@ -608,7 +608,7 @@ namespace BelriRa
             if (e.KeyCode == Keys.F11)
             {
                 var saleDetailForm = ActiveDocumentForm as IPaymentSupportForm;
-                saleDetailForm?.PayByCard(PaymentTypeEnum.UzCard);
+                saleDetailForm?.PayByCard(PaymentTypeEnum.Uzcard);
             }
 
             // ХУМО просканировать

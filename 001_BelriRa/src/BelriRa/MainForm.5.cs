@@ -311,7 +311,7 @@ namespace BelriRa
 
         private void ListOfCurrentDocs_DoubleClick(object sender, EventArgs e)
         {
-            if (NotCompletedDocs.Where(c => c.docType == LanvoLix.Models.DocType.Sell && c.items.Count != 0).Count() > 0)
+            if (NotCompletedDocs.Where(c => c.docType == LanvoLix.Models.DocType.Sale && c.items.Count != 0).Count() > 0)
             {
 
             }
@@ -319,7 +319,7 @@ namespace BelriRa
             {
 
             }
-            else if (NotCompletedDocs.Where(c => c.docType == LanvoLix.Models.DocType.Sell && c.items.Count != 0).Count() > 0)
+            else if (NotCompletedDocs.Where(c => c.docType == LanvoLix.Models.DocType.Sale && c.items.Count != 0).Count() > 0)
             {
 
             }

@@ -129,7 +129,7 @@ namespace BelriRa
 				bool flag = this.IsSaleDocumentOpen(sale.Id);
 				if (!flag)
 				{
-					bool flag2 = sale.SaleType == SaleType.GeneralSale || sale.SaleType == SaleType.OfflineSale;
+					bool flag2 = sale.SaleType == SaleType.RetailSale || sale.SaleType == SaleType.RetailSale;
 					if (flag2)
 					{
 						SaleDetailForm saleDetailForm = new SaleDetailForm(sale.Id);
@@ -140,7 +140,7 @@ namespace BelriRa
 						// focus.
 						saleDetailForm.Activate();
 					}
-					bool flag3 = sale.SaleType == SaleType.Return;
+					bool flag3 = sale.SaleType == SaleType.ReturnFromCustomer;
 					if (flag3)
 					{
 						ReturnDetailForm returnDetailForm = new ReturnDetailForm(sale.Id);

@@ -11,6 +11,8 @@ namespace LanvoLix.Models.Documents
         [Description("Click Pass")]
         Click = 64,
         [Description("Uzum Bank")]
-        Uzum = 161
+        Uzum = 161,
+        [Description("XAZNA")]
+        Xazna = 43
     }
 }

@@ -16,5 +16,13 @@ namespace LanvoLix.Models.Documents
         CheckProcess = 4,
         [Description("Проверен")]
         Checked = 5,
+        [Description("Удалено")]
+        Deleted = 6,
+        [Description("Возвращено")]
+        Returned = 7,
+        [Description("Оформляется возврат")]
+        ReturnOrdered = 8,
+        [Description("Ошибка")]
+        Error = 9,
     }
 }

@@ -9,7 +9,9 @@ namespace LanvoLix.Models.Documents
         [Description("Возврат")]
         ReturnFromCustomer = 1, 
         [Description("Кредит")]
-        CreditSale = 2
+        CreditSale = 2,
+        [Description("Онлайн")]
+        Online = 3
     }
 
 }

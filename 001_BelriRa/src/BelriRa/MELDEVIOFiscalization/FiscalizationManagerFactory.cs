@@ -46,11 +46,11 @@ namespace BelriRa.MELDEVIOFiscalization
             // callers must test IsFiscalizationEnabled themselves.
             switch (Settings.FiscalizationAppType)
             {
-                case FiscalizationAppType.EPos:
+                case FiscalizationAppType.EPOS:
                   return new EPosManager2();
-                case FiscalizationAppType.PAXA930Z:
+                case FiscalizationAppType.OnlineNKMPAXA930:
                     return new OnlineNkmManagerPAXA9302();
-                case FiscalizationAppType.TSFiscal:
+                case FiscalizationAppType.TSPOS:
                 // The TSFiscal settings are read from their own source on every call, so a
                 // protocol change takes effect on the next GetManager without reloading this
                 // factory.

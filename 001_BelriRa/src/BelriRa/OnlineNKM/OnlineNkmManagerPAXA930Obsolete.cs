@@ -62,8 +62,8 @@ namespace BelriRa.OnlineNKM
                 // Loyalty bonus and loyalty transfer are reported together with cash as one "cash"
                 // payment. Sum over nullable decimals gives null when nothing matches. The != 0
                 // test is then true, and .Value throws.
-                var cashPayments = payments.Where(m => m.PaymentTypeId == (Int32)PaymentTypeEnum.cash
-                || m.PaymentTypeId == (Int32)PaymentTypeEnum.loyaltyBonus
+                var cashPayments = payments.Where(m => m.PaymentTypeId == (Int32)PaymentTypeEnum.Naqt
+                || m.PaymentTypeId == (Int32)PaymentTypeEnum.UDS
                 || m.PaymentTypeId == (Int32)PaymentTypeEnum.loyaltyTransfer)
                     .Sum(m => (Decimal?)m.Amount);
                 if (cashPayments != 0)
@@ -210,8 +210,8 @@ namespace BelriRa.OnlineNKM
 
                 var payments = db.SalePayments.Where(m => m.SaleId == returnId).ToList();
                 requestDTO.data.payments = new List<RefundRequestPayment>();
-                var cashPayments = payments.Where(m => m.PaymentTypeId == (Int32)PaymentTypeEnum.cash
-               || m.PaymentTypeId == (Int32)PaymentTypeEnum.loyaltyBonus
+                var cashPayments = payments.Where(m => m.PaymentTypeId == (Int32)PaymentTypeEnum.Naqt
+               || m.PaymentTypeId == (Int32)PaymentTypeEnum.UDS
                || m.PaymentTypeId == (Int32)PaymentTypeEnum.loyaltyTransfer)
                    .Sum(m => (Decimal?)m.Amount);
 

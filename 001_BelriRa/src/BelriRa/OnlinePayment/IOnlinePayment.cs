@@ -64,7 +64,7 @@ namespace BelriRa.OnlinePayment
             {
                 PayerPhone = response.phone_number,
                 PaymentId = response.payment_id?.ToString(),
-                QRPaymentProvider = QRPaymentProviderTypeEnum.ClickUz
+                QRPaymentProvider = QRPaymentProviderTypeEnum.Click
             };
         }
 

@@ -17,7 +17,7 @@ namespace BelriRa.OnlinePayment
                     return new ClickOnlinePaymentManager();
                 case PaymentTypeEnum.Payme:
                     return new PaymeOnlinePaymentManager();
-                case PaymentTypeEnum.UzumPayment:
+                case PaymentTypeEnum.Uzum:
                     return new UzumPaymentManager();
                 case PaymentTypeEnum.Xazna:
                     return new XAZNAOnlinePaymentManager();

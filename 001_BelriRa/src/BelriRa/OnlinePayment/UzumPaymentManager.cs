@@ -44,7 +44,7 @@ namespace BelriRa.OnlinePayment
             {
                 PayerPhone = response.Client_phone_number,
                 PaymentId = response.Payment_id,
-                QRPaymentProvider = LanvoLix.Models.Documents.QRPaymentProviderTypeEnum.UzuM
+                QRPaymentProvider = LanvoLix.Models.Documents.QRPaymentProviderTypeEnum.Uzum
         };
         }
 

@@ -32,6 +32,8 @@ namespace CydaLor.AdditionalServices
         [EnumMember]
         Stop = 1,
         [EnumMember]
-        Error = 2
+        Error = 2,
+        [EnumMember]
+        NoGet = 3
     }
 }

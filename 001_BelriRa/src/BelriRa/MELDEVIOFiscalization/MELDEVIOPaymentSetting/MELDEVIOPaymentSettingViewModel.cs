@@ -66,8 +66,8 @@ namespace BelriRa.MELDEVIOFiscalization.MELDEVIOPaymentSetting
                     {
                         // Card and Voucher payment views go to BankCard; every other view,
                         // including any added later, falls back to Cash.
-                        if (paymentInfo.PaymentView == LanvoLix.Models.Settings.PaymentView.Card ||
-                            paymentInfo.PaymentView == LanvoLix.Models.Settings.PaymentView.Voucher)
+                        if (paymentInfo.PaymentView == LanvoLix.Models.Settings.PaymentView.BankCard ||
+                            paymentInfo.PaymentView == LanvoLix.Models.Settings.PaymentView.Online)
                         {
                             this.Model.Items.Add(new MELDEVIOPaymentSettingItemModel()
                             {
@@ -103,8 +103,8 @@ namespace BelriRa.MELDEVIOFiscalization.MELDEVIOPaymentSetting
                     // and its old saved name.
                     if (!this.Model.Items.Any(q => q.PaymentTypeId == paymentInfo.Id))
                     {
-                        if (paymentInfo.PaymentView == LanvoLix.Models.Settings.PaymentView.Card ||
-                        paymentInfo.PaymentView == LanvoLix.Models.Settings.PaymentView.Voucher)
+                        if (paymentInfo.PaymentView == LanvoLix.Models.Settings.PaymentView.BankCard ||
+                        paymentInfo.PaymentView == LanvoLix.Models.Settings.PaymentView.Online)
                         {
                             this.Model.Items.Add(new MELDEVIOPaymentSettingItemModel()
                             {

@@ -76,7 +76,7 @@ namespace BelriRa.Views.CancelView
                               where x.Id == Model.Id
                               select x).First<Sale>();
                 // A receipt already printed on the fiscal device can't be cancelled from here.
-                if (sale2.SaleState == SaleState.Выбит)
+                if (sale2.SaleState == SaleState.Close)
                 {
                     throw new Exception("Нельзя удалить фискализированный чек");
                 }
@@ -112,7 +112,7 @@ namespace BelriRa.Views.CancelView
                                                 select x).FirstOrDefault<PaymentType>();
                     if (paymentType2 == null)
                     {
-                        throw new Exception("Для оплаты наличными должен быть создан способ оплаты " + BelriRa.EnumHelper.ToDescription<PaymentTypeEnum>(PaymentTypeEnum.Cash));
+                        throw new Exception("Для оплаты наличными должен быть создан способ оплаты " + BelriRa.EnumHelper.ToDescription<PaymentTypeEnum>(PaymentTypeEnum.Naqt));
                     }
                 }
             }
@@ -142,12 +142,12 @@ namespace BelriRa.Views.CancelView
                              select x).First();
                 // A receipt already in the Отложены state can't be cleared again. Clearing moves
                 // it into that state.
-                if (sale.SaleState == SaleState.Отложены)
+                if (sale.SaleState == SaleState.Delay)
                 {
                     throw new Exception("Невозможно очистить фискализированный чек");
                 }
                 sale.Notes = string.Empty;
-                sale.SaleState = SaleState.Отложены;
+                sale.SaleState = SaleState.Delay;
                 sale.CustomerId = null;
                 // Payments and stock movements for the receipt are removed in the same SaveChanges
                 // as the state reset, so they are saved together.
@@ -229,7 +229,7 @@ namespace BelriRa.Views.CancelView
                 {
                     throw new Exception("Невозможно удалить указанный товар");
                 }
-                if (dbSale.SaleState == SaleState.Выбит)
+                if (dbSale.SaleState == SaleState.Close)
                 {
                     throw new Exception("Нельзя удалить фискализированный чек");
                 }
@@ -272,7 +272,7 @@ namespace BelriRa.Views.CancelView
             {
                 (from x in context.Sales
                  where x.Id == Model.Id
-                 select x).FirstOrDefault().SaleState = SaleState.Выбит;
+                 select x).FirstOrDefault().SaleState = SaleState.Close;
                 context.SaveChanges();
             }
         }
@@ -290,7 +290,7 @@ namespace BelriRa.Views.CancelView
                 Sale sale = (from x in db.Sales
                              where x.Id == Model.Id
                              select x).First<Sale>();
-                if (sale.SaleState == SaleState.Выбит)
+                if (sale.SaleState == SaleState.Close)
                 {
                     throw new Exception("Нельзя удалить фискализированный чек");
                 }
@@ -314,7 +314,7 @@ namespace BelriRa.Views.CancelView
                                                select x).FirstOrDefault<PaymentType>();
                     if (paymentType == null)
                     {
-                        throw new Exception("В базе данных не хватает данных по способу оплаты \n " + BelriRa.EnumHelper.ToDescription<PaymentView>(PaymentView.Карта));
+                        throw new Exception("В базе данных не хватает данных по способу оплаты \n " + BelriRa.EnumHelper.ToDescription<PaymentView>(PaymentView.BankCard));
                     }
                     salePayment.PaymentTypeId = paymentType.Id;
                     salePayment.Amount = Card;
@@ -333,7 +333,7 @@ namespace BelriRa.Views.CancelView
                                                 select x).FirstOrDefault<PaymentType>();
                     if (paymentType2 == null)
                     {
-                        throw new Exception("В базе данных не хватает данных по способу оплаты \n " + BelriRa.EnumHelper.ToDescription<PaymentView>(PaymentView.Наличный));
+                        throw new Exception("В базе данных не хватает данных по способу оплаты \n " + BelriRa.EnumHelper.ToDescription<PaymentView>(PaymentView.Cash));
                     }
                     salePayment2.PaymentTypeId = paymentType2.Id;
                     salePayment2.Amount = Amount - Card;
@@ -353,7 +353,7 @@ namespace BelriRa.Views.CancelView
                     batchOperation.DocId = Model.Id;
                     // DocType Отмена marks the quantity as coming back into the batch rather than
                     // being sold.
-                    batchOperation.DocType = LanvoLix.Models.DocType.Отмена;
+                    batchOperation.DocType = LanvoLix.Models.DocType.ReturnFromCustomer;
                     batchOperation.IsActivated = true;
                     batchOperation.Quantity = saleItem.Quantity;
                     batchOperation.TimeStamp = this.GetDatabaseTime();
@@ -363,7 +363,7 @@ namespace BelriRa.Views.CancelView
                 }
                 sale.Notes = Note;
                 sale.CustomerId = CustomerId;
-                sale.SaleState = SaleState.Отменённый;
+                sale.SaleState = SaleState.Close;
                 // The receipt date is reset at cancellation time, so it dates from the cancel, not
                 // from the original sale.
                 sale.Date = this.GetDatabaseTime();

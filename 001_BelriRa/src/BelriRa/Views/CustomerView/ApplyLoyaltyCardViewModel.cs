@@ -77,7 +77,7 @@ namespace BelriRa.Views.CustomerView
                 var sale = db.Sales.FirstOrDefault(a => a.Id == SaleId);
                 // Only New or Ticking sales can take a card. A missing sale fails here with a null
                 // reference.
-                if (sale.SaleState != SaleState.New && sale.SaleState != SaleState.Ticking)
+                if (sale.SaleState != SaleState.Open && sale.SaleState != SaleState.CheckProcess)
                 {
                     throw new Exception("Продажа уже закрыта.");
                 }

@@ -50,11 +50,11 @@ namespace BelriRa.Views.ProductLabel
                 // Sale and Barcode receipts take positive quantities and Return receipts take
                 // negative ones. Any other type adds nothing. When no receipt is found for the
                 // line, sale is null and this dereference throws.
-                if (sale.SaleType == SaleType.Sale || sale.SaleType == SaleType.Barcode)
+                if (sale.SaleType == SaleType.RetailSale || sale.SaleType == SaleType.RetailSale)
                 {
                     AddItemForSale(context, saleItemId, productLabel);
                 }
-                if (sale.SaleType == SaleType.Return)
+                if (sale.SaleType == SaleType.ReturnFromCustomer)
                 {
                     AddItemForReturn(context, saleItemId, productLabel);
                 }
@@ -69,7 +69,7 @@ namespace BelriRa.Views.ProductLabel
             var scannedQuantity = productLabels.Sum(a => a.Quantity);
             var saleLineItem = context.SaleItems.FirstOrDefault(x => x.Id == saleItemId);
             var saleId = context.Sales.FirstOrDefault(x => x.Id == saleLineItem.SaleId);
-            if (saleId.SaleState != SaleState.New && saleId.SaleState != SaleState.PartialPayment && saleId.SaleState != SaleState.AwaitingPayment)
+            if (saleId.SaleState != SaleState.Open && saleId.SaleState != SaleState.PaymentProcess && saleId.SaleState != SaleState.Delay)
             {
                 throw new Exception("Чек уже пробит добавление кодов маркировки невозможно");
             }
@@ -146,7 +146,7 @@ namespace BelriRa.Views.ProductLabel
             var scannedQuantity = productlabels.Sum(a => a.Quantity);
             var saleLineItem = context.SaleItems.FirstOrDefault(x => x.Id == saleItemId);
             var saleId = context.Sales.FirstOrDefault(x => x.Id == saleLineItem.SaleId);
-            if (saleId.SaleState != SaleState.New && saleId.SaleState != SaleState.PartialPayment && saleId.SaleState != SaleState.AwaitingPayment)
+            if (saleId.SaleState != SaleState.Open && saleId.SaleState != SaleState.PaymentProcess && saleId.SaleState != SaleState.Delay)
             {
                 throw new Exception("Чек уже пробит добавление кодов маркировки невозможно");
             }
@@ -220,7 +220,7 @@ namespace BelriRa.Views.ProductLabel
                 var sale = context.Sales.FirstOrDefault(x => x.Id == saleLineItem.SaleId);
                 // Codes can be removed only while the receipt is unpaid or partly paid, the same
                 // states in which they can be added.
-                if (sale.SaleState != SaleState.New && sale.SaleState != SaleState.PartialPayment && sale.SaleState != SaleState.AwaitingPayment)
+                if (sale.SaleState != SaleState.Open && sale.SaleState != SaleState.PaymentProcess && sale.SaleState != SaleState.Delay)
                 {
                     throw new Exception("Чек уже пробит удаление кодов маркировки невозможно");
                 }

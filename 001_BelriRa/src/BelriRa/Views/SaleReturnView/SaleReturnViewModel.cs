@@ -183,7 +183,7 @@ internal class SaleReturnViewModel : BaseViewModel
 		{
 			throw new Exception("Документ не найден");
 		}
-		if (sale.SaleState != SaleState.NotReady)
+		if (sale.SaleState != SaleState.Open)
 		{
 			throw new Exception("Чек уже обработан");
 		}
@@ -247,13 +247,13 @@ internal class SaleReturnViewModel : BaseViewModel
 		{
 			ShiftNumber = shift.Number,
 			ShiftId = shift.Id,
-			SaleState = SaleState.NotReady,
+			SaleState = SaleState.Open,
 			Date = GetDatabaseTime(),
 			Id = (Model.Id = Guid.NewGuid()),
 			CreatedBy = AppStateManager.User.Name,
 			UpdatedBy = AppStateManager.User.Name,
 			Number = num,
-			SaleType = SaleType.Ордерный,
+			SaleType = SaleType.ReturnFromCustomer,
 			ParentId = parentId
 		});
 		quameniaKassaContext.SaveChanges();

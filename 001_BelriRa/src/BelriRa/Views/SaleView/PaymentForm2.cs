@@ -156,7 +156,7 @@ namespace BelriRa.Views.SaleView
         {
             // The Debt row is treated as bonus points here. With UdsCustomer null, the lifted
             // comparison against null is false and the check passes.
-            var payed = _model.PaymentAmounts.Where(x => x.Amount > 0 && x.PaymentType == PaymentTypeEnum.Debt).FirstOrDefault();
+            var payed = _model.PaymentAmounts.Where(x => x.Amount > 0 && x.PaymentType == PaymentTypeEnum.Credit).FirstOrDefault();
             if (payed != null && payed.Amount > 0 && UdsManager.Manager.IsEnable)
             {
                 if (payed.Amount > UdsCustomer?.user.participant.points)
@@ -402,7 +402,7 @@ namespace BelriRa.Views.SaleView
             {
                 // The Debt payment row carries the UDS points amount. A transaction is created
                 // only when a UDS customer was chosen and that amount is positive.
-                var payed = _model.PaymentAmounts.Where(x => x.Amount > 0 && x.PaymentType == PaymentTypeEnum.Debt).FirstOrDefault();
+                var payed = _model.PaymentAmounts.Where(x => x.Amount > 0 && x.PaymentType == PaymentTypeEnum.Credit).FirstOrDefault();
                 if (UdsCustomer != null && payed != null && payed.Amount > 0 && UdsManager.Manager.IsEnable)
                 {
                     UdsManager.Manager.CreateTransaction(UdsCustomer.code, _model.Amount, payed.Amount, _model.Model.Number);
@@ -601,7 +601,7 @@ namespace BelriRa.Views.SaleView
                     return;
                 }
 
-                if (_model.PaymentAmounts.Any(x => x.PaymentType == PaymentTypeEnum.Debt && x.Amount != 0) && UdsManager.Manager.IsEnable)
+                if (_model.PaymentAmounts.Any(x => x.PaymentType == PaymentTypeEnum.Credit && x.Amount != 0) && UdsManager.Manager.IsEnable)
                 {
                     UDSFindeCustomerForm udsDialog = new UDSFindeCustomerForm();
                     if (udsDialog.ShowDialog() != DialogResult.OK)

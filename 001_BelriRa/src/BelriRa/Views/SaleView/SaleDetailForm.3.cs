@@ -358,7 +358,7 @@ namespace BelriRa.Views.SaleView
         {
             try
             {
-                ShowPaymentForm(true, PaymentTypeEnum.bonus);
+                ShowPaymentForm(true, PaymentTypeEnum.UDS);
             }
             catch (Exception ex)
             {

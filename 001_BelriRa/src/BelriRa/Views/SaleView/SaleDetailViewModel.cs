@@ -509,7 +509,7 @@ namespace BelriRa.Views.SaleView
 
                 model.ShiftNumber = shift.Number;
                 model.ShiftId = shift.Id;
-                model.SaleState = SaleState.NotCompleted;
+                model.SaleState = SaleState.Open;
                 model.Date = GetCurrentDateTime();
 
                 Model.Id = model.Id = Guid.NewGuid();
@@ -518,7 +518,7 @@ namespace BelriRa.Views.SaleView
                 model.UpdatedBy = AppStateManager.User.Name;
                 model.UserId = AppStateManager.User.Id;
                 model.Number = number;
-                model.SaleType = SaleType.Counter;
+                model.SaleType = SaleType.RetailSale;
 
                 db.Sales.Add(model);
                 db.SaveChanges();
@@ -535,7 +535,7 @@ namespace BelriRa.Views.SaleView
             if (item == null)
                 throw new Exception("Не выбран чек");
 
-            if (item.SaleState != SaleState.NotCompleted && item.SaleState != SaleState.Blocked && item.SaleState != SaleState.Admission)
+            if (item.SaleState != SaleState.Open && item.SaleState != SaleState.CheckProcess && item.SaleState != SaleState.Checked)
                 throw new Exception("Произведена попытка отредактировать закрытый чек");
 
             return item;
@@ -654,7 +654,7 @@ namespace BelriRa.Views.SaleView
                     batchOperation.Id = itemSale.Id;
                     batchOperation.BatchId = batchId;
                     batchOperation.DocId = Model.Id;
-                    batchOperation.DocType = DocType.SaleItemMarker;
+                    batchOperation.DocType = DocType.Sale;
                     batchOperation.Quantity = quantity;
                     batchOperation.TimeStamp = GetCurrentDateTime();
                     batchOperation.IsActivated = false;
@@ -727,7 +727,7 @@ namespace BelriRa.Views.SaleView
                     throw new Exception("Предыдущая продажи находится в будущем времени!"+ Environment.NewLine+"Создание расхода невозможно!");
                 }
                 var sale = db.Sales.First(x => x.Id == Model.Id);
-                if (sale.SaleState == SaleState.Completed)
+                if (sale.SaleState == SaleState.Close)
                 {
                     throw new Exception("Нельзя редактировать закрытый чек");
                 }
@@ -753,7 +753,7 @@ namespace BelriRa.Views.SaleView
                 foreach (var i in db.BatchOperations.Where(x => x.DocId == Model.Id).ToList())
                 {
                     i.DocId = request.MoveOutId;
-                    i.DocType = DocType.ReceiptLineItemMarker;
+                    i.DocType = DocType.MoveOut;
                 }
 
                 var saleItems = db.SaleItems.Where(x => x.SaleId == Model.Id).ToList();
@@ -859,12 +859,12 @@ namespace BelriRa.Views.SaleView
             using (var db = this.CreateDbContext())
             {
                 var item = db.Sales.First(x => x.Id == Model.Id);
-                if (item.SaleState == SaleState.Completed)
+                if (item.SaleState == SaleState.Close)
                 {
                     throw new Exception("Нельзя редактировать закрытый чек");
                 }
 
-                if (item.SaleState == SaleState.Blocked)
+                if (item.SaleState == SaleState.CheckProcess)
                 {
                     if (item.UserId != AppStateManager.User.Id)
                     {
@@ -896,7 +896,7 @@ namespace BelriRa.Views.SaleView
 
                 item.Notes = notes;
 
-                item.SaleState = SaleState.AwaitPayment;
+                item.SaleState = SaleState.Delay;
 
                 db.SaveChanges();
             }
@@ -1018,19 +1018,19 @@ namespace BelriRa.Views.SaleView
             {
                 var item = db.Sales.First(x => x.Id == Model.Id);
 
-                if (item.SaleState != SaleState.AwaitPayment && item.SaleState != SaleState.Blocked && item.SaleState != SaleState.Admission)
+                if (item.SaleState != SaleState.Delay && item.SaleState != SaleState.CheckProcess && item.SaleState != SaleState.Checked)
                 {
                     throw new Exception("Невозможно закрыть производить оплату для чека!");
                 }
 
-                if (item.SaleState == SaleState.Blocked && item.UserId != AppStateManager.User.Id)
+                if (item.SaleState == SaleState.CheckProcess && item.UserId != AppStateManager.User.Id)
                 {
                     throw new Exception("Продажа редактируется " + item.UpdatedBy + ". Нельзя завершить продажу");
                 }
 
                 item.UpdatedBy = AppStateManager.User.Name;
                 item.UserId = AppStateManager.User.Id;
-                item.SaleState = SaleState.Blocked;
+                item.SaleState = SaleState.CheckProcess;
 
                 db.SaveChanges();
             }
@@ -1042,7 +1042,7 @@ namespace BelriRa.Views.SaleView
         /// </summary>
         internal void SetChecked(Guid id, bool v)
         {
-            if (Model.ReceiptState != SaleState.Blocked && Model.ReceiptState != SaleState.Admission)
+            if (Model.ReceiptState != SaleState.CheckProcess && Model.ReceiptState != SaleState.Checked)
             {
                 throw new Exception("Нельзя редактировать этот документ");
             }
@@ -1089,7 +1089,7 @@ namespace BelriRa.Views.SaleView
                 if (!Items.Any(x => x.IsChecked == false))
                 {
                     var sale = db.Sales.First(x => x.Id == Model.Id);
-                    sale.SaleState = SaleState.Admission;
+                    sale.SaleState = SaleState.Checked;
                     db.SaveChanges();
 
                     refreshForm = true;
@@ -1097,7 +1097,7 @@ namespace BelriRa.Views.SaleView
                 else if (Items.Any(x => x.IsChecked == false))
                 {
                     var sale = db.Sales.First(x => x.Id == Model.Id);
-                    sale.SaleState = SaleState.Blocked;
+                    sale.SaleState = SaleState.CheckProcess;
                     db.SaveChanges();
 
                     refreshForm = true;

@@ -216,13 +216,13 @@ namespace BelriRa.Views.SaleView
                 {
                     // The fiscal receipt can be closed only for a sale, not a return, and only
                     // when its receipt state is ERROR.
-                    closeFiscalReceiptItem.Enabled = model.SaleType == SaleType.SALE && model.ReceiptState == SaleState.ERROR;
+                    closeFiscalReceiptItem.Enabled = model.SaleType == SaleType.RetailSale && model.ReceiptState == SaleState.Error;
 
-                    returnButton.Enabled = model.SaleType == SaleType.SALE && (model.ReceiptState == SaleState.CLOSED || model.ReceiptState == SaleState.RETURNED);
+                    returnButton.Enabled = model.SaleType == SaleType.RetailSale && (model.ReceiptState == SaleState.Close || model.ReceiptState == SaleState.Returned);
 
                     // The button is enabled for CLOSED and RETURNED, which are the two states
                     // OnClickReturnButton acts on.
-                    returnButton.Enabled = model.ReceiptState == SaleState.CLOSED || model.ReceiptState == SaleState.RETURNED;
+                    returnButton.Enabled = model.ReceiptState == SaleState.Close || model.ReceiptState == SaleState.Returned;
                 }
                 else
                 {
@@ -301,9 +301,9 @@ namespace BelriRa.Views.SaleView
                 saveFileDialog1.Filter = "Excel Files (*.xlsx)|*.xlsx";
                 // The suggested file name is set only for SALE and RETURN types. Any other type
                 // leaves the dialog's default name.
-                if(model.SaleType == SaleType.SALE)
+                if(model.SaleType == SaleType.RetailSale)
                     saveFileDialog1.FileName = string.Format("Отчет по чеку {0}", model.Number);
-                if(model.SaleType == SaleType.RETURN)
+                if(model.SaleType == SaleType.ReturnFromCustomer)
                     saveFileDialog1.FileName = string.Format("Отчет по возврату {0}", model.Number);
 
                 if (saveFileDialog1.ShowDialog() == System.Windows.Forms.DialogResult.OK)
@@ -369,22 +369,22 @@ namespace BelriRa.Views.SaleView
                 return;
             }
 
-            if (sale.ReceiptState == SaleState.OPEN)
+            if (sale.ReceiptState == SaleState.Open)
                 e.Appearance.BackColor = System.Drawing.Color.Orange;
 
-            if (sale.ReceiptState == SaleState.CLOSED)
+            if (sale.ReceiptState == SaleState.Close)
                 e.Appearance.BackColor = System.Drawing.Color.YellowGreen;
 
             // The checks run in order and a later match overwrites an earlier colour. A return
             // receipt is pink even when it is CLOSED. RETURN_ORDERED and RETURNED override both
             // earlier colours.
-            if (sale.SaleType == SaleType.RETURN)
+            if (sale.SaleType == SaleType.ReturnFromCustomer)
                 e.Appearance.BackColor = System.Drawing.Color.Pink;
 
-            if (sale.ReceiptState == SaleState.RETURN_ORDERED)
+            if (sale.ReceiptState == SaleState.ReturnOrdered)
                 e.Appearance.BackColor = System.Drawing.Color.SkyBlue;
 
-            if (sale.ReceiptState == SaleState.RETURNED)
+            if (sale.ReceiptState == SaleState.Returned)
                 e.Appearance.BackColor = System.Drawing.Color.Red;
         }
 
@@ -459,7 +459,7 @@ namespace BelriRa.Views.SaleView
                 }
 
                 // A CLOSED sale is returned without asking for confirmation.
-                if (model.ReceiptState == SaleState.CLOSED)
+                if (model.ReceiptState == SaleState.Close)
                 {
                     ShowLoadingPanel();
                     WriteDataModel.ReturnSale(model.Id);
@@ -467,7 +467,7 @@ namespace BelriRa.Views.SaleView
 
                 // A RETURNED sale asks before the return is cancelled. Answering no leaves without
                 // refreshing or closing the form.
-                if (model.ReceiptState == SaleState.RETURNED)
+                if (model.ReceiptState == SaleState.Returned)
                 {
                     if (MessageManager.ShowQuestion("Отменить возврат?", null) == DialogResult.Yes)
                     {

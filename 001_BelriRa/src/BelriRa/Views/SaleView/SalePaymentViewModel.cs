@@ -212,14 +212,14 @@ namespace BelriRa.Views.SaleView
 			RaisePropertyChanged("ItemsSourse");
 		}
 
-		internal void UpdateFailStatus(SaleState a = SaleState.Opened)
+		internal void UpdateFailStatus(SaleState a = SaleState.Open)
 		{
 			using (QuameniaKassaContext quameniaKassaContext = GetContext())
 			{
 				Sale sale = quameniaKassaContext.Sales.First((Sale x) => x.Id == Model.Id);
 				// Only a sale that has left the Opened state can be reset; resetting clears notes,
 				// customer, payments and fiscal receipt rows.
-				if (sale.SaleState == SaleState.Opened)
+				if (sale.SaleState == SaleState.Open)
 				{
 					throw new Exception("Счет не в состоянии обработки !!! Пожалуйста закройте и попробуйте еще раз.");
 				}
@@ -300,7 +300,7 @@ namespace BelriRa.Views.SaleView
 				// payment type is needed only when that part is positive.
 				if (Cash > 0m && Amount - Card > 0m && quameniaKassaContext.PaymentTypes.FirstOrDefault((PaymentType x) => x.Id == 1) == null)
 				{
-					throw new Exception("Маълумотҳо намерасонанд" + EnumHelper.ToDescription(PaymentTypeEnum.Cash) + "");
+					throw new Exception("Маълумотҳо намерасонанд" + EnumHelper.ToDescription(PaymentTypeEnum.Naqt) + "");
 				}
 			}
 		}
@@ -354,7 +354,7 @@ namespace BelriRa.Views.SaleView
 						PaymentType paymentType = quameniaKassaContext.PaymentTypes.FirstOrDefault((PaymentType x) => x.Id == (int)ByCardPaymentType);
 						if (paymentType == null)
 						{
-							throw new Exception(" Пардохтро фаромўш кард . Аввал пардохт карданро амалї кунед." + EnumHelper.ToDescription(PaymentView.Card));
+							throw new Exception(" Пардохтро фаромўш кард . Аввал пардохт карданро амалї кунед." + EnumHelper.ToDescription(PaymentView.BankCard));
 						}
 						salePayment.PaymentTypeId = paymentType.Id;
 						salePayment.Amount = Card;
@@ -385,7 +385,7 @@ namespace BelriRa.Views.SaleView
 						batchOperation.TimeStamp = DateTime.Now;
 					}
 					sale.Notes = Note;
-					sale.SaleState = SaleState.Confirmed;
+					sale.SaleState = SaleState.Close;
 					sale.CustomerId = Model.CustomerId;
 					sale.Date = DateTimeExt.Now;
 					// An empty note is replaced with the application version.
@@ -488,7 +488,7 @@ namespace BelriRa.Views.SaleView
                         PaymentType paymentType2 = quameniaKassaContext.PaymentTypes.FirstOrDefault((PaymentType x) => x.Id == 1);
                         if (paymentType2 == null)
                         {
-                            throw new Exception("Маълумотҳо намерасонанд" + EnumHelper.GetEnumDescription(PaymentTypeEnum.Cash) + "");
+                            throw new Exception("Маълумотҳо намерасонанд" + EnumHelper.GetEnumDescription(PaymentTypeEnum.Naqt) + "");
                         }
                         salePayment2.PaymentTypeId = paymentType2.Id;
                         salePayment2.Amount = Cash;
@@ -503,10 +503,10 @@ namespace BelriRa.Views.SaleView
                         SalePayment salePayment3 = new SalePayment();
                         salePayment3.Id = Guid.NewGuid();
                         salePayment3.SaleId = Model.Id;
-                        PaymentType paymentType3 = quameniaKassaContext.PaymentTypes.FirstOrDefault((PaymentType x) => (int)x.Id == (int)PaymentTypeEnum.Client_debt);
+                        PaymentType paymentType3 = quameniaKassaContext.PaymentTypes.FirstOrDefault((PaymentType x) => (int)x.Id == (int)PaymentTypeEnum.Credit);
                         if (paymentType3 == null)
                         {
-                            throw new Exception("Маълумотҳо намерасонанд" + EnumHelper.GetEnumDescription(PaymentTypeEnum.Client_debt) + "");
+                            throw new Exception("Маълумотҳо намерасонанд" + EnumHelper.GetEnumDescription(PaymentTypeEnum.Credit) + "");
                         }
                         salePayment3.PaymentTypeId = paymentType3.Id;
                         salePayment3.Amount = Amount - Cash - Card;
@@ -520,7 +520,7 @@ namespace BelriRa.Views.SaleView
                         batchOperation.TimeStamp = DateTime.Now;
                     }
                     sale.Notes = Note;
-                    sale.SaleState = SaleState.Confirmed;
+                    sale.SaleState = SaleState.Close;
                     sale.CustomerId = Model.CustomerId;
                     sale.InstallmentDays = a;
                     DateTime now = DateTimeExt.Now;

@@ -90,7 +90,7 @@ namespace BelriRa.Views.SaleView
             LoadAllSales();
             // Pending sales are the DELAYED, ACTIVE and ONLINE_PAID ones. They are filtered from
             // Sales, so this must run after LoadAllSales has refreshed it.
-            DelayedSales = Sales.Where(x=>x.ReceiptState == SaleState.DELAYED || x.ReceiptState== SaleState.ACTIVE || x.ReceiptState == SaleState.ONLINE_PAID).ToList();
+            DelayedSales = Sales.Where(x=>x.ReceiptState == SaleState.Delay || x.ReceiptState== SaleState.Open || x.ReceiptState == SaleState.PaymentProcess).ToList();
             RaisePropertyChanged(nameof(DelayedSales));
         }
         /// <summary>
@@ -104,11 +104,11 @@ namespace BelriRa.Views.SaleView
                 // First throws if no sale has this id.
                 Sale sale = context.Sales.First(x => x.Id == id);
 
-                if (sale.SaleState == SaleState.PAID)
+                if (sale.SaleState == SaleState.Close)
                     throw new Exception("Продажа уже удалена");
-                if (sale.SaleState == SaleState.DELETED)
+                if (sale.SaleState == SaleState.Deleted)
                     throw new Exception("Это он-лайн продажа, она будет доступна автоматически.\r\nЕсли вы оформленли, а деньги не вернулись. .");
-                sale.SaleState = SaleState.DELETED;
+                sale.SaleState = SaleState.Deleted;
                 sale.UpdatedBy = AppStateManager.User.Name;
                 sale.UserId = AppStateManager.User.Id;
 
@@ -132,11 +132,11 @@ namespace BelriRa.Views.SaleView
             {
                 Sale sale = context.Sales.First(x => x.Id == id);
 
-                if (sale.SaleState == SaleState.PAID)
+                if (sale.SaleState == SaleState.Close)
                     throw new Exception("Продажа уже удалена");
-                if (sale.SaleState == SaleState.DELETED)
+                if (sale.SaleState == SaleState.Deleted)
                     throw new Exception("Продажа в активном состоянии");
-                sale.SaleState = SaleState.DELETED;
+                sale.SaleState = SaleState.Deleted;
                 sale.UpdatedBy = AppStateManager.User.Name;
                 sale.UserId = AppStateManager.User.Id;
 
@@ -200,7 +200,7 @@ namespace BelriRa.Views.SaleView
 
                 // Only PAID sales can be returned. Any other state throws before any stock is
                 // touched.
-                if (saleDetailViewModel?.Model.ReceiptState != SaleState.PAID)
+                if (saleDetailViewModel?.Model.ReceiptState != SaleState.Close)
                     throw new Exception("Возврат возможен только у оплаченных Продаж");
 
                 SaleReturnViewModel saleReturnViewModel = new SaleReturnViewModel(null);

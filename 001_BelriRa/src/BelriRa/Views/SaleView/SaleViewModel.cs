@@ -190,7 +190,7 @@ namespace BelriRa.Views.SaleView
             }
         }
 
-        internal void Reset(SaleState state = SaleState.New)
+        internal void Reset(SaleState state = SaleState.Open)
         {
             using (var context = GetDbContext())
             {
@@ -198,7 +198,7 @@ namespace BelriRa.Views.SaleView
                 // and any other state has its note, customer and payments cleared.
                 var sale = context.Sales.First(a => a.Id == Model.Id);
 
-                if (sale.SaleState == SaleState.New)
+                if (sale.SaleState == SaleState.Open)
                 {
                     throw new Exception("Продажа удалена");
                 }
@@ -339,7 +339,7 @@ namespace BelriRa.Views.SaleView
                     batchOperation.TimeStamp = DateTime.Now;
                 }
                 sale.Notes = Note;
-                sale.SaleState = SaleState.Closed;
+                sale.SaleState = SaleState.Close;
                 sale.CustomerId = Model.CustomerId;
 
                 // The sale date is replaced at closing with GetBatishkekTime. The batch operation
@@ -403,7 +403,7 @@ namespace BelriRa.Views.SaleView
 
                     if (paymentType == null)
                     {
-                        throw new Exception("Обратитесь в IT-отдел. Тичз провайдер оплат не загружен" + EnumHelper.ToDescription(PaymentTypeEnum.Installment) + "не загружен");
+                        throw new Exception("Обратитесь в IT-отдел. Тичз провайдер оплат не загружен" + EnumHelper.ToDescription(PaymentTypeEnum.Credit) + "не загружен");
                     }
 
                     salePayment.PaymentTypeId = paymentType.Id;

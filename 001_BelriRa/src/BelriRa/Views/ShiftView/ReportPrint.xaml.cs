@@ -50,9 +50,9 @@ namespace BelriRa.Views.ShiftView
             TxtSaleChequeCount.Text = model.SalesCount.ToString();
             // "n2" adds group separators, while the per-type rows use "f2", which has none. For
             // example, 1234.5 prints as 1,234.50 here and as 1234.50 in the rows below.
-            TxtTotalSales.Text = model.ShiftPaymentModels.Where(a => a.SaleType == SaleType.Sale).Sum(a => a.Amount).ToString("n2");
+            TxtTotalSales.Text = model.ShiftPaymentModels.Where(a => a.SaleType == SaleType.RetailSale).Sum(a => a.Amount).ToString("n2");
 
-            var salePaymentTypes = model.ShiftPaymentModels.Where(a => a.SaleType == SaleType.Sale).ToList();
+            var salePaymentTypes = model.ShiftPaymentModels.Where(a => a.SaleType == SaleType.RetailSale).ToList();
             // A non-zero sale count with no sale payment rows throws, so the report is never
             // printed with a zero sales breakdown. Payment rows with a zero count pass this check.
             if (salePaymentTypes.Count == 0 && model.SalesCount != 0)
@@ -67,9 +67,9 @@ namespace BelriRa.Views.ShiftView
             }
 
             TxtRefoundChequeCount.Text = model.ReturnCount.ToString();
-            TxtRefoundSales.Text = model.ShiftPaymentModels.Where(a => a.SaleType == SaleType.Return).Sum(a => a.Amount).ToString("n2");
+            TxtRefoundSales.Text = model.ShiftPaymentModels.Where(a => a.SaleType == SaleType.ReturnFromCustomer).Sum(a => a.Amount).ToString("n2");
 
-            var returnPaymentTypes = model.ShiftPaymentModels.Where(a => a.SaleType == SaleType.Return).ToList();
+            var returnPaymentTypes = model.ShiftPaymentModels.Where(a => a.SaleType == SaleType.ReturnFromCustomer).ToList();
             // Uses the same consistency check as for sales, applied to returns.
             if (returnPaymentTypes.Count == 0 && model.ReturnCount != 0)
                 throw new Exception("processing payment grouping collection is empty for the ReturnPaymentTypeUniformGrid field");

@@ -44,12 +44,12 @@ namespace BelriRa.Views.ShiftView
             // Only SaleOut entries count toward the sales total; an empty shift prints 0.00.
             // Example: SaleOut amounts 1200.50 and 300 print "1,500.50" (group separator and
             // decimal point follow the current culture).
-            TxtTotalSales.Text = model.ShiftPaymentModels.Where(a => a.SaleType == SaleType.SaleOut).Sum(a => a.Amount)
+            TxtTotalSales.Text = model.ShiftPaymentModels.Where(a => a.SaleType == SaleType.RetailSale).Sum(a => a.Amount)
                 .ToString("#,##0.00");
             // Each payment entry adds exactly two children, a label and an amount, so the
             // two-column UniformGrid keeps label and value on the same row. Adding one more or one
             // fewer TextBlock per entry shifts every following row.
-            foreach (var salePayment in model.ShiftPaymentModels.Where(a => a.SaleType == SaleType.SaleOut))
+            foreach (var salePayment in model.ShiftPaymentModels.Where(a => a.SaleType == SaleType.RetailSale))
             {
                 SalePaymentTypeUniformGrid.Children.Add(new TextBlock
                 {
@@ -71,9 +71,9 @@ namespace BelriRa.Views.ShiftView
             }
 
             TxtRefoundChequeCount.Text = model.ReturnCount.ToString();
-            TxtRefoundSales.Text = model.ShiftPaymentModels.Where(a => a.SaleType == SaleType.Return).Sum(a => a.Amount)
+            TxtRefoundSales.Text = model.ShiftPaymentModels.Where(a => a.SaleType == SaleType.ReturnFromCustomer).Sum(a => a.Amount)
                 .ToString("#,##0.00");
-            foreach (var retPayment in model.ShiftPaymentModels.Where(a => a.SaleType == SaleType.Return))
+            foreach (var retPayment in model.ShiftPaymentModels.Where(a => a.SaleType == SaleType.ReturnFromCustomer))
             {
                 ReturnPaymentTypeUniformGrid.Children.Add(new TextBlock
                 {

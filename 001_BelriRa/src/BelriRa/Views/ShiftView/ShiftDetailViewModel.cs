@@ -77,7 +77,7 @@ namespace BelriRa.Views.ShiftView
             using (var context = DatabaseService.CreateContext())
             {
                 // Any sale still in the New state on this shift blocks closing.
-                if (context.Sales.Any(p => p.ShiftId == Model.Id && (int)p.SaleState == (int)SaleState.New))
+                if (context.Sales.Any(p => p.ShiftId == Model.Id && (int)p.SaleState == (int)SaleState.Open))
                 {
                     throw new Exception("Закрыть смену не возможно, на этой смене есть не закрытые документы!");
                 }

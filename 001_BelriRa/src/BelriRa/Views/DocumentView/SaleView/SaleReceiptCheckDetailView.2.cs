@@ -397,16 +397,16 @@ namespace BelriRa.Views.DocumentView.SaleView
             if (row.IsDeleted == true) e.Appearance.Font = new Font(e.Appearance.Font, FontStyle.Strikeout);
             else
             {
-                if (row.ReceiptState == SaleState.Created) e.Appearance.BackColor = System.Drawing.Color.Orange;
+                if (row.ReceiptState == SaleState.Open) e.Appearance.BackColor = System.Drawing.Color.Orange;
 
-                if (row.ReceiptState == SaleState.Sent)
+                if (row.ReceiptState == SaleState.Close)
                 {
                     e.Appearance.BackColor = System.Drawing.Color.YellowGreen;
                 }
 
-                if (row.SaleType == SaleType.IsBonus) e.Appearance.BackColor = System.Drawing.Color.Pink;
+                if (row.SaleType == SaleType.ReturnFromCustomer) e.Appearance.BackColor = System.Drawing.Color.Pink;
 
-                if (row.ReceiptState == SaleState.Delayed) e.Appearance.BackColor = System.Drawing.Color.SkyBlue;
+                if (row.ReceiptState == SaleState.Delay) e.Appearance.BackColor = System.Drawing.Color.SkyBlue;
             }
         }
 

@@ -148,7 +148,7 @@ namespace BelriRa.Views.DocumentView.SaleView
                 {
                     // Unless the receipt is still in the Created state, the button click is
                     // triggered before the label window opens.
-                    if (ehCTUPPRoBw.Model.ReceiptState != SaleState.Created)
+                    if (ehCTUPPRoBw.Model.ReceiptState != SaleState.Open)
                     {
                         bDPTQWqiyRZ.PerformClick();
                     }
@@ -180,7 +180,7 @@ namespace BelriRa.Views.DocumentView.SaleView
             {
                 try
                 {
-                    if (ehCTUPPRoBw.Model.ReceiptState != SaleState.Created)
+                    if (ehCTUPPRoBw.Model.ReceiptState != SaleState.Open)
                     {
                         bDPTQWqiyRZ.PerformClick();
                     }

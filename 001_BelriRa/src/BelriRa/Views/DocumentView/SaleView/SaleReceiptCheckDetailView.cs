@@ -398,7 +398,7 @@ namespace BelriRa.Views.DocumentView.SaleView
         {
             // A sale whose receipt is not Done is saved first by clicking the save button, so
             // quantities change on a stored sale.
-            if (_bviewModel.Model.ReceiptState != SaleState.Done)
+            if (_bviewModel.Model.ReceiptState != SaleState.Close)
                 btnSaveForeignApt.PerformClick();
 
             foreach (var item in _bviewModel.ItemsForCheck)
@@ -413,7 +413,7 @@ namespace BelriRa.Views.DocumentView.SaleView
             if (selectItem == null)
                 return;
 
-            if (_bviewModel.Model.ReceiptState != SaleState.Done)
+            if (_bviewModel.Model.ReceiptState != SaleState.Close)
                 btnSaveForeignApt.PerformClick();
 
             // The state is captured before the change so a state transition caused by
@@ -510,7 +510,7 @@ namespace BelriRa.Views.DocumentView.SaleView
                 try
                 {
                     // Deleting follows the same save-first rule as adding.
-                    if (_bviewModel.Model.ReceiptState != SaleState.Done)
+                    if (_bviewModel.Model.ReceiptState != SaleState.Close)
                         btnSaveForeignApt.PerformClick();
 
                     DeleteItem();
@@ -575,7 +575,7 @@ namespace BelriRa.Views.DocumentView.SaleView
             {
                 // A finished receipt clears the item list and receipt only when it belongs to the
                 // current user.
-                if(_bviewModel.Model.ReceiptState == SaleState.Done)
+                if(_bviewModel.Model.ReceiptState == SaleState.Close)
                 {
                     if (_bviewModel.Model.UserId == AppStateManager.User.Id)
                     {
@@ -599,13 +599,13 @@ namespace BelriRa.Views.DocumentView.SaleView
             if (model == null)
                 return;
 
-            if (model.ReceiptState == SaleState.Done)
+            if (model.ReceiptState == SaleState.Close)
             {
                 btnSaveCheckItem.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Always;
                 btnSaveForeignAptItem.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
             }
 
-            if (model.ReceiptState == SaleState.Pending)
+            if (model.ReceiptState == SaleState.Open)
             {
                 btnSaveCheckItem.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
                 btnSaveForeignAptItem.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Always;

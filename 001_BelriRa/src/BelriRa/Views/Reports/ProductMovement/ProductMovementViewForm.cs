@@ -186,7 +186,7 @@ public class ProductMovementViewForm : BaseForm
     private void gridView1_DoubleClick(object sender, System.EventArgs e)
     {
         var doc = (BatchOperationModel) gridView1.GetFocusedRow();
-        if (doc.DocType == DocType.RestImport)
+        if (doc.DocType == DocType.BeginBalance)
         {
             System.Diagnostics.Process.Start($"https://{AppStateManager.Domain}/document/{doc.DocId}");
         }

@@ -69,7 +69,7 @@ namespace BelriRa.Views.Reports.SalesByUser
                 return;
             }
 
-            if(record.SaleType == SaleType.Return)
+            if(record.SaleType == SaleType.ReturnFromCustomer)
             {
                 e.Appearance.BackColor = Color.Pink;
             }

@@ -36,7 +36,7 @@ namespace BelriRa.Views.DocumentView.SaleView.PrintForms
             // The print header normally comes from the shop's saved receipt settings. When the
             // receipt was fiscalized through the virtual POS, a fresh settings object is filled
             // from the POS company data instead, and the official name is left empty.
-            if (fiscalReceiptInfo.FiscalizationAppType == FiscalizationAppType.VirtualPos)
+            if (fiscalReceiptInfo.FiscalizationAppType == FiscalizationAppType.EPOS)
             {
                 obj = new SalePrintSetting();
                 EPosSettingsModel posSettingsModel = EPosSettingsViewModel.LoadSettings();
@@ -50,7 +50,7 @@ namespace BelriRa.Views.DocumentView.SaleView.PrintForms
             // Checked after the virtual POS branch. For the direct API, every header field,
             // including the footer, comes from that driver's own settings. Only one of the two
             // branches can match a given app type.
-            if (fiscalReceiptInfo.FiscalizationAppType == FiscalizationAppType.DirectAPI)
+            if (fiscalReceiptInfo.FiscalizationAppType == FiscalizationAppType.FiscalDriveAPI)
             {
                 obj = new SalePrintSetting();
                 var model1 = MELDEVIOFiscalization.MELDEVIODirect.TSFiscalDriveAPISettingsViewModel.LoadSettings();
@@ -66,7 +66,7 @@ namespace BelriRa.Views.DocumentView.SaleView.PrintForms
             TxtFirmOficialName.Text = obj.OficcialName;
             TxtShopPhoneNumber.Text = "Tel: " + obj.PnoneNumber;
             // Any sale type other than Sale is printed as a return receipt.
-            CheckType.Text = model.SaleType == SaleType.Sale ? "Чек на продажу" : "Чек на возврат";
+            CheckType.Text = model.SaleType == SaleType.RetailSale ? "Чек на продажу" : "Чек на возврат";
             // The cashier shown is the user logged in when the receipt is built, not a user stored
             // on the sale.
             TxtUserName.Text = "Продавец: " + AppStateManager.User.Name;
