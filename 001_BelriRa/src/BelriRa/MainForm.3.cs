@@ -60,6 +60,12 @@ namespace BelriRa
 {
     public partial class MainForm : BaseForm
     {
+        // Menu items that blink while unfinished documents exist, the item whose colours they return to,
+        // the customer display button and the file that records whether the display was open.
+        private BarSubItem normalColorsItem, notCompletedDocsItem;
+        private BarButtonItem notCompletedSalesItem, notCompletedReturnsItem, barButtonItemClientWindow;
+        private string clientWindowStateFile;
+
         /// <summary>
         /// Blink timer: each tick toggles highlight colors, so the blink rate equals the timer
         /// interval. Any exception is swallowed so a failed tick never stops the timer.
@@ -73,43 +79,43 @@ namespace BelriRa
                 if (NotCompletedDocs.Any(i => i.OwnerId == AppStateManager.CurrentUser.Id) || NotCompletedDocs.Any(i => i.OwnerId == Guid.Empty))
                 {
                     // Toggles on the fore color: any color other than InfoForeColor switches the
-                    // item to the info colors, otherwise it reverts to the colors of Kx7i48S4kc.
-                    if (cKhb7Lao7m.ItemAppearance.Normal.ForeColor != InfoForeColor)
+                    // item to the info colors, otherwise it reverts to the colors of normalColorsItem.
+                    if (notCompletedDocsItem.ItemAppearance.Normal.ForeColor != InfoForeColor)
                     {
-                        cKhb7Lao7m.ItemAppearance.Normal.BackColor = InfoColor;
-                        cKhb7Lao7m.ItemAppearance.Normal.ForeColor = InfoForeColor;
+                        notCompletedDocsItem.ItemAppearance.Normal.BackColor = InfoColor;
+                        notCompletedDocsItem.ItemAppearance.Normal.ForeColor = InfoForeColor;
                     }
                     else
                     {
-                        cKhb7Lao7m.ItemAppearance.Normal.ForeColor = Kx7i48S4kc.ItemAppearance.Normal.ForeColor;
-                        cKhb7Lao7m.ItemAppearance.Normal.BackColor = Kx7i48S4kc.ItemAppearance.Normal.BackColor;
+                        notCompletedDocsItem.ItemAppearance.Normal.ForeColor = normalColorsItem.ItemAppearance.Normal.ForeColor;
+                        notCompletedDocsItem.ItemAppearance.Normal.BackColor = normalColorsItem.ItemAppearance.Normal.BackColor;
                     }
                 }
                 else
-                    cKhb7Lao7m.ItemAppearance.Normal.BackColor = Kx7i48S4kc.ItemAppearance.Normal.BackColor;
+                    notCompletedDocsItem.ItemAppearance.Normal.BackColor = normalColorsItem.ItemAppearance.Normal.BackColor;
 
                 // Sale and return items blink whenever any unfinished document of that type
                 // exists, regardless of owner.
                 if (NotCompletedDocs.Any(i => i.DocNormalType == DocNormalType.Sale))
-                    SetItemInfoColor(UOMbrWZnTm);
+                    SetItemInfoColor(notCompletedSalesItem);
                 else
-                    UOMbrWZnTm.ItemInMenuAppearance.Normal.BackColor = Kx7i48S4kc.ItemAppearance.Normal.BackColor;
+                    notCompletedSalesItem.ItemInMenuAppearance.Normal.BackColor = normalColorsItem.ItemAppearance.Normal.BackColor;
 
                 if (NotCompletedDocs.Any(i => i.DocNormalType == DocNormalType.SaleReturn))
-                    SetItemInfoColor(iU0buOBFRs);
+                    SetItemInfoColor(notCompletedReturnsItem);
                 else
-                    iU0buOBFRs.ItemInMenuAppearance.Normal.BackColor = Kx7i48S4kc.ItemAppearance.Normal.BackColor;
+                    notCompletedReturnsItem.ItemInMenuAppearance.Normal.BackColor = normalColorsItem.ItemAppearance.Normal.BackColor;
             }
             catch { }
         }
 
         /// <summary>
-        /// Flips a menu item between the info colors and the colors of Kx7i48S4kc; called once per
+        /// Flips a menu item between the info colors and the colors of normalColorsItem; called once per
         /// tick, so two ticks make one blink cycle.
         /// </summary>
         private void SetItemInfoColor(DevExpress.XtraBars.BarButtonItem barButtonItem)
         {
-            // The toggle keys on back color here, unlike the fore-color check used for cKhb7Lao7m.
+            // The toggle keys on back color here, unlike the fore-color check used for notCompletedDocsItem.
             if (barButtonItem.ItemInMenuAppearance.Normal.BackColor != InfoColor)
             {
                 barButtonItem.ItemInMenuAppearance.Normal.BackColor = InfoColor;
@@ -117,12 +123,12 @@ namespace BelriRa
             }
             else
             {
-                barButtonItem.ItemInMenuAppearance.Normal.BackColor = Kx7i48S4kc.ItemAppearance.Normal.BackColor;
-                barButtonItem.ItemInMenuAppearance.Normal.ForeColor = Kx7i48S4kc.ItemAppearance.Normal.ForeColor;
+                barButtonItem.ItemInMenuAppearance.Normal.BackColor = normalColorsItem.ItemAppearance.Normal.BackColor;
+                barButtonItem.ItemInMenuAppearance.Normal.ForeColor = normalColorsItem.ItemAppearance.Normal.ForeColor;
             }
         }
 
-        public List<NotCompletedDocs> NotCompletedDocs { get => qeGiHUFQSI; set => qeGiHUFQSI = value; }
+        public List<NotCompletedDocs> NotCompletedDocs { get => _notCompletedDocs; set => _notCompletedDocs = value; }
 
         /// <summary>
         /// Ticks are skipped while the previous GetTimeOff run is still in flight; the flag is set
@@ -131,12 +137,12 @@ namespace BelriRa
         /// </summary>
         private void timer_Tick_1(object sender, EventArgs e)
         {
-            if (cSciqUrQji)
+            if (inSync)
             {
                 return;
             }
 
-            cSciqUrQji = true;
+            inSync = true;
             try
             {
                 // StartNew runs GetTimeOff off the UI thread, so any control it touches must be
@@ -146,7 +152,7 @@ namespace BelriRa
             catch (Exception ex)
             {
                 // Reset so the next tick can retry after a failed start.
-                cSciqUrQji = false;
+                inSync = false;
                 Logger.Warn(ex);
             }
         }
@@ -168,7 +174,7 @@ namespace BelriRa
         private void splitterControl1_SplitterMoved(object sender, SplitterEventArgs e)
         {
             // Saved on every splitter move, so each drag step writes the config.
-            AppConfigManager.Model.SplitPosition = CcPiBSSlrW.SplitPosition;
+            AppConfigManager.Model.SplitPosition = splitterControl1.SplitPosition;
             AppConfigManager.Save();
         }
 
@@ -214,15 +220,15 @@ namespace BelriRa
             {
                 // Enabling auto order needs a Yes confirmation; unchecking is saved without
                 // asking.
-                if (RdebH0dXoL.Checked && XtraMessageBox.Show(Informations.Infos.QEvent0411, Informations.Infos.QEvent0420,
+                if (barCheckItem1.Checked && XtraMessageBox.Show(Informations.Infos.QEvent0411, Informations.Infos.QEvent0420,
                     MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
                 {
                     // Setting Checked may raise CheckedChanged again; with Checked false the
                     // condition fails and that pass just saves false.
-                    RdebH0dXoL.Checked = false;
+                    barCheckItem1.Checked = false;
                     return;
                 }
-                AppConfigManager.Model.ProductAutoOrder = RdebH0dXoL.Checked;
+                AppConfigManager.Model.ProductAutoOrder = barCheckItem1.Checked;
                 AppConfigManager.Save();
             }
             catch (Exception ex)
@@ -337,7 +343,7 @@ namespace BelriRa
                 oDSManagerSettingsForm.ShowDialog();
                 // The factory is recreated after the settings dialog so fiscal changes take effect
                 // without a restart.
-                arMiAFErDN = new FiscalizationManagerFactory();
+                _factory = new FiscalizationManagerFactory();
                 FiscalMessageForm();
             }
             catch (Exception ex)
@@ -376,19 +382,19 @@ namespace BelriRa
             {
                 // Only one customer display at a time; a second click does nothing while one is
                 // open.
-                if (hKEipdoSje != null)
+                if (_clientWindow != null)
                 {
                     return;
                 }
                 // Records that the customer display is open, so barSubItem9_BeforePopup can reopen
                 // it later.
-                FileManager.SaveToFile(T9AiPwMc5S, true);
+                FileManager.SaveToFile(clientWindowStateFile, true);
 
-                hKEipdoSje = new ClientWindowForm();
+                _clientWindow = new ClientWindowForm();
                 // Closing the display window by hand goes through CloseClientWindow so the saved
                 // state and field are reset.
-                hKEipdoSje.FormClosing += clientWindowForm_FormClosing;
-                hKEipdoSje.Show();
+                _clientWindow.FormClosing += clientWindowForm_FormClosing;
+                _clientWindow.Show();
                 (ActiveDocumentForm as SaleDetailForm)?.UpdateClientWindow();
             }
             catch (Exception ex)
@@ -427,13 +433,13 @@ namespace BelriRa
         /// </summary>
         private void CloseClientWindow()
         {
-            if (hKEipdoSje != null)
+            if (_clientWindow != null)
             {
                 // Saves false so the display is not reopened automatically.
-                FileManager.SaveToFile(T9AiPwMc5S, false);
-                hKEipdoSje.FormClosing -= clientWindowForm_FormClosing;
-                hKEipdoSje.Close();
-                hKEipdoSje = null;
+                FileManager.SaveToFile(clientWindowStateFile, false);
+                _clientWindow.FormClosing -= clientWindowForm_FormClosing;
+                _clientWindow.Close();
+                _clientWindow = null;
             }
         }
 
@@ -443,9 +449,9 @@ namespace BelriRa
             {
                 // If the saved flag says the display was open, it is reopened when this submenu
                 // pops up.
-                if (File.Exists(T9AiPwMc5S) && FileManager.Load<bool>(T9AiPwMc5S))
+                if (File.Exists(clientWindowStateFile) && FileManager.Load<bool>(clientWindowStateFile))
                 {
-                    cxfb9uGHHY.PerformClick();
+                    barButtonItemClientWindow.PerformClick();
                 }
             }
             catch(Exception ex)
@@ -475,11 +481,11 @@ namespace BelriRa
             {
                 // Layout changes are ignored while input comes from the barcode device, so a
                 // scanner's keystrokes do not change the stored language.
-                if (!AppConfigManager.InputFromBarcodeDevice && vlViRmh7dh.LayoutName != InputLanguage.CurrentInputLanguage.LayoutName)
+                if (!AppConfigManager.InputFromBarcodeDevice && originalInputLang.LayoutName != InputLanguage.CurrentInputLanguage.LayoutName)
                 {
-                    vlViRmh7dh = InputLanguage.CurrentInputLanguage;
-                    nRXiktwJof.SetInputLanguage(vlViRmh7dh);
-                    System.Console.WriteLine("Input language changed to: " + vlViRmh7dh.LayoutName);
+                    originalInputLang = InputLanguage.CurrentInputLanguage;
+                    restView.SetInputLanguage(originalInputLang);
+                    System.Console.WriteLine("Input language changed to: " + originalInputLang.LayoutName);
                 }
             } 
             catch(Exception ex)
@@ -631,10 +637,10 @@ namespace BelriRa
 
         protected override void Dispose(bool disposing)
         {
-            // EiZisQfOK0 is released only on explicit disposal, not from the finalizer path.
-            if (disposing && (EiZisQfOK0 != null))
+            // components is released only on explicit disposal, not from the finalizer path.
+            if (disposing && (components != null))
             {
-                EiZisQfOK0.Dispose();
+                components.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -44,6 +44,10 @@ namespace BelriRa
 {
     public partial class MainForm : BaseForm
     {
+        // Guards of the periodic checks, the one-time stock refresh request and the sync status item.
+        private bool _isCheckingHub, _isCheckingTime, _isCheckingSession, _refreshRestRequested;
+        private BarStaticItem syncStatusBarStaticItem;
+
          /// <summary>
          /// Runs once when the form opens. The order matters: the timers start first, then products
          /// load, then the hub and sync setup in DoInititalize is awaited, and only after that come
@@ -148,7 +152,7 @@ namespace BelriRa
                 var fileVersion = FileVersionInfo.GetVersionInfo(System.Reflection.Assembly.GetExecutingAssembly().Location);
                 var v = fileVersion.FileVersion;
                 var pName = fileVersion.ProductName;
-                var domain = FH0iuHM1Ic.GetDomainName();
+                var domain = viewModel.GetDomainName();
                 // The client name joins the domain, branch and hardware id with "::" separators
                 // and ends with ":NewApp". The hub can use it to tell each register apart.
                 centralHubClient = new BelriRa.Managers.CentralHUBClient(10000, "http://sync-hub.example:888/signalr", domain + "::" + AppStateManager.BranchName + "::" + AppLicenseManager.GetHardwareId() + ":NewApp",
@@ -204,26 +208,26 @@ namespace BelriRa
             {
                 // The flag stays true while the check runs, and every exit path resets it to
                 // false.
-                HJ8ibkxwZ3 = true;
+                _isCheckingHub = true;
                 var t = SyncAppStatManager.Manager.GetState();
 
                 // If the sync service channel is not open, or it returned no state, the status
                 // item is hidden rather than showing stale data.
                 if(SyncAppStatManager.Manager.CommunicationState != System.ServiceModel.CommunicationState.Opened   || t == null)
                 {
-                    this.JAqbQr4iSY.Visibility = BarItemVisibility.Never;
-                    HJ8ibkxwZ3 = false;
+                    this.syncStatusBarStaticItem.Visibility = BarItemVisibility.Never;
+                    _isCheckingHub = false;
                     return;
                 }
-                // b2FiiyRAij requests a one-time remaining-stock refresh. It is cleared only once
+                // _refreshRestRequested requests a one-time remaining-stock refresh. It is cleared only once
                 // the sync has actual data, that is, a status other than NoGet.
-                if (b2FiiyRAij && t.Status != CydaLor.AdditionalServices.SyncStatus.NoGet)
+                if (_refreshRestRequested && t.Status != CydaLor.AdditionalServices.SyncStatus.NoGet)
                 {
-                    b2FiiyRAij = false;
+                    _refreshRestRequested = false;
                     PubSub.RefreshRest();
                 }
 
-                this.JAqbQr4iSY.Visibility = BarItemVisibility.Always;
+                this.syncStatusBarStaticItem.Visibility = BarItemVisibility.Always;
 
                 // Minutes are truncated. For example, 12.9 minutes since the last sync shows as
                 // "12". Stop appends a suffix to the minutes, while NoGet and Error replace the
@@ -236,13 +240,13 @@ namespace BelriRa
                 if (t.Status == CydaLor.AdditionalServices.SyncStatus.Error)
                     str = "Ошибка";
 
-                this.JAqbQr4iSY.Caption = str;
-                HJ8ibkxwZ3 = false;
+                this.syncStatusBarStaticItem.Caption = str;
+                _isCheckingHub = false;
             }
             catch (Exception ex)
             {
-                this.JAqbQr4iSY.Visibility = BarItemVisibility.Never;
-                HJ8ibkxwZ3 = false;
+                this.syncStatusBarStaticItem.Visibility = BarItemVisibility.Never;
+                _isCheckingHub = false;
                 ManagerLogger.Log(ex);
             }
         }
@@ -250,8 +254,8 @@ namespace BelriRa
         {
             try
             {
-                NotCompletedDocs = FH0iuHM1Ic.GetNotComplitedDocs();
-                cSciqUrQji = false;
+                NotCompletedDocs = viewModel.GetNotComplitedDocs();
+                inSync = false;
             }
             catch (Exception ex)
             {
@@ -267,7 +271,7 @@ namespace BelriRa
             if (!AppStateManager.IsSessionValid())
                 Logout();
             PubSub.RefreshData();
-            gvjiUxXcAk = false;
+            _isCheckingSession = false;
         }
 
         private void DoLogout()
@@ -281,18 +285,18 @@ namespace BelriRa
         /// </summary>
         private async void CheckInternetTime()
         {
-            if (T71iVoR3YI)
+            if (_isCheckingTime)
                 return;
             try
             {
-                T71iVoR3YI = true;
+                _isCheckingTime = true;
                 await Task.Factory.StartNew(new Action(CheckNetworkTime));
             }
             catch (Exception ex)
             {
                 // The flag is cleared here on failure. On success, CheckNetworkTime clears it
                 // itself.
-                T71iVoR3YI = false;
+                _isCheckingTime = false;
                 ManagerLogger.Log(ex);
                 Logout();
             }
@@ -306,7 +310,7 @@ namespace BelriRa
             DateTime time = networkTime.HasValue ? networkTime.Value.DateTime : DateTime.UtcNow.ToLocalTime();
             if (networkTime.HasValue && !InternetTime.IsValidTime(time))
                 throw new Exception("");
-            T71iVoR3YI = false;
+            _isCheckingTime = false;
         }
 
         private void ListOfCurrentDocs_DoubleClick(object sender, EventArgs e)

@@ -147,22 +147,22 @@ namespace BelriRa.Views.SaleView
 
             if (paymentType == PaymentTypeEnum.Humo)
             {
-                k7fnsbL3Yj.PerformClick();
+                barButtonSave.PerformClick();
             }
 
             if (paymentType == PaymentTypeEnum.Uzcard)
             {
-                v27ntUZlyN.PerformClick();
+                barButtonUpdateBarcode.PerformClick();
             }
         }
 
         public void Payment()
         {
-            axonWwHsoj.PerformClick();
+            barButtonConfirmSale.PerformClick();
         }
         public void PaymentByCash()
         {
-            apFnPZM1uv.PerformClick();
+            barButtonPrint.PerformClick();
         }
 
         /// <summary>
@@ -200,11 +200,11 @@ namespace BelriRa.Views.SaleView
         /// </summary>
         public void ShowPaymentForm(bool payByCard, PaymentTypeEnum paymentType)
         {
-            var totalAmount = RSwo4LSjHS.Items.Sum(x => x.TotalAmount);
+            var totalAmount = _viewModel.Items.Sum(x => x.TotalAmount);
 
-            RSwo4LSjHS.Reload();
+            _viewModel.Reload();
 
-            if (totalAmount != RSwo4LSjHS.Items.Sum(x => x.TotalAmount))
+            if (totalAmount != _viewModel.Items.Sum(x => x.TotalAmount))
             {
                 throw new Exception("Маълумотлар янгиланди. Илтимос, хусусидаги суммани текшириб чикинг");
             }
@@ -215,7 +215,7 @@ namespace BelriRa.Views.SaleView
             // explicit confirmation.
             if (fiscalManagerFactory.IsFiscalizationEnabled)
             {
-                if (RSwo4LSjHS.Items.Any(x => x.Service == null))
+                if (_viewModel.Items.Any(x => x.Service == null))
                 {
                     //Checking Product label requirement
                     if (AppStateManager.Branch.RequireProductLabel)
@@ -230,15 +230,15 @@ namespace BelriRa.Views.SaleView
 
             // The current items are published before the dialog opens. After a successful payment
             // an empty list is published to clear subscribers.
-            PubSub.Publish(RSwo4LSjHS.Items);
-            var f = new PaymentForm(RSwo4LSjHS.Model.Id, payByCard, paymentType);
+            PubSub.Publish(_viewModel.Items);
+            var f = new PaymentForm(_viewModel.Model.Id, payByCard, paymentType);
             if (f.ShowDialog() == DialogResult.OK)
             {
                 PubSub.Publish(new List<SaleItemModel>());
 
                 // This flag is set before Close on every path that completes the sale, delays it
                 // or moves it out.
-                Um2o6Uv2AB = true;
+                _isContinue = true;
                 Close();
             }
         }
@@ -255,7 +255,7 @@ namespace BelriRa.Views.SaleView
                                          MessageBoxIcon.Warning) == DialogResult.Yes;
                 if (isDefective)
                 {
-                    MELDEVIOPrintManager.MakeDefect(RSwo4LSjHS.Model.Id);
+                    MELDEVIOPrintManager.MakeDefect(_viewModel.Model.Id);
                 }
             }
             catch (Exception ex)
@@ -351,7 +351,7 @@ namespace BelriRa.Views.SaleView
         {
             try
             {
-                this.RSwo4LSjHS.Load();
+                this._viewModel.Load();
             }
             catch (System.Exception ex)
             {
@@ -403,7 +403,7 @@ namespace BelriRa.Views.SaleView
                 // this method after Close has already been called.
                 if (f.ShowDialog() == DialogResult.OK)
                 {
-                    Um2o6Uv2AB = true;
+                    _isContinue = true;
                     this.Close();
 
                     // When reserved items are present, the warning's answer is not checked and the
@@ -439,10 +439,10 @@ namespace BelriRa.Views.SaleView
             {
                 // The panel setting is saved to config before the data reload, so the choice
                 // persists even if the reload throws.
-                AppConfigManager.Model.ShowReccomendationPanel = kuMnwZ0Zog.Checked;
+                AppConfigManager.Model.ShowReccomendationPanel = checkButtonToggle.Checked;
                 AppConfigManager.Save();
-                RecommendationPanelVisibility(kuMnwZ0Zog.Checked);
-                LoadData(RSwo4LSjHS.PerformReccomendationProductsPanel);
+                RecommendationPanelVisibility(checkButtonToggle.Checked);
+                LoadData(_viewModel.PerformReccomendationProductsPanel);
             }
             catch (Exception x)
             {
@@ -453,7 +453,7 @@ namespace BelriRa.Views.SaleView
         private void bar_Recommendation_ItemClick(object sender, EventArgs e)
         {
             try {
-                var reccomendationView = new RecommendationView.ReommendationView(this.RSwo4LSjHS.Model.Id);
+                var reccomendationView = new RecommendationView.ReommendationView(this._viewModel.Model.Id);
                 reccomendationView.ShowDialog();
                 reccomendationView.Dispose();
             }
@@ -484,7 +484,7 @@ namespace BelriRa.Views.SaleView
         {
             try
             {
-                Tag = RSwo4LSjHS.Model.Id.ToString();
+                Tag = _viewModel.Model.Id.ToString();
             }
             catch (System.Exception ex)
             {
@@ -550,31 +550,31 @@ namespace BelriRa.Views.SaleView
                 // case an empty string is passed on.
                 if (AppConfigManager.Model.SaleDelayPrintBarcode)
                 {
-                    number = BelriRa.Helpers.DelayedReceiptHelper.GenerateNumber(this.RSwo4LSjHS.Model.Number.ToString());
+                    number = BelriRa.Helpers.DelayedReceiptHelper.GenerateNumber(this._viewModel.Model.Number.ToString());
                 }
 
                 // Printing the content reloads the sale first so the slip shows current items.
                 // Barcode-only printing uses the displayed total without reloading.
                 if (AppConfigManager.Model.SaleDelayPrintContent && AppConfigManager.Model.SaleDelayPrintBarcode)
                 {
-                    RSwo4LSjHS.Load();
-                    MELDEVIOPrintManager.PrintControl(new BelriRa.Views.SaleView.SalePrint.PreliminarySalePrintPriveiw(this.RSwo4LSjHS.Model, this.RSwo4LSjHS.Items, number, preSaleReceiptConfirmationForm.Notes).MainPanel);
+                    _viewModel.Load();
+                    MELDEVIOPrintManager.PrintControl(new BelriRa.Views.SaleView.SalePrint.PreliminarySalePrintPriveiw(this._viewModel.Model, this._viewModel.Items, number, preSaleReceiptConfirmationForm.Notes).MainPanel);
                 }
                 else if (AppConfigManager.Model.SaleDelayPrintContent)
                 {
-                    RSwo4LSjHS.Load();
-                    MELDEVIOPrintManager.PrintControl(new BelriRa.Views.SaleView.SalePrint.PreliminarySalePrintPriveiw(this.RSwo4LSjHS.Model, this.RSwo4LSjHS.Items, "", preSaleReceiptConfirmationForm.Notes).MainPanel);
+                    _viewModel.Load();
+                    MELDEVIOPrintManager.PrintControl(new BelriRa.Views.SaleView.SalePrint.PreliminarySalePrintPriveiw(this._viewModel.Model, this._viewModel.Items, "", preSaleReceiptConfirmationForm.Notes).MainPanel);
                 }
                 else if (AppConfigManager.Model.SaleDelayPrintBarcode)
                 {
-                    MELDEVIOPrintManager.PrintControl(new BelriRa.Views.DocumentView.SaleView.PrintForms.DelayedReceipBarcodePrint(number, preSaleReceiptConfirmationForm.Notes, RSwo4LSjHS.DisplayTotalSales).MainPanel);
+                    MELDEVIOPrintManager.PrintControl(new BelriRa.Views.DocumentView.SaleView.PrintForms.DelayedReceipBarcodePrint(number, preSaleReceiptConfirmationForm.Notes, _viewModel.DisplayTotalSales).MainPanel);
                 }
 
                 // The sale is delayed only after printing has been attempted, so a printing
                 // exception leaves the sale undelayed and the form open.
-                this.RSwo4LSjHS.Delay(userIdentityForm?.User, preSaleReceiptConfirmationForm.Notes);
+                this._viewModel.Delay(userIdentityForm?.User, preSaleReceiptConfirmationForm.Notes);
 
-                Um2o6Uv2AB = true;
+                _isContinue = true;
                 this.Close();
 
             }
@@ -592,11 +592,11 @@ namespace BelriRa.Views.SaleView
         {
             try
             {
-                var totalAmount = RSwo4LSjHS.Items.Sum(x => x.TotalAmount);
+                var totalAmount = _viewModel.Items.Sum(x => x.TotalAmount);
 
-                RSwo4LSjHS.Reload();
+                _viewModel.Reload();
 
-                if (totalAmount != RSwo4LSjHS.Items.Sum(x => x.TotalAmount))
+                if (totalAmount != _viewModel.Items.Sum(x => x.TotalAmount))
                 {
                     throw new Exception("Маълумотлар янгиланди. Илтимос, хусусидаги суммани текшириб чикинг");
                 }
@@ -604,7 +604,7 @@ namespace BelriRa.Views.SaleView
                 var fiscalManagerFactory = new FiscalizationManagerFactory();
                 if (fiscalManagerFactory.IsFiscalizationEnabled)
                 {
-                    if (RSwo4LSjHS.Items.Any(x => x.Service == null))
+                    if (_viewModel.Items.Any(x => x.Service == null))
                     {
                         //Checking Product label requirement
                         if (AppStateManager.Branch.RequireProductLabel)
@@ -618,10 +618,10 @@ namespace BelriRa.Views.SaleView
                 }
 
 
-                var f = new PaymentForm2(RSwo4LSjHS.Model.Id);
+                var f = new PaymentForm2(_viewModel.Model.Id);
                 if (f.ShowDialog() == DialogResult.OK)
                 {
-                    Um2o6Uv2AB = true;
+                    _isContinue = true;
                     Close();
                 }
             }

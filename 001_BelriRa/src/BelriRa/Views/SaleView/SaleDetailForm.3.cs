@@ -23,6 +23,9 @@ namespace BelriRa.Views.SaleView
 {
     public partial class SaleDetailForm : BaseForm, IPaymentSupportForm
     {
+        // Whether the recommendations were shown before a prescription hid them.
+        private bool _recommendationsWereVisible;
+
         private void gridView1OnPopupMenuShowing(object sender, ItemClickEventArgs e)
         {
             try
@@ -30,7 +33,7 @@ namespace BelriRa.Views.SaleView
                 var selectedItem = (SaleItemModel)gridView1.GetFocusedRow();
                 // Stop with a warning, before any discount dialog opens, when HasSale is false for
                 // this product.
-                if (!RSwo4LSjHS.HasSale(selectedItem.ProductId))
+                if (!_viewModel.HasSale(selectedItem.ProductId))
                 {
                     XtraMessageBox.Show(@"Нет возможности оформления продажу товар не по рецепту. Сохраните чек.", @"Сообщение", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
@@ -58,14 +61,14 @@ namespace BelriRa.Views.SaleView
                     {
                         dialog.Model.DiscountAmount = dialog.Model.TotalSalePrice;
                     }
-                    RSwo4LSjHS.ApplayDiscount(selectedItem.Id, dialog.Model.DiscountAmount);
+                    _viewModel.ApplayDiscount(selectedItem.Id, dialog.Model.DiscountAmount);
                     // Reload after applying so that Items carries the new discount before it is
                     // broadcast below.
-                    RSwo4LSjHS.Load();
+                    _viewModel.Load();
                 }
 
                 ShowDiscountInfoIfExists();
-                PubSub.OnNotification(RSwo4LSjHS.Items);
+                PubSub.OnNotification(_viewModel.Items);
             }
             catch (Exception ex)
             {
@@ -80,21 +83,21 @@ namespace BelriRa.Views.SaleView
                 var discountItem = new SetDiscountToAllItemsViewModel();
                 // Reload before summing so the dialog starts from current receipt totals, not
                 // stale ones.
-                RSwo4LSjHS.Load();
-                discountItem.TotalSalePrice = RSwo4LSjHS.Items.Sum(x => x.TotalSalePrice);
+                _viewModel.Load();
+                discountItem.TotalSalePrice = _viewModel.Items.Sum(x => x.TotalSalePrice);
                 // Sum over nullable amounts skips items with no discount, so they count as zero.
-                discountItem.DiscountAmount = RSwo4LSjHS.Items.Sum(x => x.DiscountAmount) ?? 0;
+                discountItem.DiscountAmount = _viewModel.Items.Sum(x => x.DiscountAmount) ?? 0;
                 var dialog = new SetDiscountToAllItemsForm(discountItem);
                 if (dialog.ShowDialog() == DialogResult.OK && dialog.Model.DiscountAmount >= 0)
                 {
                     // One amount is handed over for the whole receipt. How it is split across the
                     // lines is decided in ApplayDiscountToAllItems.
-                    RSwo4LSjHS.ApplayDiscountToAllItems(dialog.Model.DiscountAmount);
-                    RSwo4LSjHS.Load();
+                    _viewModel.ApplayDiscountToAllItems(dialog.Model.DiscountAmount);
+                    _viewModel.Load();
                 }
 
                 ShowDiscountInfoIfExists();
-                PubSub.OnNotification(RSwo4LSjHS.Items);
+                PubSub.OnNotification(_viewModel.Items);
             }
             catch (Exception ex)
             {
@@ -105,17 +108,17 @@ namespace BelriRa.Views.SaleView
         {
             // Keyboard shortcut: it clicks only while the button is enabled, so it obeys the same
             // rules as a mouse click.
-            if (XFJn0U6i8O.Enabled)
+            if (barButtonAbout.Enabled)
             {
-                XFJn0U6i8O.PerformClick();
+                barButtonAbout.PerformClick();
             }
         }
         internal void LayoutGrdForSpendingLayoutOnKeyDown()
         {
             // Same rule as above, for the second button.
-            if (qUNnBIyaw7.Enabled)
+            if (barButtonFiscalCheck.Enabled)
             {
-                qUNnBIyaw7.PerformClick();
+                barButtonFiscalCheck.PerformClick();
             }
         }
         private void OnFocusedRowChanged(object sender, ItemClickEventArgs e)
@@ -151,7 +154,7 @@ namespace BelriRa.Views.SaleView
                     form.ShowDialog();
                     // Reload whatever the dialog result, since the label form may have changed the
                     // item.
-                    RSwo4LSjHS.Load();
+                    _viewModel.Load();
                 }
                 catch (Exception ex)
                 {
@@ -163,13 +166,13 @@ namespace BelriRa.Views.SaleView
         {
             // Reset the search mode to its first entry, so the search text built from a new
             // prescription starts in that mode.
-            tQNzK5mwcw.SelectedIndex = 0;
-            RSwo4LSjHS.ApplyPrescription(prescriptions);
-            WMrzYX6bV8.Visibility = LayoutVisibility.Always;
+            radioGroupMode.SelectedIndex = 0;
+            _viewModel.ApplyPrescription(prescriptions);
+            layoutControlGroup2.Visibility = LayoutVisibility.Always;
             // Remember whether the recommendation panel was shown before it is hidden, so
             // ClosePrescription can restore it. This must stay before the
             // RecommendationPanelVisibility(false) call.
-            DRZojcQcVl = cVpndLEmdl.Visibility == LayoutVisibility.Always;
+            _recommendationsWereVisible = groupRecommendations.Visibility == LayoutVisibility.Always;
             RecommendationPanelVisibility(false);
         }
         private void simpleButton1_Click(object sender, EventArgs e)
@@ -180,7 +183,7 @@ namespace BelriRa.Views.SaleView
                 PubSub.OnStockingPageChangePriceBuyNotificationV2(string.Empty);
                 // Loading a new prescription replaces the current one. Answering No keeps the
                 // current one and aborts the load.
-                if (WMrzYX6bV8.Visible)
+                if (layoutControlGroup2.Visible)
                 {
                     if (XtraMessageBox.Show("Текущий рецепт будет очищен. Вы уверены?", "Сообщение", MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
                     {
@@ -191,17 +194,17 @@ namespace BelriRa.Views.SaleView
                         return;
                     }
                 }
-                SAGoBv48Zq = new DMEDPrescriptionGetFromAPIDetailView();
+                _DMEDPrescriptionGetFromAPIDetailView = new DMEDPrescriptionGetFromAPIDetailView();
                 // A failed or empty search ends here, and the selection dialog is not shown.
-                if (!SAGoBv48Zq.Search())
+                if (!_DMEDPrescriptionGetFromAPIDetailView.Search())
                 {
                     return;
                 }
-                if (SAGoBv48Zq.ShowDialog() != DialogResult.OK)
+                if (_DMEDPrescriptionGetFromAPIDetailView.ShowDialog() != DialogResult.OK)
                 {
                     return;
                 }
-                SetPrescription(SAGoBv48Zq.Prescriptions);
+                SetPrescription(_DMEDPrescriptionGetFromAPIDetailView.Prescriptions);
             }
             catch (Exception ex)
             {
@@ -210,10 +213,10 @@ namespace BelriRa.Views.SaleView
         }
         public void ClosePrescription()
         {
-            WMrzYX6bV8.Visibility = LayoutVisibility.Never;
-            RSwo4LSjHS.ClosePrescription();
+            layoutControlGroup2.Visibility = LayoutVisibility.Never;
+            _viewModel.ClosePrescription();
             // Restore the panel to the state it had before the prescription was opened.
-            RecommendationPanelVisibility(DRZojcQcVl);
+            RecommendationPanelVisibility(_recommendationsWereVisible);
         }
         private void simpleButton2_Click(object sender, EventArgs e)
         {
@@ -238,7 +241,7 @@ namespace BelriRa.Views.SaleView
         }
         public DrugFlatDto GetPrescription()
         {
-            var selectedItem = (DrugFlatDto)fyPzRj7lPN.GetFocusedRow();
+            var selectedItem = (DrugFlatDto)gridViewSalers.GetFocusedRow();
             if (selectedItem == null)
             {
                 return null;
@@ -251,13 +254,13 @@ namespace BelriRa.Views.SaleView
         /// </summary>
         private void OnLayoutGridView1OnClick()
         {
-            var selectedItem = (DrugFlatDto)fyPzRj7lPN.GetFocusedRow();
+            var selectedItem = (DrugFlatDto)gridViewSalers.GetFocusedRow();
             if (selectedItem == null)
             {
                 return;
             }
             string description = "";
-            if (tQNzK5mwcw.EditValue.ToString() == "Медикамент")
+            if (radioGroupMode.EditValue.ToString() == "Медикамент")
             {
                 // Only the first two entries are used, which keeps the search text short.
                 if (selectedItem.MedicationTitles.Count > 2)
@@ -269,7 +272,7 @@ namespace BelriRa.Views.SaleView
                     description += string.Join(" ", selectedItem.MedicationTitles);
                 }
             }
-            if (tQNzK5mwcw.EditValue.ToString() == "ATC")
+            if (radioGroupMode.EditValue.ToString() == "ATC")
             {
                 if (selectedItem.ATCs.Count > 2)
                 {
@@ -282,7 +285,7 @@ namespace BelriRa.Views.SaleView
             }
             // The dosages are appended after a space. If neither mode matched, the text starts
             // with that space.
-            if (XWmzeKMaZO.Checked)
+            if (checkEditIdentification.Checked)
             {
                 description += " ";
                 description += string.Join(" ", selectedItem.Dosageis);
@@ -326,7 +329,7 @@ namespace BelriRa.Views.SaleView
                     throw new Exception("DMED включен");
                 }
                 PubSub.OnStockingPageChangePriceBuyNotificationV2(string.Empty);
-                if (WMrzYX6bV8.Visible)
+                if (layoutControlGroup2.Visible)
                 {
                     if (XtraMessageBox.Show("Текущий рецепт будет очищен. Вы уверены?", "Сообщение", MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
                     {
@@ -337,16 +340,16 @@ namespace BelriRa.Views.SaleView
                         return;
                     }
                 }
-                SAGoBv48Zq = new DMEDPrescriptionGetFromAPIDetailView();
-                if (!SAGoBv48Zq.Search())
+                _DMEDPrescriptionGetFromAPIDetailView = new DMEDPrescriptionGetFromAPIDetailView();
+                if (!_DMEDPrescriptionGetFromAPIDetailView.Search())
                 {
                     return;
                 }
-                if (SAGoBv48Zq.ShowDialog() != DialogResult.OK)
+                if (_DMEDPrescriptionGetFromAPIDetailView.ShowDialog() != DialogResult.OK)
                 {
                     return;
                 }
-                SetPrescription(SAGoBv48Zq.Prescriptions);
+                SetPrescription(_DMEDPrescriptionGetFromAPIDetailView.Prescriptions);
             }
             catch (Exception ex)
             {
@@ -373,7 +376,7 @@ namespace BelriRa.Views.SaleView
         {
             try
             {
-                vMYzxhMwWb.PerformClick();
+                simpleButtonClearCheck.PerformClick();
             }
             catch (Exception ex)
             {
@@ -384,9 +387,9 @@ namespace BelriRa.Views.SaleView
         protected override void Dispose(bool disposing)
         {
             // The field is disposed only on an explicit Dispose, not from the finalizer path.
-            if (disposing && OUToWp4yqL != null)
+            if (disposing && components != null)
             {
-                OUToWp4yqL.Dispose();
+                components.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -16,20 +16,24 @@ namespace BelriRa.Views.DocumentView.SaleView
 {
     public partial class SaleReceiptCheckDetailView : BaseForm
     {
+        // Buttons the hotkeys click and the discount columns shown by ShowDiscountInfoIfExists.
+        private DevExpress.XtraEditors.SimpleButton btnF5, btnF9, btnF10, btnF11, btnF12, btnCtrlF1;
+        private GridColumn colDiscountPercent, colDiscountAmount, colAmountWithDiscount, colAmountWithoutDiscount;
+
         private void LoadFocusedSale()
         {
             // The item list is emptied first so that, if no receipt is focused, the detail grid
             // shows nothing rather than the previous receipt.
-            ehCTUPPRoBw.Items = new List<SaleItemModel>();
-            ehCTUPPRoBw.RaisePropertyChanged("");
-            ehCTUPPRoBw.RaisePropertyChanged("");
-            ehCTUPPRoBw.RaisePropertyChanged("");
-            var sale = (SaleModel) TQETQt2ZCXL.GetFocusedRow();
+            _bviewModel.Items = new List<SaleItemModel>();
+            _bviewModel.RaisePropertyChanged("");
+            _bviewModel.RaisePropertyChanged("");
+            _bviewModel.RaisePropertyChanged("");
+            var sale = (SaleModel) gridView3.GetFocusedRow();
             // No focused row means the receipt list is empty or nothing is selected; the detail
             // then stays empty.
             if (sale == null) return;
-            ehCTUPPRoBw.Attach(sale.Id);
-            ehCTUPPRoBw.Load();
+            _bviewModel.Attach(sale.Id);
+            _bviewModel.Load();
         }
 
         /// <summary>
@@ -40,18 +44,18 @@ namespace BelriRa.Views.DocumentView.SaleView
         {
             // Payment is refused while ItemsForCheck still holds entries, because the items shown
             // would not yet match what is stored for the receipt.
-            if (ehCTUPPRoBw.ItemsForCheck.Count > 0) throw new Exception("Подождите, не все выбранные товары сохранены");
-            var currentAmount = ehCTUPPRoBw.Items.Sum(im => im.Amount);
-            ehCTUPPRoBw.RecalculateSum();
+            if (_bviewModel.ItemsForCheck.Count > 0) throw new Exception("Подождите, не все выбранные товары сохранены");
+            var currentAmount = _bviewModel.Items.Sum(im => im.Amount);
+            _bviewModel.RecalculateSum();
             // Recalculating can change line amounts when stored prices or discounts changed; the
             // sum taken before RecalculateSum is compared with the sum after, and any difference
             // stops payment so the cashier never pays a total other than the one on screen.
-            if (currentAmount != ehCTUPPRoBw.Items.Sum(im => im.Amount))
+            if (currentAmount != _bviewModel.Items.Sum(im => im.Amount))
                 throw new Exception("Сумма текущей продажи изменилась.Пожалуйста, сбросьте выбор товара");
             // The current items are published before the dialog opens; after an OK result an empty
             // list is published so subscribers stop showing the paid receipt.
-            PubSub.Publish(ehCTUPPRoBw.Items);
-            var form = new PaymentForm(ehCTUPPRoBw.Model.Id, payByCard, paymentType);
+            PubSub.Publish(_bviewModel.Items);
+            var form = new PaymentForm(_bviewModel.Model.Id, payByCard, paymentType);
             if (form.ShowDialog() == DialogResult.OK)
             {
                 PubSub.Publish(new List<SaleItemModel>());
@@ -62,7 +66,7 @@ namespace BelriRa.Views.DocumentView.SaleView
             // list, the focused receipt and the focus are reset in either case.
             RefreshModel();
             LoadFocusedSale();
-            qqRTQ0YlYwJ.Focus();
+            searchRestControl.Focus();
         }
 
         private void btnPayAsCard_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
@@ -101,7 +105,7 @@ namespace BelriRa.Views.DocumentView.SaleView
                 // whatever handling the clicked buttons have.
                 try
                 {
-                    I1WTQZJiE38.PerformClick();
+                    btnF5.PerformClick();
                 }
                 catch (Exception exception)
                 {
@@ -112,49 +116,49 @@ namespace BelriRa.Views.DocumentView.SaleView
 
             if (e.KeyCode == Keys.F9)
             {
-                DmiTRufF4ff.PerformClick();
+                btnF9.PerformClick();
             }
 
             if (e.KeyCode == Keys.F11)
             {
-                Lf9TRruiw3T.PerformClick();
+                btnF11.PerformClick();
             }
 
           
 
             if (e.KeyCode == Keys.F10)
             {
-                itdTR7XfG4A.PerformClick();
+                btnF10.PerformClick();
             }
 
             if (e.KeyCode == Keys.F12)
             {
-                yFiTRAZjD3B.PerformClick();
+                btnF12.PerformClick();
             }
 
             // F1 moves focus to the receipt list. With Ctrl held, the next check also matches, so
             // Ctrl+F1 both focuses the list and clicks the button below.
             if (e.KeyCode == Keys.F1)
             {
-                TQETQt2ZCXL.Focus();
+                gridView3.Focus();
             }
             if (e.Control && e.KeyCode==Keys.F1)
             {
-                sXmTRN2YvaL.PerformClick();
+                btnCtrlF1.PerformClick();
             }
             // F7 triggers the first button when its layout item is visible; otherwise the second
             // button is used, and only when its own layout item is visible. The return stops any
             // later key checks.
-            if (e.KeyCode == Keys.F7 && KY8TQJeYYbt.Visibility == LayoutVisibility.Always)
+            if (e.KeyCode == Keys.F7 && btnSaveForeignAptItem.Visibility == LayoutVisibility.Always)
             {
-                bDPTQWqiyRZ.PerformClick();
+                btnSaveForeignApt.PerformClick();
                 return;
             }
 
-            if (e.KeyCode == Keys.F7 && KY8TQJeYYbt.Visibility == LayoutVisibility.Never &&
-                T7JTQmN2cLU.Visibility == LayoutVisibility.Always)
+            if (e.KeyCode == Keys.F7 && btnSaveForeignAptItem.Visibility == LayoutVisibility.Never &&
+                btnSaveCheckItem.Visibility == LayoutVisibility.Always)
             {
-                NaOTQMHT22g.PerformClick();
+                btnSaveCheck.PerformClick();
                 return;
             }
             
@@ -167,7 +171,7 @@ namespace BelriRa.Views.DocumentView.SaleView
                 // Tab is marked handled so the grid does not move between cells; focus jumps to a
                 // fixed control instead.
                 e.Handled = true;
-                AwyTUjjH423.Focus();
+                searchRestControl.Focus();
             }
         }
 
@@ -356,11 +360,11 @@ namespace BelriRa.Views.DocumentView.SaleView
             // Only a positive Discount counts here, while the cell colouring also reacts to
             // non-zero percentage or amount. The three discount controls and the fallback control
             // are shown as opposite choices.
-            var picks = ehCTUPPRoBw.Items.Any(im => im.Discount > 0);
-            cjITULOpuMw.Visible = picks;
-            zA5TUxAsOBb.Visible = picks;
-            MIYTUkLadpm.Visible = picks;
-            owgTUg39jIt.Visible = !picks;
+            var picks = _bviewModel.Items.Any(im => im.Discount > 0);
+            colDiscountPercent.Visible = picks;
+            colDiscountAmount.Visible = picks;
+            colAmountWithDiscount.Visible = picks;
+            colAmountWithoutDiscount.Visible = !picks;
         }
 
         private void btnReturn_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
@@ -374,10 +378,10 @@ namespace BelriRa.Views.DocumentView.SaleView
             {
                 // The order is save, then refresh the list, then reload the detail; reloading
                 // first would replace the unsaved item selection.
-                ehCTUPPRoBw.SaveCheckToMemory();
+                _bviewModel.SaveCheckToMemory();
                 RefreshModel();
-                ehCTUPPRoBw.Load();
-                AwyTUjjH423.Focus();
+                _bviewModel.Load();
+                searchRestControl.Focus();
             }
             catch (Exception exception)
             {
@@ -388,7 +392,7 @@ namespace BelriRa.Views.DocumentView.SaleView
         private void grdvMain_RowCellStyle(object sender, RowCellStyleEventArgs e)
         {
             if (e.RowHandle < 0) return;
-            var row = (SaleModel) TQETQt2ZCXL.GetRow(e.RowHandle);
+            var row = (SaleModel) gridView3.GetRow(e.RowHandle);
             if (row == null) return;
 
             // Deleted receipts are only struck through, with no state colour. For other receipts
@@ -417,10 +421,10 @@ namespace BelriRa.Views.DocumentView.SaleView
                 // On each activation the pending items are saved before the receipt list is
                 // reloaded, so returning to the window keeps scanned items and picks up changes
                 // made elsewhere.
-                ehCTUPPRoBw.SaveCheckToMemory();
+                _bviewModel.SaveCheckToMemory();
                 RefreshModel();
-                ehCTUPPRoBw.Load();
-                AwyTUjjH423.Focus();
+                _bviewModel.Load();
+                searchRestControl.Focus();
             }
             catch (Exception exception)
             {
@@ -434,9 +438,9 @@ namespace BelriRa.Views.DocumentView.SaleView
             {
                 // The receipt is delayed with no target and an empty text, then the list and the
                 // delayed-receipts page are reloaded so it moves to its new state.
-                ehCTUPPRoBw.Delay(null, "");
+                _bviewModel.Delay(null, "");
                 RefreshModel();
-                ehCTUPPRoBw.Load();
+                _bviewModel.Load();
                 LoadPageDelayRecipe();
             }
             catch (Exception exception)
@@ -505,13 +509,13 @@ namespace BelriRa.Views.DocumentView.SaleView
                 // Same checks as ShowPaymentForm; PaymentForm2 takes only the receipt id, and this
                 // path neither publishes the items beforehand nor reloads the focused sale
                 // afterwards.
-                if (ehCTUPPRoBw.ItemsForCheck.Count > 0) throw new Exception("Подождите, не все выбранные товары сохранены");
-                var currentAmount = ehCTUPPRoBw.Items.Sum(im => im.Amount);
-                ehCTUPPRoBw.RecalculateSum();
-                if (currentAmount != ehCTUPPRoBw.Items.Sum(im => im.Amount))
+                if (_bviewModel.ItemsForCheck.Count > 0) throw new Exception("Подождите, не все выбранные товары сохранены");
+                var currentAmount = _bviewModel.Items.Sum(im => im.Amount);
+                _bviewModel.RecalculateSum();
+                if (currentAmount != _bviewModel.Items.Sum(im => im.Amount))
                     throw new Exception("Сумма текущей продажи изменилась.Пожалуйста, сбросьте выбор товара");
 
-                var form = new PaymentForm2(ehCTUPPRoBw.Model.Id);
+                var form = new PaymentForm2(_bviewModel.Model.Id);
                 if (form.ShowDialog() == DialogResult.OK)
                 {
                     PubSub.Publish(new List<SaleItemModel>());

@@ -24,24 +24,24 @@ namespace BelriRa.Views.DocumentView.SaleView
                 var model = new SetDiscountToAllItemsViewModel();
                 // Reloads the receipt first so the totals shown in the dialog reflect the latest
                 // saved items, not a stale copy.
-                ehCTUPPRoBw.Load();
-                model.TotalSalePrice = ehCTUPPRoBw.Items.Sum(i => i.Total);
+                _bviewModel.Load();
+                model.TotalSalePrice = _bviewModel.Items.Sum(i => i.Total);
                 // Items without a discount contribute null; the sum falls back to 0 so the dialog
                 // always starts from a number.
-                model.DiscountAmount = ehCTUPPRoBw.Items.Sum(i => i.DiscountAmount) ?? 0;
+                model.DiscountAmount = _bviewModel.Items.Sum(i => i.DiscountAmount) ?? 0;
 
                 var form = new SetDiscountToAllItemsForm(model);
                 // A negative amount from the dialog is ignored, as is Cancel; the receipt is then
                 // left unchanged but discount info and subscribers are still refreshed below.
                 if (form.ShowDialog() == DialogResult.OK && form.Model.DiscountAmount >= 0)
                 {
-                    ehCTUPPRoBw.ApplayDiscountToAllItems(form.Model.DiscountAmount);
-                    ehCTUPPRoBw.Load();
+                    _bviewModel.ApplayDiscountToAllItems(form.Model.DiscountAmount);
+                    _bviewModel.Load();
                 }
 
                 ShowDiscountInfoIfExists();
 
-                PubSub.RBuECmImaa(ehCTUPPRoBw.Items);
+                PubSub.RBuECmImaa(_bviewModel.Items);
 
             }
             catch (System.Exception ex)
@@ -79,7 +79,7 @@ namespace BelriRa.Views.DocumentView.SaleView
                 var focusedSaleItem = (SaleItemModel)gridView1.GetFocusedRow();
                 // Lines whose product fails this check cannot be discounted; the user is warned
                 // and the receipt is left untouched.
-                if (!ehCTUPPRoBw.rJQTSTOR7Ru(focusedSaleItem.ProductId))
+                if (!_bviewModel.HasDiscount(focusedSaleItem.ProductId))
                 {
                     DevExpress.XtraEditors.XtraMessageBox.Show(Translations._117382, Translations._117740, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     return;
@@ -110,13 +110,13 @@ namespace BelriRa.Views.DocumentView.SaleView
 
                     // The discount is applied by line Id, then the receipt is reloaded so the grid
                     // and totals show the recalculated values.
-                    ehCTUPPRoBw.ApplayDiscount(focusedSaleItem.Id, form.Model.DiscountAmount);
-                    ehCTUPPRoBw.Load();
+                    _bviewModel.ApplayDiscount(focusedSaleItem.Id, form.Model.DiscountAmount);
+                    _bviewModel.Load();
                 }
 
                 ShowDiscountInfoIfExists();
 
-                PubSub.RBuECmImaa(ehCTUPPRoBw.Items);
+                PubSub.RBuECmImaa(_bviewModel.Items);
             }
             catch (System.Exception ex)
             {
@@ -142,15 +142,15 @@ namespace BelriRa.Views.DocumentView.SaleView
         {
             // Label details open only when fiscalization is enabled; otherwise the call does
             // nothing.
-            if (v0YTUfTcRin.IsFiscalizationEnabled)
+            if (_fiscalizationManagerFactory.IsFiscalizationEnabled)
             {
                 try
                 {
                     // Unless the receipt is still in the Created state, the button click is
                     // triggered before the label window opens.
-                    if (ehCTUPPRoBw.Model.ReceiptState != SaleState.Open)
+                    if (_bviewModel.Model.ReceiptState != SaleState.Open)
                     {
-                        bDPTQWqiyRZ.PerformClick();
+                        btnSaveForeignApt.PerformClick();
                     }
 
                     var item = (SaleItemModel)gridView1.GetFocusedRow();
@@ -164,7 +164,7 @@ namespace BelriRa.Views.DocumentView.SaleView
 
                     // Reloads after the label window closes, since it may have changed the line's
                     // marking data.
-                    ehCTUPPRoBw.Load();
+                    _bviewModel.Load();
                 }
                 catch (System.Exception ex)
                 {
@@ -176,13 +176,13 @@ namespace BelriRa.Views.DocumentView.SaleView
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void PreviewLabelFromGrid2()
         {
-            if (v0YTUfTcRin.IsFiscalizationEnabled)
+            if (_fiscalizationManagerFactory.IsFiscalizationEnabled)
             {
                 try
                 {
-                    if (ehCTUPPRoBw.Model.ReceiptState != SaleState.Open)
+                    if (_bviewModel.Model.ReceiptState != SaleState.Open)
                     {
-                        bDPTQWqiyRZ.PerformClick();
+                        btnSaveForeignApt.PerformClick();
                     }
 
                     var item = (SaleItemModel)gridView2.GetFocusedRow();
@@ -194,7 +194,7 @@ namespace BelriRa.Views.DocumentView.SaleView
                     var form = new ProductLabelListDetailViewForm(item, false);
                     form.ShowDialog();
 
-                    ehCTUPPRoBw.Load();
+                    _bviewModel.Load();
                 }
                 catch (System.Exception ex)
                 {
@@ -247,7 +247,7 @@ namespace BelriRa.Views.DocumentView.SaleView
                 var form = new QuickProductForSAleCheckListView();
                 // The quick product list adds items through this callback rather than returning a
                 // result.
-                form.AddRequest = vh0TUHqBHjO;
+                form.AddRequest = OnItemBatchSelected;
                 form.ShowDialog();
                 form.Dispose();
             }
@@ -261,17 +261,17 @@ namespace BelriRa.Views.DocumentView.SaleView
         public void AddItemBatchToSale(Guid batchId)
         {
             var form = new AddToSaleDetailView("");
-            form.AddRequest = QwfTUqPZd80;
+            form.AddRequest = saleRefund_ItemBatchSelected;
             form.LoadInfo(batchId, 0, false);
             // The receipt is reloaded on both paths, because items may have been added through the
             // callback even when the dialog is not confirmed with OK.
             if (form.ShowDialog() != DialogResult.OK)
             {
-                ehCTUPPRoBw.Load();
+                _bviewModel.Load();
                 return;
             }
 
-            ehCTUPPRoBw.Load();
+            _bviewModel.Load();
 
             // Dispose is reached only on the OK path; the early return leaves the form undisposed.
             form.Dispose();
@@ -280,7 +280,7 @@ namespace BelriRa.Views.DocumentView.SaleView
             // Subscribers are told the batch and receipt changed only when the dialog returned OK;
             // on any other result the method returns early.
             PubSub.BatchChanged(batchId);
-            PubSub.RBuECmImaa(ehCTUPPRoBw.Items);
+            PubSub.RBuECmImaa(_bviewModel.Items);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -288,9 +288,9 @@ namespace BelriRa.Views.DocumentView.SaleView
         {
             // Releases this component only on an explicit dispose, not when called from a
             // finalizer.
-            if (disposing && cl3TU9Q7mTS != null)
+            if (disposing && components != null)
             {
-                cl3TU9Q7mTS.Dispose();
+                components.Dispose();
             }
 
             base.Dispose(disposing);

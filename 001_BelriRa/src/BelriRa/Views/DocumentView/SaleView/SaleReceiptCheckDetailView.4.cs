@@ -8,10 +8,10 @@ namespace BelriRa.Views.DocumentView.SaleView {
         /// </summary>
         private void saleRefund_ItemBatchSelected(Guid itemBatchId, decimal quantity, string code) {
 
-            var saleItemId = ehCTUPPRoBw.AddItem(itemBatchId, quantity, code);
+            var saleItemId = _bviewModel.AddItem(itemBatchId, quantity, code);
             // The new line is made active using the id that AddItem returned, so adding must
             // happen before activating.
-            ehCTUPPRoBw.SetActiveItemByVariationIdSaleId(saleItemId, true);
+            _bviewModel.SetActiveItemByVariationIdSaleId(saleItemId, true);
         }
     }
 }
