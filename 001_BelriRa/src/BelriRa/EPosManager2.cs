@@ -19,6 +19,7 @@ using System.IO;
 using System.Runtime.CompilerServices;
 using BelriRa.MELDEVIOFiscalization.MELDEVIOPaymentSetting;
 using BelriRa.Views;
+using NordaRo.Helpers;
 
 namespace BelriRa
 {
@@ -308,7 +309,7 @@ namespace BelriRa
                 catch (Exception ex)
                 {
                     // Logging failures are reported but never stop fiscalization.
-                    ExceptionHandlers.OnException(ex);
+                    ex.ShowError();
                 }
             }
         }

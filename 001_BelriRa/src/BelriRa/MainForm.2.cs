@@ -46,6 +46,7 @@ using RenriRen.Device.Models;
 using RenriRen.Device.Services.ShtrafMK800;
 using RenriRen.Device.Services.SpreadTD288;
 using RawInput_dll;
+using NordaRo.Helpers;
 using Constants = BelriRa.Helpers.Constants;
 
 namespace BelriRa
@@ -98,7 +99,7 @@ namespace BelriRa
             }
             catch (Exception exception)
             {
-                ApplicationHelper.ExceptionHandle(exception);
+                exception.ShowError();
             }
         }
 
@@ -163,7 +164,7 @@ namespace BelriRa
             }
             catch (Exception exception)
             {
-                ApplicationHelper.ExceptionHandle(exception);
+                exception.ShowError();
             }
         }
 
@@ -178,7 +179,7 @@ namespace BelriRa
             catch (Exception exception)
             {
                 CloseLoadingPanel();
-                ApplicationHelper.ExceptionHandle(exception);
+                exception.ShowError();
             }
         }
 
@@ -197,7 +198,7 @@ namespace BelriRa
             }
             catch (Exception exception)
             {
-                ApplicationHelper.ExceptionHandle(exception);
+                exception.ShowError();
             }
         }
 
@@ -257,7 +258,7 @@ namespace BelriRa
             }
             catch (Exception exception)
             {
-                ApplicationHelper.ExceptionHandle(exception);
+                exception.ShowError();
             }
         }
 
@@ -271,7 +272,7 @@ namespace BelriRa
             }
             catch (Exception exception)
             {
-                ApplicationHelper.ExceptionHandle(exception);
+                exception.ShowError();
             }
         }
 
@@ -285,7 +286,7 @@ namespace BelriRa
             }
             catch (Exception exception)
             {
-                ApplicationHelper.ExceptionHandle(exception);
+                exception.ShowError();
             }
         }
 
@@ -299,7 +300,7 @@ namespace BelriRa
             }
             catch (Exception exception)
             {
-                ApplicationHelper.ExceptionHandle(exception);
+                exception.ShowError();
             }
         }
 
@@ -316,7 +317,7 @@ namespace BelriRa
             }
             catch (Exception exception)
             {
-                ApplicationHelper.ExceptionHandle(exception);
+                exception.ShowError();
             }
         }
 
@@ -329,7 +330,7 @@ namespace BelriRa
             }
             catch (Exception exception)
             {
-                ApplicationHelper.ExceptionHandle(exception);
+                exception.ShowError();
             }
         }
 
@@ -343,7 +344,7 @@ namespace BelriRa
             }
             catch (Exception exception)
             {
-                ApplicationHelper.ExceptionHandle(exception);
+                exception.ShowError();
             }
         }
 
@@ -355,7 +356,7 @@ namespace BelriRa
             }
             catch (Exception exception)
             {
-                ApplicationHelper.ExceptionHandle(exception);
+                exception.ShowError();
             }
         }
 
@@ -367,7 +368,7 @@ namespace BelriRa
             }
             catch (Exception exception)
             {
-                ApplicationHelper.ExceptionHandle(exception);
+                exception.ShowError();
             }
         }
 
@@ -381,7 +382,7 @@ namespace BelriRa
             }
             catch (Exception exception)
             {
-                ApplicationHelper.ExceptionHandle(exception);
+                exception.ShowError();
             }
         }
 
@@ -408,7 +409,7 @@ namespace BelriRa
             }
             catch (Exception ex)
             {
-                ApplicationHelper.ExceptionHandle(ex);
+                ex.ShowError();
             }
         }
 
@@ -475,7 +476,7 @@ namespace BelriRa
                         catch (Exception ex)
                         {
                             CloseLoadingPanel();
-                            ApplicationHelper.ExceptionHandle(ex);
+                            ex.ShowError();
                         }
 
                         CloseLoadingPanel();
@@ -509,7 +510,7 @@ namespace BelriRa
                             }
                             catch (Exception exception)
                             {
-                                ApplicationHelper.ExceptionHandle(exception);
+                                exception.ShowError();
                                 _keyChars = string.Empty;
                                 return;
                             }
@@ -567,7 +568,7 @@ namespace BelriRa
             }
             catch (Exception ex)
             {
-                ApplicationHelper.ExceptionHandle(ex);
+                ex.ShowError();
             }
 
             try
@@ -577,7 +578,7 @@ namespace BelriRa
             }
             catch (Exception exception)
             {
-                ApplicationHelper.ExceptionHandle(exception);
+                exception.ShowError();
                 throw;
             }
         }
@@ -641,7 +642,7 @@ namespace BelriRa
                 }
                 catch (Exception ex)
                 {
-                    ApplicationHelper.ExceptionHandle(ex);
+                    ex.ShowError();
                 }
             }
 
@@ -653,7 +654,7 @@ namespace BelriRa
                 }
                 catch (Exception ex)
                 {
-                    ApplicationHelper.ExceptionHandle(ex);
+                    ex.ShowError();
                 }
             }
 
@@ -686,7 +687,7 @@ namespace BelriRa
                 }
                 catch (Exception ex)
                 {
-                    ApplicationHelper.ExceptionHandle(ex);
+                    ex.ShowError();
                 }
             }
 
@@ -709,7 +710,7 @@ namespace BelriRa
                 }
                 catch (Exception ex)
                 {
-                    ApplicationHelper.ExceptionHandle(ex);
+                    ex.ShowError();
                 }
             }
 
@@ -727,7 +728,7 @@ namespace BelriRa
                 }
                 catch (Exception ex)
                 {
-                    ApplicationHelper.ExceptionHandle(ex);
+                    ex.ShowError();
                 }
             }
         }
@@ -746,7 +747,7 @@ namespace BelriRa
             }
             catch (Exception ex)
             {
-                ApplicationHelper.ExceptionHandle(ex);
+                ex.ShowError();
             }
         }
 
@@ -768,7 +769,7 @@ namespace BelriRa
             }
             catch (Exception exception)
             {
-                ApplicationHelper.ExceptionHandle(exception);
+                exception.ShowError();
             }
         }
 
@@ -782,7 +783,7 @@ namespace BelriRa
             }
             catch (Exception exception)
             {
-                ApplicationHelper.ExceptionHandle(exception);
+                exception.ShowError();
             }
         }
 
@@ -796,7 +797,7 @@ namespace BelriRa
             }
             catch (Exception exception)
             {
-                ApplicationHelper.ExceptionHandle(exception);
+                exception.ShowError();
             }
         }
 
@@ -810,7 +811,7 @@ namespace BelriRa
             }
             catch (Exception exception)
             {
-                ApplicationHelper.ExceptionHandle(exception);
+                exception.ShowError();
             }
         }
 
@@ -824,7 +825,7 @@ namespace BelriRa
             }
             catch (Exception exception)
             {
-                ApplicationHelper.ExceptionHandle(exception);
+                exception.ShowError();
             }
         }
 
@@ -838,7 +839,7 @@ namespace BelriRa
             }
             catch (Exception exception)
             {
-                ApplicationHelper.ExceptionHandle(exception);
+                exception.ShowError();
             }
         }
 
@@ -850,7 +851,7 @@ namespace BelriRa
             }
             catch (Exception exception)
             {
-                ApplicationHelper.ExceptionHandle(exception);
+                exception.ShowError();
             }
         }
 

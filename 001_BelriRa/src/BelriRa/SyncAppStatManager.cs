@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.ServiceModel;
 using System.ServiceModel.Discovery;
 using System.Threading.Tasks;
+using NordaRo.Helpers;
 
 namespace BelriRa
 {
@@ -68,7 +69,7 @@ namespace BelriRa
             }
             catch (Exception ex)
             {
-                LogSaver.ExceptionHandler.Save(ex);
+                ex.WriteErrorToFile();
                 _disconnected = false;
             }
         }

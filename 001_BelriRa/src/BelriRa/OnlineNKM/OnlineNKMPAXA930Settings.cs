@@ -4,6 +4,7 @@ using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using BelriRa.Helpers;
 using try2.NordaRo;
+using NordaRo.Helpers;
 
 namespace BelriRa.OnlineNKM {
 
@@ -31,7 +32,7 @@ namespace BelriRa.OnlineNKM {
                 DialogResult = DialogResult.OK;
             }
             catch (Exception ex) {
-                ExceptionHandler.Handle(ex);
+                ex.ShowError();
             }
         }
 

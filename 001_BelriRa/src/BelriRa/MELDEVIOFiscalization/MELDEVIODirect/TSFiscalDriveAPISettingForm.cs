@@ -4,6 +4,7 @@ using DevExpress.XtraEditors;
 using BelriRa.MELDEVIOFiscalization.TSFiscal;
 using System;
 using System.Windows.Forms;
+using NordaRo.Helpers;
 
 namespace BelriRa.MELDEVIOFiscalization.MELDEVIODirect
 {
@@ -54,7 +55,7 @@ namespace BelriRa.MELDEVIOFiscalization.MELDEVIODirect
             }
             catch (Exception exc)
             {
-                Program.GetExceptionHandler().HandleException(exc);
+                exc.ShowError();
             }
         }
 

@@ -26,6 +26,7 @@ using BelriRa.Utils;
 using BelriRa.Views.Catalog;
 using BelriRa.Views.DMED.Models;
 using BelriRa.Views.Excel;
+using NordaRo.Helpers;
 
 namespace BelriRa.Views.DMED
 {
@@ -82,7 +83,7 @@ namespace BelriRa.Views.DMED
                 catch (Exception ex)
                 {
                     GlobalReflection.WriteStackTrace(ex);
-                    Program.LogError(ex);
+                    ex.WriteErrorToFile();
                     // Selecting the text lets the next scan overwrite it instead of appending.
                     txtQRCodeInput.SelectAll();
                 }
@@ -98,7 +99,7 @@ namespace BelriRa.Views.DMED
             }
             catch (Exception ex)
             {
-                Program.LogError(ex);
+                ex.WriteErrorToFile();
             }
         }
 
@@ -136,7 +137,7 @@ namespace BelriRa.Views.DMED
             catch (Exception ex)
             {
                 GlobalReflection.WriteStackTrace(ex);
-                Program.LogError(ex);
+                ex.WriteErrorToFile();
             }
         }
 

@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 using System.Windows.Forms;
 using BelriRa.Common;
+using NordaRo.Helpers;
 
 namespace BelriRa.Views.RestView
 {
@@ -39,7 +40,7 @@ namespace BelriRa.Views.RestView
                 // open and shows a warning.
                 DialogResult = DialogResult.OK;
             } catch (Exception ex) {
-                ExceptionHandler.ShowWarning(ex);
+                ex.ShowError();
             }
 
         }
@@ -48,7 +49,7 @@ namespace BelriRa.Views.RestView
             try {
                 DialogResult = DialogResult.Cancel;
             } catch (Exception ex) {
-                ExceptionHandler.ShowWarning(ex);
+                ex.ShowError();
             }
         }
 
@@ -73,7 +74,7 @@ namespace BelriRa.Views.RestView
             try {
                 Process.Start($"https://shop.example/goods/{_viewModel.Model.ProductId}");
             } catch (Exception ex) {
-                ExceptionHandler.ShowWarning(ex);
+                ex.ShowError();
             }
 
         }

@@ -18,6 +18,7 @@ using Timer = System.Windows.Forms.Timer;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using System.Drawing;
 using BelriRa.MELDEVIOFiscalization;
+using NordaRo.Helpers;
 
 namespace BelriRa.Views.RestView
 {
@@ -354,7 +355,7 @@ namespace BelriRa.Views.RestView
             catch (Exception ex)
             {
                 
-                SentrySdk.CaptureException(ex);
+                ex.SendToMonitor();
             }
         }
 
@@ -380,7 +381,7 @@ namespace BelriRa.Views.RestView
             }
             catch (Exception ex)
             {
-                SentrySdk.CaptureException(ex);
+                ex.SendToMonitor();
             }
         }
 
@@ -402,7 +403,7 @@ namespace BelriRa.Views.RestView
                 }
                 catch (Exception ex)
                 {
-                    SentrySdk.CaptureException(ex);
+                    ex.SendToMonitor();
                 }
             }
         }
@@ -422,7 +423,7 @@ namespace BelriRa.Views.RestView
             }
             catch(Exception ex)
             {
-                SentrySdk.CaptureException(ex); 
+                ex.SendToMonitor(); 
             }
         }
 
@@ -452,7 +453,7 @@ namespace BelriRa.Views.RestView
             }
             catch (Exception ex)
             {
-                SentrySdk.CaptureException(ex); 
+                ex.SendToMonitor(); 
             }
         }
 
@@ -518,7 +519,7 @@ namespace BelriRa.Views.RestView
             }
             catch (Exception ex)
             {
-                SentrySdk.CaptureException(ex);
+                ex.SendToMonitor();
             }
         }
 
@@ -533,7 +534,7 @@ namespace BelriRa.Views.RestView
             }
             catch (Exception ex)
             {
-                SentrySdk.CaptureException(ex);
+                ex.SendToMonitor();
             }
         }
 
@@ -547,7 +548,7 @@ namespace BelriRa.Views.RestView
             }
             catch (Exception ex)
             {
-                SentrySdk.CaptureException(ex);
+                ex.SendToMonitor();
             }
         }
 
@@ -559,7 +560,7 @@ namespace BelriRa.Views.RestView
             }
             catch (Exception ex)
             {
-                SentrySdk.CaptureException(ex);
+                ex.SendToMonitor();
             }
         }
 
@@ -580,7 +581,7 @@ namespace BelriRa.Views.RestView
             }
             catch (Exception ex)
             {
-                SentrySdk.CaptureException(ex);
+                ex.SendToMonitor();
             }
         }
 
@@ -627,7 +628,7 @@ namespace BelriRa.Views.RestView
             }
             catch (Exception ex)
             {
-                SentrySdk.CaptureException(ex);
+                ex.SendToMonitor();
             }
         }
 
@@ -649,7 +650,7 @@ namespace BelriRa.Views.RestView
             }
             catch (Exception ex)
             {
-                SentrySdk.CaptureException(ex);
+                ex.SendToMonitor();
             }
         }
 
@@ -668,7 +669,7 @@ namespace BelriRa.Views.RestView
             }
             catch (Exception ex)
             {
-                SentrySdk.CaptureException(ex);
+                ex.SendToMonitor();
             }
         }
 
@@ -691,7 +692,7 @@ namespace BelriRa.Views.RestView
             }
             catch (Exception ex)
             {
-                SentrySdk.CaptureException(ex);
+                ex.SendToMonitor();
             }
         }
 
@@ -789,7 +790,7 @@ namespace BelriRa.Views.RestView
             }
             catch(Exception ex)
             {
-                SentrySdk.CaptureException(ex);
+                ex.SendToMonitor();
             }
             
         }
@@ -831,7 +832,7 @@ namespace BelriRa.Views.RestView
             }
             catch (Exception ex)
             {
-                SentrySdk.CaptureException(ex);
+                ex.SendToMonitor();
             }
         }
 
@@ -939,7 +940,7 @@ namespace BelriRa.Views.RestView
             }
             catch (Exception ex)
             {
-                SentrySdk.CaptureException(ex);
+                ex.SendToMonitor();
             }
         }
 
@@ -960,7 +961,7 @@ namespace BelriRa.Views.RestView
             }
             catch (Exception ex)
             {
-                SentrySdk.CaptureException(ex);
+                ex.SendToMonitor();
             }
         }
 
@@ -983,7 +984,7 @@ namespace BelriRa.Views.RestView
             }
             catch (Exception ex)
             {
-                SentrySdk.CaptureException(ex);
+                ex.SendToMonitor();
             }
         }
 
@@ -995,7 +996,7 @@ namespace BelriRa.Views.RestView
             }
             catch (Exception ex)
             {
-                SentrySdk.CaptureException(ex);
+                ex.SendToMonitor();
             }
         }
 
@@ -1007,7 +1008,7 @@ namespace BelriRa.Views.RestView
             }
             catch (Exception ex)
             {
-                SentrySdk.CaptureException(ex);
+                ex.SendToMonitor();
             }
         }
 

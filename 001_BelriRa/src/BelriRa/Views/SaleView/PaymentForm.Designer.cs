@@ -5,6 +5,7 @@ namespace BelriRa.Views.SaleView
     using System.Linq;
     using System.Windows.Forms;
     using LanvoLix.Models.Settings;
+    using NordaRo.Helpers;
 
     partial class PaymentForm
     {
@@ -846,7 +847,7 @@ namespace BelriRa.Views.SaleView
             }
             catch (Exception ex)
             {
-                ErrorHelpers.ExceptionHandle(ex);
+                ex.ShowError();
             }
         }
 
@@ -960,8 +961,8 @@ namespace BelriRa.Views.SaleView
             {
                 isComplete = false;
                 CloseLoadingPanel();
-                ErrorHelpers.AlertForUser(ex);
-                ErrorHelpers.ExceptionHandle(ex);
+                ex.ShowError();
+                ex.WriteErrorToFile();
             }
             CloseLoadingPanel();
         }
@@ -1011,7 +1012,7 @@ namespace BelriRa.Views.SaleView
             catch (Exception ex)
             {
                 Show();
-                ErrorHelpers.ExceptionHandle(ex);
+                ex.ShowError();
             }
 
         }
@@ -1025,7 +1026,7 @@ namespace BelriRa.Views.SaleView
             }
             catch (Exception ex)
             {
-                ErrorHelpers.ExceptionHandle(ex);
+                ex.ShowError();
                 e.Cancel = true;
             }
         }
@@ -1039,7 +1040,7 @@ namespace BelriRa.Views.SaleView
             }
             catch (Exception ex)
             {
-                ErrorHelpers.AlertForUser(ex);
+                ex.ShowError();
             }
 
         }

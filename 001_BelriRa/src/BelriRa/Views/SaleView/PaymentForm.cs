@@ -10,6 +10,7 @@ namespace BelriRa.Views.SaleView
     using LanvoLix.Models.Settings;
     using DevExpress.LookAndFeel;
     using DevExpress.XtraEditors;
+    using NordaRo.Helpers;
 
 
     public partial class PaymentForm : BaseForm
@@ -192,9 +193,9 @@ namespace BelriRa.Views.SaleView
             {
                 isComplete = false;
                 CloseLoadingPanel();
-                ErrorHelpers.AlertForUser(ex);
-                ErrorHelpers.ExceptionHandle(ex);
-                ErrorHelpers.LogExceptionToFile(ex);
+                ex.ShowError();
+                ex.SendToMonitor();
+                ex.WriteErrorToFile();
             }
 
             CloseLoadingPanel();
@@ -243,7 +244,7 @@ namespace BelriRa.Views.SaleView
                     }
                     catch (Exception ex)
                     {
-                        ErrorHelpers.ExceptionHandle(ex);
+                        ex.ShowError();
                     }
                 }
                 else
@@ -363,7 +364,7 @@ namespace BelriRa.Views.SaleView
             }
             catch (Exception ex)
             {
-                ErrorHelpers.ExceptionHandle(ex);
+                ex.ShowError();
             }
 
             try
@@ -378,7 +379,7 @@ namespace BelriRa.Views.SaleView
             }
             catch (Exception ex)
             {
-                ErrorHelpers.ExceptionHandle(ex);
+                ex.ShowError();
             }
 
 
@@ -471,7 +472,7 @@ namespace BelriRa.Views.SaleView
             }
             catch (Exception ex)
             {
-                ErrorHelpers.ExceptionHandle(ex);
+                ex.ShowError();
             }
         }
 

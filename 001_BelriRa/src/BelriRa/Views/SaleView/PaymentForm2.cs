@@ -43,6 +43,7 @@ using BelriRa.Services;
 using BelriRa.Settings;
 using BelriRa.Views.DMED;
 using BelriRa.Views.DocumentView.IdentityView;
+using NordaRo.Helpers;
 
 namespace BelriRa.Views.SaleView
 {
@@ -213,9 +214,9 @@ namespace BelriRa.Views.SaleView
             {
                 _printClick = false;
                 CloseLoadingPanel();
-                Program.ExceptionHandler(ex);
+                ex.ShowError();
                 LogHelper.HelperInformError(ex);
-                ExceptionInfoManager.ExceptionInfoManager.SendExceptionAsync(ex);
+                ex.SendToMonitor();
             }
             CloseLoadingPanel();
         }
@@ -581,7 +582,7 @@ namespace BelriRa.Views.SaleView
             {
                 _printClick = false;
                 CloseLoadingPanel();
-                Program.ExceptionHandler(ex);
+                ex.ShowError();
                 LogHelper.HelperInformError(ex);
             }
             CloseLoadingPanel();
@@ -673,7 +674,7 @@ namespace BelriRa.Views.SaleView
             }
             catch (Exception ex)
             {
-                Program.ExceptionHandler(ex);
+                ex.ShowError();
             }
         }
 

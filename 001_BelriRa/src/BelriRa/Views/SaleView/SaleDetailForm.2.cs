@@ -13,6 +13,7 @@ using System.Net.Http;
 using System.Windows.Forms;
 using DevExpress.XtraGrid.Views.Grid;
 using System.Collections.Generic;
+using NordaRo.Helpers;
 
 namespace BelriRa.Views.SaleView
 {
@@ -177,7 +178,7 @@ namespace BelriRa.Views.SaleView
             }
             catch (Exception ex)
             {
-                ex.ErrorShow();
+                ex.ShowError();
             }
         }
 
@@ -189,7 +190,7 @@ namespace BelriRa.Views.SaleView
             }
             catch (Exception ex)
             {
-                ex.ErrorShow();
+                ex.ShowError();
             }
         }
 
@@ -260,7 +261,7 @@ namespace BelriRa.Views.SaleView
             }
             catch (Exception ex)
             {
-                ex.ErrorShow();
+                ex.ShowError();
             }
         }
 
@@ -272,7 +273,7 @@ namespace BelriRa.Views.SaleView
             }
             catch (Exception ex)
             {
-                ex.ErrorShow();
+                ex.ShowError();
             }
         }
 
@@ -311,7 +312,7 @@ namespace BelriRa.Views.SaleView
                 }
                 catch (Exception ex)
                 {
-                    ex.ErrorShow();
+                    ex.ShowError();
                 }
             }
 
@@ -331,7 +332,7 @@ namespace BelriRa.Views.SaleView
             }
             catch (Exception ex)
             {
-                ex.ErrorShow();
+                ex.ShowError();
             }
         }
 
@@ -343,7 +344,7 @@ namespace BelriRa.Views.SaleView
             }
             catch (System.Exception ex)
             {
-                ex.ErrorShow();
+                ex.ShowError();
             }
         }
 
@@ -355,7 +356,7 @@ namespace BelriRa.Views.SaleView
             }
             catch (System.Exception ex)
             {
-                ex.ErrorShow();
+                ex.ShowError();
             }
         }
 
@@ -374,7 +375,7 @@ namespace BelriRa.Views.SaleView
             }
             catch (Exception x)
             {
-                x.ErrorShow();
+                x.ShowError();
             }
         }
 
@@ -429,7 +430,7 @@ namespace BelriRa.Views.SaleView
             }
             catch (Exception ex)
             {
-                ex.ErrorShow();
+                ex.ShowError();
             }
         }
 
@@ -446,7 +447,7 @@ namespace BelriRa.Views.SaleView
             }
             catch (Exception x)
             {
-                x.ErrorShow();
+                x.ShowError();
             }
         }
 
@@ -459,7 +460,7 @@ namespace BelriRa.Views.SaleView
             }
             catch (Exception x)
             {
-                x.ErrorShow();
+                x.ShowError();
             }
         }
 
@@ -474,7 +475,7 @@ namespace BelriRa.Views.SaleView
                 }
                 catch (Exception X)
                 {
-                    X.ErrorShow();
+                    X.ShowError();
                 }
             }
         }
@@ -488,7 +489,7 @@ namespace BelriRa.Views.SaleView
             }
             catch (System.Exception ex)
             {
-                ex.ErrorShow();
+                ex.ShowError();
             }
         }
 
@@ -500,7 +501,7 @@ namespace BelriRa.Views.SaleView
             }
             catch (Exception ex)
             {
-                ex.ErrorShow();
+                ex.ShowError();
             }
         }
 
@@ -512,7 +513,7 @@ namespace BelriRa.Views.SaleView
             }
             catch (Exception ex)
             {
-                ex.ErrorShow();
+                ex.ShowError();
             }
         }
 
@@ -580,7 +581,7 @@ namespace BelriRa.Views.SaleView
             }
             catch (Exception ex)
             {
-                ex.ErrorShow();
+                ex.ShowError();
             }
         }
 
@@ -627,7 +628,7 @@ namespace BelriRa.Views.SaleView
             }
             catch (Exception ex)
             {
-                ex.ErrorShow();
+                ex.ShowError();
             }
         }
     }

@@ -18,6 +18,7 @@ using System.Collections.Generic;
 using System.Data.Entity;
 using System.Linq;
 using System.Windows.Forms;
+using NordaRo.Helpers;
 
 namespace BelriRa.Views.SaleView
 {
@@ -72,7 +73,7 @@ namespace BelriRa.Views.SaleView
             }
             catch (Exception ex)
             {
-                SentryClient.SendError(ex);
+                ex.SendToMonitor();
             }
         }
         private void OnbarButtonItem1Click(object sender, ItemClickEventArgs e)
@@ -101,7 +102,7 @@ namespace BelriRa.Views.SaleView
             }
             catch (Exception ex)
             {
-                SentryClient.SendError(ex);
+                ex.SendToMonitor();
             }
         }
         internal void LayoutGridView1OnKeyDown()
@@ -132,7 +133,7 @@ namespace BelriRa.Views.SaleView
             }
             catch (Exception ex)
             {
-                SentryClient.SendError(ex);
+                ex.SendToMonitor();
             }
         }
         /// <summary>
@@ -158,7 +159,7 @@ namespace BelriRa.Views.SaleView
                 }
                 catch (Exception ex)
                 {
-                    SentryClient.SendError(ex);
+                    ex.SendToMonitor();
                 }
             }
         }
@@ -208,7 +209,7 @@ namespace BelriRa.Views.SaleView
             }
             catch (Exception ex)
             {
-                SentryClient.SendError(ex);
+                ex.SendToMonitor();
             }
         }
         public void ClosePrescription()
@@ -236,7 +237,7 @@ namespace BelriRa.Views.SaleView
             }
             catch (Exception ex)
             {
-                SentryClient.SendError(ex);
+                ex.SendToMonitor();
             }
         }
         public DrugFlatDto GetPrescription()
@@ -306,7 +307,7 @@ namespace BelriRa.Views.SaleView
             }
             catch (Exception ex)
             {
-                SentryClient.SendError(ex);
+                ex.SendToMonitor();
             }
         }
         private void LayoutGridView1OnKeyDown(object sender, EventArgs e)
@@ -317,7 +318,7 @@ namespace BelriRa.Views.SaleView
             }
             catch (Exception ex)
             {
-                SentryClient.SendError(ex);
+                ex.SendToMonitor();
             }
         }
         private void simpleButton3_Click(object sender, EventArgs e)
@@ -353,7 +354,7 @@ namespace BelriRa.Views.SaleView
             }
             catch (Exception ex)
             {
-                SentryClient.SendError(ex);
+                ex.SendToMonitor();
             }
         }
 
@@ -365,7 +366,7 @@ namespace BelriRa.Views.SaleView
             }
             catch (Exception ex)
             {
-                SentryClient.SendError(ex);
+                ex.SendToMonitor();
             }
         }
 
@@ -380,7 +381,7 @@ namespace BelriRa.Views.SaleView
             }
             catch (Exception ex)
             {
-                SentryClient.SendError(ex);
+                ex.SendToMonitor();
             }
         }
 

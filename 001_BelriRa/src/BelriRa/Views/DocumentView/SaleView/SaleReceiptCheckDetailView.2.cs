@@ -11,6 +11,7 @@ using LanvoLix;
 using LanvoLix.Models.Documents;
 using LanvoLix.Models.Settings;
 using BelriRa.Views.SaleView;
+using NordaRo.Helpers;
 
 namespace BelriRa.Views.DocumentView.SaleView
 {
@@ -80,7 +81,7 @@ namespace BelriRa.Views.DocumentView.SaleView
             }
             catch (Exception exception)
             {
-                SystemHelper.ExceptionHander.Hand(exception);
+                exception.ShowError();
             }
             
         }
@@ -93,7 +94,7 @@ namespace BelriRa.Views.DocumentView.SaleView
             }
             catch (Exception exception)
             {
-                SystemHelper.ExceptionHander.Hand(exception);
+                exception.ShowError();
             }
         }
 
@@ -109,7 +110,7 @@ namespace BelriRa.Views.DocumentView.SaleView
                 }
                 catch (Exception exception)
                 {
-                    SystemHelper.ExceptionHander.Hand(exception);
+                    exception.ShowError();
                 }
                 
             }
@@ -385,7 +386,7 @@ namespace BelriRa.Views.DocumentView.SaleView
             }
             catch (Exception exception)
             {
-                SystemHelper.ExceptionHander.Hand(exception);
+                exception.ShowError();
             }
         }
 
@@ -428,7 +429,7 @@ namespace BelriRa.Views.DocumentView.SaleView
             }
             catch (Exception exception)
             {
-                SystemHelper.ExceptionHander.Hand(exception);
+                exception.ShowError();
             }
         }
 
@@ -445,7 +446,7 @@ namespace BelriRa.Views.DocumentView.SaleView
             }
             catch (Exception exception)
             {
-                SystemHelper.ExceptionHander.Hand(exception);
+                exception.ShowError();
             }
         }
 
@@ -460,7 +461,7 @@ namespace BelriRa.Views.DocumentView.SaleView
             }
             catch (Exception exception)
             {
-                SystemHelper.ExceptionHander.Hand(exception);
+                exception.ShowError();
             }
         }
 
@@ -474,7 +475,7 @@ namespace BelriRa.Views.DocumentView.SaleView
             }
             catch (Exception ex)
             {
-                SystemHelper.ExceptionHander.Hand(ex);
+                ex.ShowError();
             }
         }
 
@@ -486,7 +487,7 @@ namespace BelriRa.Views.DocumentView.SaleView
             }
             catch (Exception exception)
             {
-                SystemHelper.ExceptionHander.Hand(exception);
+                exception.ShowError();
             }
         }
 
@@ -498,7 +499,7 @@ namespace BelriRa.Views.DocumentView.SaleView
             }
             catch (Exception exception)
             {
-                SystemHelper.ExceptionHander.Hand(exception);
+                exception.ShowError();
             }
         }
 
@@ -524,7 +525,7 @@ namespace BelriRa.Views.DocumentView.SaleView
             }
             catch (Exception ex)
             {
-                SystemHelper.ExceptionHander.Hand(ex);
+                ex.ShowError();
             }
         }
 
@@ -536,7 +537,7 @@ namespace BelriRa.Views.DocumentView.SaleView
             }
             catch (Exception exception)
             {
-                SystemHelper.ExceptionHander.Hand(exception);
+                exception.ShowError();
             }
         }
     }

@@ -10,6 +10,7 @@ using System;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
+using NordaRo.Helpers;
 
 namespace BelriRa.Views.DocumentView.SaleView
 {
@@ -46,7 +47,7 @@ namespace BelriRa.Views.DocumentView.SaleView
             }
             catch (System.Exception ex)
             {
-                BelriRa.Services.ErrorService.ShowAndLog(ex);
+                ex.WriteErrorToFile(); ex.ShowError();
             }
         }
 
@@ -65,7 +66,7 @@ namespace BelriRa.Views.DocumentView.SaleView
             }
             catch (System.Exception ex)
             {
-                BelriRa.Services.ErrorService.ShowAndLog(ex);
+                ex.WriteErrorToFile(); ex.ShowError();
             }
         }
 
@@ -120,7 +121,7 @@ namespace BelriRa.Views.DocumentView.SaleView
             }
             catch (System.Exception ex)
             {
-                BelriRa.Services.ErrorService.ShowAndLog(ex);
+                ex.WriteErrorToFile(); ex.ShowError();
             }
         }
 
@@ -133,7 +134,7 @@ namespace BelriRa.Views.DocumentView.SaleView
             }
             catch (Exception ex)
             {
-                BelriRa.Services.ErrorService.ShowAndLog(ex);
+                ex.WriteErrorToFile(); ex.ShowError();
             }
         }
 
@@ -168,7 +169,7 @@ namespace BelriRa.Views.DocumentView.SaleView
                 }
                 catch (System.Exception ex)
                 {
-                    BelriRa.Services.ErrorService.ShowAndLog(ex);
+                    ex.WriteErrorToFile(); ex.ShowError();
                 }
             }
         }
@@ -198,7 +199,7 @@ namespace BelriRa.Views.DocumentView.SaleView
                 }
                 catch (System.Exception ex)
                 {
-                    BelriRa.Services.ErrorService.ShowAndLog(ex);
+                    ex.WriteErrorToFile(); ex.ShowError();
                 }
             }
         }
@@ -235,7 +236,7 @@ namespace BelriRa.Views.DocumentView.SaleView
             }
             catch (System.Exception ex)
             {
-                BelriRa.Services.ErrorService.ShowAndLog(ex);
+                ex.WriteErrorToFile(); ex.ShowError();
             }
         }
 
@@ -253,7 +254,7 @@ namespace BelriRa.Views.DocumentView.SaleView
             }
             catch (Exception ex)
             {
-                BelriRa.Services.ErrorService.ShowAndLog(ex);
+                ex.WriteErrorToFile(); ex.ShowError();
             }
         }
 

@@ -24,6 +24,7 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraLayout;
+using NordaRo.Helpers;
 
 namespace BelriRa.Views.DocumentView.SaleView
 {
@@ -227,7 +228,7 @@ namespace BelriRa.Views.DocumentView.SaleView
             }
             catch (Exception ex)
             {
-                ex.Show();
+                ex.ShowError();
             }
 
             // Each grid is wrapped with its own key, so the grids keep separate settings.
@@ -382,7 +383,7 @@ namespace BelriRa.Views.DocumentView.SaleView
             }
             catch (Exception ex)
             {
-                ex.Show();
+                ex.ShowError();
             }
 
             DestroyRawInput();
@@ -443,7 +444,7 @@ namespace BelriRa.Views.DocumentView.SaleView
             }
             catch (Exception ex)
             {
-                ex.Show();
+                ex.ShowError();
             }
         }
 
@@ -517,7 +518,7 @@ namespace BelriRa.Views.DocumentView.SaleView
                 }
                 catch (Exception ex)
                 {
-                    ex.Show();
+                    ex.ShowError();
                 }
             }
 
@@ -544,7 +545,7 @@ namespace BelriRa.Views.DocumentView.SaleView
                 }
                 catch (Exception ex)
                 {
-                    ex.Show();
+                    ex.ShowError();
                 }
             }
 
@@ -587,7 +588,7 @@ namespace BelriRa.Views.DocumentView.SaleView
             }
             catch (Exception ex)
             {
-                ex.Show();
+                ex.ShowError();
             }
         }
 

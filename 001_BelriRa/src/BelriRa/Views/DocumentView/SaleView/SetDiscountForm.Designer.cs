@@ -1,5 +1,6 @@
 using System;
 using BelriRa.Helpers;
+using NordaRo.Helpers;
 
 namespace BelriRa.Views.DocumentView.SaleView
 {
@@ -80,7 +81,7 @@ namespace BelriRa.Views.DocumentView.SaleView
             }
             catch (Exception exc)
             {
-                ExceptionHandler.Handle(exc);
+                exc.ShowError();
             }
         }
 
