@@ -82,7 +82,7 @@ namespace BelriRa.Views.DocumentView.SaleView
                 // and the receipt is left untouched.
                 if (!_bviewModel.HasDiscount(focusedSaleItem.ProductId))
                 {
-                    DevExpress.XtraEditors.XtraMessageBox.Show(Translations._117382, Translations._117740, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    DevExpress.XtraEditors.XtraMessageBox.Show(PAMPSLBLgyTTDNc4uTc.pNmpSKBMMaWj2IKBTh6.GjBT6aGO3jj(117382), PAMPSLBLgyTTDNc4uTc.pNmpSKBMMaWj2IKBTh6.GjBT6aGO3jj(117740), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     return;
                 }
 
