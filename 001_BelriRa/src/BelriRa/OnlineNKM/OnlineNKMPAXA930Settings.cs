@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using BelriRa.Helpers;
-using try2.NordaRo;
 using NordaRo.Helpers;
 
 namespace BelriRa.OnlineNKM {

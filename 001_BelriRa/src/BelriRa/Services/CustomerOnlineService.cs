@@ -1,4 +1,3 @@
-using BelriRa.Extensions;
 using System;
 
 namespace BelriRa.Services

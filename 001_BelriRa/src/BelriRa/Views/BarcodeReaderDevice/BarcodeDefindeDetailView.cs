@@ -1,6 +1,5 @@
 using DevExpress.XtraEditors;
 using DevExpress.XtraLayout;
-using BelriRa.Models.BarcodeReader;
 using RawInput_dll;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -6,7 +6,6 @@ using DevExpress.XtraGrid.Columns;
 using Newtonsoft.Json;
 using BelriRa.Extensions;
 using BelriRa.Helpers;
-using BelriRa.Properties;
 using BelriRa.Services.MeldevioService.Models.Receipt;
 
 namespace BelriRa.Views.SaleView {
