@@ -90,7 +90,7 @@ namespace BelriRa.Views.DocumentView.SaleView
         {
             try
             {
-                ShowPaymentForm(true, PaymentTypeEnum.Online);
+                ShowPaymentForm(true, PaymentTypeEnum.Humo);
             }
             catch (Exception exception)
             {
@@ -533,7 +533,7 @@ namespace BelriRa.Views.DocumentView.SaleView
         {
             try
             {
-                ShowPaymentForm(true, PaymentTypeEnum.Online);
+                ShowPaymentForm(true, PaymentTypeEnum.Payme);
             }
             catch (Exception exception)
             {
