@@ -5,6 +5,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Threading.Tasks;
+using NordaRo.Helpers;
 
 namespace BelriRa
 {
@@ -65,7 +66,7 @@ namespace BelriRa
             catch (Exception ex)
             {
                 this.CloseLoadingPanel();
-                ex.WriteException();
+                ex.WriteErrorToFile();
             }
             finally
             {
@@ -91,7 +92,7 @@ namespace BelriRa
             catch (Exception ex)
             {
                 this.CloseLoadingPanel();
-                ex.Print();
+                ex.ShowError();
             }
 
             this.CloseLoadingPanel();

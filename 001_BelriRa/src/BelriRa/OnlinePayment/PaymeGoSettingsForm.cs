@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using BelriRa.OnlinePayment;
+using NordaRo.Helpers;
 
 namespace BelriRa.OnlinePayment
 {
@@ -34,7 +35,7 @@ namespace BelriRa.OnlinePayment
             }
             catch (Exception ex)
             {
-                ex.ExceptionHandler();
+                ex.ShowError();
             }
         }
         
@@ -49,7 +50,7 @@ namespace BelriRa.OnlinePayment
             }
             catch (Exception ex)
             {
-                ex.ExceptionHandler();
+                ex.ShowError();
             }
         }
         

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using LanvoLix;
 using BelriRa.Helpers;
 using BelriRa.Managers;
+using NordaRo.Helpers;
 using DialogResult = System.Windows.Forms.DialogResult;
 using MessageBox = System.Windows.Forms.MessageBox;
 
@@ -76,10 +77,10 @@ namespace BelriRa.Views
             }
             catch (Exception ex)
             {
-                ex.LogAsync();
+                ex.WriteErrorToFile();
                 // Close the panel before showing the error so the message is not hidden behind it.
                 CloseLoadingPanel();
-                ex.ShowAsync();
+                ex.ShowError();
             }
         }
 
@@ -100,7 +101,7 @@ namespace BelriRa.Views
             }
             catch (Exception e2)
             {
-                e2.ShowAsync();
+                e2.ShowError();
             }
 
             base.OnShown(e);
@@ -119,7 +120,7 @@ namespace BelriRa.Views
             }
             catch (Exception e)
             {
-                e.ShowAsync();
+                e.ShowError();
             }
         }
 
@@ -166,7 +167,7 @@ namespace BelriRa.Views
                 _noKeyDown = false;
                 CloseLoadingPanel();
 
-                e.ShowAsync();
+                e.ShowError();
 
             }
         }

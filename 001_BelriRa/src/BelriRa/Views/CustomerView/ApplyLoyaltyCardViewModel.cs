@@ -10,6 +10,7 @@ using LanvoLix.Models.Refs;
 using Newtonsoft.Json;
 using LanvoLix;
 using RenriRen.Dto;
+using NordaRo.Helpers;
 
 namespace BelriRa.Views.CustomerView
 {
@@ -63,7 +64,7 @@ namespace BelriRa.Views.CustomerView
             }
             catch (Exception ex)
             {
-                ex.ShowAlert();
+                ex.ShowError();
                 Balance = $"Баланс не найден";
             }
             RaisePropertyChanged(nameof(Balance));

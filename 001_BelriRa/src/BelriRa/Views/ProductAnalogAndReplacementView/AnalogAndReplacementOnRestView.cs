@@ -11,6 +11,7 @@ using DevExpress.XtraGrid.Columns;
 using System.Drawing;
 using System.Linq;
 using BelriRa.Managers.Settings.Models;
+using NordaRo.Helpers;
 
 namespace BelriRa.Views.ProductAnalogAndReplacementView
 {
@@ -154,7 +155,7 @@ namespace BelriRa.Views.ProductAnalogAndReplacementView
             }
             catch (Exception ex)
             {
-                ex.LogError();
+                ex.WriteErrorToFile();
             }
         }
 
@@ -176,7 +177,7 @@ namespace BelriRa.Views.ProductAnalogAndReplacementView
             }
             catch (Exception ex)
             {
-                ex.LogError();
+                ex.WriteErrorToFile();
             }
         }
         /// <summary>
@@ -200,7 +201,7 @@ namespace BelriRa.Views.ProductAnalogAndReplacementView
                 }
                 catch (Exception ex)
                 {
-                    ex.LogError();
+                    ex.WriteErrorToFile();
                 }
             }
         }

@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using DevExpress.XtraGrid.Columns;
 using BelriRa.Classes;
 using BelriRa.Views.RestView;
+using NordaRo.Helpers;
 
 namespace BelriRa.Views.QuickProduct
 {
@@ -97,7 +98,7 @@ namespace BelriRa.Views.QuickProduct
             }
             catch (Exception exception)
             {
-                exception.ShowMessageBox();
+                exception.ShowError();
             }
         }
 
@@ -126,7 +127,7 @@ namespace BelriRa.Views.QuickProduct
             }
             catch (Exception exception)
             {
-                exception.ShowMessageBox();
+                exception.ShowError();
             }
         }
 
@@ -176,7 +177,7 @@ namespace BelriRa.Views.QuickProduct
             }
             catch (Exception exception)
             {
-                exception.ShowMessageBox();
+                exception.ShowError();
             }
         }
 
@@ -191,7 +192,7 @@ namespace BelriRa.Views.QuickProduct
             }
             catch (Exception exception)
             {
-                exception.ShowMessageBox();
+                exception.ShowError();
             }
         }
 
