@@ -45,6 +45,7 @@ using RenriRen.Device.Models;
 using RenriRen.Device.Services.ShtrafMK800;
 using RenriRen.Device.Services.SpreadTD288;
 using RawInput_dll;
+using NordaRo.Helpers;
 using Constants = BelriRa.Helpers.Constants;
 
 namespace BelriRa
@@ -97,7 +98,7 @@ namespace BelriRa
             }
             catch (Exception exception)
             {
-                ApplicationHelper.ExceptionHandle(exception);
+                exception.ShowError();
             }
         }
 
@@ -132,7 +133,7 @@ namespace BelriRa
             saleAndReturnControl1.Focus();
         }
 
-        private void MainForm_Load(object sender, EventArgs e)
+        private void RestoreOpenedDocuments()
         {
             try
             {
@@ -162,7 +163,7 @@ namespace BelriRa
             }
             catch (Exception exception)
             {
-                ApplicationHelper.ExceptionHandle(exception);
+                exception.ShowError();
             }
         }
 
@@ -177,7 +178,7 @@ namespace BelriRa
             catch (Exception exception)
             {
                 CloseLoadingPanel();
-                ApplicationHelper.ExceptionHandle(exception);
+                exception.ShowError();
             }
         }
 
@@ -196,7 +197,7 @@ namespace BelriRa
             }
             catch (Exception exception)
             {
-                ApplicationHelper.ExceptionHandle(exception);
+                exception.ShowError();
             }
         }
 
@@ -256,7 +257,7 @@ namespace BelriRa
             }
             catch (Exception exception)
             {
-                ApplicationHelper.ExceptionHandle(exception);
+                exception.ShowError();
             }
         }
 
@@ -270,7 +271,7 @@ namespace BelriRa
             }
             catch (Exception exception)
             {
-                ApplicationHelper.ExceptionHandle(exception);
+                exception.ShowError();
             }
         }
 
@@ -284,7 +285,7 @@ namespace BelriRa
             }
             catch (Exception exception)
             {
-                ApplicationHelper.ExceptionHandle(exception);
+                exception.ShowError();
             }
         }
 
@@ -298,7 +299,7 @@ namespace BelriRa
             }
             catch (Exception exception)
             {
-                ApplicationHelper.ExceptionHandle(exception);
+                exception.ShowError();
             }
         }
 
@@ -315,7 +316,7 @@ namespace BelriRa
             }
             catch (Exception exception)
             {
-                ApplicationHelper.ExceptionHandle(exception);
+                exception.ShowError();
             }
         }
 
@@ -328,7 +329,7 @@ namespace BelriRa
             }
             catch (Exception exception)
             {
-                ApplicationHelper.ExceptionHandle(exception);
+                exception.ShowError();
             }
         }
 
@@ -342,7 +343,7 @@ namespace BelriRa
             }
             catch (Exception exception)
             {
-                ApplicationHelper.ExceptionHandle(exception);
+                exception.ShowError();
             }
         }
 
@@ -354,7 +355,7 @@ namespace BelriRa
             }
             catch (Exception exception)
             {
-                ApplicationHelper.ExceptionHandle(exception);
+                exception.ShowError();
             }
         }
 
@@ -366,7 +367,7 @@ namespace BelriRa
             }
             catch (Exception exception)
             {
-                ApplicationHelper.ExceptionHandle(exception);
+                exception.ShowError();
             }
         }
 
@@ -380,7 +381,7 @@ namespace BelriRa
             }
             catch (Exception exception)
             {
-                ApplicationHelper.ExceptionHandle(exception);
+                exception.ShowError();
             }
         }
 
@@ -407,7 +408,7 @@ namespace BelriRa
             }
             catch (Exception ex)
             {
-                ApplicationHelper.ExceptionHandle(ex);
+                ex.ShowError();
             }
         }
 
@@ -474,7 +475,7 @@ namespace BelriRa
                         catch (Exception ex)
                         {
                             CloseLoadingPanel();
-                            ApplicationHelper.ExceptionHandle(ex);
+                            ex.ShowError();
                         }
 
                         CloseLoadingPanel();
@@ -508,7 +509,7 @@ namespace BelriRa
                             }
                             catch (Exception exception)
                             {
-                                ApplicationHelper.ExceptionHandle(exception);
+                                exception.ShowError();
                                 _keyChars = string.Empty;
                                 return;
                             }
@@ -566,7 +567,7 @@ namespace BelriRa
             }
             catch (Exception ex)
             {
-                ApplicationHelper.ExceptionHandle(ex);
+                ex.ShowError();
             }
 
             try
@@ -576,7 +577,7 @@ namespace BelriRa
             }
             catch (Exception exception)
             {
-                ApplicationHelper.ExceptionHandle(exception);
+                exception.ShowError();
                 throw;
             }
         }
@@ -607,7 +608,7 @@ namespace BelriRa
             if (e.KeyCode == Keys.F11)
             {
                 var saleDetailForm = ActiveDocumentForm as IPaymentSupportForm;
-                saleDetailForm?.PayByCard(PaymentTypeEnum.UzCard);
+                saleDetailForm?.PayByCard(PaymentTypeEnum.Uzcard);
             }
 
             // ХУМО просканировать
@@ -640,7 +641,7 @@ namespace BelriRa
                 }
                 catch (Exception ex)
                 {
-                    ApplicationHelper.ExceptionHandle(ex);
+                    ex.ShowError();
                 }
             }
 
@@ -652,7 +653,7 @@ namespace BelriRa
                 }
                 catch (Exception ex)
                 {
-                    ApplicationHelper.ExceptionHandle(ex);
+                    ex.ShowError();
                 }
             }
 
@@ -685,7 +686,7 @@ namespace BelriRa
                 }
                 catch (Exception ex)
                 {
-                    ApplicationHelper.ExceptionHandle(ex);
+                    ex.ShowError();
                 }
             }
 
@@ -708,7 +709,7 @@ namespace BelriRa
                 }
                 catch (Exception ex)
                 {
-                    ApplicationHelper.ExceptionHandle(ex);
+                    ex.ShowError();
                 }
             }
 
@@ -726,7 +727,7 @@ namespace BelriRa
                 }
                 catch (Exception ex)
                 {
-                    ApplicationHelper.ExceptionHandle(ex);
+                    ex.ShowError();
                 }
             }
         }
@@ -745,7 +746,7 @@ namespace BelriRa
             }
             catch (Exception ex)
             {
-                ApplicationHelper.ExceptionHandle(ex);
+                ex.ShowError();
             }
         }
 
@@ -767,7 +768,7 @@ namespace BelriRa
             }
             catch (Exception exception)
             {
-                ApplicationHelper.ExceptionHandle(exception);
+                exception.ShowError();
             }
         }
 
@@ -781,7 +782,7 @@ namespace BelriRa
             }
             catch (Exception exception)
             {
-                ApplicationHelper.ExceptionHandle(exception);
+                exception.ShowError();
             }
         }
 
@@ -795,7 +796,7 @@ namespace BelriRa
             }
             catch (Exception exception)
             {
-                ApplicationHelper.ExceptionHandle(exception);
+                exception.ShowError();
             }
         }
 
@@ -809,7 +810,7 @@ namespace BelriRa
             }
             catch (Exception exception)
             {
-                ApplicationHelper.ExceptionHandle(exception);
+                exception.ShowError();
             }
         }
 
@@ -823,7 +824,7 @@ namespace BelriRa
             }
             catch (Exception exception)
             {
-                ApplicationHelper.ExceptionHandle(exception);
+                exception.ShowError();
             }
         }
 
@@ -837,7 +838,7 @@ namespace BelriRa
             }
             catch (Exception exception)
             {
-                ApplicationHelper.ExceptionHandle(exception);
+                exception.ShowError();
             }
         }
 
@@ -849,7 +850,7 @@ namespace BelriRa
             }
             catch (Exception exception)
             {
-                ApplicationHelper.ExceptionHandle(exception);
+                exception.ShowError();
             }
         }
 

@@ -19,6 +19,7 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using System.Drawing;
 using BelriRa.MELDEVIOFiscalization;
 using Sentry;
+using NordaRo.Helpers;
 
 namespace BelriRa.Views.RestView
 {
@@ -355,7 +356,7 @@ namespace BelriRa.Views.RestView
             catch (Exception ex)
             {
                 
-                SentrySdk.CaptureException(ex);
+                ex.SendToMonitor();
             }
         }
 
@@ -381,7 +382,7 @@ namespace BelriRa.Views.RestView
             }
             catch (Exception ex)
             {
-                SentrySdk.CaptureException(ex);
+                ex.SendToMonitor();
             }
         }
 
@@ -403,7 +404,7 @@ namespace BelriRa.Views.RestView
                 }
                 catch (Exception ex)
                 {
-                    SentrySdk.CaptureException(ex);
+                    ex.SendToMonitor();
                 }
             }
         }
@@ -423,7 +424,7 @@ namespace BelriRa.Views.RestView
             }
             catch(Exception ex)
             {
-                SentrySdk.CaptureException(ex); 
+                ex.SendToMonitor(); 
             }
         }
 
@@ -453,7 +454,7 @@ namespace BelriRa.Views.RestView
             }
             catch (Exception ex)
             {
-                SentrySdk.CaptureException(ex); 
+                ex.SendToMonitor(); 
             }
         }
 
@@ -519,7 +520,7 @@ namespace BelriRa.Views.RestView
             }
             catch (Exception ex)
             {
-                SentrySdk.CaptureException(ex);
+                ex.SendToMonitor();
             }
         }
 
@@ -534,7 +535,7 @@ namespace BelriRa.Views.RestView
             }
             catch (Exception ex)
             {
-                SentrySdk.CaptureException(ex);
+                ex.SendToMonitor();
             }
         }
 
@@ -548,7 +549,7 @@ namespace BelriRa.Views.RestView
             }
             catch (Exception ex)
             {
-                SentrySdk.CaptureException(ex);
+                ex.SendToMonitor();
             }
         }
 
@@ -560,7 +561,7 @@ namespace BelriRa.Views.RestView
             }
             catch (Exception ex)
             {
-                SentrySdk.CaptureException(ex);
+                ex.SendToMonitor();
             }
         }
 
@@ -581,7 +582,7 @@ namespace BelriRa.Views.RestView
             }
             catch (Exception ex)
             {
-                SentrySdk.CaptureException(ex);
+                ex.SendToMonitor();
             }
         }
 
@@ -628,7 +629,7 @@ namespace BelriRa.Views.RestView
             }
             catch (Exception ex)
             {
-                SentrySdk.CaptureException(ex);
+                ex.SendToMonitor();
             }
         }
 
@@ -650,7 +651,7 @@ namespace BelriRa.Views.RestView
             }
             catch (Exception ex)
             {
-                SentrySdk.CaptureException(ex);
+                ex.SendToMonitor();
             }
         }
 
@@ -669,7 +670,7 @@ namespace BelriRa.Views.RestView
             }
             catch (Exception ex)
             {
-                SentrySdk.CaptureException(ex);
+                ex.SendToMonitor();
             }
         }
 
@@ -692,7 +693,7 @@ namespace BelriRa.Views.RestView
             }
             catch (Exception ex)
             {
-                SentrySdk.CaptureException(ex);
+                ex.SendToMonitor();
             }
         }
 
@@ -790,7 +791,7 @@ namespace BelriRa.Views.RestView
             }
             catch(Exception ex)
             {
-                SentrySdk.CaptureException(ex);
+                ex.SendToMonitor();
             }
             
         }
@@ -832,7 +833,7 @@ namespace BelriRa.Views.RestView
             }
             catch (Exception ex)
             {
-                SentrySdk.CaptureException(ex);
+                ex.SendToMonitor();
             }
         }
 
@@ -940,7 +941,7 @@ namespace BelriRa.Views.RestView
             }
             catch (Exception ex)
             {
-                SentrySdk.CaptureException(ex);
+                ex.SendToMonitor();
             }
         }
 
@@ -961,7 +962,7 @@ namespace BelriRa.Views.RestView
             }
             catch (Exception ex)
             {
-                SentrySdk.CaptureException(ex);
+                ex.SendToMonitor();
             }
         }
 
@@ -984,7 +985,7 @@ namespace BelriRa.Views.RestView
             }
             catch (Exception ex)
             {
-                SentrySdk.CaptureException(ex);
+                ex.SendToMonitor();
             }
         }
 
@@ -996,7 +997,7 @@ namespace BelriRa.Views.RestView
             }
             catch (Exception ex)
             {
-                SentrySdk.CaptureException(ex);
+                ex.SendToMonitor();
             }
         }
 
@@ -1008,7 +1009,7 @@ namespace BelriRa.Views.RestView
             }
             catch (Exception ex)
             {
-                SentrySdk.CaptureException(ex);
+                ex.SendToMonitor();
             }
         }
 

@@ -1,7 +1,6 @@
 using eposApiClient;
 using eposApiClient.Models;
 using eposApiClient.Models.Responce;
-using BelriRa.Models;
 using BelriRa.MELDEVIOFiscalization;
 using BelriRa.Resources.Localization;
 using System;

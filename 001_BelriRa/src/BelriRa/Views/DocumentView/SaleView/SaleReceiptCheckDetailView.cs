@@ -24,6 +24,7 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraLayout;
+using NordaRo.Helpers;
 
 namespace BelriRa.Views.DocumentView.SaleView
 {
@@ -227,7 +228,7 @@ namespace BelriRa.Views.DocumentView.SaleView
             }
             catch (Exception ex)
             {
-                ex.Show();
+                ex.ShowError();
             }
 
             // Each grid is wrapped with its own key, so the grids keep separate settings.
@@ -382,7 +383,7 @@ namespace BelriRa.Views.DocumentView.SaleView
             }
             catch (Exception ex)
             {
-                ex.Show();
+                ex.ShowError();
             }
 
             DestroyRawInput();
@@ -398,7 +399,7 @@ namespace BelriRa.Views.DocumentView.SaleView
         {
             // A sale whose receipt is not Done is saved first by clicking the save button, so
             // quantities change on a stored sale.
-            if (_bviewModel.Model.ReceiptState != SaleState.Done)
+            if (_bviewModel.Model.ReceiptState != SaleState.Close)
                 btnSaveForeignApt.PerformClick();
 
             foreach (var item in _bviewModel.ItemsForCheck)
@@ -413,7 +414,7 @@ namespace BelriRa.Views.DocumentView.SaleView
             if (selectItem == null)
                 return;
 
-            if (_bviewModel.Model.ReceiptState != SaleState.Done)
+            if (_bviewModel.Model.ReceiptState != SaleState.Close)
                 btnSaveForeignApt.PerformClick();
 
             // The state is captured before the change so a state transition caused by
@@ -443,7 +444,7 @@ namespace BelriRa.Views.DocumentView.SaleView
             }
             catch (Exception ex)
             {
-                ex.Show();
+                ex.ShowError();
             }
         }
 
@@ -510,15 +511,20 @@ namespace BelriRa.Views.DocumentView.SaleView
                 try
                 {
                     // Deleting follows the same save-first rule as adding.
-                    if (_bviewModel.Model.ReceiptState != SaleState.Done)
+                    if (_bviewModel.Model.ReceiptState != SaleState.Close)
                         btnSaveForeignApt.PerformClick();
 
                     DeleteItem();
                 }
                 catch (Exception ex)
                 {
-                    ex.Show();
+                    ex.ShowError();
                 }
+            }
+
+            if ((e.Control && e.KeyCode == Keys.M) || e.KeyCode == Keys.Multiply)
+            {
+                PreviewLabelFromGrid2();
             }
         }
 
@@ -539,7 +545,7 @@ namespace BelriRa.Views.DocumentView.SaleView
                 }
                 catch (Exception ex)
                 {
-                    ex.Show();
+                    ex.ShowError();
                 }
             }
 
@@ -570,7 +576,7 @@ namespace BelriRa.Views.DocumentView.SaleView
             {
                 // A finished receipt clears the item list and receipt only when it belongs to the
                 // current user.
-                if(_bviewModel.Model.ReceiptState == SaleState.Done)
+                if(_bviewModel.Model.ReceiptState == SaleState.Close)
                 {
                     if (_bviewModel.Model.UserId == AppStateManager.User.Id)
                     {
@@ -582,7 +588,7 @@ namespace BelriRa.Views.DocumentView.SaleView
             }
             catch (Exception ex)
             {
-                ex.Show();
+                ex.ShowError();
             }
         }
 
@@ -594,13 +600,13 @@ namespace BelriRa.Views.DocumentView.SaleView
             if (model == null)
                 return;
 
-            if (model.ReceiptState == SaleState.Done)
+            if (model.ReceiptState == SaleState.Close)
             {
                 btnSaveCheckItem.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Always;
                 btnSaveForeignAptItem.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
             }
 
-            if (model.ReceiptState == SaleState.Pending)
+            if (model.ReceiptState == SaleState.Open)
             {
                 btnSaveCheckItem.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
                 btnSaveForeignAptItem.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Always;
