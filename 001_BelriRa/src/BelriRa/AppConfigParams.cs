@@ -31,5 +31,9 @@ namespace BelriRa
         public bool AutoCloseProductLabelWindows { get; set; }
         public bool AutoRefreshRest { get; set; }
         public bool AddToSaleFocusToUnit { get; set; }
+        public string MxikUrl { get; set; } = "http://mahsulotinfo.sycer.uz";
+        public string ClickFiscalUrl { get; set; } = "https://click.soliq.uz/mobile/biller.php";
+        public string ServiceApiUrl { get; set; } = "https://support.pharmacy-service.example/pos/api/v2";
+        public string ServiceApiTestUrl { get; set; } = "https://pos.pharmacy-service.example/api/v2";
     }
 }

@@ -56,11 +56,11 @@ namespace BelriRa.Managers
             _httpClient = new HttpClient();
             if (AppStateManager.IsTestMode)
             {
-                GetHttpClient().BaseAddress = new Uri("https://pos.pharmacy-service.example/api/v2");
+                GetHttpClient().BaseAddress = new Uri(AppConfigManager.Model.ServiceApiTestUrl);
             }
             else
             {
-                GetHttpClient().BaseAddress = new Uri("https://support.pharmacy-service.example/pos/api/v2");
+                GetHttpClient().BaseAddress = new Uri(AppConfigManager.Model.ServiceApiUrl);
             }
             GetHttpClient().DefaultRequestHeaders.Accept.Clear();
             GetHttpClient().DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));

@@ -23,7 +23,7 @@ namespace ClickLibrary.Services
         /// </summary>
         public async Task<BaseResponce> FiscalizationGoodsAndServices(FiscalizationGoodsRequestModel postModel )
         {  
-            string progretivam = "https://click.soliq.uz/mobile/biller.php";
+            string progretivam = BelriRa.AppConfigManager.Model.ClickFiscalUrl;
 
             varUri = new Uri(progretivam + "/operations/payments/fiscalization");
             // The model is sent as UTF-8 JSON, and the property names go out exactly as declared,
@@ -50,7 +50,7 @@ namespace ClickLibrary.Services
         public async Task<FiscalDataLink> GettingFiscalDataLinks(long payment_id )
         {
 
-            string progretivam = "https://click.soliq.uz/mobile/biller.php";
+            string progretivam = BelriRa.AppConfigManager.Model.ClickFiscalUrl;
 
             int num = FiscalSettings.GetServiceId();
             // The path carries the billing service id from FiscalSettings first and the payment id
@@ -79,7 +79,7 @@ namespace ClickLibrary.Services
         public async Task<BaseResponce> SendingFiscalCheck(SendingFiscalCheckRequestModel postModel)
         {
 
-            string progretivam = "https://click.soliq.uz/mobile/biller.php";
+            string progretivam = BelriRa.AppConfigManager.Model.ClickFiscalUrl;
 
 
             // The receipt QR code is posted to a path of its own, while the payment fiscalization

@@ -55,7 +55,7 @@ namespace BelriRa.Views.DMED
             Client = new HttpClient();
             // The trailing slash matters: relative paths such as "prescription/issue" are appended
             // after "v1.1/" rather than replacing it.
-            Client.BaseAddress = new Uri("https://mln-api.dmed.uz/v1.1/");
+            Client.BaseAddress = new Uri(BelriRa.AppStateManager.DMED.ApiUrl);
             Client.DefaultRequestHeaders.Accept.Clear();
             Client.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
             Client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", BelriRa.AppStateManager.DMED.TOKEN);

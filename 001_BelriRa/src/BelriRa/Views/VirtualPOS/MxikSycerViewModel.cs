@@ -77,7 +77,7 @@ namespace BelriRa.Views.VirtualPOS
             // BaseAddress can only be set before the first request, hence the null guard; the
             // calls below pass absolute URLs anyway.
             if (client.BaseAddress == null)
-                client.BaseAddress = new Uri("http://mahsulotinfo.sycer.uz/api/count");
+                client.BaseAddress = new Uri(AppConfigManager.Model.MxikUrl + "/api/count");
             client.DefaultRequestHeaders.Accept.Clear();
             client.DefaultRequestHeaders.Accept.Add(new System.Net.Http.Headers.MediaTypeWithQualityHeaderValue("application/json"));
         }
@@ -97,7 +97,7 @@ namespace BelriRa.Views.VirtualPOS
         }
         public void Check(string defaulMxik)
         {            
-            MxikResponse mxik = Get<MxikResponse>("http://mahsulotinfo.sycer.uz/api/count", defaulMxik);
+            MxikResponse mxik = Get<MxikResponse>(AppConfigManager.Model.MxikUrl + "/api/count", defaulMxik);
 
             // mxik.code is read without a null guard, so a response that deserializes to null
             // throws here before the data checks.
@@ -148,7 +148,7 @@ namespace BelriRa.Views.VirtualPOS
                     }
                     else
                     {
-                        var barCode = Get<MxikResponse>("http://mahsulotinfo.sycer.uz/api/count", item.ProductMXIK);
+                        var barCode = Get<MxikResponse>(AppConfigManager.Model.MxikUrl + "/api/count", item.ProductMXIK);
 
                         string barcodeMxik = barCode.data?.mxikCode;
 

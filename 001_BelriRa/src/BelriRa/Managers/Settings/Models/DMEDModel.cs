@@ -18,6 +18,8 @@ namespace BelriRa.Managers.Settings.Models
 
         public string TOKEN { [MethodImpl(MethodImplOptions.NoInlining)] get { return this._token; } [MethodImpl(MethodImplOptions.NoInlining)] set { this._token = value; } }
 
+        public string ApiUrl { get; set; } = "https://mln-api.dmed.uz/v1.1/";
+
         /// <summary>
         /// Off by default, because a bool field starts as false.
         /// </summary>
