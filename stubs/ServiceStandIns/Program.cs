@@ -1,4 +1,4 @@
-// Stands in for no one service itself: the HTTP host that serves every stand-in of this program on 127.0.0.1.
+// Stands in for the till's devices and online services as one HTTP program on 127.0.0.1: starts the listener and routes each request to the file of its service.
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System;
