@@ -704,7 +704,7 @@ namespace BelriRa
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void PrintReceipt(Guid ReceipId)
         {
-            PrintingServise.PrintEposReceipt(ReceipId);
+            Printing.ReceiptPrinter.PrintSale(ReceipId);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -721,7 +721,7 @@ namespace BelriRa.MELDEVIOFiscalization
         }
         public void PrintReceipt(Guid saleId)
         {
-            ThermoPrinterService.PrintUsingPrintQueue(saleId);
+            Printing.ReceiptPrinter.PrintSale(saleId);
         }
 
         public void PrintCurrentZReport()
@@ -733,7 +733,7 @@ namespace BelriRa.MELDEVIOFiscalization
 
             var v = new OFDZReportPrintView(d, sss.OficcialName, sss.СompanyAddress, sss.SerialNumber, sss.INN);
 
-            ThermoPrinterService.Print(v.MainPanel);
+            Printing.ReceiptPrinter.PrintPanel(v.MainPanel);
         }
 
         public void GetFiscalMachineStats()

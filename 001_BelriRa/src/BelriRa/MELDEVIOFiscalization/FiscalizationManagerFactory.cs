@@ -1,7 +1,6 @@
 using System;
 using System.Data.Entity;
 using System.Linq;
-using MELDEVIO.VirtualPOS;
 using LanvoLix;
 using LanvoLix.Models.Documents.Sales;
 using LanvoLix.Models.Settings;
@@ -57,7 +56,7 @@ namespace BelriRa.MELDEVIOFiscalization
                 if (TSFiscalDriveAPISettingsViewModel.LoadSettings().IsV4Protocol)
                         return new TSFiscalManager();
                 else
-                        return new JsonHttpApiManager();
+                        return new FiscalizationManager();
                 // None and any other unlisted type give null, and the caller must handle that.
                 default:
                     return null;
@@ -94,7 +93,7 @@ namespace BelriRa.MELDEVIOFiscalization
         /// Блокируем возможность фискализации для конкретного филиала
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal void LockFiscalLine()
+        internal void StartFiscalization()
         {
             using (QuameniaKassaContext db = new QuameniaKassaContext())
             {
@@ -134,7 +133,7 @@ namespace BelriRa.MELDEVIOFiscalization
         /// Разблокируем возможность фискализации для конкретного филиала
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal void UnLockFiscalLine()
+        internal void EndFiscalization()
         {
             using (QuameniaKassaContext db = new QuameniaKassaContext())
             {

@@ -76,8 +76,8 @@ namespace BelriRa.MELDEVIOFiscalization.MELDEVIODirect
                 }
                 else
                 {
-                    MELDEVIO.VirtualPOS.MeldevioManager.ResetConfiguration();
-                    new MELDEVIO.VirtualPOS.MeldevioManager().CheckStatus(editUrl.Text);
+                    FiscalizationManager.ResetManagers();
+                    new FiscalizationManager().CheckConnection(editUrl.Text);
                     XtraMessageBox.Show("Тест пройден", "Статус", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }         
             }

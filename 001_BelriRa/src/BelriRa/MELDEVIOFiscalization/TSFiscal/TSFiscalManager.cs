@@ -569,7 +569,7 @@ namespace BelriRa.MELDEVIOFiscalization.TSFiscal
 
         public void PrintReceipt(Guid ReceipId)
         {
-            PrintService.PrintReceipt(ReceipId);
+            Printing.ReceiptPrinter.PrintSale(ReceipId);
         }
 
         public  void PrintCurrentZReport()
@@ -577,7 +577,7 @@ namespace BelriRa.MELDEVIOFiscalization.TSFiscal
             var shifInfo = GetCurrentShift();
             var set = FiscalDriveAPISettingsService.Load();
             var view = new OFDZReportPrintView(shifInfo,set.OficcialName,set.СompanyAddress,set.SerialNumber,set.INN);
-            PrintService.Print(view.MainPanel);
+            Printing.ReceiptPrinter.PrintPanel(view.MainPanel);
         }
 
         public void CheckStatus()

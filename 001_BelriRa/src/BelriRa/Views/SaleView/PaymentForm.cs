@@ -35,7 +35,7 @@ namespace BelriRa.Views.SaleView
             // ShowDialogLoyattyCard adds the height back once it is shown.
             this.Height -= lcgApplyLoyaltyCardAction.Height;
             this.PaymentType = PaymentType;
-            OnlinePaymentManager = OnlinePaymentManagerFactory.GetManagerByPaymaentType(PaymentType);
+            OnlinePaymentManager = OnlinePaymentFactory.Create(PaymentType);
             lcgCard.Text = PaymentType.ToDescription();
             saleModel = new SaleModelViewModel(this, PaymentType);
             saleModelBindingSource.DataSource = saleModel;
@@ -393,7 +393,7 @@ namespace BelriRa.Views.SaleView
                     }
                     else
                     {
-                        SaleReceiptPrinterService.Print(saleModel.Model.Id);
+                        Printing.ReceiptPrinter.PrintSale(saleModel.Model.Id);
                     }
                 }
                 catch (Exception ex)

@@ -329,7 +329,7 @@ namespace BelriRa.Views.SaleView
                 {
                     // The pin pad indication is switched off after the send and also in the catch
                     // below, so it does not stay lit after a failure.
-                    _fiscalizationManagerFactory.TurnOnIndicationPinPad();
+                    _fiscalizationManagerFactory.StartFiscalization();
 
                     using (var ctx = _model.CreateQuameniaKassaContext())
                     {
@@ -347,7 +347,7 @@ namespace BelriRa.Views.SaleView
 
                     fiscalizationResult = FiscalizationManager.SendReceiptToMELDEVIO(_model.Model.Id);
 
-                    _fiscalizationManagerFactory.TurnOffIndicationPinPad(); 
+                    _fiscalizationManagerFactory.EndFiscalization(); 
 
                     _model.SaveFiscalReceipInfo(new FiscalReceipInfo
                     {
@@ -371,7 +371,7 @@ namespace BelriRa.Views.SaleView
             {
                 if(_fiscalizationManagerFactory.IsFiscalizationEnabled)
                 {
-                    _fiscalizationManagerFactory.TurnOffIndicationPinPad();
+                    _fiscalizationManagerFactory.EndFiscalization();
                 }
 
                 _model.SetSaleStateOldValue(oldSaleState);
@@ -424,7 +424,7 @@ namespace BelriRa.Views.SaleView
                     }
                     else
                     {
-                        ReceiptPrinter.Print(_model.Model.Id);
+                        Printing.ReceiptPrinter.PrintSale(_model.Model.Id);
                     }
                 }
                 catch (Exception ex)
