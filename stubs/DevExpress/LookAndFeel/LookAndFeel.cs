@@ -4,28 +4,17 @@ using System.ComponentModel;
 
 namespace DevExpress.LookAndFeel
 {
-    public enum LookAndFeelStyle { Flat, UltraFlat, Style3D, Office2003, WindowsXP, Skin }
-
-    /// <summary>The chosen skin and palette by name; the stand-in draws plain WinForms and only keeps the names.</summary>
+    /// <summary>The application's skin. The stand-in draws plain WinForms, so the skin never changes.</summary>
     public class UserLookAndFeel
     {
         public static UserLookAndFeel Default { get; } = new UserLookAndFeel();
-        string skinName = "Basic", paletteName = "";
-        public string SkinName { get => skinName; set { skinName = value; StyleChanged?.Invoke(this, EventArgs.Empty); } }
-        public string ActiveSkinName => SkinName;
-        public string ActiveSvgPaletteName => paletteName;
-        public LookAndFeelStyle Style { get; set; } = LookAndFeelStyle.Skin;
-        public bool UseDefaultLookAndFeel { get; set; } = true;
-        public void SetSkinStyle(string skin) => SkinName = skin;
-        public void SetSkinStyle(string skin, string palette) { paletteName = palette ?? ""; SkinName = skin; }
-        public event EventHandler StyleChanged;
+        public event EventHandler StyleChanged { add { } remove { } }
     }
 
     public class DefaultLookAndFeel : Component
     {
         public DefaultLookAndFeel() { }
         public DefaultLookAndFeel(IContainer container) { container?.Add(this); }
-        public UserLookAndFeel LookAndFeel => UserLookAndFeel.Default;
     }
 }
 

@@ -8,12 +8,11 @@ using DevExpress.Utils;
 
 namespace DevExpress.XtraEditors.Controls
 {
-    public enum ButtonPredefines { Glyph, Combo, Ellipsis, Plus, Minus, Delete, OK, Close, Search, Clear, DropDown, Right, Left, Up, Down, Redo, Undo }
+    public enum ButtonPredefines { Glyph, Combo, Ellipsis, Plus, Search, Clear }
     public enum TextEditStyles { Standard, DisableTextEditor, HideTextEditor }
-    public enum BorderStyles { Default, NoBorder, Simple, Flat, HotFlat, UltraFlat, Style3D, Office2003 }
+    public enum BorderStyles { Default, NoBorder }
     public enum PaintStyles { Default, Light }
-    public enum EditValueChangedFiringMode { Default, Buffered }
-    public enum CheckStyles { Standard, Radio }
+    public enum EditValueChangedFiringMode { Default }
 
     public class EditorButtonImageOptions
     {
@@ -30,24 +29,20 @@ namespace DevExpress.XtraEditors.Controls
             SerializableAppearanceObject appearanceHovered, SerializableAppearanceObject appearancePressed,
             SerializableAppearanceObject appearanceDisabled, string toolTip, object tag, SuperToolTip superTip, ToolTipAnchor toolTipAnchor)
         {
-            Kind = kind; Caption = caption; Width = width; Enabled = enabled; Visible = visible; IsLeft = isLeft;
-            ImageOptions = imageOptions ?? new EditorButtonImageOptions(); Shortcut = shortcut; ToolTip = toolTip; Tag = tag;
+            Kind = kind; Caption = caption; Width = width; Enabled = enabled; Visible = visible;
+            ImageOptions = imageOptions ?? new EditorButtonImageOptions(); Shortcut = shortcut;
         }
         public ButtonPredefines Kind { get; set; }
         public string Caption { get; set; } = "";
         public int Width { get; set; } = -1;
         public bool Enabled { get; set; } = true;
         public bool Visible { get; set; } = true;
-        public bool IsLeft { get; set; }
         public EditorButtonImageOptions ImageOptions { get; set; } = new EditorButtonImageOptions();
         public KeyShortcut Shortcut { get; set; }
-        public string ToolTip { get; set; }
-        public object Tag { get; set; }
 
         internal string Glyph => !string.IsNullOrEmpty(Caption) ? Caption :
-            Kind == ButtonPredefines.Combo || Kind == ButtonPredefines.DropDown ? "▼" : Kind == ButtonPredefines.Plus ? "+" :
-            Kind == ButtonPredefines.Minus ? "-" : Kind == ButtonPredefines.Delete || Kind == ButtonPredefines.Clear || Kind == ButtonPredefines.Close ? "×" :
-            Kind == ButtonPredefines.Search ? "?" : Kind == ButtonPredefines.OK ? "OK" : ImageOptions.Image != null ? "" : "…";
+            Kind == ButtonPredefines.Combo ? "▼" : Kind == ButtonPredefines.Plus ? "+" : Kind == ButtonPredefines.Clear ? "×" :
+            Kind == ButtonPredefines.Search ? "?" : ImageOptions.Image != null ? "" : "…";
     }
 
     public class EditorButtonCollection : List<EditorButton>
@@ -65,20 +60,8 @@ namespace DevExpress.XtraEditors.Controls
     }
     public delegate void ButtonPressedEventHandler(object sender, ButtonPressedEventArgs e);
 
-    public class AddNewValueEventArgs : EventArgs
-    {
-        public object NewValue { get; set; }
-        public bool Cancel { get; set; }
-    }
+    public class AddNewValueEventArgs : EventArgs { }
     public delegate void AddNewValueEventHandler(object sender, AddNewValueEventArgs e);
-
-    public class ChangingEventArgs : CancelEventArgs
-    {
-        public ChangingEventArgs(object oldValue, object newValue) { OldValue = oldValue; NewValue = newValue; }
-        public object OldValue { get; }
-        public object NewValue { get; set; }
-    }
-    public delegate void ChangingEventHandler(object sender, ChangingEventArgs e);
 
     /// <summary>A column of a look-up editor's list: the field shown and its caption.</summary>
     public class LookUpColumnInfo
@@ -87,17 +70,14 @@ namespace DevExpress.XtraEditors.Controls
         public LookUpColumnInfo(string fieldName, string caption) { FieldName = fieldName; Caption = caption; }
         public string FieldName { get; set; }
         public string Caption { get; set; }
-        public bool Visible { get; set; } = true;
     }
 
     public class ImageComboBoxItem
     {
         public ImageComboBoxItem() { }
-        public ImageComboBoxItem(string description, object value, int imageIndex) { Description = description; Value = value; ImageIndex = imageIndex; }
-        public ImageComboBoxItem(string description, object value) : this(description, value, -1) { }
+        public ImageComboBoxItem(string description, object value, int imageIndex) { Description = description; Value = value; }
         public string Description { get; set; }
         public object Value { get; set; }
-        public int ImageIndex { get; set; }
         public override string ToString() => Description;
     }
 
@@ -105,11 +85,10 @@ namespace DevExpress.XtraEditors.Controls
     {
         public RadioGroupItem() { }
         public RadioGroupItem(object value, string description) { Value = value; Description = description; }
-        public RadioGroupItem(object value, string description, bool enabled, object tag, string toolTip) : this(value, description) { Enabled = enabled; Tag = tag; ToolTip = toolTip; }
+        public RadioGroupItem(object value, string description, bool enabled, object tag, string toolTip) : this(value, description) { Enabled = enabled; ToolTip = toolTip; }
         public object Value { get; set; }
         public string Description { get; set; }
         public bool Enabled { get; set; } = true;
-        public object Tag { get; set; }
         public string ToolTip { get; set; }
     }
 
