@@ -2,7 +2,6 @@ using eposApiClient;
 using eposApiClient.Models;
 using eposApiClient.Models.Responce;
 using Newtonsoft.Json;
-using MELDEVIO.VirtualPOS;
 using BelriRa.MELDEVIOFiscalization;
 using BelriRa.Views.VirtualPOS;
 using BelriRa.Views.DocumentView.SaleView;

@@ -10,7 +10,6 @@ using System.Linq;
 using LanvoLix.Models.Documents;
 using LanvoLix.Models.Documents.Sales;
 using LanvoLix.Models.Settings;
-using BelriRa.Infrastructure;
 using BelriRa.MELDEVIOFiscalization.MELDEVIODirect;
 using BelriRa.MELDEVIOFiscalization.MELDEVIOPaymentSetting;
 using BelriRa.Views.DocumentView.SaleView;
@@ -729,7 +728,7 @@ namespace BelriRa.MELDEVIOFiscalization
 
             var d = GetCurrentShift();
 
-            var sss = FiscalDriveAPISettingsService.Load();
+            var sss = TSFiscalDriveAPISettingsViewModel.LoadSettings();
 
             var v = new OFDZReportPrintView(d, sss.OficcialName, sss.СompanyAddress, sss.SerialNumber, sss.INN);
 

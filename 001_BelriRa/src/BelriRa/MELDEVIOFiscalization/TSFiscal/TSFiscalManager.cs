@@ -2,17 +2,11 @@ using Newtonsoft.Json;
 using LanvoLix;
 using LanvoLix.Models.Documents;
 using LanvoLix.Models.Documents.Sales;
-using BelriRa.EposPrinter;
-using BelriRa.GlobalSettings;
 using BelriRa.MELDEVIOFiscalization.MELDEVIODirect;
 using BelriRa.MELDEVIOFiscalization.MELDEVIOPaymentSetting;
 using BelriRa.Views.DocumentView.SaleView;
-using BelriRa.Views.ReportView;
 using BelriRa.Views.SaleView;
 using BelriRa.Views.VirtualPOS;
-using QuameniaKassa.Extensions;
-using QuameniaKassa.MeldevioApi.Baraka;
-using QuameniaKassa.MELDEVIOFiscalization.OneyeFD;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -20,7 +14,6 @@ using System.Net;
 using System.Net.Http;
 using System.Text;
 using System.Windows;
-using static QuameniaKassa.MeldevioApi.Baraka.FiscalMemoryInfoResponse;
 
 namespace BelriRa.MELDEVIOFiscalization.TSFiscal
 {
@@ -575,7 +568,7 @@ namespace BelriRa.MELDEVIOFiscalization.TSFiscal
         public  void PrintCurrentZReport()
         {
             var shifInfo = GetCurrentShift();
-            var set = FiscalDriveAPISettingsService.Load();
+            var set = TSFiscalDriveAPISettingsViewModel.LoadSettings();
             var view = new OFDZReportPrintView(shifInfo,set.OficcialName,set.СompanyAddress,set.SerialNumber,set.INN);
             Printing.ReceiptPrinter.PrintPanel(view.MainPanel);
         }
