@@ -4,12 +4,11 @@ using System.Linq;
 using System.Threading.Tasks;
 using LanvoLix.Models.Customers;
 using BelriRa.Views.SaleView;
-using RenriRen.Helpers;
+using NordaRo.Helpers;
 using LanvoLix.Models.Documents;
 using LanvoLix.Models.Refs;
 using Newtonsoft.Json;
 using LanvoLix;
-using RenriRen.Dto;
 
 namespace BelriRa.Views.CustomerView
 {
@@ -51,7 +50,7 @@ namespace BelriRa.Views.CustomerView
             }
             try
             {
-                var res = Api.Get().GetContent<CerberusBalanceInfo>($"api/Loyalties/TotalBonus?customerId={Model.Id}");
+                var res = Managers.API.ApiManager.Instance.GET<CerberusBalanceInfo>($"api/Loyalties/TotalBonus?customerId={Model.Id}");
                 if (res != null)
                 {
                     Balance = res.Balance.ToString("N0");
@@ -63,7 +62,7 @@ namespace BelriRa.Views.CustomerView
             }
             catch (Exception ex)
             {
-                ex.ShowAlert();
+                ex.ShowError();
                 Balance = $"Баланс не найден";
             }
             RaisePropertyChanged(nameof(Balance));
