@@ -143,12 +143,12 @@ namespace BelriRa
                 decimal discountPayment = 0;
                 decimal otherPayment = 0;
 
-                var paymentSettings = new MELDEVIOPaymentSettingCollection();
+                var paymentSettings = new MELDEVIOPaymentSettingViewModel(null);
                 paymentSettings.Load();
 
                 foreach (var paymentItem in payments)
                 {
-                    var type = paymentSettings.GetMELDEVIOPaymentTypeByPaymentTypeId(paymentItem.PaymentTypeId);
+                    var type = paymentSettings.GetMELDEVIOPaymentByPaymentTypeId(paymentItem.PaymentTypeId);
 
                     if (type == MELDEVIOPaymentType.BankCard)
                     {

@@ -152,7 +152,7 @@ namespace BelriRa.MELDEVIOFiscalization
 
                 var bb44 = 0m;
 
-                var service = new PaymentTypeService(null);
+                var service = new MELDEVIOPaymentSettingViewModel(null);
 
                 service.Load();
 
@@ -160,7 +160,7 @@ namespace BelriRa.MELDEVIOFiscalization
                 // contribute to no total.
                 foreach (var rr in m11)
                 {
-                    var pppp = service.GetMELDEVIOPaymentTypeById(rr.PaymentTypeId);
+                    var pppp = service.GetMELDEVIOPaymentByPaymentTypeId(rr.PaymentTypeId);
 
                     if (pppp == MELDEVIOPaymentType.BankCard)
                     {
@@ -222,7 +222,7 @@ namespace BelriRa.MELDEVIOFiscalization
                 {
                     var subAmount = kj.Price - kj.Discount - kj.Other;
 
-                    kj.VAT = subAmount.GetVATPriceFromTotal((decimal)kj.VATPercent);
+                    kj.VAT = VatCalculator.GetVatAmount(subAmount, (decimal)kj.VATPercent);
 
                     if (subAmount == 0)
                     {
@@ -306,18 +306,18 @@ namespace BelriRa.MELDEVIOFiscalization
         {
             var item = new DocumentCheckItemDTO();
 
-            // MassPriceCalculator keeps its results in static state, so each Update must be
-            // followed directly by a read of TotalAmount before the next Update.
-            MassPriceCalculator.Update(quantity, saleItem.PiecesCount, saleItem.SalePrice);
+            // PackageCalculator keeps its results in static state, so each Calculate must be
+            // followed directly by a read of TotalAmount before the next Calculate.
+            PackageCalculator.Calculate(quantity, saleItem.PiecesCount, saleItem.SalePrice);
 
             // Price and discount are truncated to whole units and made non-negative, so a negative
             // quantity still produces positive amounts.
-            item.Price = (long)Math.Abs(MassPriceCalculator.TotalAmount);
+            item.Price = (long)Math.Abs(PackageCalculator.TotalAmount);
 
             // DiscountPercentage is multiplied by the line total as a fraction, not divided by
             // 100. The result is rounded to 2 places and then truncated to a whole number.
             item.Discount = (decimal)(long)Math.Abs(Math.Round(
-                (saleItem.DiscountPercentage.GetValueOrDefault(0) * MassPriceCalculator.TotalAmount), 2));
+                (saleItem.DiscountPercentage.GetValueOrDefault(0) * PackageCalculator.TotalAmount), 2));
 
             item.VATPercent = (int)(saleItem.VAT);
 
@@ -325,9 +325,9 @@ namespace BelriRa.MELDEVIOFiscalization
             {
                 // VAT is taken from the sold price rather than the list price, so it reflects the
                 // discounted amount.
-                MassPriceCalculator.Update(quantity, saleItem.PiecesCount, saleItem.SoldPrice);
+                PackageCalculator.Calculate(quantity, saleItem.PiecesCount, saleItem.SoldPrice);
 
-                item.VAT = (long)Math.Abs(MassPriceCalculator.TotalAmount.GetVATPriceFromTotal(saleItem.VAT));
+                item.VAT = (long)Math.Abs(VatCalculator.GetVatAmount(PackageCalculator.TotalAmount, saleItem.VAT));
             }
 
             if (!string.IsNullOrWhiteSpace(saleItem.Barcode))
@@ -367,7 +367,7 @@ namespace BelriRa.MELDEVIOFiscalization
             {
                 // Labels are converted to DataMatrix form only when present, so an empty label
                 // stays empty.
-                label = DataMatrixConverter.ToDataMatrix(productLabel);
+                label = NordaRo.DataConfigurations.ProductLabelHelper.GetProductLabel(productLabel);
             }
 
             item.Label = label;

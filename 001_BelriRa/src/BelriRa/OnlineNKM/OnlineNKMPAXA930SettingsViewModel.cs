@@ -1,5 +1,6 @@
 using System.ComponentModel;
 using System.IO;
+using BelriRa.Managers;
 using BelriRa.Views;
 using Newtonsoft.Json;
 

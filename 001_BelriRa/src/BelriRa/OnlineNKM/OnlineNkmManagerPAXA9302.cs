@@ -90,7 +90,7 @@ namespace BelriRa.OnlineNKM
         {
             var r = new SaleRequestDTO();
             var sale = new Sale();
-            using (var db = DbProvider.GetContextOrThrow())
+            using (var db = KassaContextFactory.CreateContext())
             {
                 // First throws if the sale id does not exist.
                 sale = db.Sales.First(_ => _.Id == ReceiptId);
@@ -222,7 +222,7 @@ namespace BelriRa.OnlineNKM
             // per unit of Quantity when PiecesCount is 0 or less. For example, TotalAmount 30000
             // over 3 pieces with quantity 2 gives 20000. A zero divisor throws
             // DivideByZeroException.
-            var itemSalePriceofPiece = quantity * (item.TotalAmount / (item.PiecesCount > 0 ? item.PiecesCount : item.Quantity));
+            var itemSalePriceofPiece = quantity * (item.TotalSalePrice / (item.PiecesCount > 0 ? item.PiecesCount : item.Quantity));
             var product = new SaleRequestDTOProduct()
             {
                 id = item.ProductId.ToString(),
@@ -247,7 +247,7 @@ namespace BelriRa.OnlineNKM
             var r = new RefundRequestDTO();
 
             Sale sale = new Sale();
-            using (var db = DbProvider.GetContextOrThrow())
+            using (var db = KassaContextFactory.CreateContext())
             {
                 sale = db.Sales.First(_ => _.Id == ReceipId);
                 // A refund must point to the fiscalized parent sale. Its ReceiptSeq becomes the

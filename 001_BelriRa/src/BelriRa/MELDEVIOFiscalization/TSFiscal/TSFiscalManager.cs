@@ -156,13 +156,13 @@ namespace BelriRa.MELDEVIOFiscalization.TSFiscal
 
                 var sps = context.SalePayments.Where(o => o.SaleId == SaleReceiptId).ToList();
 
-                var paymentType = new PaymentTypeSettingsService(null);
+                var paymentType = new MELDEVIOPaymentSettingViewModel(null);
                 paymentType.Load();
 
                 // A payment whose type maps to none of these four MELDEVIO kinds adds to no sum.
                 foreach (var _sp in sps)
                 {
-                    var pg = paymentType.GetMELDEVIOPaymentType(_sp.PaymentTypeId);
+                    var pg = paymentType.GetMELDEVIOPaymentByPaymentTypeId(_sp.PaymentTypeId);
 
                     if (pg == MELDEVIOPaymentType.BankCard)
                     {
@@ -254,7 +254,7 @@ namespace BelriRa.MELDEVIOFiscalization.TSFiscal
                     // is used.
                     var cardPayment = context.SalePayments.Where(o => o.SaleId == SaleReceiptId)
                           .Join(context.PaymentTypes, p => p.PaymentTypeId, pt => pt.Id, (p, pt) => new { p, pt })
-                          .Where(o => o.p.SaleId == SaleReceiptId && o.pt.PaymentView == 1)
+                          .Where(o => o.p.SaleId == SaleReceiptId && o.pt.PaymentView == LanvoLix.Models.Settings.PaymentView.BankCard)
                           .Select(o => o.p).FirstOrDefault();
 
                     if (cardPayment != null)
@@ -282,7 +282,7 @@ namespace BelriRa.MELDEVIOFiscalization.TSFiscal
                     // Payment view 2 carries the QR payment data, merged into the same ExtraInfo.
                     cardPayment = context.SalePayments.Where(o => o.SaleId == SaleReceiptId)
                       .Join(context.PaymentTypes, p => p.PaymentTypeId, pt => pt.Id, (p, pt) => new { p, pt })
-                      .Where(o => o.p.SaleId == SaleReceiptId && o.pt.PaymentView == 2)
+                      .Where(o => o.p.SaleId == SaleReceiptId && o.pt.PaymentView == LanvoLix.Models.Settings.PaymentView.Online)
                       .Select(o => o.p).FirstOrDefault();
                     if (cardPayment != null)
                     {
@@ -382,7 +382,7 @@ namespace BelriRa.MELDEVIOFiscalization.TSFiscal
 
             if (!string.IsNullOrEmpty(labelTemp))
             {
-                labelTemp = ProductLabelHelper.CheckStringLable(productLabel);
+                labelTemp = NordaRo.DataConfigurations.ProductLabelHelper.GetProductLabel(productLabel);
             }
 
             // A label entry is always added, even when it is empty, so every line has exactly one

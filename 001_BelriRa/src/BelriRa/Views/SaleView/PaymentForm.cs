@@ -286,9 +286,9 @@ namespace BelriRa.Views.SaleView
             var result = new FiscalizationResult();
             try
             {
-                var meldevioPaymentSettings = new MELDEVIOPayment(null);
+                var meldevioPaymentSettings = new MELDEVIOFiscalization.MELDEVIOPaymentSetting.MELDEVIOPaymentSettingViewModel(null);
                 meldevioPaymentSettings.Load();
-                var meldevioPaymentSetting = meldevioPaymentSettings.SelectSetting((int)PaymentType);
+                var meldevioPaymentSetting = meldevioPaymentSettings.GetMELDEVIOPaymentByPaymentTypeId((int)PaymentType);
                 
                 // Payment types whose fiscal setting is DoNotFiscalization skip sending to the
                 // fiscal service but still reload the receipt number.
