@@ -709,7 +709,7 @@ namespace BelriRa
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void PrintCurrentZReport()
         {
-            PrintingServise.PrintEposCurrentZReport(GetCurrentShift().paycheck.ToString());
+            Printing.ReceiptPrinter.PrintText(GetCurrentShift().paycheck.ToString());
         }
 
         #endregion

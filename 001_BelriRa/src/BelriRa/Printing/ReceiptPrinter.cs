@@ -1,6 +1,7 @@
 using DevExpress.Pdf;
 using DevExpress.XtraPdfViewer;
 using LanvoLix.Models.Documents.Sales;
+using NordaRo.Helpers;
 using System;
 using System.Collections.Generic;
 using System.Drawing.Printing;
@@ -71,7 +72,7 @@ namespace BelriRa.Printing {
                 return true;
             }
             catch(Exception e) {
-                BelriRa.Logging.ErrorLogger.Log(e);
+                e.WriteErrorToFile();
             }
             return false;
         }
@@ -127,7 +128,7 @@ namespace BelriRa.Printing {
                 return true;
             }
             catch (Exception e) {
-                BelriRa.Logging.ErrorLogger.Log(e);
+                e.WriteErrorToFile();
             }
             return false;
         }
@@ -140,7 +141,7 @@ namespace BelriRa.Printing {
                     return true;
                 }
                 catch(Exception e) {
-                    BelriRa.Logging.ErrorLogger.Log(e);
+                    e.WriteErrorToFile();
                 }
             }
             return false;
@@ -179,7 +180,7 @@ namespace BelriRa.Printing {
             }
             catch (Exception e)
             {
-                BelriRa.Logging.ErrorLogger.Log(e);
+                e.WriteErrorToFile();
             }
             return;
         }
@@ -275,7 +276,7 @@ namespace BelriRa.Printing {
                     }
                 }
                 catch(Exception e) {
-                    BelriRa.Logging.ErrorLogger.Log(e);
+                    e.WriteErrorToFile();
                 }
             }
         }
