@@ -1,14 +1,5 @@
-using Baracode.BarcodeLabelCreator;
 using LanvoLix.Models.Documents;
 using LanvoLix.Models.Documents.Sales;
-using LanvoLix.Models.Shared.Labels;
-using LanvoLix.Repository;
-using BelriRa.Extentions;
-using BelriRa.MELDEVIOFiscalization.MELDEVIO.Configuration;
-using BelriRa.Utils;
-using BelriRa.Views.Helpers.Zebra;
-using BelriRa.Views.MainWindowView;
-using BelriRa.Views.Medforces;
 using BelriRa.Views.SaleView;
 using BelriRa.Views.SaleView.SalePrint;
 using BelriRa.Views.VirtualPOS;
