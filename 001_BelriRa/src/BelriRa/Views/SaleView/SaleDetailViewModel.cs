@@ -851,6 +851,14 @@ namespace BelriRa.Views.SaleView
         }
 
         /// <summary>
+        /// Снимает карту лояльности с чека: покупатель отвязывается, сохраняет вызывающий
+        /// </summary>
+        internal void UpdateDiscountCard(QuameniaKassaContext db)
+        {
+            db.Sales.First(x => x.Id == Model.Id).CustomerId = null;
+        }
+
+        /// <summary>
         /// Parks the receipt for payment. Any existing payments are cleared and the state becomes
         /// AwaitPayment. A Blocked receipt can be parked only by the user who holds it.
         /// </summary>
