@@ -13,7 +13,6 @@ using MELDEVIO.VirtualPOS;
 using MELDEVIO.VirtualPOS.MeldevioJsonModel;
 using MELDEVIO.VirtualPOS.MeldevioJsonModel.Checks;
 using MELDEVIO.VirtualPOS.MeldevioJsonModel.Events;
-using OfflineFiscalization;
 using OnlineNKM;
 using LanvoLix;
 using LanvoLix.Entities;
@@ -46,6 +45,7 @@ using RenriRen.Device.Models;
 using RenriRen.Device.Services.ShtrafMK800;
 using RenriRen.Device.Services.SpreadTD288;
 using RawInput_dll;
+using NordaRo.Helpers;
 using Constants = BelriRa.Helpers.Constants;
 
 namespace BelriRa
@@ -98,7 +98,7 @@ namespace BelriRa
             }
             catch (Exception exception)
             {
-                ApplicationHelper.ExceptionHandle(exception);
+                exception.ShowError();
             }
         }
 
@@ -133,7 +133,7 @@ namespace BelriRa
             saleAndReturnControl1.Focus();
         }
 
-        private void MainForm_Load(object sender, EventArgs e)
+        private void RestoreOpenedDocuments()
         {
             try
             {
@@ -163,7 +163,7 @@ namespace BelriRa
             }
             catch (Exception exception)
             {
-                ApplicationHelper.ExceptionHandle(exception);
+                exception.ShowError();
             }
         }
 
@@ -178,7 +178,7 @@ namespace BelriRa
             catch (Exception exception)
             {
                 CloseLoadingPanel();
-                ApplicationHelper.ExceptionHandle(exception);
+                exception.ShowError();
             }
         }
 
@@ -197,7 +197,7 @@ namespace BelriRa
             }
             catch (Exception exception)
             {
-                ApplicationHelper.ExceptionHandle(exception);
+                exception.ShowError();
             }
         }
 
@@ -257,7 +257,7 @@ namespace BelriRa
             }
             catch (Exception exception)
             {
-                ApplicationHelper.ExceptionHandle(exception);
+                exception.ShowError();
             }
         }
 
@@ -271,7 +271,7 @@ namespace BelriRa
             }
             catch (Exception exception)
             {
-                ApplicationHelper.ExceptionHandle(exception);
+                exception.ShowError();
             }
         }
 
@@ -285,7 +285,7 @@ namespace BelriRa
             }
             catch (Exception exception)
             {
-                ApplicationHelper.ExceptionHandle(exception);
+                exception.ShowError();
             }
         }
 
@@ -299,7 +299,7 @@ namespace BelriRa
             }
             catch (Exception exception)
             {
-                ApplicationHelper.ExceptionHandle(exception);
+                exception.ShowError();
             }
         }
 
@@ -316,7 +316,7 @@ namespace BelriRa
             }
             catch (Exception exception)
             {
-                ApplicationHelper.ExceptionHandle(exception);
+                exception.ShowError();
             }
         }
 
@@ -329,7 +329,7 @@ namespace BelriRa
             }
             catch (Exception exception)
             {
-                ApplicationHelper.ExceptionHandle(exception);
+                exception.ShowError();
             }
         }
 
@@ -343,7 +343,7 @@ namespace BelriRa
             }
             catch (Exception exception)
             {
-                ApplicationHelper.ExceptionHandle(exception);
+                exception.ShowError();
             }
         }
 
@@ -355,7 +355,7 @@ namespace BelriRa
             }
             catch (Exception exception)
             {
-                ApplicationHelper.ExceptionHandle(exception);
+                exception.ShowError();
             }
         }
 
@@ -367,7 +367,7 @@ namespace BelriRa
             }
             catch (Exception exception)
             {
-                ApplicationHelper.ExceptionHandle(exception);
+                exception.ShowError();
             }
         }
 
@@ -381,7 +381,7 @@ namespace BelriRa
             }
             catch (Exception exception)
             {
-                ApplicationHelper.ExceptionHandle(exception);
+                exception.ShowError();
             }
         }
 
@@ -408,7 +408,7 @@ namespace BelriRa
             }
             catch (Exception ex)
             {
-                ApplicationHelper.ExceptionHandle(ex);
+                ex.ShowError();
             }
         }
 
@@ -475,7 +475,7 @@ namespace BelriRa
                         catch (Exception ex)
                         {
                             CloseLoadingPanel();
-                            ApplicationHelper.ExceptionHandle(ex);
+                            ex.ShowError();
                         }
 
                         CloseLoadingPanel();
@@ -509,7 +509,7 @@ namespace BelriRa
                             }
                             catch (Exception exception)
                             {
-                                ApplicationHelper.ExceptionHandle(exception);
+                                exception.ShowError();
                                 _keyChars = string.Empty;
                                 return;
                             }
@@ -567,7 +567,7 @@ namespace BelriRa
             }
             catch (Exception ex)
             {
-                ApplicationHelper.ExceptionHandle(ex);
+                ex.ShowError();
             }
 
             try
@@ -577,7 +577,7 @@ namespace BelriRa
             }
             catch (Exception exception)
             {
-                ApplicationHelper.ExceptionHandle(exception);
+                exception.ShowError();
                 throw;
             }
         }
@@ -608,7 +608,7 @@ namespace BelriRa
             if (e.KeyCode == Keys.F11)
             {
                 var saleDetailForm = ActiveDocumentForm as IPaymentSupportForm;
-                saleDetailForm?.PayByCard(PaymentTypeEnum.UzCard);
+                saleDetailForm?.PayByCard(PaymentTypeEnum.Uzcard);
             }
 
             // ХУМО просканировать
@@ -641,7 +641,7 @@ namespace BelriRa
                 }
                 catch (Exception ex)
                 {
-                    ApplicationHelper.ExceptionHandle(ex);
+                    ex.ShowError();
                 }
             }
 
@@ -653,7 +653,7 @@ namespace BelriRa
                 }
                 catch (Exception ex)
                 {
-                    ApplicationHelper.ExceptionHandle(ex);
+                    ex.ShowError();
                 }
             }
 
@@ -686,7 +686,7 @@ namespace BelriRa
                 }
                 catch (Exception ex)
                 {
-                    ApplicationHelper.ExceptionHandle(ex);
+                    ex.ShowError();
                 }
             }
 
@@ -709,7 +709,7 @@ namespace BelriRa
                 }
                 catch (Exception ex)
                 {
-                    ApplicationHelper.ExceptionHandle(ex);
+                    ex.ShowError();
                 }
             }
 
@@ -727,7 +727,7 @@ namespace BelriRa
                 }
                 catch (Exception ex)
                 {
-                    ApplicationHelper.ExceptionHandle(ex);
+                    ex.ShowError();
                 }
             }
         }
@@ -746,7 +746,7 @@ namespace BelriRa
             }
             catch (Exception ex)
             {
-                ApplicationHelper.ExceptionHandle(ex);
+                ex.ShowError();
             }
         }
 
@@ -768,7 +768,7 @@ namespace BelriRa
             }
             catch (Exception exception)
             {
-                ApplicationHelper.ExceptionHandle(exception);
+                exception.ShowError();
             }
         }
 
@@ -782,7 +782,7 @@ namespace BelriRa
             }
             catch (Exception exception)
             {
-                ApplicationHelper.ExceptionHandle(exception);
+                exception.ShowError();
             }
         }
 
@@ -796,7 +796,7 @@ namespace BelriRa
             }
             catch (Exception exception)
             {
-                ApplicationHelper.ExceptionHandle(exception);
+                exception.ShowError();
             }
         }
 
@@ -810,7 +810,7 @@ namespace BelriRa
             }
             catch (Exception exception)
             {
-                ApplicationHelper.ExceptionHandle(exception);
+                exception.ShowError();
             }
         }
 
@@ -824,7 +824,7 @@ namespace BelriRa
             }
             catch (Exception exception)
             {
-                ApplicationHelper.ExceptionHandle(exception);
+                exception.ShowError();
             }
         }
 
@@ -838,7 +838,7 @@ namespace BelriRa
             }
             catch (Exception exception)
             {
-                ApplicationHelper.ExceptionHandle(exception);
+                exception.ShowError();
             }
         }
 
@@ -850,7 +850,7 @@ namespace BelriRa
             }
             catch (Exception exception)
             {
-                ApplicationHelper.ExceptionHandle(exception);
+                exception.ShowError();
             }
         }
 
