@@ -8,7 +8,7 @@ namespace BelriRa.OnlinePayment
     {
         private PaymeOnlinePaymentApiClient paymeApi;
         public PaymeOnlinePaymentManager() {
-            var settingsViewer = new PaymeSettingsViewer(null);
+            var settingsViewer = new MELDEVIO.PaymeUz.PaymeSettingsViewModel(null);
             settingsViewer.LoadSettings();
             var settings = settingsViewer.Settings;
 

@@ -8,8 +8,8 @@ namespace BelriRa.OnlinePayment
     {
         UzumBankOnlinePaymentApiClient uzumBankApiClient;
         public UzumPaymentManager() {
-            var settingsViewer = new UzumSettingsViewer(null);
-            settingsViewer.LoadSettings();
+            var settingsViewer = new DataModels.Config.MerchantSettingsViewModel(null);
+            settingsViewer.Load();
             var settings = settingsViewer.Settings;
 
             if (!settings.IsActive)

@@ -47,7 +47,7 @@ namespace BelriRa.OnlinePayment
             for (int i = 0; i < 4; i++)
             {
                 Thread.Sleep(2000);
-                var status = _xznaApiClient.PaymentStatus(response.data.paymentId);
+                var status = _xznaApiClient.CheckPayment(response.data.paymentId);
                 // A revoked payment stops at once instead of waiting out the remaining polls.
                 if (status.data.paymentStatus == "REVOKED")
                     throw new Exception("Попробуйте еще раз " + status.errorMessage);
@@ -85,7 +85,7 @@ namespace BelriRa.OnlinePayment
 
         public string SendQrCode(string paymentId, string qrCodeURL, string receiptSequence)
         {
-            var response = _xznaApiClient.SendQrCode(paymentId, qrCodeURL);
+            var response = _xznaApiClient.PayByQr(paymentId, qrCodeURL);
             if (!string.IsNullOrEmpty(response.errorMessage))
                 throw new Exception("Ошибка: " + response.errorMessage);
             return string.Empty;

@@ -32,7 +32,7 @@ namespace ClickLibrary.Services
         }
         public async Task<PaymentResponceModel> PaymentClickPass(PaymentRequestModel postModel)
         {
-            requestUri = new Uri("api/v1/create_payment");
+            requestUri = new Uri(HeaderManager.BaseAddress, "api/v1/create_payment");
             // The model is sent as a UTF-8 JSON body with the application/json content type.
             var postData = new StringContent(JsonConvert.SerializeObject(postModel), Encoding.UTF8, "application/json");
             request = new HttpRequestMessage(HttpMethod.Post, requestUri);
@@ -44,9 +44,9 @@ namespace ClickLibrary.Services
 
         public async Task<PaymentStatusResponceModel> CheckPaymentStatus(long payment_id)
         {
-            // The payment_id goes in the query string, and UserData.IdClick selects the operator
+            // The payment_id goes in the query string, and HeaderManager.merchant_user_id selects the operator
             // in the path.
-            requestUri = new Uri("api/v1/operators/" + UserData.IdClick + "/status_payment_check?payment_id=" + payment_id.ToString());
+            requestUri = new Uri(HeaderManager.BaseAddress, "api/v1/operators/" + HeaderManager.merchant_user_id + "/status_payment_check?payment_id=" + payment_id.ToString());
             request = new HttpRequestMessage(HttpMethod.Get, requestUri);
             JsonTextReader jsonReader = await APIservice.CallApi(request);
             var responce = serializer.Deserialize<PaymentStatusResponceModel>(jsonReader);
@@ -55,7 +55,7 @@ namespace ClickLibrary.Services
 
         public async Task<CancelPaymentResponceModel> CancelPayment(long payment_id)
         {
-            requestUri = new Uri("api/v1/operators/" + UserData.IdClick + "/status_payment_cancel?payment_id=" + payment_id.ToString());
+            requestUri = new Uri(HeaderManager.BaseAddress, "api/v1/operators/" + HeaderManager.merchant_user_id + "/status_payment_cancel?payment_id=" + payment_id.ToString());
             // Cancelling uses DELETE on its own path and takes the same payment_id query as the
             // status check.
             request = new HttpRequestMessage(HttpMethod.Delete, requestUri);
@@ -69,7 +69,7 @@ namespace ClickLibrary.Services
         /// </summary>
         public async Task<BaseResponce> EnablingConfirmationMode()
         {
-            requestUri = new Uri("api/v1/operator/" + UserData.IdClick);
+            requestUri = new Uri(HeaderManager.BaseAddress, "api/v1/operator/" + HeaderManager.merchant_user_id);
             request = new HttpRequestMessage(HttpMethod.Put, requestUri);
             JsonTextReader jsonReader = await APIservice.CallApi(request);
             var responce = serializer.Deserialize<BaseResponce>(jsonReader);
@@ -77,7 +77,7 @@ namespace ClickLibrary.Services
         }
         public async Task<BaseResponce> DisablingConfirmationMode()
         {
-            requestUri = new Uri("api/v1/operator/" + UserData.IdClick);
+            requestUri = new Uri(HeaderManager.BaseAddress, "api/v1/operator/" + HeaderManager.merchant_user_id);
             request = new HttpRequestMessage(HttpMethod.Delete, requestUri);
             JsonTextReader jsonReader = await APIservice.CallApi(request);
             var responce = serializer.Deserialize<BaseResponce>(jsonReader);
@@ -90,7 +90,7 @@ namespace ClickLibrary.Services
         /// </summary>
         public async Task<BaseResponce> ConfirmPayment(ConfirmPaymentRequestModel postModel)
         {
-            requestUri = new Uri("api/v1/receipts");
+            requestUri = new Uri(HeaderManager.BaseAddress, "api/v1/receipts");
             var postData = new StringContent(JsonConvert.SerializeObject(postModel), Encoding.UTF8, "application/json");
             request = new HttpRequestMessage(HttpMethod.Post, requestUri);
             request.Content = postData;

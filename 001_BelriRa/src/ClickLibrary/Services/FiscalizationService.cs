@@ -52,8 +52,8 @@ namespace ClickLibrary.Services
 
             string progretivam = "https://click.soliq.uz/mobile/biller.php";
 
-            int num = FiscalSettings.GetServiceId();
-            // The path carries the billing service id from FiscalSettings first and the payment id
+            int num = HeaderManager.service_id;
+            // The path carries the billing service id from HeaderManager first and the payment id
             // second, for example ".../fiscaldata/25/1234567" for service 25 and payment 1234567.
             varUri = new Uri(progretivam + "/operations/payments/fiscaldata/" + num.ToString() + "/" + payment_id.ToString());
 

@@ -15,17 +15,8 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using ExcelDataReader;
 using Newtonsoft.Json;
-using OnlineNKM;
 using LanvoLix;
-using BelriRa.API;
-using BelriRa.BLL.Model;
-using BelriRa.Entity;
-using BelriRa.Models;
-using BelriRa.RPC.Service;
-using BelriRa.Utils;
-using BelriRa.Views.Catalog;
 using BelriRa.Views.DMED.Models;
-using BelriRa.Views.Excel;
 using NordaRo.Helpers;
 
 namespace BelriRa.Views.DMED
