@@ -338,7 +338,7 @@ namespace BelriRa
                 // The factory is recreated after the settings dialog so fiscal changes take effect
                 // without a restart.
                 _factory = new FiscalizationManagerFactory();
-                FiscalMessageForm();
+                SetFiscalizationFunctions();
             }
             catch (Exception ex)
             {

@@ -17,5 +17,15 @@ namespace BelriRa.MELDEVIOFiscalization
         public ODSManagerSettingsViewModel(ISynchronizeInvoke synchronizeInvoke) : base(synchronizeInvoke)
 		{
 		}
+
+		/// <summary>
+		/// Настройки фабрики менеджеров фискализации (включение и тип приложения)
+		/// </summary>
+		public VirtualPOSManagerFactorySettings Settings { get; set; } = FiscalizationManagerSettingsService.Load();
+
+		public void Save()
+		{
+			FiscalizationManagerSettingsService.Save(Settings);
+		}
 	}
 }

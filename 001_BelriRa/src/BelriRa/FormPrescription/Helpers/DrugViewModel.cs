@@ -42,9 +42,9 @@ internal class DrugViewModel : BaseViewModel
         Items.Clear();
         RaisePropertyChanged(nameof(Items));
 
-        Model = Api.Api.IErs2Get(
+        Model = DmedApiClient.Instance.GET<ListPrescriptionResponse>(
            $"dmed/doctor/prescription/find/{pno}?with_relations=patient,prescription_medications.medication,ingredients&status={status}&include_medication=true&with_without_order={(withoutOrder?1:0)}"
-       ).JsonToObj<ListPrescriptionResponse>();
+       );
 
         RaisePropertyChanged(nameof(Model));
 
@@ -63,9 +63,9 @@ internal class DrugViewModel : BaseViewModel
         Items.Clear();
         RaisePropertyChanged(nameof(Items));
 
-        Model = Api.Api.IErs2Get(
+        Model = DmedApiClient.Instance.GET<ListPrescriptionResponse>(
            $"dmed/doctor/prescription/find/{pno}?with_relations=patient,prescription_medications.medication,ingredients&status={status}&include_medication=true&with_without_order={(withoutOrder?1:0)}"
-       ).JsonToObj<ListPrescriptionResponse>();
+       );
 
         RaisePropertyChanged(nameof(Model));
 
