@@ -2,7 +2,6 @@ using eposApiClient;
 using eposApiClient.Models;
 using eposApiClient.Models.Responce;
 using Newtonsoft.Json;
-using MELDEVIO.VirtualPOS;
 using BelriRa.MELDEVIOFiscalization;
 using BelriRa.Views.VirtualPOS;
 using BelriRa.Views.DocumentView.SaleView;
@@ -145,12 +144,12 @@ namespace BelriRa
                 decimal discountPayment = 0;
                 decimal otherPayment = 0;
 
-                var paymentSettings = new MELDEVIOPaymentSettingCollection();
+                var paymentSettings = new MELDEVIOPaymentSettingViewModel(null);
                 paymentSettings.Load();
 
                 foreach (var paymentItem in payments)
                 {
-                    var type = paymentSettings.GetMELDEVIOPaymentTypeByPaymentTypeId(paymentItem.PaymentTypeId);
+                    var type = paymentSettings.GetMELDEVIOPaymentByPaymentTypeId(paymentItem.PaymentTypeId);
 
                     if (type == MELDEVIOPaymentType.BankCard)
                     {
@@ -705,13 +704,13 @@ namespace BelriRa
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void PrintReceipt(Guid ReceipId)
         {
-            PrintingServise.PrintEposReceipt(ReceipId);
+            Printing.ReceiptPrinter.PrintSale(ReceipId);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void PrintCurrentZReport()
         {
-            PrintingServise.PrintEposCurrentZReport(GetCurrentShift().paycheck.ToString());
+            Printing.ReceiptPrinter.PrintText(GetCurrentShift().paycheck.ToString());
         }
 
         #endregion
