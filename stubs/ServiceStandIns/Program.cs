@@ -49,10 +49,12 @@ namespace ServiceStandIns
 
         static void Main(string[] args)
         {
-            int port = 8085;
+            // Each --port given serves every stand-in; the first one is the address receipts' links name.
+            var ports = new List<string>();
             for (int i = 0; i + 1 < args.Length; i++)
-                if (args[i] == "--port") port = int.Parse(args[i + 1]);
-            BaseUrl = $"http://127.0.0.1:{port}/";
+                if (args[i] == "--port") ports.Add(args[i + 1]);
+            if (ports.Count == 0) ports.Add("8085");
+            BaseUrl = $"http://127.0.0.1:{ports[0]}/";
 
             FiscalModule.Register();
             FiscalDrive.Register();
@@ -64,9 +66,9 @@ namespace ServiceStandIns
             Mxik.Register();
 
             var listener = new HttpListener();
-            listener.Prefixes.Add(BaseUrl);
+            ports.ForEach(port => listener.Prefixes.Add($"http://127.0.0.1:{port}/"));
             listener.Start();
-            Console.WriteLine("Service stand-ins listen on " + BaseUrl);
+            Console.WriteLine("Service stand-ins listen on 127.0.0.1, port " + string.Join(", ", ports));
 
             // One request at a time, so the in-memory state needs no locks.
             while (true)

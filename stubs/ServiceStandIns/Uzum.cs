@@ -5,7 +5,7 @@ using System.Linq;
 namespace ServiceStandIns
 {
     /// <summary>
-    /// Paths are the names of the client's UrlData constants in lower case, under any base address.
+    /// Paths as the client's UrlData names them.
     /// </summary>
     static class Uzum
     {
@@ -19,7 +19,7 @@ namespace ServiceStandIns
 
         public static void Register()
         {
-            Program.Map("POST", "initiate_one_step_payment", r =>
+            Program.Map("POST", "api/v1/payment/initiate-one-step", r =>
             {
                 var body = r.Json;
                 var transactionId = (string)body["transaction_id"];
@@ -31,15 +31,15 @@ namespace ServiceStandIns
                 payments.Add(payment);
                 return Answer(payment);
             });
-            Program.Map("POST", "check_payment_status", r => Found(r, Answer));
-            Program.Map("POST", "payment_cancel", r => Found(r, p =>
+            Program.Map("POST", "api/v1/payment/status", r => Found(r, Answer));
+            Program.Map("POST", "api/v1/payment/cancel", r => Found(r, p =>
             {
                 if (p.Status == "CANCELLED") return new Reply(new { error_code = 1010, error_message = "Платеж уже отменен", payment_id = p.Id, payment_status = p.Status });
                 p.Status = "CANCELLED";
                 p.Amount = 0;
                 return Answer(p);
             }));
-            Program.Map("POST", "payment_cancel_partial", r => Found(r, p =>
+            Program.Map("POST", "api/v1/payment/cancel-partial", r => Found(r, p =>
             {
                 var amount = (long)r.Json["amount"];
                 if (p.Status == "CANCELLED" || amount <= 0 || amount > p.Amount)
@@ -48,7 +48,7 @@ namespace ServiceStandIns
                 if (p.Amount == 0) p.Status = "CANCELLED";
                 return Answer(p);
             }));
-            Program.Map("POST", "send_fiskal_data_without_bearer", r => Found(r, p =>
+            Program.Map("POST", "api/v1/payment/fiscal-data", r => Found(r, p =>
             {
                 p.FiscalUrl = (string)r.Json["fiscal_url"];
                 return Answer(p);
