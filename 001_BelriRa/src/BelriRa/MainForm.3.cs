@@ -55,6 +55,7 @@ using Models.Request.MarkingCode;
 using ExchangeDataLib.Models;
 using System.Threading.Tasks.Schedulers;
 using BelriRa.Views.REPORTS.Reports;
+using NordaRo.Helpers;
 
 namespace BelriRa
 {
@@ -153,7 +154,7 @@ namespace BelriRa
             {
                 // Reset so the next tick can retry after a failed start.
                 inSync = false;
-                Logger.Warn(ex);
+                ex.WriteErrorToFile();
             }
         }
 
@@ -167,7 +168,7 @@ namespace BelriRa
             }
             catch (Exception ex)
             {
-                Logger.Error(ex);
+                ex.WriteErrorToFile();
             }
         }
 
@@ -187,7 +188,7 @@ namespace BelriRa
             }
             catch (Exception ex)
             {
-                Logger.Error(ex);
+                ex.WriteErrorToFile();
             }
         }
 
@@ -210,7 +211,7 @@ namespace BelriRa
             }
             catch (Exception ex)
             {
-                Logger.Error(ex);
+                ex.WriteErrorToFile();
             }
         }
 
@@ -233,7 +234,7 @@ namespace BelriRa
             }
             catch (Exception ex)
             {
-                Logger.Error(ex);
+                ex.WriteErrorToFile();
             }
         }
 
@@ -247,7 +248,7 @@ namespace BelriRa
             }
             catch (Exception ex)
             {
-                Logger.Error(ex);
+                ex.WriteErrorToFile();
             }
         }
 
@@ -261,7 +262,7 @@ namespace BelriRa
             }
             catch (Exception ex)
             {
-                Logger.Error(ex);
+                ex.WriteErrorToFile();
             }
         }
 
@@ -275,7 +276,7 @@ namespace BelriRa
             }
             catch (Exception ex)
             {
-                Logger.Error(ex);
+                ex.WriteErrorToFile();
             }
         }
 
@@ -289,7 +290,7 @@ namespace BelriRa
             }
             catch (Exception ex)
             {
-                Logger.Error(ex);
+                ex.WriteErrorToFile();
             }
         }
 
@@ -301,7 +302,7 @@ namespace BelriRa
             }
             catch (Exception ex)
             {
-                Logger.Error(ex);
+                ex.WriteErrorToFile();
             }
         }
 
@@ -313,7 +314,7 @@ namespace BelriRa
             }
             catch (Exception ex)
             {
-                Logger.Error(ex);
+                ex.WriteErrorToFile();
             }
         }
 
@@ -331,7 +332,7 @@ namespace BelriRa
             }
             catch (Exception ex)
             {
-                Logger.Error(ex);
+                ex.WriteErrorToFile();
             }
         }
 
@@ -348,7 +349,7 @@ namespace BelriRa
             }
             catch (Exception ex)
             {
-                Logger.Error(ex);
+                ex.WriteErrorToFile();
             }
 
             try
@@ -358,7 +359,7 @@ namespace BelriRa
             }
             catch (Exception ex)
             {
-                Logger.Error(ex);
+                ex.WriteErrorToFile();
             }
 
         }
@@ -372,7 +373,7 @@ namespace BelriRa
             }
             catch (Exception ex)
             {
-                Logger.Error(ex);
+                ex.WriteErrorToFile();
             }
         }
 
@@ -399,7 +400,7 @@ namespace BelriRa
             }
             catch (Exception ex)
             {
-                Logger.Error(ex);
+                ex.WriteErrorToFile();
             }
         }
 
@@ -411,7 +412,7 @@ namespace BelriRa
             }
             catch (Exception ex)
             {
-                Logger.Error(ex);
+                ex.WriteErrorToFile();
             }
         }
 
@@ -423,7 +424,7 @@ namespace BelriRa
             }
             catch (Exception ex)
             {
-                Logger.Error(ex);
+                ex.WriteErrorToFile();
             }
         }
 
@@ -456,7 +457,7 @@ namespace BelriRa
             }
             catch(Exception ex)
             {
-                Logger.Error(ex);
+                ex.WriteErrorToFile();
             }
         }
 
@@ -471,7 +472,7 @@ namespace BelriRa
             }
             catch (Exception ex)
             {
-                Logger.Error(ex);
+                ex.WriteErrorToFile();
             }
         }
 
@@ -490,7 +491,7 @@ namespace BelriRa
             } 
             catch(Exception ex)
             {
-                Logger.Error(ex);
+                ex.WriteErrorToFile();
             }
         }
 
@@ -506,7 +507,7 @@ namespace BelriRa
             }
             catch (Exception ex)
             {
-                Logger.Error(ex);
+                ex.WriteErrorToFile();
             }
 
             try
@@ -520,7 +521,7 @@ namespace BelriRa
             }
             catch(Exception ex)
             {
-                Logger.Error(ex);
+                ex.WriteErrorToFile();
             }
             finally
             {
@@ -533,7 +534,7 @@ namespace BelriRa
             }
             catch (Exception ex)
             {
-                Logger.Error(ex);
+                ex.WriteErrorToFile();
             }
         }
 
@@ -604,7 +605,7 @@ namespace BelriRa
             }
             catch(Exception ex)
             {
-                Logger.Error(ex);
+                ex.WriteErrorToFile();
             }
         }
 
@@ -618,7 +619,7 @@ namespace BelriRa
             }
             catch (Exception ex)
             {
-                Logger.Error(ex);
+                ex.WriteErrorToFile();
             }
         }
 
@@ -631,7 +632,7 @@ namespace BelriRa
             }
             catch (Exception ex)
             {
-                Logger.Error(ex);
+                ex.WriteErrorToFile();
             }
         }
 

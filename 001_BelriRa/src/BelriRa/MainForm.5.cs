@@ -39,6 +39,7 @@ using Epos.Api.Cashbox;
 using Epos.Api.Receipts;
 using DevExpress.XtraEditors.Controls;
 using System.Diagnostics.Eventing;
+using NordaRo.Helpers;
 
 namespace BelriRa
 {
@@ -96,13 +97,13 @@ namespace BelriRa
                 }
                 catch (Exception ex)
                 {
-                    ManagerLogger.Log(ex);
+                    ex.WriteErrorToFile();
                 }
             }
             catch (Exception ex)
             {
                 this.CloseLoadingPanel();
-                ManagerLogger.Log(ex);
+                ex.WriteErrorToFile();
             }
         }
         /// <summary>
@@ -136,7 +137,7 @@ namespace BelriRa
             catch (Exception ex)
             {
                 isCheckingUpdate = false;
-                ManagerLogger.Log(ex);
+                ex.WriteErrorToFile();
             }
             finally
             {
@@ -162,7 +163,7 @@ namespace BelriRa
             }
             catch (Exception ex)
             {
-                ManagerLogger.Log(ex);
+                ex.WriteErrorToFile();
             }
             
         }
@@ -247,7 +248,7 @@ namespace BelriRa
             {
                 this.syncStatusBarStaticItem.Visibility = BarItemVisibility.Never;
                 _isCheckingHub = false;
-                ManagerLogger.Log(ex);
+                ex.WriteErrorToFile();
             }
         }
         private void RefreshCurrentDocs()
@@ -259,7 +260,7 @@ namespace BelriRa
             }
             catch (Exception ex)
             {
-                ManagerLogger.Log(ex);
+                ex.WriteErrorToFile();
             }
             
 
@@ -297,7 +298,7 @@ namespace BelriRa
                 // The flag is cleared here on failure. On success, CheckNetworkTime clears it
                 // itself.
                 _isCheckingTime = false;
-                ManagerLogger.Log(ex);
+                ex.WriteErrorToFile();
                 Logout();
             }
         }

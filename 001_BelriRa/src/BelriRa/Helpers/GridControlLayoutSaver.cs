@@ -6,6 +6,7 @@ using BelriRa.Repozitories;
 using System;
 using System.IO;
 using System.Linq;
+using NordaRo.Helpers;
 
 namespace BelriRa.Helpers
 {
@@ -72,7 +73,7 @@ namespace BelriRa.Helpers
             }
             catch (Exception ex)
             {
-                Logger.Error(ex);
+                ex.WriteErrorToFile();
             }
         }
         public void Load()
@@ -89,7 +90,7 @@ namespace BelriRa.Helpers
             }
             catch (Exception ex)
             {
-                Logger.Error(ex);
+                ex.WriteErrorToFile();
             }
         }
     }

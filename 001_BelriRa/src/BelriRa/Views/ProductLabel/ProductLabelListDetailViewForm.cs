@@ -10,6 +10,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using NordaRo.Helpers;
 
 namespace BelriRa.Views.ProductLabel
 {
@@ -168,7 +169,7 @@ namespace BelriRa.Views.ProductLabel
                     this.Enabled = true;
                     this.Refresh();
                     CloseLoadingPanel();
-                    Logger.Default.LogException(e);
+                    e.WriteErrorToFile();
                     return;
                 }
             }
@@ -216,7 +217,7 @@ namespace BelriRa.Views.ProductLabel
             }
             catch (Exception ex)
             {
-                Logger.Default.LogException(ex);
+                ex.WriteErrorToFile();
             }
         }
 
@@ -236,7 +237,7 @@ namespace BelriRa.Views.ProductLabel
                 catch (Exception ex)
                 {
                     memoEditProductLabel.SelectAll();
-                    Logger.Default.LogException(ex);
+                    ex.WriteErrorToFile();
                 }
             }
         }
@@ -255,7 +256,7 @@ namespace BelriRa.Views.ProductLabel
             catch (Exception ex)
             {
                 memoEditProductLabel.SelectAll();
-                Logger.Default.LogException(ex);
+                ex.WriteErrorToFile();
             }
         }
 
@@ -269,7 +270,7 @@ namespace BelriRa.Views.ProductLabel
             }
             catch (Exception ex)
             {
-                Logger.Default.LogException(ex);
+                ex.WriteErrorToFile();
             }
         }
 
@@ -289,7 +290,7 @@ namespace BelriRa.Views.ProductLabel
                 }
                 catch (Exception ex)
                 {
-                    Logger.Default.LogException(ex);
+                    ex.WriteErrorToFile();
                 }
             }
         }
@@ -384,7 +385,7 @@ namespace BelriRa.Views.ProductLabel
             }
             catch (Exception ex)
             {
-                Logger.Default.LogException(ex);
+                ex.WriteErrorToFile();
             }
         }
 
@@ -398,7 +399,7 @@ namespace BelriRa.Views.ProductLabel
             }
             catch (Exception ex)
             {
-                Logger.Default.LogException(ex);
+                ex.WriteErrorToFile();
             }
         }
 

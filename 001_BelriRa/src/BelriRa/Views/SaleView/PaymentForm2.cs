@@ -214,7 +214,7 @@ namespace BelriRa.Views.SaleView
                 _printClick = false;
                 CloseLoadingPanel();
                 ex.ShowError();
-                LogHelper.HelperInformError(ex);
+                ex.ShowError();
                 ex.SendToMonitor();
             }
             CloseLoadingPanel();
@@ -272,7 +272,7 @@ namespace BelriRa.Views.SaleView
                         }
                         catch (Exception ex)
                         {
-                            LogHelper.HelperInformError(ex);
+                            ex.ShowError();
                         }
                     }
                     else
@@ -395,7 +395,7 @@ namespace BelriRa.Views.SaleView
             }
             catch (Exception ex)
             {
-                LogHelper.HelperInformError(ex);
+                ex.ShowError();
             }
 
             try
@@ -410,7 +410,7 @@ namespace BelriRa.Views.SaleView
             }
             catch (Exception ex)
             {
-                LogHelper.HelperInformError(ex);
+                ex.ShowError();
             }
 
             // Printing errors are shown to the cashier but do not undo the sale, which is already
@@ -495,7 +495,7 @@ namespace BelriRa.Views.SaleView
             }
             catch (Exception ex)
             {
-                LogHelper.HelperInformError(ex);
+                ex.ShowError();
             }
         }
 
@@ -582,7 +582,7 @@ namespace BelriRa.Views.SaleView
                 _printClick = false;
                 CloseLoadingPanel();
                 ex.ShowError();
-                LogHelper.HelperInformError(ex);
+                ex.ShowError();
             }
             CloseLoadingPanel();
         }
@@ -639,7 +639,7 @@ namespace BelriRa.Views.SaleView
             catch (Exception ex)
             {
                 this.Show();
-                LogHelper.HelperInformError(ex);
+                ex.ShowError();
             }
         }
         /// <summary>
@@ -657,7 +657,7 @@ namespace BelriRa.Views.SaleView
             }
             catch (Exception ex)
             {
-                LogHelper.HelperInformError(ex);
+                ex.ShowError();
                 e.Cancel = true;
             }
         }

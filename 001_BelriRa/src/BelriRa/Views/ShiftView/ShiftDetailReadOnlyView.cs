@@ -2,6 +2,7 @@ using DevExpress.XtraEditors;
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
+using NordaRo.Helpers;
 
 namespace BelriRa.Views.ShiftView
 {
@@ -43,7 +44,7 @@ namespace BelriRa.Views.ShiftView
             }
             catch (Exception ex)
             {
-                LogHelper.LogException(ex);
+                ex.WriteErrorToFile();
             }
         }
 

@@ -14,7 +14,6 @@ using BelriRa.MELDEVIOFiscalization;
 using BelriRa.Views.DocumentView.SaleView.BindingSources;
 using BelriRa.Views.ProductView;
 using BelriRa.Views.SaleView;
-using BelriRa.Logger;
 using RawInput_dll;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;

@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraLayout;
 using System.Drawing;
+using NordaRo.Helpers;
 
 namespace BelriRa.Views.Reports.SalesByUser
 {
@@ -35,7 +36,7 @@ namespace BelriRa.Views.Reports.SalesByUser
             }
             catch (Exception ex)
             {
-                Log.Error(ex);
+                ex.WriteErrorToFile();
                 return;
             }
         }
@@ -50,7 +51,7 @@ namespace BelriRa.Views.Reports.SalesByUser
             }
             catch (Exception ex)
             {
-                Log.Error(ex);
+                ex.WriteErrorToFile();
                 return;
             }
         }
@@ -92,7 +93,7 @@ namespace BelriRa.Views.Reports.SalesByUser
             }
             catch (Exception ex)
             {
-                Log.Error(ex);
+                ex.WriteErrorToFile();
                 return;
             }
         }
