@@ -408,7 +408,7 @@ namespace BelriRa
 			}
 			catch (Exception ex)
 			{
-				ErrorHandler.LogError(ex);
+				ex.WriteErrorToFile();
 			}
 		}
 

@@ -7,6 +7,7 @@ using LanvoLix.Models.Documents;
 using BelriRa.Managers;
 using BelriRa.Services;
 using BelriRa.Views.ProductLabel;
+using NordaRo.Helpers;
 
 namespace BelriRa.Views.SaleView
 {
@@ -164,7 +165,7 @@ namespace BelriRa.Views.SaleView
             }
             catch (Exception exp)
             {
-                AlertManager.CatchError(exp);
+                exp.ShowError();
             }
         }
 
@@ -203,7 +204,7 @@ namespace BelriRa.Views.SaleView
             }
             catch (Exception exp)
             {
-                AlertManager.CatchError(exp);
+                exp.ShowError();
             }
         }
 
@@ -235,7 +236,7 @@ namespace BelriRa.Views.SaleView
             }
             catch (Exception exp)
             {
-                AlertManager.CatchError(exp);
+                exp.ShowError();
             }
         }
 
@@ -267,7 +268,7 @@ namespace BelriRa.Views.SaleView
             }
             catch (Exception exp)
             {
-                AlertManager.CatchError(exp);
+                exp.ShowError();
             }
         }
 
@@ -286,7 +287,7 @@ namespace BelriRa.Views.SaleView
             }
             catch (Exception exp)
             {
-                AlertManager.CatchError(exp);
+                exp.ShowError();
             }
         }
 
@@ -315,7 +316,7 @@ namespace BelriRa.Views.SaleView
             }
             catch (Exception exp)
             {
-                AlertManager.CatchError(exp);
+                exp.ShowError();
             }
         }
 
@@ -341,7 +342,7 @@ namespace BelriRa.Views.SaleView
             catch (Exception exp)
             {
                 CloseLoadingPanel();
-                AlertManager.CatchError(exp);
+                exp.ShowError();
             }
 
             // Once the try block has finished, the pending document list is refreshed and the form
@@ -401,7 +402,7 @@ namespace BelriRa.Views.SaleView
                 }
                 catch (Exception exp)
                 {
-                    AlertManager.CatchError(exp);
+                    exp.ShowError();
                 }
             }
 
@@ -426,7 +427,7 @@ namespace BelriRa.Views.SaleView
                 }
                 catch (Exception exp)
                 {
-                    AlertManager.CatchError(exp);
+                    exp.ShowError();
                 }
             }
         }
@@ -443,7 +444,7 @@ namespace BelriRa.Views.SaleView
                 }
                 catch (Exception exp)
                 {
-                    AlertManager.CatchError(exp);
+                    exp.ShowError();
                 }
             }
         }
@@ -483,7 +484,7 @@ namespace BelriRa.Views.SaleView
             catch (Exception exp)
             {
                 CloseLoadingPanel();
-                AlertManager.CatchError(exp);
+                exp.ShowError();
             }
 
             PubSub.LoadNotClosedDocuments();
@@ -537,7 +538,7 @@ namespace BelriRa.Views.SaleView
             }
             catch (Exception exp)
             {
-                AlertManager.CatchError(exp);
+                exp.ShowError();
             }
         }
 
@@ -562,7 +563,7 @@ namespace BelriRa.Views.SaleView
             }
             catch (Exception exp)
             {
-                AlertManager.CatchError(exp);
+                exp.ShowError();
             }
         }
 

@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using BelriRa.Views.Settings;
 using BelriRa.OnlinePayment.Xazna;
+using NordaRo.Helpers;
 
 namespace BelriRa.Views.Settings
 {
@@ -30,7 +31,7 @@ namespace BelriRa.Views.Settings
             }
             catch (Exception ex)
             {
-                ErrorHandler.Handle(ex);
+                ex.ShowError();
             }
         }
 
@@ -43,7 +44,7 @@ namespace BelriRa.Views.Settings
             }
             catch (Exception ex)
             {
-                ErrorHandler.Handle(ex);
+                ex.ShowError();
             }
         }
 
@@ -56,7 +57,7 @@ namespace BelriRa.Views.Settings
             }
             catch (Exception ex)
             {
-                ErrorHandler.Handle(ex);
+                ex.ShowError();
             }
         }
 
@@ -70,7 +71,7 @@ namespace BelriRa.Views.Settings
             }
             catch (Exception ex)
             {
-                ErrorHandler.Handle(ex);
+                ex.ShowError();
             }
         }
 
@@ -90,7 +91,7 @@ namespace BelriRa.Views.Settings
             }
             catch (Exception ex)
             {
-                ErrorHandler.Handle(ex);
+                ex.ShowError();
             }
         }
 
@@ -104,7 +105,7 @@ namespace BelriRa.Views.Settings
             }
             catch (Exception ex)
             {
-                ErrorHandler.Handle(ex);
+                ex.ShowError();
             }
         }
     }

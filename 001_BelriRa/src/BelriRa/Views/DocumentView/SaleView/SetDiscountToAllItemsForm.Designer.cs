@@ -1,3 +1,4 @@
+using NordaRo.Helpers;
 namespace BelriRa.Views.DocumentView.SaleView
 {
     public class SetDiscountToAllItemsForm : BaseForm
@@ -52,7 +53,7 @@ namespace BelriRa.Views.DocumentView.SaleView
             }
             catch (System.Exception ex)
             {
-                ErrorHandler.HandleException(ex);
+                ex.ShowError();
             }
         }
 
