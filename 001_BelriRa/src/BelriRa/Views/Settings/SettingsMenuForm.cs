@@ -10,7 +10,7 @@ namespace BelriRa.Views.Settings
     {
         /// <summary>
         /// Menu of settings dialogs; each button opens one modal form, and any exception goes to
-        /// ErrorHandler so the menu stays open.
+        /// ShowError so the menu stays open.
         /// </summary>
         public SettingsMenuForm()
         {
@@ -82,7 +82,7 @@ namespace BelriRa.Views.Settings
                 // Init runs again before the write so the flag is set on the current model.
                 AppConfigManager.Init();
                 AppConfigManager.Model.UnlockOneTime = true;
-                // The change is kept only after Save succeeds; if it throws, ErrorHandler runs and
+                // The change is kept only after Save succeeds; if it throws, ShowError runs and
                 // no confirmation is shown.
                 AppConfigManager.Save();
                 // The button stays visible on this open form; it is hidden only when the form is
