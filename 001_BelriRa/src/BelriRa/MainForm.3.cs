@@ -17,7 +17,6 @@ using System.ComponentModel;
 using BelriRa.Views.NKM;
 using static BelriRa.Services.PrintService;
 using BelriRa.Views.DocumentView.SaleView;
-using BarcodeLib;
 using System.IO;
 using System.Drawing.Printing;
 using BelriRa.Helpers;
@@ -25,7 +24,6 @@ using Managers.UDS;
 using Managers;
 using static Managers.UDS.AccrualCalculator;
 using BelriRa.Views.DocumentView.SaleReturnView;
-using AppManager;
 using BelriRa.Views.MoneOperationView;
 using BelriRa.Views.ShiftView;
 using BelriRa.MELDEVIOFiscalization;
@@ -50,10 +48,6 @@ using System.Linq.Expressions;
 using BelriRa.Helpers.HTTP;
 using BelriRa.Views.SearchView.ProductSearch;
 using BelriRa.Components;
-using Barcode;
-using Models.Request.MarkingCode;
-using ExchangeDataLib.Models;
-using System.Threading.Tasks.Schedulers;
 using BelriRa.Views.REPORTS.Reports;
 using NordaRo.Helpers;
 
@@ -345,7 +339,7 @@ namespace BelriRa
                 // The factory is recreated after the settings dialog so fiscal changes take effect
                 // without a restart.
                 _factory = new FiscalizationManagerFactory();
-                FiscalMessageForm();
+                SetFiscalizationFunctions();
             }
             catch (Exception ex)
             {

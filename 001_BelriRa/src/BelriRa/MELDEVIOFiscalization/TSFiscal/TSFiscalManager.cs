@@ -2,17 +2,11 @@ using Newtonsoft.Json;
 using LanvoLix;
 using LanvoLix.Models.Documents;
 using LanvoLix.Models.Documents.Sales;
-using BelriRa.EposPrinter;
-using BelriRa.GlobalSettings;
 using BelriRa.MELDEVIOFiscalization.MELDEVIODirect;
 using BelriRa.MELDEVIOFiscalization.MELDEVIOPaymentSetting;
 using BelriRa.Views.DocumentView.SaleView;
-using BelriRa.Views.ReportView;
 using BelriRa.Views.SaleView;
 using BelriRa.Views.VirtualPOS;
-using QuameniaKassa.Extensions;
-using QuameniaKassa.MeldevioApi.Baraka;
-using QuameniaKassa.MELDEVIOFiscalization.OneyeFD;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -20,7 +14,6 @@ using System.Net;
 using System.Net.Http;
 using System.Text;
 using System.Windows;
-using static QuameniaKassa.MeldevioApi.Baraka.FiscalMemoryInfoResponse;
 
 namespace BelriRa.MELDEVIOFiscalization.TSFiscal
 {
@@ -163,13 +156,13 @@ namespace BelriRa.MELDEVIOFiscalization.TSFiscal
 
                 var sps = context.SalePayments.Where(o => o.SaleId == SaleReceiptId).ToList();
 
-                var paymentType = new PaymentTypeSettingsService(null);
+                var paymentType = new MELDEVIOPaymentSettingViewModel(null);
                 paymentType.Load();
 
                 // A payment whose type maps to none of these four MELDEVIO kinds adds to no sum.
                 foreach (var _sp in sps)
                 {
-                    var pg = paymentType.GetMELDEVIOPaymentType(_sp.PaymentTypeId);
+                    var pg = paymentType.GetMELDEVIOPaymentByPaymentTypeId(_sp.PaymentTypeId);
 
                     if (pg == MELDEVIOPaymentType.BankCard)
                     {
@@ -261,7 +254,7 @@ namespace BelriRa.MELDEVIOFiscalization.TSFiscal
                     // is used.
                     var cardPayment = context.SalePayments.Where(o => o.SaleId == SaleReceiptId)
                           .Join(context.PaymentTypes, p => p.PaymentTypeId, pt => pt.Id, (p, pt) => new { p, pt })
-                          .Where(o => o.p.SaleId == SaleReceiptId && o.pt.PaymentView == 1)
+                          .Where(o => o.p.SaleId == SaleReceiptId && o.pt.PaymentView == LanvoLix.Models.Settings.PaymentView.BankCard)
                           .Select(o => o.p).FirstOrDefault();
 
                     if (cardPayment != null)
@@ -289,7 +282,7 @@ namespace BelriRa.MELDEVIOFiscalization.TSFiscal
                     // Payment view 2 carries the QR payment data, merged into the same ExtraInfo.
                     cardPayment = context.SalePayments.Where(o => o.SaleId == SaleReceiptId)
                       .Join(context.PaymentTypes, p => p.PaymentTypeId, pt => pt.Id, (p, pt) => new { p, pt })
-                      .Where(o => o.p.SaleId == SaleReceiptId && o.pt.PaymentView == 2)
+                      .Where(o => o.p.SaleId == SaleReceiptId && o.pt.PaymentView == LanvoLix.Models.Settings.PaymentView.Online)
                       .Select(o => o.p).FirstOrDefault();
                     if (cardPayment != null)
                     {
@@ -389,7 +382,7 @@ namespace BelriRa.MELDEVIOFiscalization.TSFiscal
 
             if (!string.IsNullOrEmpty(labelTemp))
             {
-                labelTemp = ProductLabelHelper.CheckStringLable(productLabel);
+                labelTemp = NordaRo.DataConfigurations.ProductLabelHelper.GetProductLabel(productLabel);
             }
 
             // A label entry is always added, even when it is empty, so every line has exactly one
@@ -569,15 +562,15 @@ namespace BelriRa.MELDEVIOFiscalization.TSFiscal
 
         public void PrintReceipt(Guid ReceipId)
         {
-            PrintService.PrintReceipt(ReceipId);
+            Printing.ReceiptPrinter.PrintSale(ReceipId);
         }
 
         public  void PrintCurrentZReport()
         {
             var shifInfo = GetCurrentShift();
-            var set = FiscalDriveAPISettingsService.Load();
+            var set = TSFiscalDriveAPISettingsViewModel.LoadSettings();
             var view = new OFDZReportPrintView(shifInfo,set.OficcialName,set.СompanyAddress,set.SerialNumber,set.INN);
-            PrintService.Print(view.MainPanel);
+            Printing.ReceiptPrinter.PrintPanel(view.MainPanel);
         }
 
         public void CheckStatus()

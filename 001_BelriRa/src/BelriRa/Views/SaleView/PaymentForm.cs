@@ -36,7 +36,7 @@ namespace BelriRa.Views.SaleView
             // ShowDialogLoyattyCard adds the height back once it is shown.
             this.Height -= lcgApplyLoyaltyCardAction.Height;
             this.PaymentType = PaymentType;
-            OnlinePaymentManager = OnlinePaymentManagerFactory.GetManagerByPaymaentType(PaymentType);
+            OnlinePaymentManager = OnlinePaymentFactory.Create(PaymentType);
             lcgCard.Text = PaymentType.ToDescription();
             saleModel = new SaleModelViewModel(this, PaymentType);
             saleModelBindingSource.DataSource = saleModel;
@@ -287,9 +287,9 @@ namespace BelriRa.Views.SaleView
             var result = new FiscalizationResult();
             try
             {
-                var meldevioPaymentSettings = new MELDEVIOPayment(null);
+                var meldevioPaymentSettings = new MELDEVIOFiscalization.MELDEVIOPaymentSetting.MELDEVIOPaymentSettingViewModel(null);
                 meldevioPaymentSettings.Load();
-                var meldevioPaymentSetting = meldevioPaymentSettings.SelectSetting((int)PaymentType);
+                var meldevioPaymentSetting = meldevioPaymentSettings.GetMELDEVIOPaymentByPaymentTypeId((int)PaymentType);
                 
                 // Payment types whose fiscal setting is DoNotFiscalization skip sending to the
                 // fiscal service but still reload the receipt number.
@@ -394,7 +394,7 @@ namespace BelriRa.Views.SaleView
                     }
                     else
                     {
-                        SaleReceiptPrinterService.Print(saleModel.Model.Id);
+                        Printing.ReceiptPrinter.PrintSale(saleModel.Model.Id);
                     }
                 }
                 catch (Exception ex)

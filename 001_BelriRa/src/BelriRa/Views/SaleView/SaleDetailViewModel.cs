@@ -1,6 +1,5 @@
 using Newtonsoft.Json;
 using MELDEVIO.VirtualPOS.Services;
-using OFDiscount;
 using LanvoLix;
 using LanvoLix.Models;
 using LanvoLix.Models.Documents;
@@ -848,6 +847,14 @@ namespace BelriRa.Views.SaleView
             sale.MarketingScoreAmount = model?.MarketingScore ?? 0;
             sale.ItemsCount = model?.ItemsCount ?? 0;
             db.SaveChanges();
+        }
+
+        /// <summary>
+        /// Снимает карту лояльности с чека: покупатель отвязывается, сохраняет вызывающий
+        /// </summary>
+        internal void UpdateDiscountCard(QuameniaKassaContext db)
+        {
+            db.Sales.First(x => x.Id == Model.Id).CustomerId = null;
         }
 
         /// <summary>
