@@ -213,7 +213,7 @@ namespace BelriRa.Views.SaleView
                 _printClick = false;
                 CloseLoadingPanel();
                 ex.ShowError();
-                LogHelper.HelperInformError(ex);
+                ex.ShowError();
                 ex.SendToMonitor();
             }
             CloseLoadingPanel();
@@ -271,7 +271,7 @@ namespace BelriRa.Views.SaleView
                         }
                         catch (Exception ex)
                         {
-                            LogHelper.HelperInformError(ex);
+                            ex.ShowError();
                         }
                     }
                     else
@@ -394,7 +394,7 @@ namespace BelriRa.Views.SaleView
             }
             catch (Exception ex)
             {
-                LogHelper.HelperInformError(ex);
+                ex.ShowError();
             }
 
             try
@@ -409,7 +409,7 @@ namespace BelriRa.Views.SaleView
             }
             catch (Exception ex)
             {
-                LogHelper.HelperInformError(ex);
+                ex.ShowError();
             }
 
             // Printing errors are shown to the cashier but do not undo the sale, which is already
@@ -494,7 +494,7 @@ namespace BelriRa.Views.SaleView
             }
             catch (Exception ex)
             {
-                LogHelper.HelperInformError(ex);
+                ex.ShowError();
             }
         }
 
@@ -581,7 +581,7 @@ namespace BelriRa.Views.SaleView
                 _printClick = false;
                 CloseLoadingPanel();
                 ex.ShowError();
-                LogHelper.HelperInformError(ex);
+                ex.ShowError();
             }
             CloseLoadingPanel();
         }
@@ -638,7 +638,7 @@ namespace BelriRa.Views.SaleView
             catch (Exception ex)
             {
                 this.Show();
-                LogHelper.HelperInformError(ex);
+                ex.ShowError();
             }
         }
         /// <summary>
@@ -656,7 +656,7 @@ namespace BelriRa.Views.SaleView
             }
             catch (Exception ex)
             {
-                LogHelper.HelperInformError(ex);
+                ex.ShowError();
                 e.Cancel = true;
             }
         }
