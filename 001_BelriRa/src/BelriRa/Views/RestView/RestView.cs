@@ -356,7 +356,7 @@ namespace BelriRa.Views.RestView
             catch (Exception ex)
             {
                 
-                ex.SendToMonitor();
+                SentrySdk.CaptureException(ex);
             }
         }
 
@@ -382,7 +382,7 @@ namespace BelriRa.Views.RestView
             }
             catch (Exception ex)
             {
-                ex.SendToMonitor();
+                SentrySdk.CaptureException(ex);
             }
         }
 
@@ -404,7 +404,7 @@ namespace BelriRa.Views.RestView
                 }
                 catch (Exception ex)
                 {
-                    ex.SendToMonitor();
+                    SentrySdk.CaptureException(ex);
                 }
             }
         }
@@ -424,7 +424,7 @@ namespace BelriRa.Views.RestView
             }
             catch(Exception ex)
             {
-                ex.SendToMonitor(); 
+                SentrySdk.CaptureException(ex); 
             }
         }
 
@@ -454,7 +454,7 @@ namespace BelriRa.Views.RestView
             }
             catch (Exception ex)
             {
-                ex.SendToMonitor(); 
+                SentrySdk.CaptureException(ex); 
             }
         }
 
@@ -520,7 +520,7 @@ namespace BelriRa.Views.RestView
             }
             catch (Exception ex)
             {
-                ex.SendToMonitor();
+                SentrySdk.CaptureException(ex);
             }
         }
 
@@ -535,7 +535,7 @@ namespace BelriRa.Views.RestView
             }
             catch (Exception ex)
             {
-                ex.SendToMonitor();
+                SentrySdk.CaptureException(ex);
             }
         }
 
@@ -549,7 +549,7 @@ namespace BelriRa.Views.RestView
             }
             catch (Exception ex)
             {
-                ex.SendToMonitor();
+                SentrySdk.CaptureException(ex);
             }
         }
 
@@ -561,7 +561,7 @@ namespace BelriRa.Views.RestView
             }
             catch (Exception ex)
             {
-                ex.SendToMonitor();
+                SentrySdk.CaptureException(ex);
             }
         }
 
@@ -582,7 +582,7 @@ namespace BelriRa.Views.RestView
             }
             catch (Exception ex)
             {
-                ex.SendToMonitor();
+                SentrySdk.CaptureException(ex);
             }
         }
 
@@ -629,7 +629,7 @@ namespace BelriRa.Views.RestView
             }
             catch (Exception ex)
             {
-                ex.SendToMonitor();
+                SentrySdk.CaptureException(ex);
             }
         }
 
@@ -651,7 +651,7 @@ namespace BelriRa.Views.RestView
             }
             catch (Exception ex)
             {
-                ex.SendToMonitor();
+                SentrySdk.CaptureException(ex);
             }
         }
 
@@ -670,7 +670,7 @@ namespace BelriRa.Views.RestView
             }
             catch (Exception ex)
             {
-                ex.SendToMonitor();
+                SentrySdk.CaptureException(ex);
             }
         }
 
@@ -693,7 +693,7 @@ namespace BelriRa.Views.RestView
             }
             catch (Exception ex)
             {
-                ex.SendToMonitor();
+                SentrySdk.CaptureException(ex);
             }
         }
 
@@ -791,7 +791,7 @@ namespace BelriRa.Views.RestView
             }
             catch(Exception ex)
             {
-                ex.SendToMonitor();
+                SentrySdk.CaptureException(ex);
             }
             
         }
@@ -833,7 +833,7 @@ namespace BelriRa.Views.RestView
             }
             catch (Exception ex)
             {
-                ex.SendToMonitor();
+                SentrySdk.CaptureException(ex);
             }
         }
 
@@ -941,7 +941,7 @@ namespace BelriRa.Views.RestView
             }
             catch (Exception ex)
             {
-                ex.SendToMonitor();
+                SentrySdk.CaptureException(ex);
             }
         }
 
@@ -962,7 +962,7 @@ namespace BelriRa.Views.RestView
             }
             catch (Exception ex)
             {
-                ex.SendToMonitor();
+                SentrySdk.CaptureException(ex);
             }
         }
 
@@ -985,7 +985,7 @@ namespace BelriRa.Views.RestView
             }
             catch (Exception ex)
             {
-                ex.SendToMonitor();
+                SentrySdk.CaptureException(ex);
             }
         }
 
@@ -997,7 +997,7 @@ namespace BelriRa.Views.RestView
             }
             catch (Exception ex)
             {
-                ex.SendToMonitor();
+                SentrySdk.CaptureException(ex);
             }
         }
 
@@ -1009,7 +1009,7 @@ namespace BelriRa.Views.RestView
             }
             catch (Exception ex)
             {
-                ex.SendToMonitor();
+                SentrySdk.CaptureException(ex);
             }
         }
 
