@@ -39,7 +39,7 @@ namespace BelriRa
         public void Save(SettingsNameEnum key, object value)
         {
             string sValue = JsonConvert.SerializeObject(value, Formatting.Indented);
-            using (QuameniaKassaContext ctx = QuameniaDbContextInitializer.GetContext())
+            using (QuameniaKassaContext ctx = KassaContextFactory.CreateContext())
             {
                 Setting setting = new Setting();
                 setting.Key = key.ToString();
@@ -54,7 +54,7 @@ namespace BelriRa
         private T Load<T>(SettingsNameEnum key) where T : class
         {
             Setting setting = null;
-            using (QuameniaKassaContext ctx = QuameniaDbContextInitializer.GetContext())
+            using (QuameniaKassaContext ctx = KassaContextFactory.CreateContext())
             {
                 setting = ctx.Settings.FirstOrDefault(x => x.Key == key.ToString());
             }
@@ -124,7 +124,7 @@ namespace BelriRa
             AppdateSettingsModel result = Load<AppdateSettingsModel>(SettingsNameEnum.AppUpdate);
             if (result == null)
             {
-                DateTime curr = DataBaseDateTimeService.GetDateTime();
+                DateTime curr = DataBaseDateTimeService.GetServerDateTime();
                 result = new AppdateSettingsModel();
                 result.POSUpdateAfteDate = curr;
                 result.SyncUpdateAfteDate = curr;

@@ -71,7 +71,7 @@ namespace BelriRa
             var shiftSettings = AppSettingsManager.Manager.GetShiftSettings();
        
             // The context is disposed on return, so the returned shift is no longer tracked by it.
-            using (var context = QuameniaKassaContext.Instance())
+            using (var context = KassaContextFactory.CreateContext())
             {
 				Shift shift;
 				// The shift with the highest Number is taken as current. It may already be closed,
@@ -143,7 +143,7 @@ namespace BelriRa
 
         internal static bool IsLicenseAvailableAndComputerBinded()
         {
-            using (var context = QuameniaKassaContext.Instance())
+            using (var context = KassaContextFactory.CreateContext())
             {
                 // Reads User.Id, so a user must be signed in first. If the user has several
                 // computer rows, only the first one found is checked.

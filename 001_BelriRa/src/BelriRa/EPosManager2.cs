@@ -103,7 +103,7 @@ namespace BelriRa
             int zReportNum = 0;
             eposApiClient.Models.Responce.SaleOrRefoundResponce Responce;
             var items = new List<eposSaleItemModel>();
-            using (var context = StaticViewModelLocator.Locator.GetQuameniaKassaContext())
+            using (var context = KassaContextFactory.CreateContext())
             {
                 var sale = context.Sales.First(x => x.Id == SaleReceiptId);
 
@@ -398,7 +398,7 @@ namespace BelriRa
             var items = new List<eposSaleItemModel>();
 
             int zReportNum = 0;
-            using (var context = StaticViewModelLocator.Locator.GetQuameniaKassaContext())
+            using (var context = KassaContextFactory.CreateContext())
             {
                 var saleItemService = new SaleItemService(context);
                 var saleItems = saleItemService.Get(RefoundSaleReceipId);
@@ -527,7 +527,7 @@ namespace BelriRa
             var items = new List<eposSaleItemModel>();
 
             int zReportNum = 0;
-            using (var context = StaticViewModelLocator.Locator.GetQuameniaKassaContext())
+            using (var context = KassaContextFactory.CreateContext())
             {
                 var saleItemService = new SaleItemService(context);
                 var saleItems = saleItemService.Get(RefoundSaleReceipId);

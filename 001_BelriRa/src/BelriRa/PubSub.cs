@@ -2,6 +2,7 @@ using BelriRa.Views.RestView;
 using BelriRa.Views.SaleView;
 using System;
 using System.Collections.Generic;
+using System.Threading.Tasks;
 
 namespace BelriRa
 {
@@ -13,34 +14,41 @@ namespace BelriRa
     {
         internal delegate void ChangeProductsHandler();
         internal delegate void ChooseProductsHandler();
-        internal delegate void RestModelHandler(RestModel model);
-        internal delegate void ChangePriceHandler(RestModel model, string productLabel);
+        internal delegate void RestItemHandler(RestModel model);
+        internal delegate void RestItemQuantityHandler(RestModel model, string productLabel);
         internal delegate void BatchChangedHandler(Guid batchId);
         internal delegate void ChangeSetProductsHandler(Guid productId);
         internal delegate void LoadNotEndDocumentsHandler();
-        internal delegate void GetTransitRestsHandler();
+        internal delegate void RestChangedHandler();
         internal delegate void StartGetTransitsHandler(bool refreshRest);
         internal delegate void StartSuccessSyncHandler();
-        internal delegate void LoadSaleItemsHandler(List<SaleItemModel> items);
+        internal delegate void SaleBagsHandler(List<SaleItemModel> items);
         internal delegate void LoadBarcodeHandler(string text);
+        internal delegate void CloseHandler();
+        internal delegate void NotifHandler(string text);
+        internal delegate void UpdateHandler();
         internal static event ChangeProductsHandler onChangeProducts;
 
         internal static event ChooseProductsHandler OnChooseProducts;
-        internal static event RestModelHandler onChangeQuantity;
-        internal static event RestModelHandler onAddProduct;
+        internal static event RestItemHandler onChangeQuantity;
+        internal static event RestItemHandler onAddProduct;
 
-        internal static event ChangePriceHandler OnChangePrice;
+        internal static event RestItemQuantityHandler OnChangePrice;
 
         internal static event BatchChangedHandler OnBatchChanged;
         internal static event ChangeSetProductsHandler OnOnChangeSetProducts;
         internal static event LoadNotEndDocumentsHandler OnViewLoadNotEndDocuments;
-        internal static event GetTransitRestsHandler OnGetTransitRests;
+        internal static event RestChangedHandler OnGetTransitRests;
         internal static event StartGetTransitsHandler OnStartGetTransits;
         internal static event StartSuccessSyncHandler OnStartSuccessSync;
 
-        internal static event LoadSaleItemsHandler OnViewLoadSaleItems;
+        internal static event SaleBagsHandler OnViewLoadSaleItems;
 
         internal static event LoadBarcodeHandler OnViewLoadBarcode;
+        internal static event CloseHandler OnClose;
+        internal static event NotifHandler OnNotif;
+        internal static event UpdateHandler OnUpdate;
+        internal static event ChangeSetProductsHandler OnSearchRestHistoryChanged;
         /// <summary>
         /// Each Invoke helper uses ?.Invoke, so raising an event with no subscribers does nothing;
         /// handlers run synchronously on the caller's thread, in subscription order, and an
@@ -76,5 +84,41 @@ namespace BelriRa
 
         internal static void InvokeNoneParamEvent() => OnChooseProducts?.Invoke();
         internal static void InvokeOnViewLoadBarcode(string text) => OnViewLoadBarcode?.Invoke(text);
+        internal static void SubscribeRestChanged(RestChangedHandler handler) => OnGetTransitRests += handler;
+        internal static void UnsubscribeRestChanged(RestChangedHandler handler) => OnGetTransitRests -= handler;
+        internal static void SubscribeAddItem(RestItemHandler handler) => onAddProduct += handler;
+        internal static void UnsubscribeAddItem(RestItemHandler handler) => onAddProduct -= handler;
+        internal static void SubscribeAddItemAllQuantity(RestItemHandler handler) => onChangeQuantity += handler;
+        internal static void UnsubscribeAddItemAllQuantity(RestItemHandler handler) => onChangeQuantity -= handler;
+        internal static void SubscribeAddOneQuantity(RestItemQuantityHandler handler) => OnChangePrice += handler;
+        internal static void UnsubscribeAddOneQuantity(RestItemQuantityHandler handler) => OnChangePrice -= handler;
+        internal static void SubscribeClose(CloseHandler handler) => OnClose += handler;
+        internal static void UnsubscribeClose(CloseHandler handler) => OnClose -= handler;
+        internal static void SubscribeNotif(NotifHandler handler) => OnNotif += handler;
+        internal static void UnsubscribeNotif(NotifHandler handler) => OnNotif -= handler;
+        internal static void SubscribeUpdate(UpdateHandler handler) => OnUpdate += handler;
+        internal static void UnsubscribeUpdate(UpdateHandler handler) => OnUpdate -= handler;
+        internal static void Sub(SaleBagsHandler handler) => OnViewLoadSaleItems += handler;
+        internal static void Unsub(SaleBagsHandler handler) => OnViewLoadSaleItems -= handler;
+        internal static void SearchRestHistoryChanged(ChangeSetProductsHandler handler) => OnSearchRestHistoryChanged += handler;
+
+        /// <summary>
+        /// The main form's refresh requests all go to the Update subscribers.
+        /// </summary>
+        internal static void RefreshMainForm() => OnUpdate?.Invoke();
+        internal static void RefreshData() => OnUpdate?.Invoke();
+        internal static void RefreshSaleMenuButton() => OnUpdate?.Invoke();
+        internal static void RefreshReturn() => OnUpdate?.Invoke();
+        internal static void OnStockingPageChangePriceBuyNotificationV2(string text) => OnNotif?.Invoke(text);
+
+        /// <summary>
+        /// Raises onAddProduct on a later turn of the caller's message loop, after this call has
+        /// returned.
+        /// </summary>
+        internal static async void PublishAsync(RestModel a)
+        {
+            await Task.Yield();
+            InvokeOnAddProducts(a);
+        }
     }
 }

@@ -26,7 +26,7 @@ namespace BelriRa
         public static void Init()
         {
             Permissions = null;
-            using (QuameniaKassaContext ctx = QuameniaDbContextInitializer.GetContext())
+            using (QuameniaKassaContext ctx = KassaContextFactory.CreateContext())
             {
                 Permissions = ctx.Permissions.ToList();
             }

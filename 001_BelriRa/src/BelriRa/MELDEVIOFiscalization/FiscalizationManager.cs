@@ -92,7 +92,7 @@ namespace BelriRa.MELDEVIOFiscalization
 
             BaseResponseModel result = new BaseResponseModel();
 
-            using (var d0 = BelriRa.Infrastructure.DataContextFacade.GetContext())
+            using (var d0 = KassaContextFactory.CreateContext())
             {
                 var kitoModel = new SaleItemService(d0).Get(saleId);
 
@@ -421,7 +421,7 @@ namespace BelriRa.MELDEVIOFiscalization
 
             var cardAmount = 0m;
 
-            using (var d0 = BelriRa.Infrastructure.DataContextFacade.GetContext())
+            using (var d0 = KassaContextFactory.CreateContext())
             {
                 // The refund is linked to the fiscal receipt of its parent sale through ParentId.
                 // If no such receipt exists, r is null and the ReturnCheck call below fails.
@@ -517,7 +517,7 @@ namespace BelriRa.MELDEVIOFiscalization
         {
             var lpp = new List<SaleItemModel>();
 
-            using (var d0 = BelriRa.Infrastructure.DataContextFacade.GetContext())
+            using (var d0 = KassaContextFactory.CreateContext())
             {
                 var xfdd = new SaleItemService(d0);
 
@@ -595,7 +595,7 @@ namespace BelriRa.MELDEVIOFiscalization
 
             var lpp = new List<SaleItemModel>();
 
-            using (var d0 = BelriRa.Infrastructure.DataContextFacade.GetContext())
+            using (var d0 = KassaContextFactory.CreateContext())
             {
                 var xfdd = new SaleItemService(d0);
 
@@ -709,13 +709,13 @@ namespace BelriRa.MELDEVIOFiscalization
         public void OpenShift()
         {
             // Shift times come from the database clock, not the local machine clock.
-            var dateTime = DataBaseDateTimeService.GetCurrentDateTime();
+            var dateTime = DataBaseDateTimeService.GetServerDateTime();
 
             shiftService.OpenShift(dateTime);
         }
         public void CloseShift()
         {
-            var dateTime = DataBaseDateTimeService.GetCurrentDateTime();
+            var dateTime = DataBaseDateTimeService.GetServerDateTime();
 
             shiftService.CloseShift(dateTime);
         }

@@ -101,7 +101,7 @@ namespace BelriRa.MELDEVIOFiscalization
 
                 // Times come from the database clock, so every till measures lock age against the
                 // same source.
-                var dateNow = DataBaseDateTimeService.GetNow();
+                var dateNow = DataBaseDateTimeService.GetServerDateTime();
                 var branch = db.Branchs.FirstOrDefault(x =>x.Id == AppStateManager.BranchId);
                 // The lock age is computed once, before the loop; reloading the branch later does
                 // not refresh it, so a lock that goes stale while waiting is not taken over.
@@ -125,7 +125,7 @@ namespace BelriRa.MELDEVIOFiscalization
                 // The flag and the time are written together so other tills can judge how old the
                 // lock is.
                 branch.MELDEVIOSaleLocked = true;
-                branch.MELDEVIOSaleLockTime = DataBaseDateTimeService.GetNow();
+                branch.MELDEVIOSaleLockTime = DataBaseDateTimeService.GetServerDateTime();
                 db.SaveChanges();
             }
         }

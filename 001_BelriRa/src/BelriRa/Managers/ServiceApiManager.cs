@@ -76,7 +76,7 @@ namespace BelriRa.Managers
         /// </summary>
         public void Init()
         {
-            using (var db = QuameniaKassaContext.GetDataContext())
+            using (var db = KassaContextFactory.CreateContext())
             {
                 registerInfo = db.RegiterInfos.FirstOrDefault();
                 if (registerInfo == null)

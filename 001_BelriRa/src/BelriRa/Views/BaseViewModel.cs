@@ -38,7 +38,7 @@ namespace BelriRa.Views
 
         internal QuameniaKassaContext DbContext()
         {
-            return DbContextFactory.CreateContext();
+            return KassaContextFactory.CreateContext();
         }
 
         /// <summary>

@@ -110,7 +110,7 @@ namespace BelriRa.MELDEVIOFiscalization.TSFiscal
             RegisterReceiptResponse baraca_resp;
             int zReportNumber = 0;
             List<Item> _itemModelList = new List<Item>();
-            using (var context = DataAccessEntityFactory.GetContext())
+            using (var context = KassaContextFactory.CreateContext())
             {
                 var _saleReceipt = context.Sales.First(o => o.Id == SaleReceiptId);
 
@@ -241,7 +241,7 @@ namespace BelriRa.MELDEVIOFiscalization.TSFiscal
                 {
 
                     var price = item.Price - item.Discount - item.Other;
-                    item.VAT = (long)((decimal)price).GetPercent(item.VATPercent);
+                    item.VAT = (long)VatCalculator.GetVatAmount(price, item.VATPercent);
                     if (price==0 )
                         item.VATPercent = 0;
                 }
@@ -310,7 +310,7 @@ namespace BelriRa.MELDEVIOFiscalization.TSFiscal
                 receipt.Type = 0;
                 // Operation 0 is a sale; the refund path sends 1.
                 receipt.Operation = 0;
-                receipt.Time = DataBaseDateTimeService.GetNowDateTime().ToString("yyyy-MM-dd HH:mm:ss");
+                receipt.Time = DataBaseDateTimeService.GetServerDateTime().ToString("yyyy-MM-dd HH:mm:ss");
 
                 /// for Debagging
                 JsonConvert.SerializeObject(receipt, Formatting.Indented);
@@ -347,19 +347,19 @@ namespace BelriRa.MELDEVIOFiscalization.TSFiscal
         public Item eposItemModelFoctory(decimal quantity, SaleItemModel item, string productLabel)
         {
             var i = new Item();
-            // ProductTotalsCalculator keeps its result in static state, so TotalAmount must be
-            // read right after each GetProdTotals call. The second call below overwrites it.
-            ProductTotalsCalculator.GetProdTotals(quantity, item.PiecesCount, item.SalePrice);
-            i.Price = (long)(Math.Abs(ProductTotalsCalculator.TotalAmount) * 100);
+            // PackageCalculator keeps its result in static state, so TotalAmount must be
+            // read right after each Calculate call. The second call below overwrites it.
+            PackageCalculator.Calculate(quantity, item.PiecesCount, item.SalePrice);
+            i.Price = (long)(Math.Abs(PackageCalculator.TotalAmount) * 100);
             // DiscountPercentage is multiplied directly by the total and rounded to 2 places
             // before scaling. Example: 0.1 × 50.00 = 5.00, which becomes 500.
-            i.Discount = (long)(Math.Abs(Math.Round((decimal)(item.DiscountPercentage ?? 0) * ProductTotalsCalculator.TotalAmount, 2) * 100));
+            i.Discount = (long)(Math.Abs(Math.Round((decimal)(item.DiscountPercentage ?? 0) * PackageCalculator.TotalAmount, 2) * 100));
             i.VATPercent = (byte)item.VAT;
             if (item.VAT != 0)
             {
                 // The VAT base is the sold price, while Price uses the sale price.
-                ProductTotalsCalculator.GetProdTotals(quantity, item.PiecesCount, item.SoldPrice);
-                i.VAT = (long)(Math.Abs(ProductTotalsCalculator.TotalAmount.GetPercent(item.VAT)) * 100);
+                PackageCalculator.Calculate(quantity, item.PiecesCount, item.SoldPrice);
+                i.VAT = (long)(Math.Abs(VatCalculator.GetVatAmount(PackageCalculator.TotalAmount, item.VAT)) * 100);
             }
 
             if (!string.IsNullOrWhiteSpace(item.Barcode))
@@ -439,7 +439,7 @@ namespace BelriRa.MELDEVIOFiscalization.TSFiscal
             List<Item> _itemModelList = new List<Item>();
             RegisterReceiptResponse baraca_resp;
             int zReportNumber = 0;
-            using (var context = DataAccessEntityFactory.GetContext())
+            using (var context = KassaContextFactory.CreateContext())
             {
                 var items = new SaleItemService(context).Get(RefoundSaleReceipId);
                 var sales = items.OrderBy(o => o.Order).ToList();
@@ -532,7 +532,7 @@ namespace BelriRa.MELDEVIOFiscalization.TSFiscal
                 receipt.RefundInfo = refound;
                 receipt.Type = 0;
                 receipt.Operation = 1;
-                receipt.Time = DataBaseDateTimeService.GetNowDateTime().ToString("yyyy-MM-dd HH:mm:ss");
+                receipt.Time = DataBaseDateTimeService.GetServerDateTime().ToString("yyyy-MM-dd HH:mm:ss");
                 zReportNumber = GetCurrentShift().Number;
                 var response = PostRequestRespose<string>("api", receipt);
                 baraca_resp = PostRequestRespose<RegisterReceiptResponse>("api/v2/Sales", response);

@@ -27,7 +27,7 @@ namespace BelriRa.Views.CustomerView
         public string Balance { get; set; }
         public void FindCardLoyalty(string findeText)
         {
-            using (var db = GetDatabaseContext())
+            using (var db = DbContext())
             {
                 // Substring match on name, card number or phone. When several visible customers
                 // match, the first row returned is used.
@@ -72,7 +72,7 @@ namespace BelriRa.Views.CustomerView
 
         public void ApplayDiscountCard()
         {
-            using (var db = GetDatabaseContext())
+            using (var db = DbContext())
             {
                 var sale = db.Sales.FirstOrDefault(a => a.Id == SaleId);
                 // Only New or Ticking sales can take a card. A missing sale fails here with a null
@@ -101,12 +101,12 @@ namespace BelriRa.Views.CustomerView
                             // 0.05 becomes a SoldPrice of 38.00. The line total is then rebuilt
                             // from this price.
                             saleItem.SoldPrice = saleItem.SalePrice - (saleItem.SalePrice * Model.DiscountPercentage.Value);
-                            var total = Basket.TotalCalculator(saleItem.Quantity, saleItem.PieceCount, saleItem.SoldPrice);
-                            saleItem.SoldAmount = total.TotalAmount;
+                            PackageCalculator.Calculate(saleItem.Quantity, saleItem.PieceCount, saleItem.SoldPrice);
+                            saleItem.SoldAmount = PackageCalculator.TotalAmount;
                             // VATAmount is recomputed only for lines with a non-zero rate.
                             // Zero-rate lines keep their stored amount.
                             if (saleItem.VAT != 0) { 
-                                saleItem.VATAmount = Utils.VATCalculator(saleItem.SoldAmount, saleItem.VAT);
+                                saleItem.VATAmount = VatCalculator.GetVatAmount(saleItem.SoldAmount, saleItem.VAT);
                                 saleItem.VAT = saleItem.VAT;
                             }
                             saleItem.Discount = saleItem.SalePrice - saleItem.SoldPrice;
@@ -124,7 +124,7 @@ namespace BelriRa.Views.CustomerView
         }
         public void CancelDiscount()
         {
-            using (var db = GetDatabaseContext())
+            using (var db = DbContext())
             {
                 var sale = db.Sales.FirstOrDefault(a => a.Id == SaleId);
                 _saleDetailViewModel.UpdateDiscountCard(db);

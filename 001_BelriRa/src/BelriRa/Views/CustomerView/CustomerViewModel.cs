@@ -22,7 +22,7 @@ namespace BelriRa.Views.CustomerView
         public List<Customer> Items { get; set; }
         public void LoadItems()
         {
-            using (var dbContext = NewDbContext())
+            using (var dbContext = DbContext())
             {
                 Items = dbContext.Customers.ToList();
             }
@@ -32,7 +32,7 @@ namespace BelriRa.Views.CustomerView
 
         public void SearchProduct(string productName)
         {
-            using (var dbContext = NewDbContext())
+            using (var dbContext = DbContext())
             {
                 // A match in either the name or the phone is enough; the results are ordered by
                 // name.
@@ -51,7 +51,7 @@ namespace BelriRa.Views.CustomerView
         public Customer Model { get; set; } = new Customer();
         public void Load(Guid CustomerId)
         {
-            using (var dbContext = NewDbContext())
+            using (var dbContext = DbContext())
             {
                 // Model becomes null when no customer has this Id.
                 Model = dbContext.Customers.FirstOrDefault(x => x.Id == CustomerId);
@@ -60,7 +60,7 @@ namespace BelriRa.Views.CustomerView
         }
         public void Save()
         {
-            using (var dbContext = NewDbContext())
+            using (var dbContext = DbContext())
             {
                 // An empty Id marks a new customer; it gets its identifier here, before
                 // AddOrUpdate, so the key AddOrUpdate matches on is already set.

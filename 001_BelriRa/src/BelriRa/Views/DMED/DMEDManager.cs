@@ -18,7 +18,7 @@ namespace BelriRa.Views.DMED
         public MethodResult IssuePrescription(Guid saleId)
         {
             var output = new MethodResult();
-            using (var _dbContexDb = DbClass.GetDbContext())
+            using (var _dbContexDb = KassaContextFactory.CreateContext())
             {
                 var sale = _dbContexDb.Sales.FirstOrDefault(a => a.Id == saleId);
                 if (sale == null)

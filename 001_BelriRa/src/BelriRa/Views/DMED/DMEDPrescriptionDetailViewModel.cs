@@ -64,7 +64,7 @@ namespace BelriRa.Views.DMED
             // old RestItems reference sees it emptied.
             RestItems.Clear();
 
-            using (var dbContext = GetDbContext())
+            using (var dbContext = DbContext())
             {
                 var query = new BatchRestService(dbContext).Rest;
 

@@ -62,7 +62,7 @@ namespace BelriRa.Views.LoginView
                     throw new Exception("Ошибка конфигурации приложения!");
                 }
                 AppStateManager.Domain = regInfo.Login;
-                AppStateManager.BranchId = Guid.Parse(regInfo.Token.DecryptString());
+                AppStateManager.BranchId = Guid.Parse(LanvoLix.Common.StringCipher.DecryptString(regInfo.Token));
 
                 AppStateManager.QuameniaAPCode = dbContext.RenrirenUz.FirstOrDefault(c=>c.IsActive)?.Code;
                 //Ищем учетку и авторизуемся.
@@ -171,7 +171,7 @@ namespace BelriRa.Views.LoginView
 
                 //Продолжаем авторизацию данных
                 AppStateManager.Domain = regInfo.Login;
-                AppStateManager.BranchId = Guid.Parse(regInfo.Token.DecryptString());
+                AppStateManager.BranchId = Guid.Parse(LanvoLix.Common.StringCipher.DecryptString(regInfo.Token));
 
                 //Ищем филиал и назначаем его как основной для работы.
                 var branch = dbContext.Branchs.FirstOrDefault(c => c.Id == AppStateManager.BranchId);
@@ -205,7 +205,7 @@ namespace BelriRa.Views.LoginView
         {
             using (QuameniaKassaContext dbContext = new QuameniaKassaContext())
             {
-                var datetime = Helper.GetServerDate();
+                var datetime = DataBaseDateTimeService.GetServerDateTime();
                 datetime = datetime.AddMinutes(Math.Abs(forMinuts));
                 //Сохраняем данные о компьютере
                 var compUser = new UserComputer();
@@ -227,7 +227,7 @@ namespace BelriRa.Views.LoginView
             using (QuameniaKassaContext dbContext = new QuameniaKassaContext())
             {
                 string str = string.Empty;
-                var dateNow = Helper.GetServerDate();
+                var dateNow = DataBaseDateTimeService.GetServerDateTime();
                 if (!File.Exists(appLockedFileName))
                 {
 
@@ -263,7 +263,7 @@ namespace BelriRa.Views.LoginView
             }
             else
             {
-                var dateNow = Helper.GetServerDate();
+                var dateNow = DataBaseDateTimeService.GetServerDateTime();
                 var lockedUntil = JsonConvert.DeserializeObject<DateTime>(File.ReadAllText(appLockedFileName));
                 if(lockedUntil > dateNow)
                 {
@@ -280,7 +280,7 @@ namespace BelriRa.Views.LoginView
         /// <param name="minuts">кол-во минут блокировки</param>
         public void BlockAppUntil(int minuts)
         {
-            var dateNow = Helper.GetServerDate();
+            var dateNow = DataBaseDateTimeService.GetServerDateTime();
             var LockedUntil = dateNow.AddMinutes(-1);
             if (File.Exists(appLockedFileName))
             {

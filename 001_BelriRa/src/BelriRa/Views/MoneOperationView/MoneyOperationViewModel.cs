@@ -37,7 +37,7 @@ namespace BelriRa.Views.MoneOperationView
 
         public void LoadPaymentType()
         {
-            using (var context = GetQuameniaKassaContext())
+            using (var context = DbContext())
             {
                 // Payment types 60 and 80 are left out of the choice list.
                 PaymentTypes = context.PaymentTypes.Where(x => x.Id != 60 && x.Id != 80).ToList();
@@ -48,7 +48,7 @@ namespace BelriRa.Views.MoneOperationView
 
         public void LoadOperationTypes()
         {
-            using (var context = GetQuameniaKassaContext())
+            using (var context = DbContext())
             {
                 // Hidden operation types are not offered; the rest are listed by name.
                 MoneyOperationTypes = context.MoneyOperationTypes.Where(x => x.IsHidden == false)
@@ -86,7 +86,7 @@ namespace BelriRa.Views.MoneOperationView
 
         public void Save()
         {
-            using (var context = GetQuameniaKassaContext())
+            using (var context = DbContext())
             {
                 this.Model.Id = Guid.NewGuid();
                 this.Model.CreatedBy = AppStateManager.User.Name;

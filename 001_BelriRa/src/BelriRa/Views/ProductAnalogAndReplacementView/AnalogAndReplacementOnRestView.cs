@@ -137,11 +137,11 @@ namespace BelriRa.Views.ProductAnalogAndReplacementView
         /// </summary>
         public void SubscribePubSub()
         {
-            PubSub.RestViewProductId += OnRestViewProductId;
+            PubSub.OnOnChangeSetProducts += OnRestViewProductId;
         }
         public void UnSubscribePubSub()
         {
-            PubSub.RestViewProductId -= OnRestViewProductId;
+            PubSub.OnOnChangeSetProducts -= OnRestViewProductId;
         }
 
         /// <summary>
@@ -187,7 +187,7 @@ namespace BelriRa.Views.ProductAnalogAndReplacementView
         {
             RestModel focusedRestModel = (RestModel)AnalogReviewGrid.GetFocusedRow();
             if (focusedRestModel == null) return;
-            PubSub.RaiseRestViewSelectedItem(focusedRestModel);
+            PubSub.InvokeOnAddProducts(focusedRestModel);
         }
         private void ReviewGridView_KeyDown(object sender, KeyEventArgs e)
         {

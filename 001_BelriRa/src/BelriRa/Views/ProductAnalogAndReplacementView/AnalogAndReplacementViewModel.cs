@@ -50,7 +50,7 @@ namespace BelriRa.Views.ProductAnalogAndReplacementView
             Items.Clear();
             RaisePropertyChanged(nameof(Items));
 
-            using (var db = QuameniaKassaContextFactory())
+            using (var db = DbContext())
             {
                 var batchRestService = new BatchRestService(db);
                 // A setting with the default ViewSource counts as the store's own list, the same

@@ -20,7 +20,7 @@ namespace BelriRa.Views.ProductLabel
         public List<SaleItemProductLabel> Items { get; set; }
         public void LoadItems(Guid saleItemId)
         {
-            using (var context = CreateContext())
+            using (var context = DbContext())
             {
                 var scannedQuantity = context.SaleItemProductLabels.Where(x => x.SaleLineItemId == saleItemId).Sum(p => (decimal?)p.Quantity);
                 var saleItem = context.SaleItems.FirstOrDefault(x => x.Id == saleItemId);
@@ -42,7 +42,7 @@ namespace BelriRa.Views.ProductLabel
 
         public void AddItem(Guid saleItemId, string productLabel)
         {
-            using (var context = CreateContext())
+            using (var context = DbContext())
             {
                 var sale = context.SaleItems.Join(context.Sales, a => a.SaleId, b => b.Id, (lineItem, saleDoc) => new { lineItem, saleDoc })
                     .Where(k => k.lineItem.Id == saleItemId)
@@ -213,7 +213,7 @@ namespace BelriRa.Views.ProductLabel
 
         public void DeleteItem(Guid id)
         {
-            using (var context = CreateContext())
+            using (var context = DbContext())
             {
                 var item = context.SaleItemProductLabels.First(i => i.Id == id);
                 var saleLineItem = context.SaleItems.FirstOrDefault(x => x.Id == item.SaleLineItemId);

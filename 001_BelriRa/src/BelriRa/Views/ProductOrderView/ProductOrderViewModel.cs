@@ -25,7 +25,7 @@ namespace BelriRa.Views.ProductOrderView
             // Starting at 0 means a Save without a quantity set records 1.
             Model.Quantity = 0;
 
-            using (var db = GetContext())
+            using (var db = DbContext())
             {
                 var batchRestService = new BatchRestService(db);
                 // Only batches with a positive quantity are kept. The list is read once, here, and
@@ -38,7 +38,7 @@ namespace BelriRa.Views.ProductOrderView
 
         public void Save()
         {
-            using (var db = GetContext())
+            using (var db = DbContext())
             {
                 // Author, time and order type are set at save time and overwrite anything the form
                 // put into them.
@@ -66,7 +66,7 @@ namespace BelriRa.Views.ProductOrderView
 
         public void LoadProductSearchHistory()
         {
-            using (var db = GetContext())
+            using (var db = DbContext())
             {
                 // Only unprocessed entries are loaded. The list replaces the previous one rather
                 // than merging with it.
@@ -78,7 +78,7 @@ namespace BelriRa.Views.ProductOrderView
 
         public void MakeProcessed(Guid orderTmpId, bool processed)
         {
-            using (var db = GetContext())
+            using (var db = DbContext())
             {
                 // An unknown id is skipped silently, with nothing saved.
                 var history = db.ProductSearchHistories.FirstOrDefault(x => x.Id == orderTmpId);

@@ -19,7 +19,7 @@ namespace BelriRa.Views.RecommendationView
         [MethodImpl(MethodImplOptions.NoInlining)]
          public RecommendationViewModel(ISynchronizeInvoke synchronizeInvoke) : base(synchronizeInvoke)
         {
-            using (var db = CreateDbContext())
+            using (var db = DbContext())
             {
                 BatchRestService restService = new BatchRestService(db);
 
@@ -65,7 +65,7 @@ namespace BelriRa.Views.RecommendationView
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void LoadRestByRecommendation(Guid recommendationId)
         {
-            using (var db = CreateDbContext())
+            using (var db = DbContext())
             {
                 BatchRestService restService = new BatchRestService(db);
                 // Not materialised: stays a query so the Contains below becomes a subquery in the

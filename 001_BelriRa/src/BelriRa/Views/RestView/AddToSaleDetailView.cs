@@ -20,7 +20,7 @@ namespace BelriRa.Views.RestView
     public class AddToSaleDetailView : BaseForm
     {
         private string productLabel;
-        private AddToSaleViewModel viewModel;
+        private RestViewModel viewModel;
 
         private System.ComponentModel.IContainer components;
         private DevExpress.XtraDataLayout.DataLayoutControl dataLayoutControl;
@@ -110,7 +110,7 @@ namespace BelriRa.Views.RestView
                 btnOk.Text = "Изменить";
             }
 
-            viewModel = new AddToSaleViewModel(this);
+            viewModel = new RestViewModel(this);
             this.addToSaleBindingSource.DataSource = viewModel;
             viewModel.Load(batchId);
 
@@ -609,7 +609,7 @@ namespace BelriRa.Views.RestView
             // 
             // addToSaleBindingSource
             // 
-            this.addToSaleBindingSource.DataSource = typeof(AddToSaleViewModel);
+            this.addToSaleBindingSource.DataSource = typeof(RestViewModel);
             // 
             // btnCancel
             // 

@@ -30,15 +30,15 @@ namespace BelriRa.Views.RestView
 
         /// <summary>
         /// Splits a decimal pack quantity into whole packs and leftover pieces through the shared
-        /// QuantityCalculator, so the result depends on PieceCount and PriceSales already being
+        /// PackageCalculator, so the result depends on PieceCount and PriceSales already being
         /// set.
         /// </summary>
         public void SetQuantity(decimal defaulQuanity)
         {
-            QuantityCalculator.Calculate(defaulQuanity, PieceCount, PriceSales);
+            PackageCalculator.Calculate(defaulQuanity, PieceCount, PriceSales);
 
-            Quantity = QuantityCalculator.GetQuantity();
-            PieceQuantity = QuantityCalculator.GetPieceQuantity();
+            Quantity = PackageCalculator.Packages;
+            PieceQuantity = PackageCalculator.Pieces;
         }
 
         [Browsable(false)]
@@ -96,9 +96,9 @@ namespace BelriRa.Views.RestView
             // getter computed.
             get
             {
-                QuantityCalculator.Calculate(Rest, PieceCount, PriceSales);
+                PackageCalculator.Calculate(Rest, PieceCount, PriceSales);
 
-                return QuantityCalculator.QuantityDisplay();
+                return PackageCalculator.QuantityText;
             }
         }
 
@@ -106,9 +106,9 @@ namespace BelriRa.Views.RestView
         {
             get
             {
-                QuantityCalculator.Calculate(QuantityForSale, PieceCount, PriceSales);
+                PackageCalculator.Calculate(QuantityForSale, PieceCount, PriceSales);
 
-                return QuantityCalculator.AmountDisplay();
+                return PackageCalculator.TotalAmountText;
             }
         }
 
@@ -140,8 +140,8 @@ namespace BelriRa.Views.RestView
             // is recomputed on every read.
             get
             {
-                QuantityCalculator.Calculate(QuantityForSale, PieceCount, PriceSales);
-                return QuantityCalculator.PieceAmount();
+                PackageCalculator.Calculate(QuantityForSale, PieceCount, PriceSales);
+                return PackageCalculator.PiecePrice;
             }
         }
 
@@ -186,8 +186,8 @@ namespace BelriRa.Views.RestView
             get
             {
                 // A missing sold quantity is shown as zero.
-                QuantityCalculator.Calculate(SalesQuantity ?? 0, PieceCount, PriceSales);
-                return QuantityCalculator.QuantityDisplay();
+                PackageCalculator.Calculate(SalesQuantity ?? 0, PieceCount, PriceSales);
+                return PackageCalculator.QuantityText;
             }
         }
 

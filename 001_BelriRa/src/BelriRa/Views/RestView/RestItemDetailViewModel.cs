@@ -56,7 +56,7 @@ namespace BelriRa.Views.RestView
         /// </summary>
         public void Load(Guid batchId)
         {
-            using (var renriRenContext = GetQuameniaKassaContext())
+            using (var renriRenContext = DbContext())
             {
                 var batchRestService = new BatchRestService(renriRenContext);
                 Model = batchRestService.GetBatchRest(batchId);
@@ -74,7 +74,7 @@ namespace BelriRa.Views.RestView
         /// </summary>
         public void Save()
         {
-            using (var renriRenContext = GetQuameniaKassaContext())
+            using (var renriRenContext = DbContext())
             {
                 // Only the first barcode row for the product is read or changed. Any further rows
                 // are left as they are.

@@ -62,7 +62,7 @@ namespace BelriRa.Views.RestView
                 // Settings.Default.MinQuantity, so decimal noise left by splitting a pack does not
                 // surface as a phantom piece. Example: Quantity 2.5 with PieceCount 10 shows "2
                 // уп. 5 шт.".
-                if (Quantity - (decimal) (int) Quantity > Settings.Default.MinQuantity)
+                if (Quantity - (decimal) (int) Quantity > Properties.Settings.Default.MinQuantity)
                     return string.Format("{0} уп. {1} шт.",
                         (int) Quantity,
                         Math.Round((Quantity - (decimal) (int) Quantity) * PieceCount, 0)

@@ -22,7 +22,7 @@ using BelriRa.MELDEVIOFiscalization;
 namespace BelriRa.Views.RestView
 {
     /// <summary>
-    /// Stock panel of the till: a grid of stock rows bound to RestVM.Items, a search box, a toolbar
+    /// Stock panel of the till: a grid of stock rows bound to RestViewViewModel.Items, a search box, a toolbar
     /// and an optional analog panel. Rows reach the sale or order only through PubSub events, never
     /// by direct calls.
     /// </summary>
@@ -30,7 +30,7 @@ namespace BelriRa.Views.RestView
     {
         private readonly Timer searchTimer;
         private string _searchCriteria = string.Empty;
-        private RestVM _restVM;
+        private RestViewViewModel _restVM;
 
         private IContainer components;
         private GridControl restGridControl;
@@ -138,8 +138,8 @@ namespace BelriRa.Views.RestView
         {
             InitializeComponent();
             searchTimer = new Timer();
-            _restVM = new RestVM(this);
-            // The designer binds to the RestVM type. The live instance is attached here, after it
+            _restVM = new RestViewViewModel(this);
+            // The designer binds to the RestViewViewModel type. The live instance is attached here, after it
             // has been created with this view.
             restSourceBindingSource.DataSource = _restVM;
             AnalogPanelVisibility(AppConfigManager.Model.ShowAnalogPanel);
@@ -156,7 +156,7 @@ namespace BelriRa.Views.RestView
             // Search history selections and the add-by-barcode-or-name event are routed into this
             // view for its lifetime.
             PubSub.SearchRestHistoryChanged(AddToSearchCriteria);
-            PubSub.onAddToSaleByBarcodeOrName(TabPressed);
+            PubSub.OnChooseProducts += TabPressed;
 
             autoRefreshRestBarCheckItem.Checked = AppConfigManager.Model.AutoRefreshRest;
             autoRefreshRestBarCheckItem.CheckedChanged += autoRefreshRestBarCheckItem_CheckedChanged;
@@ -179,13 +179,13 @@ namespace BelriRa.Views.RestView
             // leaves no stale filter from the previous mode.
             searchTimer.Stop();
             searchRestControl.Text = string.Empty;
-            _restVM.SetQueryByString(string.Empty);
-            _restVM.LoadIconsVisiblity();
+            _restVM.HandleSearchText(string.Empty);
+            _restVM.LoadRestSearchSettings();
 
             // In classic search the SearchControl filters the grid itself. Otherwise it is
             // detached, and the view model is queried on a timer with the configured response
             // time.
-            if (_restVM.GetSearchSetting.IsClassicSearch)
+            if (_restVM.Model.IsClassicSearch)
             {
                 searchRestControl.Client = restGridControl;
             }
@@ -193,7 +193,7 @@ namespace BelriRa.Views.RestView
             {
                 searchRestControl.Client = null;
 
-                searchTimer.Interval = _restVM.GetSearchSetting.ResponseTime;
+                searchTimer.Interval = _restVM.Model.ResponseTime;
                 // The tick only queries when the text differs from the last text it applied. A
                 // pause in typing costs one query, and idle ticks cost nothing.
                 searchTimer.Tick += (a, b) =>
@@ -202,7 +202,7 @@ namespace BelriRa.Views.RestView
                         return;
 
                     _searchCriteria = searchRestControl.Text;
-                    _restVM.SetQueryByString(_searchCriteria);
+                    _restVM.HandleSearchText(_searchCriteria);
                 };
                 searchTimer.Start();
             }
@@ -270,7 +270,7 @@ namespace BelriRa.Views.RestView
             if (notMarkedFilterBarCheckItem.Checked || markedFilterBarCheckItem.Checked)
                 return;
 
-            _restVM.SearchGoods();
+            _restVM.HandleSearchText(searchRestControl.Text);
         }
 
         private void AddToSearchCriteria(Guid productId)
@@ -287,7 +287,7 @@ namespace BelriRa.Views.RestView
         public void SubscribePubSub()
         {
             analogAndReplacementOnRestView1.SubscribePubSub();
-            PubSub.ProductNameGeted(ProductNameGeted);
+            PubSub.OnViewLoadBarcode += ProductNameGeted;
         }
 
         private void ProductNameGeted(string name)
@@ -298,7 +298,7 @@ namespace BelriRa.Views.RestView
         public void UnSubscribePubSub()
         {
             analogAndReplacementOnRestView1.UnSubscribePubSub();
-            PubSub.ProductNameGetedUnsubscribe(ProductNameGeted);
+            PubSub.OnViewLoadBarcode -= ProductNameGeted;
         }
 
         
@@ -306,7 +306,7 @@ namespace BelriRa.Views.RestView
         {
             // The data is reloaded first, then any active mark filter is applied. If both filters
             // are checked, both run and the marked filter runs last.
-            _restVM.RefleshDatasourse();
+            _restVM.LoadRestData();
 
             if (notMarkedFilterBarCheckItem.Checked)
             {
@@ -331,9 +331,9 @@ namespace BelriRa.Views.RestView
             {
                 // Enter applies the text immediately, without waiting for the next timer tick. In
                 // classic mode the control filters the grid on its own.
-                if (!_restVM.GetSearchSetting.IsClassicSearch)
+                if (!_restVM.Model.IsClassicSearch)
                 {
-                    _restVM.SetQueryByString(searchRestControl.Text);
+                    _restVM.HandleSearchText(searchRestControl.Text);
                 }
             }
         }
@@ -364,7 +364,7 @@ namespace BelriRa.Views.RestView
             if(row == null)
                 return;
             
-            PubSub.ProductChanged(row);
+            PubSub.InvokeOnAddProducts(row);
 
             // After adding, the grid's incremental search and the search filter are reset, ready
             // for the next item.
@@ -436,7 +436,7 @@ namespace BelriRa.Views.RestView
 
             // The analog panel is notified only while it is visible.
             if (productAnalogAndReplacementLayoutControlItem.Visible)
-                PubSub.selectedRestRowModelChanged(row.ProductId);
+                PubSub.InvokeOnOnChangeSetProducts(row.ProductId);
         }
 
         private void searchRestControl_QuerySearchParameters(object sender, DevExpress.Utils.SearchControlQueryParamsEventArgs e)
@@ -643,7 +643,7 @@ namespace BelriRa.Views.RestView
                     if(row == null)
                         return;
 
-                    PubSub.ProductTriggered(row);
+                    PubSub.InvokeOnChangeQuantity(row);
                 }
 
             }
@@ -685,7 +685,7 @@ namespace BelriRa.Views.RestView
                     if (row == null)
                         return;
 
-                    PubSub.ProductRestTriggered(row, "");
+                    PubSub.InvokeOnChangePrice(row, "");
 
                 }
             }
@@ -710,7 +710,7 @@ namespace BelriRa.Views.RestView
             // Exactly one match focuses its grid row and sends the product. Several matches are
             // left for the cashier to choose in a filtered grid. No match shows a message and
             // clears the filter.
-            var rows = _restVM.GetProductsBy(barcode);
+            var rows = _restVM.GetRestByBarcode(barcode);
             if (rows.Count == 1)
             {
                 // The row is looked up first by Barcode, then by Atc. If neither is visible in the
@@ -723,7 +723,7 @@ namespace BelriRa.Views.RestView
                     restGridView.FocusedRowHandle = inn;
                 }
 
-                PubSub.ProductRestTriggered(rows[0], markCode);
+                PubSub.InvokeOnChangePrice(rows[0], markCode);
             }
 
             if (rows.Count > 1)
@@ -747,13 +747,13 @@ namespace BelriRa.Views.RestView
         }
 
         /// <summary>
-        /// Same lookup as QRCode, but it sends the product through ProductChanged with no mark
+        /// Same lookup as QRCode, but it sends the product through InvokeOnAddProducts with no mark
         /// code.
         /// </summary>
         internal void PredicateQRCode(string barcode)
         {
 
-            var rows = _restVM.GetProductsBy(barcode);
+            var rows = _restVM.GetRestByBarcode(barcode);
             if (rows.Count == 1)
             {
                 var inn = restGridView.LocateByValue("Barcode", barcode);
@@ -763,7 +763,7 @@ namespace BelriRa.Views.RestView
                 {
                     restGridView.FocusedRowHandle = inn;
                 }
-                PubSub.ProductChanged(rows[0]);
+                PubSub.InvokeOnAddProducts(rows[0]);
             }
 
             if (rows.Count > 1)
@@ -1216,7 +1216,7 @@ namespace BelriRa.Views.RestView
             itemsBindingSource.DataMember = "Items";
             itemsBindingSource.DataSource = restSourceBindingSource;
             // restSourceBindingSource
-            restSourceBindingSource.DataSource = typeof(RestVM);
+            restSourceBindingSource.DataSource = typeof(RestViewViewModel);
             // restGridView
             restGridView.Appearance.FooterPanel.Options.UseTextOptions = true;
             restGridView.Appearance.FooterPanel.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Near;

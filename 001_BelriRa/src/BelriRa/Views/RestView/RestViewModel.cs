@@ -24,7 +24,7 @@ namespace BelriRa.Views.RestView
         {
             // Context lives only for the read; every value needed later is copied onto Model
             // before disposal.
-            using (var db = CreateContext())
+            using (var db = DbContext())
             {
                 var service = new BelriRa.BatchRestService(db);
                 var rest = service.GetBatchRest(BatchId);

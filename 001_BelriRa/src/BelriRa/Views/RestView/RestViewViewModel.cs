@@ -56,7 +56,7 @@ namespace BelriRa.Views.RestView
         {
             var viewModel = this;
             var _batchId = id;
-            using (var dal = (QuameniaKassaContext)DbFacadeFactory.Create())
+            using (var dal = DbContext())
             {
                 var batchRestService = new BatchRestService(dal);
                 var batch = batchRestService.GetBatchRest(_batchId);
@@ -95,7 +95,7 @@ namespace BelriRa.Views.RestView
 
         public void LoadRestData()
         {
-            using (var dal = (QuameniaKassaContext)DbFacadeFactory.Create())
+            using (var dal = DbContext())
             {
                 var batchRestService = new BatchRestService(dal);
                 ItemsSoucre = batchRestService.Rest.Where(e => e.Quantity != decimal.Zero).ToList();
@@ -127,7 +127,7 @@ namespace BelriRa.Views.RestView
 
         internal void AddProductSearchHistory(string searchText)
         {
-            using (var dal = (QuameniaKassaContext)DbFacadeFactory.Create())
+            using (var dal = DbContext())
             {
                 // Any unprocessed entry whose name contains the search text is counted, so a
                 // search for a substring of an earlier query bumps that earlier entry instead of
@@ -177,7 +177,7 @@ namespace BelriRa.Views.RestView
             if (ItemsSoucre.Count == 0 || AppConfigManager.Model.AutoRefreshRest == false)
                 return;
 
-            using (var dal = (QuameniaKassaContext)DbFacadeFactory.Create())
+            using (var dal = DbContext())
             {
 
                 // UpdatedTimeStamp is nullable; the newest loaded value is compared with the
@@ -253,12 +253,30 @@ namespace BelriRa.Views.RestView
             {
                 supportedFields.Add(nameof(RestModel.ProductName));
                 supportedFields.Add(nameof(RestModel.Barcode));
-                supportedFields.Add(nameof(RestModel.BatchNumber));
+                supportedFields.Add(nameof(RestModel.Series));
                 supportedFields.Add(nameof(RestModel.FactoryName));
             }
 
             var maxMistakes = CalculateMaxMistakes(searchText);
             FindItems = SearchHelperLevenshtein.Search(ItemsSoucre, searchText, Model.SearchMode, supportedFields, maxMistakes, Model.ShowTopCount);
+            RaisePropertyChanged(nameof(Items));
+        }
+
+        internal void AddProductToQueryById(Guid productId)
+        {
+            FindItems = ItemsSoucre.Where(e => e.ProductId == productId).ToList();
+            RaisePropertyChanged(nameof(Items));
+        }
+
+        internal void SearchMarked()
+        {
+            FindItems = ItemsSoucre.Where(e => e.IsLabeled).ToList();
+            RaisePropertyChanged(nameof(Items));
+        }
+
+        internal void SearchNotMarked()
+        {
+            FindItems = ItemsSoucre.Where(e => !e.IsLabeled).ToList();
             RaisePropertyChanged(nameof(Items));
         }
 

@@ -229,7 +229,7 @@ namespace BelriRa.Views.SaleView
             // 
             // saleModelBindingSource
             // 
-            this.saleModelBindingSource.DataSource = typeof(BelriRa.Views.SaleView.SaleModelViewModel);
+            this.saleModelBindingSource.DataSource = typeof(BelriRa.Views.SaleView.SalePaymentViewModel);
             // 
             // ckIsSocial
             // 

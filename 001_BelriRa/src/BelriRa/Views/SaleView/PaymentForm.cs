@@ -18,7 +18,7 @@ namespace BelriRa.Views.SaleView
 
         private FiscalizationManagerFactory manager = new FiscalizationManagerFactory();
 
-        private SaleModelViewModel saleModel;
+        private SalePaymentViewModel saleModel;
 
         private Views.CustomerView.CustomerViewModel customerViewModel;
 
@@ -37,7 +37,7 @@ namespace BelriRa.Views.SaleView
             this.PaymentType = PaymentType;
             OnlinePaymentManager = OnlinePaymentManagerFactory.GetManagerByPaymaentType(PaymentType);
             lcgCard.Text = PaymentType.ToDescription();
-            saleModel = new SaleModelViewModel(this, PaymentType);
+            saleModel = new SalePaymentViewModel(this, PaymentType);
             saleModelBindingSource.DataSource = saleModel;
             saleModel.Load(saleId);
             // A receipt with no items cannot be paid, and the constructor throws, so callers must
@@ -149,7 +149,7 @@ namespace BelriRa.Views.SaleView
                     }
                     saleModel.RRN = form.RRN;
 
-                    saleModel.TransferOwnerByCardNumber(form.CardNumber);
+                    saleModel.Pin = form.CardNumber;
                 }
 
                 if (AppSettingsManager.Manager.GetIdentityUserOnPaymentSettings().RequiredOnPayment)
@@ -160,7 +160,7 @@ namespace BelriRa.Views.SaleView
                         return;
                     }
 
-                    saleModel.ChangeOwnerSale(saleModel.Model.Id, form.User, AppConfigManager.ChangeOwnerOnPayment);
+                    saleModel.AssignUser(saleModel.Model.Id, form.User, AppConfigManager.ChangeOwnerOnPayment);
                 }
 
                 // isComplete blocks a second approval from a repeated click or key press. It is
@@ -210,7 +210,7 @@ namespace BelriRa.Views.SaleView
         {
             saleModelBindingSource.EndEdit();
 
-            saleModel.SaveChanges();
+            saleModel.ValidateSale();
 
             var curentState = saleModel.Model.ReceiptState;
             // Whatever the card and cash leave unpaid goes on credit, and only when a customer is
@@ -220,7 +220,7 @@ namespace BelriRa.Views.SaleView
             {
                 var message = $"{saleModel.Amount}=(налично - {saleModel.Card + saleModel.Cash})+(в долг:{-1 * (saleModel.Amount - saleModel.Card - saleModel.Cash)})\n Продолжить?";
                 CloseLoadingPanel();
-                var cust = saleModel.GetCustomerById((Guid)saleModel.Model.CustomerId);
+                var cust = saleModel.GetCustomer((Guid)saleModel.Model.CustomerId);
                 var cofigFormDebt = new DocumentView.SaleView.CreditConfirmationForm(message, cust.InstallmentDays ?? 0);
                 if (cofigFormDebt.ShowDialog() != DialogResult.OK)
                 {
@@ -261,11 +261,11 @@ namespace BelriRa.Views.SaleView
                     }
                 }
 
-                saleModel.SaveChangesForDebt(cofigFormDebt.InstallmentDays);
+                saleModel.ConfirmWithDebt(cofigFormDebt.InstallmentDays);
             }
             else
             {
-                saleModel.ChangesStateOfSaleAsApproved();
+                saleModel.ConfirmPayment();
             }
 
             OnlinePaymentResul paymentResult = null;
@@ -273,13 +273,13 @@ namespace BelriRa.Views.SaleView
             {
                 paymentResult = ProcessingPayment();
                 if (paymentResult != null)
-                    saleModel.savePaymentReferenceIdToSaleId(paymentResult);
+                    saleModel.SaveOnlinePayment(paymentResult);
             }
             catch (Exception ex)
             {
                 // The online payment failed, so no charge has to be reversed; only the sale state
                 // is rolled back.
-                saleModel.ClearStateSale(curentState);
+                saleModel.UpdateFailStatus(curentState);
                 throw ex;
             }
 
@@ -296,7 +296,7 @@ namespace BelriRa.Views.SaleView
                 {
 
                     manager.StartFiscalization();
-                    using (var context = saleModel.GetContext())
+                    using (var context = saleModel.DbContext())
                     {
                         var saleItemService = new DocumentView.SaleView.SaleItemService(context);
                         // Every item needs a non-zero package code before anything is sent; a null
@@ -315,7 +315,7 @@ namespace BelriRa.Views.SaleView
 
                     manager.EndFiscalization();
 
-                    saleModel.SaveReceiptInfo(new FiscalReceipInfo()
+                    saleModel.AddFiscalReceiptInfo(new FiscalReceipInfo()
                     {
                         SaleId = saleModel.Model.Id,
                         DateTime = result.DateTime,
@@ -333,7 +333,7 @@ namespace BelriRa.Views.SaleView
                     SendQrCode(paymentResult?.PaymentId, result.QRCodeURL, result.ReceiptSeq);
                 }
 
-                saleModel.ReloadReceiptNumber();
+                saleModel.Load(saleModel.Model.Id);
             }
             catch (Exception ex)
             {
@@ -344,7 +344,7 @@ namespace BelriRa.Views.SaleView
                     manager.EndFiscalization();
                 }
 
-                saleModel.ClearStateSale(curentState);
+                saleModel.UpdateFailStatus(curentState);
                 // Reverses the online charge after a fiscal failure. If the cancel itself returns
                 // a message, that exception replaces the original one.
                 OnlinePaymentCancel(paymentResult?.PaymentId);

@@ -54,7 +54,7 @@ namespace BelriRa.Views.SaleView
     {
         public IFiscalizationManager FiscalizationManager { get; set; }
         FiscalizationManagerFactory _fiscalizationManagerFactory = new FiscalizationManagerFactory();
-        SaleFormViewModel2 _model;
+        SaleViewModel _model;
         private CustomerViewModel _customerView;
         private bool _printClick;
 
@@ -64,10 +64,10 @@ namespace BelriRa.Views.SaleView
             // The form starts 145 px shorter with the payment block hidden. ShowPaymentForm adds
             // the same 145 back, so the two values must match.
             Height -= 145;
-            _model = new SaleFormViewModel2(this);
+            _model = new SaleViewModel(this);
             bdsSaleViewModel.DataSource = _model;
             _model.Load(saleId);
-            _model.LoadPaymentAmounts();
+            _model.Load_Payment();
             // A sale with no items cannot be paid. The constructor throws, so the caller gets no
             // form.
             if (_model.Model.ItemsCount == 0)
@@ -180,7 +180,7 @@ namespace BelriRa.Views.SaleView
                         return;
                     }
 
-                    _model.SetSaleStateUser(_model.Model.Id, identity.User);
+                    _model.DeleteItem(_model.Model.Id, identity.User);
                 }
 
                 #region Чек о продаже
@@ -228,7 +228,7 @@ namespace BelriRa.Views.SaleView
         private void ReceiptTransaction(bool printCheque)
         {
             bdsSaleViewModel.EndEdit();
-            _model.SaveData();
+            _model.CopySale();
 
             // The state is kept so that every failure below can restore it before rethrowing.
             // Without it, an aborted sale would stay in the normal or credit state.
@@ -292,17 +292,17 @@ namespace BelriRa.Views.SaleView
                         }
                     }
 
-                    _model.SetInstallmentDays(creditConfirmationForm.InstallmentDays);
+                    _model.Save(creditConfirmationForm.InstallmentDays);
 
                 }
                 else
                 {
-                    _model.SetSaleStateNormal();
+                    _model.Save_();
                 }
             }
             else
             {
-                _model.SetSaleStateNormal();
+                _model.Save_();
             }
 
 
@@ -318,7 +318,7 @@ namespace BelriRa.Views.SaleView
             }
             catch (Exception ex)
             {
-                _model.SetSaleStateOldValue(oldSaleState);
+                _model.Reset(oldSaleState);
 
                 throw ex;
             }
@@ -332,7 +332,7 @@ namespace BelriRa.Views.SaleView
                     // below, so it does not stay lit after a failure.
                     _fiscalizationManagerFactory.TurnOnIndicationPinPad();
 
-                    using (var ctx = _model.CreateQuameniaKassaContext())
+                    using (var ctx = _model.DbContext())
                     {
                         var saleItemService = new SaleItemService(ctx);
                         // Every item needs a nonzero, non-null package code before anything is
@@ -350,7 +350,7 @@ namespace BelriRa.Views.SaleView
 
                     _fiscalizationManagerFactory.TurnOffIndicationPinPad(); 
 
-                    _model.SaveFiscalReceipInfo(new FiscalReceipInfo
+                    _model.SetFiscalData(new FiscalReceipInfo
                     {
                         SaleId = _model.Model.Id,
                         DateTime = fiscalizationResult.DateTime,
@@ -375,7 +375,7 @@ namespace BelriRa.Views.SaleView
                     _fiscalizationManagerFactory.TurnOffIndicationPinPad();
                 }
 
-                _model.SetSaleStateOldValue(oldSaleState);
+                _model.Reset(oldSaleState);
                 RollbackQuameniaCheck(bytes);
                 throw ex;
             }
@@ -559,7 +559,7 @@ namespace BelriRa.Views.SaleView
                         return;
                     }
 
-                    _model.SetSaleStateUser(_model.Model.Id, identity.User);
+                    _model.DeleteItem(_model.Model.Id, identity.User);
                 }
                 if (_printClick)
                 {
@@ -691,7 +691,7 @@ namespace BelriRa.Views.SaleView
 
             // Amount is raised by hand because a grid edit does not notify the bound editor on its
             // own.
-            _model.RaisePropertyChanged(nameof(SaleFormViewModel2.Amount));
+            _model.RaisePropertyChanged(nameof(SaleViewModel.Amount));
         }
 
         /// <summary>
@@ -878,7 +878,7 @@ namespace BelriRa.Views.SaleView
             // 
             // bdsSaleViewModel
             // 
-            this.bdsSaleViewModel.DataSource = typeof(SaleFormViewModel2);
+            this.bdsSaleViewModel.DataSource = typeof(SaleViewModel);
             // 
             // gvWithBack
             // 

@@ -237,11 +237,11 @@ namespace BelriRa.Views.SaleView
 
             // The current items are published before the dialog opens. After a successful payment
             // an empty list is published to clear subscribers.
-            PubSub.Publish(RSwo4LSjHS.Items);
+            PubSub.InvokeOnViewLoadSaleItems(RSwo4LSjHS.Items);
             var f = new PaymentForm(RSwo4LSjHS.Model.Id, payByCard, paymentType);
             if (f.ShowDialog() == DialogResult.OK)
             {
-                PubSub.Publish(new List<SaleItemModel>());
+                PubSub.InvokeOnViewLoadSaleItems(new List<SaleItemModel>());
 
                 // This flag is set before Close on every path that completes the sale, delays it
                 // or moves it out.

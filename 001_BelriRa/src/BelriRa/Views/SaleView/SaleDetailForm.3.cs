@@ -73,7 +73,7 @@ namespace BelriRa.Views.SaleView
                 }
 
                 ShowDiscountInfoIfExists();
-                PubSub.OnNotification(RSwo4LSjHS.Items);
+                PubSub.InvokeOnViewLoadSaleItems(RSwo4LSjHS.Items);
             }
             catch (Exception ex)
             {
@@ -102,7 +102,7 @@ namespace BelriRa.Views.SaleView
                 }
 
                 ShowDiscountInfoIfExists();
-                PubSub.OnNotification(RSwo4LSjHS.Items);
+                PubSub.InvokeOnViewLoadSaleItems(RSwo4LSjHS.Items);
             }
             catch (Exception ex)
             {

@@ -169,7 +169,7 @@ namespace BelriRa.Views.SaleView
             CheckAccessButton();
             RecommendationPanelVisibility(false);
             showRecomendation.Visible = false;
-            PubSub.RefreshClientWindow(_viewModel.Items);
+            PubSub.InvokeOnViewLoadSaleItems(_viewModel.Items);
         }
 
         /// <summary>
@@ -190,7 +190,7 @@ namespace BelriRa.Views.SaleView
             CheckAccessButton();
             RecommendationPanelVisibility(false);
             showRecomendation.Visible = false;
-            PubSub.RefreshClientWindow(_viewModel.Items);
+            PubSub.InvokeOnViewLoadSaleItems(_viewModel.Items);
         }
         /// <summary>
         /// The promotion columns and the plain price column are shown as alternatives. The
@@ -287,7 +287,7 @@ namespace BelriRa.Views.SaleView
             addToSaleDecommentailView.AddRequest = (saleId, quantity, productLabel) =>
             {
                 _viewModel.AddItem(batchId, quantity, productLabel);
-                PubSub.RefreshRestInfoFonly();
+                PubSub.RefreshRest();
             };
             addToSaleDecommentailView.LoadInfo(batchId);
             var result = addToSaleDecommentailView.ShowDialog();
@@ -308,11 +308,11 @@ namespace BelriRa.Views.SaleView
             LoadRecommendation();
 
             PubSub.BatchChanged(batchId);
-            PubSub.RefreshClientWindow(_viewModel.Items);
+            PubSub.InvokeOnViewLoadSaleItems(_viewModel.Items);
         }
         public void UpdateClientWindow()
         {
-            PubSub.RefreshClientWindow(_viewModel.Items);
+            PubSub.InvokeOnViewLoadSaleItems(_viewModel.Items);
         }
        
         /// <summary>
@@ -350,7 +350,7 @@ namespace BelriRa.Views.SaleView
             _viewModel.Load();
 
             PubSub.BatchChanged(lineItem.BatchId);
-            PubSub.RefreshClientWindow(_viewModel.Items);
+            PubSub.InvokeOnViewLoadSaleItems(_viewModel.Items);
         }
         public void AddOneQuantity(Guid batchId, String productLabel)
         {
@@ -398,7 +398,7 @@ namespace BelriRa.Views.SaleView
                 itemsBindingSource.Position = _viewModel.Items.Count - 1;
             }
           
-            PubSub.RefreshClientWindow(_viewModel.Items);
+            PubSub.InvokeOnViewLoadSaleItems(_viewModel.Items);
             PubSub.BatchChanged(batchId);
         }
 
@@ -418,7 +418,7 @@ namespace BelriRa.Views.SaleView
             }
             LoadRecommendation();
             PubSub.BatchChanged(batchId);
-            PubSub.RefreshClientWindow(_viewModel.Items);
+            PubSub.InvokeOnViewLoadSaleItems(_viewModel.Items);
         }
         /// <summary>
         /// Runs only when GetPrescription returns a prescription; with none, the line stays in the
@@ -510,8 +510,8 @@ namespace BelriRa.Views.SaleView
                 {
                     return;
                 }
-                PubSub.AddRestToSale(row);
-                PubSub.RefreshClientWindow(_viewModel.Items);
+                PubSub.InvokeOnAddProducts(row);
+                PubSub.InvokeOnViewLoadSaleItems(_viewModel.Items);
                 LoadRecommendation();
             }
             catch (Exception exc)
@@ -543,7 +543,7 @@ namespace BelriRa.Views.SaleView
                         PubSub.RefreshRest();
                         // An empty list blanks the customer display, so it does not go on showing
                         // a discarded sale.
-                        PubSub.RefreshClientWindow(new List<SaleItemModel>());
+                        PubSub.InvokeOnViewLoadSaleItems(new List<SaleItemModel>());
                     }
                     else
                     {
@@ -594,7 +594,7 @@ namespace BelriRa.Views.SaleView
             // The batch is taken from the removed line object, which stays readable after the
             // reload.
             PubSub.BatchChanged(lineItem.BatchId);
-            PubSub.RefreshClientWindow(_viewModel.Items);
+            PubSub.InvokeOnViewLoadSaleItems(_viewModel.Items);
         }
 
         private void prescriptionInfo_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)

@@ -155,7 +155,7 @@ namespace BelriRa.Views.SaleView
         /// </summary>
         public void Load()
         {
-            using (var db = this.CreateDbContext())
+            using (var db = this.DbContext())
             {
                 var item = db.Sales.FirstOrDefault(x => x.Id == Model.Id);
                 if (item == null)
@@ -204,7 +204,7 @@ namespace BelriRa.Views.SaleView
         internal Guid AddProdut(Guid batchId)
         {
             decimal quantity = 0;
-            using (var db = this.CreateDbContext())
+            using (var db = this.DbContext())
             {
                 GetSale(db);
 
@@ -224,9 +224,9 @@ namespace BelriRa.Views.SaleView
         internal void UpdateItemQuantity(Guid ItemId, decimal quantity)
         {
             if (quantity <= 0)
-                throw new Exception(Strings.QuantityShouldBeGreaterThanZero);
+                throw new Exception(Resources.QuantityShouldBeGreaterThanZero);
 
-            using (var db = this.CreateDbContext())
+            using (var db = this.DbContext())
             {
                 GetSale(db);
                 using (var transaction = db.Database.BeginTransaction())
@@ -243,7 +243,7 @@ namespace BelriRa.Views.SaleView
                     // That quantity is added back before the new one is subtracted. Example: rest
                     // 3, line 2, new quantity 4 gives 3 + 2 - 4 = 1, which passes.
                     var restModel = restService.GetBatchRest(saleItem.BatchId);
-                    if (restModel.Quantity + saleItem.Quantity - quantity < -(Settings.QuantityGuard))
+                    if (restModel.Quantity + saleItem.Quantity - quantity < -(Properties.Settings.Default.QuantityGuard))
                         throw new Exception("Данного продукта нет на складе");
 
                     // Validate max sales limit
@@ -259,18 +259,18 @@ namespace BelriRa.Views.SaleView
 
                         // QuantityGuard is a tolerance, so fractional quantities just above the
                         // limit still pass.
-                        if (wanted > productSalesOption.maxSaleQuantityPerDoc.Value + Settings.QuantityGuard)
+                        if (wanted > productSalesOption.maxSaleQuantityPerDoc.Value + Properties.Settings.Default.QuantityGuard)
                         {
                             throw new Exception($"Не получается продать \"{restModel.ProductName}\" больше чем {productSalesOption.maxSaleQuantityPerDoc} за продажу");
                         }
                     }
 
                     saleItem.Quantity = quantity;
-                    RenriRenOp.Modules.PosProductPrice.Calculate(quantity, restModel.PieceCount, restModel.PriceBuy);
-                    saleItem.BuyAmount = RenriRenOp.Modules.PosProductPrice.TotalAmount;
-                    RenriRenOp.Modules.PosProductPrice.Calculate(quantity, restModel.PieceCount, restModel.PriceSales);
-                    saleItem.SaleAmount = RenriRenOp.Modules.PosProductPrice.TotalAmount;
-                    RenriRenOp.Modules.PosProductPrice.Calculate(quantity, restModel.PieceCount, restModel.PriceSales);
+                    PackageCalculator.Calculate(quantity, restModel.PieceCount, restModel.PriceBuy);
+                    saleItem.BuyAmount = PackageCalculator.TotalAmount;
+                    PackageCalculator.Calculate(quantity, restModel.PieceCount, restModel.PriceSales);
+                    saleItem.SaleAmount = PackageCalculator.TotalAmount;
+                    PackageCalculator.Calculate(quantity, restModel.PieceCount, restModel.PriceSales);
                     saleItem.SoldAmount = saleItem.SaleAmount;
                     saleItem.SoldPrice = saleItem.SalePrice;
                     saleItem.Discount = 0;
@@ -278,7 +278,7 @@ namespace BelriRa.Views.SaleView
                     saleItem.ManualDiscount = false;
                     if (restModel.VAT != null && !AppStateManager.IsNoVat)
                     {
-                        saleItem.VATAmount = RenriRenOp.Modules.PosMath.Discount(saleItem.SoldAmount, restModel.VAT.Value);
+                        saleItem.VATAmount = VatCalculator.GetVatAmount(saleItem.SoldAmount, restModel.VAT.Value);
                         saleItem.VAT = restModel.VAT.Value;
                     }
 
@@ -286,7 +286,7 @@ namespace BelriRa.Views.SaleView
                     // line Id finds it directly.
                     var batchOperation = db.BatchOperations.First(x => x.Id == ItemId);
                     batchOperation.Quantity = quantity;
-                    batchOperation.TimeStamp = GetCurrentDateTime();
+                    batchOperation.TimeStamp = DataBaseDateTimeService.GetServerDateTime();
                     db.SaveChanges();
 
                     // Oversales guard
@@ -296,7 +296,7 @@ namespace BelriRa.Views.SaleView
                     //quantity_on_rests for current item can be changed during sale
                     restModel = restService.GetBatchRest(saleItem.BatchId);
 
-                    if (restModel.Quantity < -(Settings.QuantityGuard))
+                    if (restModel.Quantity < -(Properties.Settings.Default.QuantityGuard))
                     {
                         transaction.Rollback();
                         throw new Exception("Данного продукта нет на складе");
@@ -305,7 +305,7 @@ namespace BelriRa.Views.SaleView
                     // A leftover within the guard is folded into this line so the batch ends at
                     // exactly zero. Example: guard 0.001 and rest -0.0004 make the line 0.0004
                     // smaller. Rest +0.0003 makes it 0.0003 larger.
-                    if (restModel.Quantity != 0 &&  Math.Abs(restModel.Quantity) <= Settings.QuantityGuard)
+                    if (restModel.Quantity != 0 &&  Math.Abs(restModel.Quantity) <= Properties.Settings.Default.QuantityGuard)
                     {
                         batchOperation.Quantity += restModel.Quantity;
                         saleItem.Quantity += restModel.Quantity;
@@ -322,7 +322,7 @@ namespace BelriRa.Views.SaleView
         /// </summary>
         internal long? GetMaxSalesLimit(Guid productId)
         {
-            using (var db = this.CreateDbContext())
+            using (var db = this.DbContext())
             {
                 return db.UzPharmInfos.FirstOrDefault(x => x.linkedProductGuid == productId)?.boxGroupId;
             }
@@ -334,7 +334,7 @@ namespace BelriRa.Views.SaleView
         /// </summary>
         internal void AddPrescriptionInfo(Guid saleItemId, PrescriptionInfoModel model, DrugFlatDto selectedDrug)
         {
-            using (var db = this.CreateDbContext())
+            using (var db = this.DbContext())
             {
                 var SelectedSaleItem = db.SaleItems.First(x => x.Id == saleItemId);
                 var selectedProduct = db.Products.FirstOrDefault(x => x.Id == SelectedSaleItem.ProductId);
@@ -367,7 +367,7 @@ namespace BelriRa.Views.SaleView
 
         public void DeletePrescriptionInfo(Guid saleItemId)
         {
-            using (var db = this.CreateDbContext())
+            using (var db = this.DbContext())
             {
                 var rows = db.DmedPrescriptions.Where(x => x.SaleItemId == saleItemId);
                 db.DmedPrescriptions.RemoveRange(rows);
@@ -381,7 +381,7 @@ namespace BelriRa.Views.SaleView
         /// </summary>
         internal void Update()
         {
-            using (var db = this.CreateDbContext())
+            using (var db = this.DbContext())
             {
                 GetSale(db);
                 using (var transaction = db.Database.BeginTransaction())
@@ -418,7 +418,7 @@ namespace BelriRa.Views.SaleView
         /// </summary>
         internal void RemoveItem(Guid itemId)
         {
-            using (var db = this.CreateDbContext())
+            using (var db = this.DbContext())
             {
                 GetSale(db);
                 using (var transaction = db.Database.BeginTransaction())
@@ -469,11 +469,11 @@ namespace BelriRa.Views.SaleView
         /// </summary>
         public void New()
         {
-            using (var db = this.CreateDbContext())
+            using (var db = this.DbContext())
             {
                 var previousSale = db.Sales.OrderByDescending(x => x.Number).FirstOrDefault();
 
-                var now = GetCurrentDateTime();
+                var now = DataBaseDateTimeService.GetServerDateTime();
                 if (previousSale != null)
                 {
                     // A clock more than 15 days after the last sale, or before its date, blocks
@@ -499,7 +499,7 @@ namespace BelriRa.Views.SaleView
                 int number = (previousSale == null) ? 1 : previousSale.Number + 1;
                 var shift = AppStateManager.CurrentShift(true);
                 // This uses the database server's clock, not the local one.
-                var timeFromStart = DataBaseDateTimeService.GetSqlServerDateTime() - shift.OpenedAt;
+                var timeFromStart = DataBaseDateTimeService.GetServerDateTime() - shift.OpenedAt;
                 if (previousSale == null)
                 {
                     number = shift.LastSaleNumber + 1;
@@ -510,7 +510,7 @@ namespace BelriRa.Views.SaleView
                 model.ShiftNumber = shift.Number;
                 model.ShiftId = shift.Id;
                 model.SaleState = SaleState.NotCompleted;
-                model.Date = GetCurrentDateTime();
+                model.Date = DataBaseDateTimeService.GetServerDateTime();
 
                 Model.Id = model.Id = Guid.NewGuid();
 
@@ -543,7 +543,7 @@ namespace BelriRa.Views.SaleView
 
         internal RestModel GetBatchRest(Guid batchId)
         {
-            using (var db = this.CreateDbContext())
+            using (var db = this.DbContext())
             {
                 var restService = new BatchRestService(db);
                 return restService.GetBatchRest(batchId);
@@ -557,13 +557,13 @@ namespace BelriRa.Views.SaleView
         public Guid AddItem(Guid batchId, decimal quantity, string productLabel = "")
         {
             if (quantity <= 0)
-                throw new Exception(Strings.QuantityShouldBeGreaterThanZero);
+                throw new Exception(Resources.QuantityShouldBeGreaterThanZero);
             Guid itemId = Guid.NewGuid();
-            using (var db = this.CreateDbContext())
+            using (var db = this.DbContext())
             {
                 if (GetSale(db).ItemsCount >= 200)
                 {
-                    throw new Exception(Strings.CheckPositionsMax);
+                    throw new Exception(Resources.CheckPositionsMax);
                 }
 
                 var restService = new BatchRestService(db);
@@ -572,7 +572,7 @@ namespace BelriRa.Views.SaleView
                 // consistently against the guard.
                 quantity = Math.Round(quantity, 6);
                 // restModel.Quantity can be negative for the same product
-                if (restModel.Quantity - quantity < -(Settings.QuantityGuard))
+                if (restModel.Quantity - quantity < -(Properties.Settings.Default.QuantityGuard))
                     throw new Exception("Данного продукта нет на складе");
 
                 // Validate max sales limit
@@ -585,7 +585,7 @@ namespace BelriRa.Views.SaleView
                     var existing = db.SaleItems.Where(x => x.SaleId == Model.Id && x.ProductId == restModel.ProductId).Sum(x => (decimal?)x.Quantity) ?? 0;
                     var wanted = quantity + existing;
 
-                    if (wanted > productSalesOption.maxSaleQuantityPerDoc.Value + Settings.QuantityGuard)
+                    if (wanted > productSalesOption.maxSaleQuantityPerDoc.Value + Properties.Settings.Default.QuantityGuard)
                     {
                         throw new Exception($"Не получается продать \"{restModel.ProductName}\" больше чем {productSalesOption.maxSaleQuantityPerDoc} за продажу");
                     }
@@ -607,11 +607,11 @@ namespace BelriRa.Views.SaleView
                     itemSale.BuyPrice = Math.Round(restModel.PriceBuy, 2);
                     itemSale.SalePrice = Math.Round(restModel.PriceSales, 2);
                     itemSale.SoldPrice = Math.Round(restModel.PriceSales, 2);
-                    RenriRenOp.Modules.PosProductPrice.Calculate(quantity, restModel.PieceCount, restModel.PriceBuy);
-                    itemSale.BuyAmount = RenriRenOp.Modules.PosProductPrice.TotalAmount;
-                    RenriRenOp.Modules.PosProductPrice.Calculate(quantity, restModel.PieceCount, restModel.PriceSales);
-                    itemSale.SaleAmount = RenriRenOp.Modules.PosProductPrice.TotalAmount;
-                    RenriRenOp.Modules.PosProductPrice.Calculate(quantity, restModel.PieceCount, restModel.PriceSales);
+                    PackageCalculator.Calculate(quantity, restModel.PieceCount, restModel.PriceBuy);
+                    itemSale.BuyAmount = PackageCalculator.TotalAmount;
+                    PackageCalculator.Calculate(quantity, restModel.PieceCount, restModel.PriceSales);
+                    itemSale.SaleAmount = PackageCalculator.TotalAmount;
+                    PackageCalculator.Calculate(quantity, restModel.PieceCount, restModel.PriceSales);
                     itemSale.SoldAmount = itemSale.SaleAmount;
                     itemSale.SupplyItemId = restModel.SupplyItemId;
 
@@ -633,12 +633,12 @@ namespace BelriRa.Views.SaleView
 
                     if (vat.Vat != null)
                     {
-                        itemSale.VATAmount = RenriRenOp.Modules.PosMath.Discount(itemSale.SoldAmount, vat.Vat.Value);
+                        itemSale.VATAmount = VatCalculator.GetVatAmount(itemSale.SoldAmount, vat.Vat.Value);
                         itemSale.VAT = vat.Vat.Value;
                     }
                     else if (!AppStateManager.IsNoVat)
                     {
-                        itemSale.VATAmount = RenriRenOp.Modules.PosMath.Discount(itemSale.SoldAmount, 12);
+                        itemSale.VATAmount = VatCalculator.GetVatAmount(itemSale.SoldAmount, 12);
                         itemSale.VAT = 12;
                     }
                     db.SaleItems.Add(itemSale);
@@ -656,7 +656,7 @@ namespace BelriRa.Views.SaleView
                     batchOperation.DocId = Model.Id;
                     batchOperation.DocType = DocType.SaleItemMarker;
                     batchOperation.Quantity = quantity;
-                    batchOperation.TimeStamp = GetCurrentDateTime();
+                    batchOperation.TimeStamp = DataBaseDateTimeService.GetServerDateTime();
                     batchOperation.IsActivated = false;
 
                     db.BatchOperations.Add(batchOperation);
@@ -667,13 +667,13 @@ namespace BelriRa.Views.SaleView
 
                     // The rest is checked again after the reservation is written. If another
                     // receipt took the stock meanwhile, the whole line is rolled back.
-                    if (restModel.Quantity < -(Settings.QuantityGuard))
+                    if (restModel.Quantity < -(Properties.Settings.Default.QuantityGuard))
                     {
                         transaction.Rollback();
                         throw new Exception("Данного продукта нет на складе");
                     }
 
-                    if (restModel.Quantity != 0 &&  Math.Abs(restModel.Quantity) <= Settings.QuantityGuard)
+                    if (restModel.Quantity != 0 &&  Math.Abs(restModel.Quantity) <= Properties.Settings.Default.QuantityGuard)
                     {
                         batchOperation.Quantity += restModel.Quantity;
                         itemSale.Quantity += restModel.Quantity;
@@ -716,7 +716,7 @@ namespace BelriRa.Views.SaleView
         internal MoveOutResponse MoveOut(Guid toBranchId, string notest)
         {
 
-            using (var db = this.CreateDbContext())
+            using (var db = this.DbContext())
             {
                 // Only the sale numbered just before this one is checked. Its date is compared to
                 // the local clock.
@@ -744,7 +744,7 @@ namespace BelriRa.Views.SaleView
             request.Notes = notest;
             var response = new MoveOutResponse();
 
-            using (var db = this.CreateDbContext())
+            using (var db = this.DbContext())
             {
 
                 // The local deletes are saved but committed only after the server call succeeds.
@@ -776,7 +776,7 @@ namespace BelriRa.Views.SaleView
                     item.Quantity = i.Quantity;
                     request.Items.Add(item);
                 }
-                response = ApiClient.GetInstance().POST<MoveOutResponse>(Settings.Default.ServerUrl + "/api/MoveOut", request);
+                response = ApiClient.GetInstance().POST<MoveOutResponse>(Properties.Settings.Default.ServerUrl + "/api/MoveOut", request);
 
                 transaction.Commit();
             }
@@ -801,7 +801,7 @@ namespace BelriRa.Views.SaleView
 
         internal SaleItem GetSaleItem(Guid LineItemGuid)
         {
-            using (var db = this.CreateDbContext())
+            using (var db = this.DbContext())
             {
                 return db.SaleItems.FirstOrDefault(x => x.Id == LineItemGuid);
             }
@@ -809,7 +809,7 @@ namespace BelriRa.Views.SaleView
 
         internal void UpdateItems()
         {
-            using (var db = this.CreateDbContext())
+            using (var db = this.DbContext())
             {
                 UpdateItems(db);
             }
@@ -856,7 +856,7 @@ namespace BelriRa.Views.SaleView
         /// </summary>
         public void Delay(AppUser user = null, string notes = "")
         {
-            using (var db = this.CreateDbContext())
+            using (var db = this.DbContext())
             {
                 var item = db.Sales.First(x => x.Id == Model.Id);
                 if (item.SaleState == SaleState.Completed)
@@ -908,19 +908,19 @@ namespace BelriRa.Views.SaleView
         /// </summary>
         public void ApplayDiscount(Guid LineItemGuid, decimal discountAmount)
         {
-            using (var db = this.CreateDbContext())
+            using (var db = this.DbContext())
             {
                 var item = db.SaleItems.FirstOrDefault(x => x.Id == LineItemGuid);
 
                 item.DiscountAmount = discountAmount;
                 item.SoldPrice = item.SalePrice - (discountAmount / item.Quantity);
-                RenriRenOp.Modules.PosProductPrice.Calculate(item.Quantity, item.PieceCount, item.SoldPrice);
-                item.SoldAmount = RenriRenOp.Modules.PosProductPrice.TotalAmount;
+                PackageCalculator.Calculate(item.Quantity, item.PieceCount, item.SoldPrice);
+                item.SoldAmount = PackageCalculator.TotalAmount;
                 // VAT is recalculated only on lines that already carry a rate. A line without VAT
                 // stays without it.
                 if (item.VAT != 0)
                 {
-                    item.VATAmount = RenriRenOp.Modules.PosMath.Discount(item.SoldAmount, item.VAT);
+                    item.VATAmount = VatCalculator.GetVatAmount(item.SoldAmount, item.VAT);
                     item.VAT = item.VAT;
                 }
 
@@ -947,7 +947,7 @@ namespace BelriRa.Views.SaleView
         /// </summary>
         public void ApplayDiscountToAllItems(decimal discountAmount)
         {
-            using (var db = this.CreateDbContext())
+            using (var db = this.DbContext())
             {
                 var items = db.SaleItems.Where(x => x.SaleId == Model.Id).ToList();
 
@@ -970,11 +970,11 @@ namespace BelriRa.Views.SaleView
                         item.SoldPrice = Math.Round(item.SalePrice - (item.SalePrice * discountCoef), 10);
                         item.Discount = item.SalePrice - item.SoldPrice;
                         item.DiscountAmount = item.Discount * item.Quantity;
-                        RenriRenOp.Modules.PosProductPrice.Calculate(item.Quantity, item.PieceCount, item.SoldPrice);
-                        item.SoldAmount = RenriRenOp.Modules.PosProductPrice.TotalAmount;
+                        PackageCalculator.Calculate(item.Quantity, item.PieceCount, item.SoldPrice);
+                        item.SoldAmount = PackageCalculator.TotalAmount;
                         if (item.VAT != 0)
                         {
-                            item.VATAmount = RenriRenOp.Modules.PosMath.Discount(item.SoldAmount, item.VAT);
+                            item.VATAmount = VatCalculator.GetVatAmount(item.SoldAmount, item.VAT);
                             item.VAT = item.VAT;
                         }
 
@@ -1002,7 +1002,7 @@ namespace BelriRa.Views.SaleView
         /// </summary>
         internal bool HasDiscount(Guid? Id)
         {
-            using (var db = this.CreateDbContext())
+            using (var db = this.DbContext())
             {
                 return !db.ProductSalesOptions.Any(x => x.productId == Id && x.noDiscount == true && x.isHidden == false);
             }
@@ -1014,7 +1014,7 @@ namespace BelriRa.Views.SaleView
         /// </summary>
         internal void Completed()
         {
-            using (var db = this.CreateDbContext())
+            using (var db = this.DbContext())
             {
                 var item = db.Sales.First(x => x.Id == Model.Id);
 
@@ -1054,7 +1054,7 @@ namespace BelriRa.Views.SaleView
 
             bool refreshForm = false;
 
-            using (var db = this.CreateDbContext())
+            using (var db = this.DbContext())
             {
                 // Update item
 

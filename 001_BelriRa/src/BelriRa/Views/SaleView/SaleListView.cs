@@ -13,7 +13,7 @@ namespace BelriRa.Views.SaleView
 {
     public class SaleListView : BaseForm
     {
-        private SaleListViewModel WriteDataModel;
+        private SaleSearchViewModel WriteDataModel;
         private System.ComponentModel.IContainer components;
         private DevExpress.XtraLayout.LayoutControl layoutControl;
         private DevExpress.XtraLayout.LayoutControlGroup rootGroup;
@@ -108,7 +108,7 @@ namespace BelriRa.Views.SaleView
         {
             InitializeComponent();
 
-            WriteDataModel = new BelriRa.Views.SaleView.SaleListViewModel(this);
+            WriteDataModel = new BelriRa.Views.SaleView.SaleSearchViewModel(this);
 
             this.mainBindingSource.DataSource = this.WriteDataModel;
             var refreshGridViewValidator = new GridRefreshValidator(saleListView, nameof(SaleModel.IsDeleted));
@@ -177,7 +177,7 @@ namespace BelriRa.Views.SaleView
         void LoadThisForm()
         {
             this.mainBindingSource.EndEdit();
-            this.LoadData(WriteDataModel.ReloadSales);
+            this.LoadData(WriteDataModel.LoadSales);
             LoadItems();
         }
 
@@ -200,7 +200,7 @@ namespace BelriRa.Views.SaleView
                     WriteDataModel.IsLoadDeletedSales = saleListFilterModel.IsLoadDeletedSales;
                 }
 
-                this.LoadData(WriteDataModel.ReloadSales);
+                this.LoadData(WriteDataModel.LoadSales);
             }
             catch (Exception exp)
             {
@@ -251,13 +251,13 @@ namespace BelriRa.Views.SaleView
             if (sale == null)
             {
                 this.WriteDataModel.SaleItems = new List<SaleItemModel>();
-                this.WriteDataModel.RaisePropertyChanged(nameof(SaleListViewModel.SaleItems));
+                this.WriteDataModel.RaisePropertyChanged(nameof(SaleSearchViewModel.SaleItems));
                 return;
             }
 
             // The label entry column appears only for a non-deleted fiscal receipt.
             this.productLabelColumn.Visible = !sale.IsDeleted && sale.IsFiscalReceipt;
-            this.WriteDataModel.ReLoadSaleItems(sale);
+            this.WriteDataModel.LoadSaleItems(sale);
         }
 
         void RefreshData(object sender, EventArgs e)
@@ -761,7 +761,7 @@ namespace BelriRa.Views.SaleView
             // 
             // mainBindingSource
             // 
-            this.mainBindingSource.DataSource = typeof(BelriRa.Views.SaleView.SaleListViewModel);
+            this.mainBindingSource.DataSource = typeof(BelriRa.Views.SaleView.SaleSearchViewModel);
             // 
             // userLookUpEdit
             // 

@@ -166,7 +166,7 @@ namespace BelriRa.Views.SaleView
 
 		public void Load(Guid saleId)
 		{
-			using (QuameniaKassaContext quameniaKassaContext = GetContext())
+			using (QuameniaKassaContext quameniaKassaContext = DbContext())
 			{
 				Sale sale = quameniaKassaContext.Sales.FirstOrDefault((Sale x) => x.Id == saleId);
 				if (sale == null)
@@ -214,7 +214,7 @@ namespace BelriRa.Views.SaleView
 
 		internal void UpdateFailStatus(SaleState a = SaleState.Opened)
 		{
-			using (QuameniaKassaContext quameniaKassaContext = GetContext())
+			using (QuameniaKassaContext quameniaKassaContext = DbContext())
 			{
 				Sale sale = quameniaKassaContext.Sales.First((Sale x) => x.Id == Model.Id);
 				// Only a sale that has left the Opened state can be reset; resetting clears notes,
@@ -239,7 +239,7 @@ namespace BelriRa.Views.SaleView
 		public void AssignUser(Guid a, AppUser b, bool c)
 		{
 			AppStateManager.CurrentShift(b, true);
-			using (QuameniaKassaContext quameniaKassaContext = GetContext())
+			using (QuameniaKassaContext quameniaKassaContext = DbContext())
 			{
 				Sale sale = quameniaKassaContext.Sales.FirstOrDefault((Sale x) => x.Id == a);
 				if (c)
@@ -255,7 +255,7 @@ namespace BelriRa.Views.SaleView
 		internal Customer GetCustomer(Guid a)
 		{
 			Customer result;
-			using (QuameniaKassaContext quameniaKassaContext = GetContext())
+			using (QuameniaKassaContext quameniaKassaContext = DbContext())
 			{
 				result = quameniaKassaContext.Customers.First((Customer x) => x.Id == a);
 			}
@@ -264,7 +264,7 @@ namespace BelriRa.Views.SaleView
 
 		public void ValidateSale()
 		{
-			using (QuameniaKassaContext quameniaKassaContext = GetContext())
+			using (QuameniaKassaContext quameniaKassaContext = DbContext())
 			{
 				// The sale numbered just before this one must not be dated in the future relative
 				// to this machine's clock; otherwise sale dates would run backwards.
@@ -312,7 +312,7 @@ namespace BelriRa.Views.SaleView
 			{
 				throw new Exception("Выберите способ оплаты для этой продажи.");
 			}
-			using (QuameniaKassaContext quameniaKassaContext = GetContext())
+			using (QuameniaKassaContext quameniaKassaContext = DbContext())
 			{
 				Sale sale = quameniaKassaContext.Sales.First((Sale x) => x.Id == Model.Id);
 				if (sale.SaleState == SaleState.Deleted)
@@ -404,7 +404,7 @@ namespace BelriRa.Views.SaleView
 
 		internal void SaveOnlinePayment(OnlinePaymentResul a)
 		{
-			using (QuameniaKassaContext quameniaKassaContext = GetContext())
+			using (QuameniaKassaContext quameniaKassaContext = DbContext())
 			{
 				// Matches the first payment of the card payment type for this sale; if none was
 				// recorded, the QR details are silently dropped.
@@ -422,7 +422,7 @@ namespace BelriRa.Views.SaleView
 
 		public void DeleteSale()
 		{
-			using (QuameniaKassaContext quameniaKassaContext = GetContext())
+			using (QuameniaKassaContext quameniaKassaContext = DbContext())
 			{
 				// Soft delete: the row stays and only its state changes.
 				quameniaKassaContext.Sales.FirstOrDefault((Sale x) => x.Id == Model.Id).SaleState = SaleState.Deleted;
@@ -432,7 +432,7 @@ namespace BelriRa.Views.SaleView
 
 		internal void AddFiscalReceiptInfo(FiscalReceipInfo a)
 		{
-			using (QuameniaKassaContext quameniaKassaContext = GetContext())
+			using (QuameniaKassaContext quameniaKassaContext = DbContext())
 			{
 				quameniaKassaContext.FiscalReceipInfos.Add(a);
 				quameniaKassaContext.SaveChanges();
@@ -450,7 +450,7 @@ namespace BelriRa.Views.SaleView
                     throw new Exception("Выберите способ оплаты для этой продажи.");
                 }
             }
-            using (QuameniaKassaContext quameniaKassaContext = GetContext())
+            using (QuameniaKassaContext quameniaKassaContext = DbContext())
             {
                 Sale sale = quameniaKassaContext.Sales.First((Sale x) => x.Id == Model.Id);
                 if (sale.SaleState == SaleState.Deleted)

@@ -6,6 +6,7 @@ using DevExpress.XtraGrid.Menu;
 using LanvoLix;
 using LanvoLix.Models.Documents;
 using LanvoLix.Models.Documents.Sales;
+using LanvoLix.Models.Settings;
 using BelriRa.Methods;
 using BelriRa.Properties;
 using BelriRa.Views.DocumentView.SaleView;
@@ -59,7 +60,7 @@ namespace BelriRa.Views.SaleView
         public void LoadUsers()
         {
 
-            using (QuameniaKassaContext context = GetQuameniaKassaContext())
+            using (QuameniaKassaContext context = DbContext())
             {
 
                 // Only active users with branch access are offered as a filter.
@@ -94,12 +95,94 @@ namespace BelriRa.Views.SaleView
             RaisePropertyChanged(nameof(DelayedSales));
         }
         /// <summary>
+        /// Продажи за период с фильтрами сотрудника, смены и товара; удалённые - по флагу
+        /// </summary>
+        private void LoadAllSales()
+        {
+            using (QuameniaKassaContext context = DbContext())
+            {
+                DateTime from = DateFrom.Date, till = DateTo.Date.AddDays(1);
+                var sales = context.Sales.Where(x => x.Date >= from && x.Date < till);
+                if (UserId != null)
+                    sales = sales.Where(x => x.UserId == UserId);
+                if (ShiftNumber != 0)
+                    sales = sales.Where(x => x.ShiftNumber == ShiftNumber);
+                if (!string.IsNullOrEmpty(ProductName))
+                    sales = sales.Where(x => context.SaleItems.Any(i => i.SaleId == x.Id && i.ProductName.Contains(ProductName)));
+
+                Sales = (from x in sales
+                         join c in context.Customers on x.CustomerId equals (Guid?)c.Id into cs
+                         from c in cs.DefaultIfEmpty()
+                         let payments = context.SalePayments.Where(p => p.SaleId == x.Id)
+                         let fiscal = context.FiscalReceipInfos.FirstOrDefault(f => f.SaleId == x.Id)
+                         orderby x.Number descending
+                         select new SaleModel
+                         {
+                             Id = x.Id,
+                             Number = x.Number,
+                             ShiftNumber = x.ShiftNumber,
+                             Date = x.Date,
+                             ReceiptState = x.SaleState,
+                             UpdatedBy = x.UpdatedBy,
+                             UserId = x.UserId,
+                             ItemsCount = x.ItemsCount,
+                             Note = x.Notes,
+                             BuyAmount = x.BuyAmount,
+                             Amount = x.SaleAmount,
+                             VATAmount = x.VATAmount,
+                             DiscountAmount = x.DiscountAmount,
+                             Discount = x.DiscountAmount == 0 ? 0 : x.DiscountAmount / (x.SaleAmount + x.DiscountAmount),
+                             SaleType = x.SaleType,
+                             Customer = c.Name,
+                             CustomerId = x.CustomerId,
+                             FiscalReceiptSeq = fiscal.ReceiptSeq,
+                             IsFiscalReceipt = fiscal != null,
+                             ParentId = x.ParentId,
+                             PaymentCash = payments.Where(p => p.PaymentTypeId == (int)PaymentTypeEnum.Naqt).Sum(p => (decimal?)p.Amount),
+                             PaymentUzCard = payments.Where(p => p.PaymentTypeId == (int)PaymentTypeEnum.Uzcard).Sum(p => (decimal?)p.Amount),
+                             PaymentHUMO = payments.Where(p => p.PaymentTypeId == (int)PaymentTypeEnum.Humo).Sum(p => (decimal?)p.Amount),
+                             PaymentPayme = payments.Where(p => p.PaymentTypeId == (int)PaymentTypeEnum.Payme).Sum(p => (decimal?)p.Amount),
+                             PaymentUzum = payments.Where(p => p.PaymentTypeId == (int)PaymentTypeEnum.Uzum).Sum(p => (decimal?)p.Amount),
+                             PaymentClick = payments.Where(p => p.PaymentTypeId == (int)PaymentTypeEnum.Click).Sum(p => (decimal?)p.Amount),
+                             PaymentCredit = payments.Where(p => p.PaymentTypeId == (int)PaymentTypeEnum.Credit).Sum(p => (decimal?)p.Amount),
+                             PaymentUDS = payments.Where(p => p.PaymentTypeId == (int)PaymentTypeEnum.UDS).Sum(p => (decimal?)p.Amount),
+                             Insurance = payments.Where(p => p.PaymentTypeId == (int)PaymentTypeEnum.Insurance).Sum(p => (decimal?)p.Amount),
+                             Xazna = payments.Where(p => p.PaymentTypeId == (int)PaymentTypeEnum.Xazna).Sum(p => (decimal?)p.Amount),
+                             UnifiedQR = payments.Where(p => p.PaymentTypeId == (int)PaymentTypeEnum.UnifiedQR).Sum(p => (decimal?)p.Amount),
+                             CreateBy = x.CreatedBy,
+                             DMED = context.DmedPrescriptions.Any(d => d.SaleId == x.Id)
+                         }).ToList();
+
+                if (IsLoadDeletedSales)
+                {
+                    Sales.AddRange(context.SalesDeleted.Where(x => x.Date >= from && x.Date < till && (UserId == null || x.UserId == UserId)).OrderByDescending(x => x.Number).Select(x => new SaleModel
+                    {
+                        Id = x.Id,
+                        Number = x.Number,
+                        ShiftNumber = x.ShiftNumber,
+                        Date = x.Date,
+                        ReceiptState = x.SaleState,
+                        UpdatedBy = x.UpdatedBy,
+                        UserId = x.UserId,
+                        ItemsCount = x.ItemsCount,
+                        Note = x.Notes,
+                        Amount = x.SaleAmount,
+                        SaleType = x.SaleType,
+                        CustomerId = x.CustomerId,
+                        CreateBy = x.CreatedBy,
+                        IsDeleted = true
+                    }).ToList());
+                }
+            }
+            RaisePropertyChanged(nameof(Sales));
+        }
+        /// <summary>
         /// Удаление продажи
         /// </summary>
         internal void DeleteSale(Guid id)
         {
 
-            using (QuameniaKassaContext context = GetQuameniaKassaContext())
+            using (QuameniaKassaContext context = DbContext())
             {
                 // First throws if no sale has this id.
                 Sale sale = context.Sales.First(x => x.Id == id);
@@ -128,7 +211,7 @@ namespace BelriRa.Views.SaleView
 
         internal void ActiveSale(Guid id)
         {
-            using (QuameniaKassaContext context = GetQuameniaKassaContext())
+            using (QuameniaKassaContext context = DbContext())
             {
                 Sale sale = context.Sales.First(x => x.Id == id);
 
@@ -165,7 +248,7 @@ namespace BelriRa.Views.SaleView
             }
             else
             {
-                using (QuameniaKassaContext context = GetQuameniaKassaContext())
+                using (QuameniaKassaContext context = DbContext())
                 {
                     SaleItemService service = new SaleItemService(context);
                     SaleItems = service.Get(selectedOperation.Id).ToList();
@@ -190,7 +273,7 @@ namespace BelriRa.Views.SaleView
         internal string ReturnSale(Guid id)
         {
             string errors = string.Empty;
-            using (QuameniaKassaContext context = GetQuameniaKassaContext())
+            using (QuameniaKassaContext context = DbContext())
             {
                 // The sale is loaded through the detail model to read its state and line items.
                 // The return model then performs the stock changes for the same sale id.

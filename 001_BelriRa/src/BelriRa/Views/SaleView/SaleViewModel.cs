@@ -44,7 +44,7 @@ namespace BelriRa.Views.SaleView
 
         public void Load_Payment()
         {
-            using (QuameniaKassaContext context = GetDbContext())
+            using (QuameniaKassaContext context = DbContext())
             {
                 // Only payment types meant for sales, supply-and-sale or all documents are
                 // offered.
@@ -124,7 +124,7 @@ namespace BelriRa.Views.SaleView
 
         public void Load(Guid saleId)
         {
-            using (var context = GetDbContext())
+            using (var context = DbContext())
             {
 
                 var sale = context.Sales.FirstOrDefault(a => a.Id == saleId);
@@ -181,7 +181,7 @@ namespace BelriRa.Views.SaleView
         {
             // The current shift is checked before the sale is updated.
             AppStateManager.CurrentShift(AppUser, true);
-            using (var context = GetDbContext())
+            using (var context = DbContext())
             {
                 var sale = context.Sales.FirstOrDefault(a => a.Id == OperatorId);
                 sale.UpdatedBy = AppUser.Name;
@@ -192,7 +192,7 @@ namespace BelriRa.Views.SaleView
 
         internal void Reset(SaleState state = SaleState.New)
         {
-            using (var context = GetDbContext())
+            using (var context = DbContext())
             {
                 // The sale is reloaded from the database. A sale that is already New is rejected,
                 // and any other state has its note, customer and payments cleared.
@@ -215,7 +215,7 @@ namespace BelriRa.Views.SaleView
 
         public void Delete()
         {
-            using (var context = GetDbContext())
+            using (var context = DbContext())
             {
                 var sale = context.Sales.FirstOrDefault(a => a.Id == Model.Id);
                 sale.SaleState = SaleState.Deleted;
@@ -225,7 +225,7 @@ namespace BelriRa.Views.SaleView
 
         internal void SetFiscalData(FiscalReceipInfo fiscalReceipInfo)
         {
-            using (var context = GetDbContext())
+            using (var context = DbContext())
             {
                 // The fiscal receipt data is stored as a separate record in its own save.
                 context.FiscalReceipInfos.Add(fiscalReceipInfo);
@@ -235,7 +235,7 @@ namespace BelriRa.Views.SaleView
 
         internal Customer GetCustomer(Guid id)
         {
-            using (var context = GetDbContext())
+            using (var context = DbContext())
             {
                 // First throws when no customer has this id.
                 return context.Customers.First(a => a.Id == id);
@@ -244,7 +244,7 @@ namespace BelriRa.Views.SaleView
 
         public void CopySale()
         {
-            using (var context = GetDbContext())
+            using (var context = DbContext())
             {
                 // This method only checks the sale before copying; it writes nothing. The previous
                 // sale by number must not be dated in the future.
@@ -287,7 +287,7 @@ namespace BelriRa.Views.SaleView
                 throw new Exception("Сдача > 0");
             }
 
-            using (var context = GetDbContext())
+            using (var context = DbContext())
             {
                 var sale = context.Sales.First(a => a.Id == Model.Id);
                 if (sale.SaleState == SaleState.Deleted)
@@ -342,9 +342,9 @@ namespace BelriRa.Views.SaleView
                 sale.SaleState = SaleState.Closed;
                 sale.CustomerId = Model.CustomerId;
 
-                // The sale date is replaced at closing with GetBatishkekTime. The batch operation
+                // The sale date is replaced at closing with the database server time. The batch operation
                 // time stamps above use local DateTime.Now.
-                sale.Date = GetBatishkekTime();
+                sale.Date = DataBaseDateTimeService.GetServerDateTime();
 
                 // An empty note is replaced by the application version, so a closed sale never
                 // keeps an empty note.
@@ -375,7 +375,7 @@ namespace BelriRa.Views.SaleView
                 }
             }
 
-            using (var context = GetDbContext())
+            using (var context = DbContext())
             {
                 var sale = context.Sales.First(a => a.Id == Model.Id);
                 if (sale.SaleState == SaleState.Deleted)

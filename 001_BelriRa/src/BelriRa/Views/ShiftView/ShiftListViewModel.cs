@@ -45,7 +45,7 @@ namespace BelriRa.Views.ShiftView
 
         public void LoadItems()
         {
-            using (var context = GetContext())
+            using (var context = DbContext())
             {
                 // && binds tighter than ||. A closed shift must both open and close inside the
                 // range, and an open shift (ClosedAt null) is always listed whatever its dates.

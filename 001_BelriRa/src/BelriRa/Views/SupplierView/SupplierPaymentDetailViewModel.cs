@@ -65,7 +65,7 @@ namespace BelriRa.Views.SupplierView
 
         public void LoadContracts()
         {
-            using (var context = GetQuameniaKassaContext())
+            using (var context = DbContext())
             {
                 Contracts = context.SupplierContracts.Where(x =>x.IsHidden == false && x.SupplierId == Model.SupplierId).OrderBy(x=>x.Name).ToList();
             }
@@ -76,7 +76,7 @@ namespace BelriRa.Views.SupplierView
 
         public void LoadPaymentType()
         {
-            using (var context = GetQuameniaKassaContext())
+            using (var context = DbContext())
             {
                 // Payment types 60 and 80 are never offered here.
                 PaymentTypes = context.PaymentTypes.Where(x => x.Id != 60 && x.Id != 80).ToList();
@@ -87,7 +87,7 @@ namespace BelriRa.Views.SupplierView
 
         public void FindCustomer(string findeText)
         {
-            using (var context = GetQuameniaKassaContext())
+            using (var context = DbContext())
             {
                 // Substring match on the name; an empty search text returns every supplier.
                 Suppliers = context.Suppliers.Where(x => x.Name.Contains(findeText)).ToList();
@@ -98,7 +98,7 @@ namespace BelriRa.Views.SupplierView
 
         public void Save()
         {
-            using (var context = GetQuameniaKassaContext())
+            using (var context = DbContext())
             {
                 // The contract rule is read from the stored supplier at save time, not from the
                 // list shown. An unknown supplier id makes FirstOrDefault return null and this

@@ -111,7 +111,7 @@ namespace BelriRa.Views.VirtualPOS
             DeletedCounter = 0;
             ProcessCount = 0;
 
-            using (var context = GetDbContext())
+            using (var context = DbContext())
             {
                 // Only stock with positive quantity is visited; everything is loaded up front so
                 // items.Count is fixed for the progress ratio.

@@ -51,11 +51,11 @@ namespace BelriRa.Views.DocumentView.SaleView
                 throw new Exception("Сумма текущей продажи изменилась.Пожалуйста, сбросьте выбор товара");
             // The current items are published before the dialog opens; after an OK result an empty
             // list is published so subscribers stop showing the paid receipt.
-            PubSub.Publish(ehCTUPPRoBw.Items);
+            PubSub.InvokeOnViewLoadSaleItems(ehCTUPPRoBw.Items);
             var form = new PaymentForm(ehCTUPPRoBw.Model.Id, payByCard, paymentType);
             if (form.ShowDialog() == DialogResult.OK)
             {
-                PubSub.Publish(new List<SaleItemModel>());
+                PubSub.InvokeOnViewLoadSaleItems(new List<SaleItemModel>());
                 RefreshModel();
             }
 
@@ -515,7 +515,7 @@ namespace BelriRa.Views.DocumentView.SaleView
                 var form = new PaymentForm2(ehCTUPPRoBw.Model.Id);
                 if (form.ShowDialog() == DialogResult.OK)
                 {
-                    PubSub.Publish(new List<SaleItemModel>());
+                    PubSub.InvokeOnViewLoadSaleItems(new List<SaleItemModel>());
                     RefreshModel();
                 }
             }

@@ -41,7 +41,7 @@ namespace BelriRa.Views.DocumentView.SaleView
 
                 ShowDiscountInfoIfExists();
 
-                PubSub.RBuECmImaa(ehCTUPPRoBw.Items);
+                PubSub.InvokeOnViewLoadSaleItems(ehCTUPPRoBw.Items);
 
             }
             catch (System.Exception ex)
@@ -116,7 +116,7 @@ namespace BelriRa.Views.DocumentView.SaleView
 
                 ShowDiscountInfoIfExists();
 
-                PubSub.RBuECmImaa(ehCTUPPRoBw.Items);
+                PubSub.InvokeOnViewLoadSaleItems(ehCTUPPRoBw.Items);
             }
             catch (System.Exception ex)
             {
@@ -289,7 +289,7 @@ namespace BelriRa.Views.DocumentView.SaleView
             // Subscribers are told the batch and receipt changed only when the dialog returned OK;
             // on any other result the method returns early.
             PubSub.BatchChanged(batchId);
-            PubSub.RBuECmImaa(ehCTUPPRoBw.Items);
+            PubSub.InvokeOnViewLoadSaleItems(ehCTUPPRoBw.Items);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

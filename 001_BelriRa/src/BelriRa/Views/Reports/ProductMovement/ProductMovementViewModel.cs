@@ -39,7 +39,7 @@ namespace BelriRa.Views.Reports.ProductMovement
         /// Загрузка данных
         /// </summary>
         public void LoadItems() {
-            using (var db = CreateDbContext()) {
+            using (var db = DbContext()) {
                 var service = new BatchRestService(db);
                 // Both branches require StartTime on or after DateFrom. A balance still open
                 // (EndTime null) is kept whatever DateTill is, and one that started before

@@ -32,7 +32,7 @@ namespace BelriRa.Views.Reports.SalesByUser
 
         public void LoadUsers()
         {
-            using(var context = RenriRenContext())
+            using(var context = DbContext())
             {
                 // Replaces the list rather than refilling it, so the rows come from the database
                 // on every call.
