@@ -77,7 +77,7 @@ namespace BelriRa
 				// The shift with the highest Number is taken as current. It may already be closed,
 				// and it is still returned unless throwIfClose is set.
 				if (shiftSettings.ShiftByUser)
-                    shift = context.Shifts.OrderByDescending(_ => _.Number).FirstOrDefault(_ => _.OpenedBy.Name == user.Name);
+                    shift = context.Shifts.OrderByDescending(_ => _.Number).FirstOrDefault(_ => _.OpenedBy == user.Name);
                 else
                     shift = context.Shifts.OrderByDescending(_ => _.Number).FirstOrDefault();
 

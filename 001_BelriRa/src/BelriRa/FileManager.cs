@@ -2,7 +2,7 @@ using LanvoLix.Common;
 using Newtonsoft.Json;
 using System.IO;
 
-namespace BelriRa
+namespace BelriRa.Managers
 {
     /// <summary>
     /// Keeps a value as a JSON file; an encrypted file holds the JSON through StringCipher.

@@ -42,7 +42,7 @@ namespace BelriRa.OnlineNKM
             var saleDto = new SaleRequestDTO();
             Sale saleDb;
 
-            using (var db = RenriRenNew.App.DbContextFactory.Create())
+            using (var db = KassaContextFactory.CreateContext())
             {
                 saleDb = db.Sales.First(x => x.Id == saleGuid);
 
@@ -186,7 +186,7 @@ namespace BelriRa.OnlineNKM
         {
             var requestDTO = new RefundRequestDTO();
             Sale @return;
-            using (var db = RenriRenNew.App.DbContextFactory.Create())
+            using (var db = KassaContextFactory.CreateContext())
             {
                 @return = db.Sales.First(x => x.Id == returnId);
                 // A refund must point at the fiscal receipt of its parent sale. ReceiptSeq from

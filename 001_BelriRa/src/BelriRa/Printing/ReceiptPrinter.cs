@@ -29,7 +29,7 @@ namespace BelriRa.Printing {
             viewModel.Attach(saleId);
             viewModel.Load();
 
-            using (var context = viewModel.CreateContext()) {
+            using (var context = viewModel.DbContext()) {
                 // A stored fiscal record selects the fiscal layout, which carries the marking
                 // labels of this sale's items. Without one, a regular receipt is printed.
                 FiscalReceipInfo fiscalInfo = context.FiscalReceipInfos.FirstOrDefault(r => r.SaleId == saleId);
@@ -161,7 +161,7 @@ namespace BelriRa.Printing {
             try
             {
                  BelriRa.Views.RestView.RestModel rest;
-                 using (var context = BelriRa.Data.ContextFactory.Create())
+                 using (var context = KassaContextFactory.CreateContext())
                  {
                       var restService = new BelriRa.BatchRestService(context);
  

@@ -4,6 +4,7 @@ using LanvoLix.Models.Promo;
 using BelriRa.Views.RestView;
 using System;
 using System.ComponentModel;
+using System.Linq;
 
 
 namespace BelriRa.Views.ProductPromotion
@@ -17,6 +18,42 @@ namespace BelriRa.Views.ProductPromotion
         public ProductPromotionService(QuameniaKassaContext context)
         {
             _Context = context;
+        }
+
+        /// <summary>
+        /// The promotion in force today for the batch, matched as the stock list matches it:
+        /// supply item at this branch, supply item at any branch, product at this branch, then
+        /// product at any branch. Null when none applies.
+        /// </summary>
+        public ProductMarketingModel GetInfoByBatch(Guid batchId)
+        {
+            var batch = new BatchRestService(_Context).GetBatchRest(batchId);
+            if (batch == null)
+                return null;
+            var points = _Context.ProductPoints.Where(e => e.dateFrom <= DateTime.Today && (e.dateTo >= DateTime.Today || e.dateTo == null) && e.IsHidden == false
+                && (e.SupplyItemId == batch.SupplyItemId || (e.ProductId == batch.ProductId && e.SupplyItemId == null))).ToList();
+            var point = points.FirstOrDefault(e => e.SupplyItemId == batch.SupplyItemId && e.BranchId == AppStateManager.BranchId)
+                ?? points.FirstOrDefault(e => e.SupplyItemId == batch.SupplyItemId && e.BranchId == null)
+                ?? points.FirstOrDefault(e => e.SupplyItemId == null && e.BranchId == AppStateManager.BranchId)
+                ?? points.FirstOrDefault(e => e.SupplyItemId == null && e.BranchId == null);
+            if (point == null)
+                return null;
+            return new ProductMarketingModel
+            {
+                Id = point.Id,
+                IsHidden = point.IsHidden,
+                ProductId = point.ProductId,
+                BranchId = point.BranchId,
+                SupplyItemId = point.SupplyItemId,
+                dateFrom = point.dateFrom,
+                dateTo = point.dateTo,
+                Point = point.Point,
+                PointType = point.PointType,
+                ShelfLife = batch.ShelfLife,
+                ProductBatchCode = batch.Series,
+                FactoryName = batch.FactoryName,
+                ProductName = batch.ProductName
+            };
         }
         
 

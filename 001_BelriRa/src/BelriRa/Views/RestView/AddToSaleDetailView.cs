@@ -186,13 +186,13 @@ namespace BelriRa.Views.RestView
                 }
 
                 // This must run before the check below, which reads the package and piece counts
-                // the validator holds.
-                InputQuantityValidator.ValidateInputQuantity(viewModel.Model.Rest, viewModel.Model.PieceCount, viewModel.Model.PriceSales);
+                // PackageCalculator holds.
+                PackageCalculator.Calculate(viewModel.Model.Rest, viewModel.Model.PieceCount, viewModel.Model.PriceSales);
                 // The multiple-of-minimum check runs only when the minimum is above 1 and the
                 // entered total in pieces (packs × pieces per pack + loose pieces) is above that
                 // minimum. The loose-piece count must then be an exact multiple of the minimum.
                 // Example: minimum 3 and 5 loose pieces fails, while 6 passes.
-                if (viewModel.Model.MinSalePieceQuantity > 1 && (InputQuantityValidator.GetPackageQuantity() * InputQuantityValidator.PieceCount + InputQuantityValidator.GetPieceQuantity() > viewModel.Model.MinSalePieceQuantity))
+                if (viewModel.Model.MinSalePieceQuantity > 1 && (PackageCalculator.Packages * PackageCalculator.PieceCount + PackageCalculator.Pieces > viewModel.Model.MinSalePieceQuantity))
                 {
                     if (viewModel.Model.PieceQuantity % viewModel.Model.MinSalePieceQuantity != 0)
                     {
@@ -207,8 +207,8 @@ namespace BelriRa.Views.RestView
                 {
                     AddRequest.Invoke(viewModel.Model.BatchId, viewModel.Model.QuantityForSale, this.ProductLabel);
                 }
-                else if (!fiskalizationManagerFactory.IsFiscalizationEnabled || AppConfigManager.Model.MarkingInputMode == MarkingInputMode.Hidden ||
-                    (AppConfigManager.Model.MarkingInputMode == MarkingInputMode.ShowIfMarked && !viewModel.Model.IsLebeled))
+                else if (!fiskalizationManagerFactory.IsFiscalizationEnabled || AppConfigManager.Model.MarkingInputMode == BelriRa.MarkingInputMode.DoNotShow ||
+                    (AppConfigManager.Model.MarkingInputMode == BelriRa.MarkingInputMode.ShowIfMarked && !viewModel.Model.IsLebeled))
                 {
                     // This commits pending edits from bound controls so that QuantityForSale
                     // reflects what was typed.
@@ -321,10 +321,10 @@ namespace BelriRa.Views.RestView
             checkEditMode.CheckedChanged -= checkEditMode_CheckedChanged;
             checkEditMode.CheckedChanged += checkEditMode_CheckedChanged;
 
-            InputQuantityValidator.ValidateInputQuantity(viewModel.Model.Rest, viewModel.Model.PieceCount, viewModel.Model.PriceSales);
+            PackageCalculator.Calculate(viewModel.Model.Rest, viewModel.Model.PieceCount, viewModel.Model.PriceSales);
             // The spin step for pieces becomes the minimum sale quantity when the entered total in
             // pieces exceeds it. Reading .Value throws if the minimum is null.
-            if ((InputQuantityValidator.GetPackageQuantity() * InputQuantityValidator.PieceCount + InputQuantityValidator.GetPieceQuantity()) > viewModel.Model.MinSalePieceQuantity)
+            if ((PackageCalculator.Packages * PackageCalculator.PieceCount + PackageCalculator.Pieces) > viewModel.Model.MinSalePieceQuantity)
             {
                 unitCountEdit.Properties.Increment = viewModel.Model.MinSalePieceQuantity.Value;
             }

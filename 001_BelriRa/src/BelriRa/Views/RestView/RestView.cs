@@ -702,8 +702,8 @@ namespace BelriRa.Views.RestView
 
             // For a marking code only its GTIN is used to find the product. The full scanned text
             // is still passed on as the mark code.
-            if (text.IsMark())
-                barcode = text.GetGTIN();
+            if (NordaRo.DataConfigurations.ProductLabelHelper.IsProductLabel(text))
+                barcode = NordaRo.DataConfigurations.ProductLabelHelper.GetGtin(text);
             else
                 barcode = text;
 

@@ -46,9 +46,9 @@ namespace BelriRa.Views.SaleView {
                 // sign of Quantity.
                 var fract = Quantity - (int) Quantity;
                 
-                // A fraction below GlobalInfo.FloatPointPercision counts as whole packs, so
+                // A fraction below Properties.Settings.Default.MinQuantity counts as whole packs, so
                 // rounding noise adds no pieces.
-                if(Math.Abs(fract) > GlobalInfo.FloatPointPercision) {
+                if(Math.Abs(fract) > Properties.Settings.Default.MinQuantity) {
                     // For example, Quantity 2.5 with PiecesCount 10 gives 5 pieces, shown as "2
                     // уп. 5 шт.".
                     var pieces = fract * PiecesCount;
@@ -144,7 +144,7 @@ namespace BelriRa.Views.SaleView {
                     // Subtracting the precision before Ceiling keeps 2.0000 at 2, while 2.3 needs
                     // 3 labels. For example, 3 scanned for 2.3 gives 100.
                     return Math.Round(ScannedProductLabelCount /
-                                      Math.Ceiling(qty - GlobalInfo.FloatPointPercision) * 100, 2);
+                                      Math.Ceiling(qty - Properties.Settings.Default.MinQuantity) * 100, 2);
                 }
 
                 return default;

@@ -283,7 +283,7 @@ namespace BelriRa.Views.SaleView
                 }
                 // Printing uses the sale's Id, so it needs a focused sale. With none, nothing
                 // happens.
-                PrintManager.PrintReceipt(model.Id);
+                Printing.ReceiptPrinter.PrintSale(model.Id);
             }
             catch (Exception exp)
             {
@@ -470,7 +470,7 @@ namespace BelriRa.Views.SaleView
                 // refreshing or closing the form.
                 if (model.ReceiptState == SaleState.RETURNED)
                 {
-                    if (MessageManager.ShowQuestion("Отменить возврат?", null) == DialogResult.Yes)
+                    if (WinFormsApp3.XtraMessageBoxHelper.ShowQuestion("Отменить возврат?", null) == DialogResult.Yes)
                     {
                         WriteDataModel.CancelReturnSale(model.Id);
                         ShowLoadingPanel();

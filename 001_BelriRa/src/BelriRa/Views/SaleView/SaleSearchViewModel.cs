@@ -11,6 +11,7 @@ using BelriRa.Methods;
 using BelriRa.Properties;
 using BelriRa.Views.DocumentView.SaleView;
 using BelriRa.Views.ResultsView;
+using BelriRa.Views.SaleReturnView;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -276,7 +277,7 @@ namespace BelriRa.Views.SaleView
             using (QuameniaKassaContext context = DbContext())
             {
                 // The sale is loaded through the detail model to read its state and line items.
-                // The return model then performs the stock changes for the same sale id.
+                // A new return of the same sale then takes the stock back.
                 SaleDetailViewModel saleDetailViewModel = new SaleDetailViewModel(null);
                 saleDetailViewModel.Attach(id);
                 saleDetailViewModel.Load();
@@ -287,7 +288,7 @@ namespace BelriRa.Views.SaleView
                     throw new Exception("Возврат возможен только у оплаченных Продаж");
 
                 SaleReturnViewModel saleReturnViewModel = new SaleReturnViewModel(null);
-                saleReturnViewModel.Attach(id);
+                saleReturnViewModel.Create(id);
                 StringBuilder error = new StringBuilder();
                 // Items are returned in their Order sequence. Each item has its own try block, so
                 // one failing item does not stop the rest. Work saved for earlier items stays
@@ -300,7 +301,7 @@ namespace BelriRa.Views.SaleView
                         // as the Id of the new sale line, and its labels are written against it.
                         // MarketingScore is passed negated, and a null discount or discount amount
                         // is passed as 0.
-                        var labels = saleReturnViewModel.ReturnProductLabelsFromStock(item.BatchId, item.Quantity, item.ProductLabel, (decimal)(item.MarketingScore * -1), item.Discount ?? 0, item.DiscountAmount ?? 0, item.SalePrice);
+                        var labels = saleReturnViewModel.AddItemWithPrice(item.BatchId, item.Quantity, item.ProductLabel, (decimal)(item.MarketingScore * -1), item.Discount ?? 0, item.DiscountAmount ?? 0, item.SalePrice);
 
                         var labelReturn = context.SaleItemProductLabels.Where(x => x.SaleLineItemId == item.Id).ToList();
 
@@ -340,6 +341,58 @@ namespace BelriRa.Views.SaleView
                 // An empty string means every item was returned without an exception.
                 return  error.ToString();
 
+            }
+        }
+        /// <summary>
+        /// Sends a sale whose fiscalization failed to the fiscal module again, stores its fiscal
+        /// receipt and closes it. Returns the error text, empty when the receipt was made.
+        /// </summary>
+        internal string CloseFiscalReceipt(Guid id)
+        {
+            try
+            {
+                var factory = new BelriRa.MELDEVIOFiscalization.FiscalizationManagerFactory();
+                var result = factory.GetManager().SendReceiptToMELDEVIO(id);
+                using (QuameniaKassaContext context = DbContext())
+                {
+                    context.FiscalReceipInfos.Add(new FiscalReceipInfo
+                    {
+                        SaleId = id,
+                        DateTime = result.DateTime,
+                        FiscalSign = result.FiscalSign,
+                        QrCodeURL = result.QRCodeURL,
+                        ReceiptSeq = result.ReceiptSeq,
+                        TerminalId = result.TerminalID,
+                        FiscalizationAppType = factory.Settings.FiscalizationAppType,
+                        ZReportNumber = result.ZReportNumber,
+                        AppSerialNumber = result.AppSerialNumber
+                    });
+                    context.Sales.First(x => x.Id == id).SaleState = SaleState.Close;
+                    context.SaveChanges();
+                }
+                return string.Empty;
+            }
+            catch (Exception ex)
+            {
+                return ex.Message;
+            }
+        }
+
+        /// <summary>
+        /// Deletes the returns made of the sale; a return already processed refuses.
+        /// </summary>
+        internal void CancelReturnSale(Guid id)
+        {
+            List<Guid> returns;
+            using (QuameniaKassaContext context = DbContext())
+            {
+                returns = context.Sales.Where(x => x.ParentId == id).Select(x => x.Id).ToList();
+            }
+            foreach (var returnId in returns)
+            {
+                var saleReturnViewModel = new SaleReturnViewModel(null);
+                saleReturnViewModel.SetId(returnId);
+                saleReturnViewModel.Delete();
             }
         }
     }

@@ -46,9 +46,9 @@ namespace BelriRa.Views.SaleView
         {
             using (QuameniaKassaContext context = DbContext())
             {
-                // Only payment types meant for sales, supply-and-sale or all documents are
+                // The model keeps no document kind per payment type, so every payment type is
                 // offered.
-                var paymentTypes = context.PaymentTypes.Where(c => c.PaymentView == (int)DocumentViewEnum.Sale || c.PaymentView == (int)DocumentViewEnum.SupplyAndSale || c.PaymentView == (int)DocumentViewEnum.All);
+                var paymentTypes = context.PaymentTypes;
                 // Clearing before refilling resets every entered amount and avoids duplicate types
                 // on reload.
                 PaymentAmounts.Clear();

@@ -35,7 +35,7 @@ namespace BelriRa.Views.ShiftView
         public void OpenShift()
         {
             var previousShift = AppStateManager.CurrentShift(false);
-            using (var context = DatabaseService.CreateContext())
+            using (var context = DbContext())
             {
                 // Only one shift may be open at a time; a previous shift without ClosedAt blocks
                 // opening.
@@ -74,7 +74,7 @@ namespace BelriRa.Views.ShiftView
 
         public void CheckForClose()
         {
-            using (var context = DatabaseService.CreateContext())
+            using (var context = DbContext())
             {
                 // Any sale still in the New state on this shift blocks closing.
                 if (context.Sales.Any(p => p.ShiftId == Model.Id && (int)p.SaleState == (int)SaleState.New))
@@ -94,7 +94,7 @@ namespace BelriRa.Views.ShiftView
 
         internal void SaveIncashment(decimal amount)
         {
-            using (var context = DatabaseService.CreateContext())
+            using (var context = DbContext())
             {
                 // Throws if no shift with Model.Id exists.
                 context.Shifts.FirstOrDefault(p => p.Id == Model.Id).Incashment = amount;
@@ -106,7 +106,7 @@ namespace BelriRa.Views.ShiftView
         {
             // Stays null when no shift matches, and is passed to LoadModel as null.
             Shift shift = null;
-            using (var context = DatabaseService.CreateContext())
+            using (var context = DbContext())
                 shift = context.Shifts.FirstOrDefault(p => p.Id == shiftGuid);
 
             LoadModel(shift);

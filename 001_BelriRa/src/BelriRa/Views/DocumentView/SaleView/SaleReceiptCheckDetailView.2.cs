@@ -56,12 +56,12 @@ namespace BelriRa.Views.DocumentView.SaleView
             if (form.ShowDialog() == DialogResult.OK)
             {
                 PubSub.InvokeOnViewLoadSaleItems(new List<SaleItemModel>());
-                RefreshModel();
+                _rmu.Reset();
             }
 
-            // RefreshModel runs on every close, including cancel, so after OK it runs twice; the
+            // The receipt list is reloaded on every close, including cancel, so after OK it runs twice; the
             // list, the focused receipt and the focus are reset in either case.
-            RefreshModel();
+            _rmu.Reset();
             LoadFocusedSale();
             qqRTQ0YlYwJ.Focus();
         }
@@ -376,7 +376,7 @@ namespace BelriRa.Views.DocumentView.SaleView
                 // The order is save, then refresh the list, then reload the detail; reloading
                 // first would replace the unsaved item selection.
                 ehCTUPPRoBw.SaveCheckToMemory();
-                RefreshModel();
+                _rmu.Reset();
                 ehCTUPPRoBw.Load();
                 AwyTUjjH423.Focus();
             }
@@ -419,7 +419,7 @@ namespace BelriRa.Views.DocumentView.SaleView
                 // reloaded, so returning to the window keeps scanned items and picks up changes
                 // made elsewhere.
                 ehCTUPPRoBw.SaveCheckToMemory();
-                RefreshModel();
+                _rmu.Reset();
                 ehCTUPPRoBw.Load();
                 AwyTUjjH423.Focus();
             }
@@ -436,7 +436,7 @@ namespace BelriRa.Views.DocumentView.SaleView
                 // The receipt is delayed with no target and an empty text, then the list and the
                 // delayed-receipts page are reloaded so it moves to its new state.
                 ehCTUPPRoBw.Delay(null, "");
-                RefreshModel();
+                _rmu.Reset();
                 ehCTUPPRoBw.Load();
                 LoadPageDelayRecipe();
             }
@@ -452,7 +452,7 @@ namespace BelriRa.Views.DocumentView.SaleView
             {
                 // Getting focus reloads the receipt list and then the focused receipt's items, so
                 // the detail follows the current selection.
-                RefreshModel();
+                _rmu.Reset();
                 LoadFocusedSale();
             }
             catch (Exception exception)
@@ -516,7 +516,7 @@ namespace BelriRa.Views.DocumentView.SaleView
                 if (form.ShowDialog() == DialogResult.OK)
                 {
                     PubSub.InvokeOnViewLoadSaleItems(new List<SaleItemModel>());
-                    RefreshModel();
+                    _rmu.Reset();
                 }
             }
             catch (Exception ex)

@@ -73,7 +73,7 @@ namespace BelriRa.Views.DocumentView.SaleView
                 if (AppStateManager.User.MaxDiscountPercentage.GetValueOrDefault() != 0)
                 {
                     if (Model.DiscountPercentage > (AppStateManager.User.MaxDiscountPercentage.Value * 100))
-                        throw new Exception(string.Format(Resources.MaxAllowedDiscountPercentage_1, AppStateManager.User.MaxDiscountPercentage.Value) + Resources.MaxAllowedDiscountPercentage_2);
+                        throw new Exception(string.Format(Properties.Resources.MaxAllowedDiscountPercentage_1, AppStateManager.User.MaxDiscountPercentage.Value) + Properties.Resources.MaxAllowedDiscountPercentage_2);
                 }
                 this.DialogResult = System.Windows.Forms.DialogResult.OK;
                 this.Close();

@@ -40,7 +40,7 @@ namespace BelriRa.Views.SaleView.SalePrint
 
             // With no code text the image is collapsed instead of keeping its 120x120 space.
             if (!string.IsNullOrEmpty(barcodeText))
-                QRCode.Source = CommonHelper.GenerateQrCodeImage(barcodeText);
+                QRCode.Source = Common.BarcodeImageFactory.CreateQrCodeImage(barcodeText);
             else
                 QRCode.Visibility = Visibility.Collapsed;
             // Tax, subtotal and discount lines are hidden on this slip; only the amount to pay is

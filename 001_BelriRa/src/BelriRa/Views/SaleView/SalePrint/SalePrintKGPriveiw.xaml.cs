@@ -179,7 +179,7 @@ namespace BelriRa.Views.SaleView.SalePrint
             }
 
             if (!string.IsNullOrEmpty(QrCodeText))
-                QRCode.Source = CommonHelper.GenerateQrCodeImage(QrCodeText);
+                QRCode.Source = Common.BarcodeImageFactory.CreateQrCodeImage(QrCodeText);
         }
     }
 }

@@ -175,7 +175,7 @@ namespace BelriRa.Views.SaleView.SalePrint
             // source.
             if (!string.IsNullOrEmpty(QrCodeText))
             {
-                QRCode.Source = QRCodeHelper.QRCodeGeneratoImageSource(QrCodeText);
+                QRCode.Source = Common.BarcodeImageFactory.CreateQrCodeImage(QrCodeText);
             }
         }
     }

@@ -35,7 +35,7 @@ namespace BelriRa.Views.SaleView.SalePrint
             // JSON property names follow the C# property names, so renaming a property stops older
             // saved files from filling it.
             var setting =
-                JsonConvert.DeserializeObject<SalePrintSetting>(File.ReadAllText(AppFileName.PrintSetting));
+                JsonConvert.DeserializeObject<SalePrintSetting>(File.ReadAllText(FilesPathsAndData.PrintSetting));
 
             return setting;
         }
@@ -44,9 +44,9 @@ namespace BelriRa.Views.SaleView.SalePrint
         {
             var json = JsonConvert.SerializeObject(this);
             // Overwrites the whole file each time, replacing all earlier settings.
-            File.WriteAllText(AppFileName.PrintSetting, json);
+            File.WriteAllText(FilesPathsAndData.PrintSetting, json);
         }
 
-        public static bool SettingsExists => File.Exists(AppFileName.PrintSetting);
+        public static bool SettingsExists => File.Exists(FilesPathsAndData.PrintSetting);
     }
 }

@@ -33,7 +33,7 @@ namespace BelriRa.Views.DocumentView.SaleView.PrintForms
                 noteTextBlock.Visibility = Visibility.Collapsed;
 
             // The QR code encodes barcodeText unchanged.
-            QRCode.Source = (System.Windows.Media.ImageSource)QrCoder.Generate(barcodeText);
+            QRCode.Source = Common.BarcodeImageFactory.CreateQrCodeImage(barcodeText);
         }
     }
 }

@@ -426,9 +426,8 @@ namespace BelriRa.Views.DocumentView.SaleView.PrintForms
                     foreach (var label in item.ProductLabelList)
                     {
 
-                        // Each label is formatted by its own extension method. A null result
-                        // prints as an empty row.
-                        string ProdLabel = label.FormatProductLabel();
+                        // Each label is trimmed to its printable part by ProductLabelHelper.
+                        string ProdLabel = NordaRo.DataConfigurations.ProductLabelHelper.GetProductLabel(label);
                         ProductsControl.Children.Add(new TextBlock
                         {
                             FontFamily = new FontFamily("Courier New"),
@@ -460,7 +459,7 @@ namespace BelriRa.Views.DocumentView.SaleView.PrintForms
             // The QR image is set only for a non-blank URL. Otherwise the image stays empty.
             if (!String.IsNullOrWhiteSpace(fiscalReceiptInfo.QrCodeURL))
             {
-                QRCode.Source = QrCodeGenerator.GetQrCode(fiscalReceiptInfo.QrCodeURL);
+                QRCode.Source = Common.BarcodeImageFactory.CreateQrCodeImage(fiscalReceiptInfo.QrCodeURL);
             }
         }
     }

@@ -14,7 +14,7 @@ namespace BelriRa.Views.DocumentView.SaleView.SaleReceiptCheck
         public SaleReceipCheckItemsViewForm(List<SaleItemModel> items)
         {
             this.InitializeComponent();
-            new GridColumnInitService(this.checkItemGridView, nameof(SaleReceipCheckItemsViewForm));
+            new BelriRa.Helpers.GridControlLayoutSaver(this.checkItemGridView, nameof(SaleReceipCheckItemsViewForm));
             this.saleItemModelBindingSource.DataSource = items;
             this.checkInGridRowStyleManager = new CheckItemGridRowStyleManager(checkItemGridView);
         }
