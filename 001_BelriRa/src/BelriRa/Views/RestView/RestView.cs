@@ -514,7 +514,7 @@ namespace BelriRa.Views.RestView
                 if (row == null)
                     return;
 
-                BatchRecapture.Recapture(row.BatchId);
+                Printing.ReceiptPrinter.PrintBatchLabel(row.BatchId);
             }
             catch (Exception ex)
             {
@@ -931,11 +931,11 @@ namespace BelriRa.Views.RestView
         {
             try
             {
-                var domainCode = new RenrirenUsersRepository().GetDomainId();
+                var domainCode = AppStateManager.QuameniaAPCode;
         
                 // Spaces in the till name are replaced with underscores before it goes into the
                 // query string.
-                Process.Start($"{AppStateManager.Domain}/Account/Landing?baseCode={domainCode}&kassaCode={AppStateManager.KassaName.Replace(' ', '_')}");
+                Process.Start($"{AppStateManager.Domain}/Account/Landing?baseCode={domainCode}&kassaCode={Environment.MachineName.Replace(' ', '_')}");
             }
             catch (Exception ex)
             {

@@ -938,7 +938,7 @@ namespace BelriRa.Views.SaleView
                         return;
                     }
 
-                    saleModel.ChangeOwnerSale(saleModel.Model.Id, form.User, AppConfigManager.ChangeOwnerOnPayment);
+                    saleModel.AssignUser(saleModel.Model.Id, form.User, AppConfigManager.ChangeOwnerOnPayment);
                 }
 
                 if (isComplete)
