@@ -209,7 +209,7 @@ namespace BelriRa.Views.SaleView
         {
             var totalAmount = RSwo4LSjHS.Items.Sum(x => x.TotalAmount);
 
-            RSwo4LSjHS.Reload();
+            RSwo4LSjHS.Load();
 
             if (totalAmount != RSwo4LSjHS.Items.Sum(x => x.TotalAmount))
             {
@@ -449,7 +449,7 @@ namespace BelriRa.Views.SaleView
                 AppConfigManager.Model.ShowReccomendationPanel = kuMnwZ0Zog.Checked;
                 AppConfigManager.Save();
                 RecommendationPanelVisibility(kuMnwZ0Zog.Checked);
-                LoadData(RSwo4LSjHS.PerformReccomendationProductsPanel);
+                LoadData(RSwo4LSjHS.RefreshRecommends);
             }
             catch (Exception x)
             {
@@ -601,7 +601,7 @@ namespace BelriRa.Views.SaleView
             {
                 var totalAmount = RSwo4LSjHS.Items.Sum(x => x.TotalAmount);
 
-                RSwo4LSjHS.Reload();
+                RSwo4LSjHS.Load();
 
                 if (totalAmount != RSwo4LSjHS.Items.Sum(x => x.TotalAmount))
                 {

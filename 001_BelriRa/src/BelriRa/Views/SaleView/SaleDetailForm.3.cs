@@ -36,9 +36,9 @@ namespace BelriRa.Views.SaleView
             try
             {
                 var selectedItem = (SaleItemModel)gridView1.GetFocusedRow();
-                // Stop with a warning, before any discount dialog opens, when HasSale is false for
+                // Stop with a warning, before any discount dialog opens, when HasDiscount is false for
                 // this product.
-                if (!RSwo4LSjHS.HasSale(selectedItem.ProductId))
+                if (!RSwo4LSjHS.HasDiscount(selectedItem.ProductId))
                 {
                     XtraMessageBox.Show(@"Нет возможности оформления продажу товар не по рецепту. Сохраните чек.", @"Сообщение", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
@@ -172,7 +172,7 @@ namespace BelriRa.Views.SaleView
             // Reset the search mode to its first entry, so the search text built from a new
             // prescription starts in that mode.
             tQNzK5mwcw.SelectedIndex = 0;
-            RSwo4LSjHS.ApplyPrescription(prescriptions);
+            RSwo4LSjHS.PriceStockUpdate(prescriptions);
             WMrzYX6bV8.Visibility = LayoutVisibility.Always;
             // Remember whether the recommendation panel was shown before it is hidden, so
             // ClosePrescription can restore it. This must stay before the
@@ -219,7 +219,7 @@ namespace BelriRa.Views.SaleView
         public void ClosePrescription()
         {
             WMrzYX6bV8.Visibility = LayoutVisibility.Never;
-            RSwo4LSjHS.ClosePrescription();
+            RSwo4LSjHS.ClearDoseDict();
             // Restore the panel to the state it had before the prescription was opened.
             RecommendationPanelVisibility(DRZojcQcVl);
         }

@@ -160,7 +160,7 @@ namespace BelriRa.Views.SaleView
             InitializeComponent();
             _viewModel = new SaleDetailViewModel(this);
             saleDetailViewModelBindingSource.DataSource = _viewModel;
-            new UserActionsManager(gridView2, PAMPSLBLgyTTDNc4uTc.pNmpSKBMMaWj2IKBTh6.GjBT6aGO3jj(113668));
+            new BelriRa.Helpers.GridControlLayoutSaver(gridView2, PAMPSLBLgyTTDNc4uTc.pNmpSKBMMaWj2IKBTh6.GjBT6aGO3jj(113668));
             _viewModel.New();
             _viewModel.Load();
             LoadGridLayout();
@@ -181,7 +181,7 @@ namespace BelriRa.Views.SaleView
             InitializeComponent();
             _viewModel = new SaleDetailViewModel(this);
             saleDetailViewModelBindingSource.DataSource = _viewModel;
-            new UserActionsManager(gridView2, PAMPSLBLgyTTDNc4uTc.pNmpSKBMMaWj2IKBTh6.GjBT6aGO3jj(113668));
+            new BelriRa.Helpers.GridControlLayoutSaver(gridView2, PAMPSLBLgyTTDNc4uTc.pNmpSKBMMaWj2IKBTh6.GjBT6aGO3jj(113668));
             _viewModel.Attach(saleId);
             _viewModel.Load();
             ShowDiscountInfoIfExists();
@@ -209,7 +209,7 @@ namespace BelriRa.Views.SaleView
         }
         public void LoadGridLayout()
         {
-            new UserActionsManager(gridView1, PAMPSLBLgyTTDNc4uTc.pNmpSKBMMaWj2IKBTh6.GjBT6aGO3jj(113724));
+            new BelriRa.Helpers.GridControlLayoutSaver(gridView1, PAMPSLBLgyTTDNc4uTc.pNmpSKBMMaWj2IKBTh6.GjBT6aGO3jj(113724));
         }
 
         /// <summary>
@@ -334,7 +334,7 @@ namespace BelriRa.Views.SaleView
             addToSaleDecommentailView.LoadInfo(lineItem.BatchId, lineItem.Quantity,true);
             addToSaleDecommentailView.AddRequest = (batchId, quantity, productLabel) =>
             {
-                _viewModel.UpdateItem(lineItem.Id, quantity, productLabel);
+                _viewModel.UpdateItemQuantity(lineItem.Id, quantity);
             };
             var result = addToSaleDecommentailView.ShowDialog();
             if (result != DialogResult.OK)
@@ -356,7 +356,7 @@ namespace BelriRa.Views.SaleView
         {
             decimal quantity = 1;
             var saleItemId = Guid.NewGuid();
-            var item = _viewModel.GetReSt(batchId);
+            var item = _viewModel.GetBatchRest(batchId);
             // A line without a marking code, or one from a batch whose pack holds a single piece,
             // is added as one unit at once. A marked line from a multi-piece pack opens the
             // quantity dialog, since the cashier may sell part of the pack.
@@ -403,13 +403,13 @@ namespace BelriRa.Views.SaleView
         }
 
         /// <summary>
-        /// The batch is taken whole: the existing sale line for it is found and its full recorded
-        /// quantity is sent for the prescription, with an empty marking code.
+        /// The batch is taken whole: its remaining quantity is added as one line and that line's
+        /// recorded quantity is sent for the prescription, with an empty marking code.
         /// </summary>
         public void AddItemAllQuantity(Guid batchId)
         {
-            var prodID = _viewModel.GetSaleItemIdIfExist(batchId);
-            var record = _viewModel.GetRecordFromSaleItem(prodID);
+            var prodID = _viewModel.AddProdut(batchId);
+            var record = _viewModel.GetSaleItem(prodID);
             AttachDMEDPrescription(batchId, prodID, "", record.Quantity);
             _viewModel.Load();
             if (_viewModel.Items.Count > 0)
@@ -432,7 +432,7 @@ namespace BelriRa.Views.SaleView
             {
                 try
                 {
-                    var rest = _viewModel.GetReSt(batchId);
+                    var rest = _viewModel.GetBatchRest(batchId);
                     DMEDManager _dmedManager = new DMEDManager();
                     PrescriptionInfoModel _prescriptionInfoModel = new PrescriptionInfoModel();
                     // The amount sent for the prescription is counted in pieces, not in packs:
@@ -463,7 +463,7 @@ namespace BelriRa.Views.SaleView
                         var result = markingDetailView.ShowDialog();
                         if (result == System.Windows.Forms.DialogResult.OK)
                         {
-                            _viewModel.AttachDMEDPrescription(saleItemId, _prescriptionInfoModel, prescriptionResponse);
+                            _viewModel.AddPrescriptionInfo(saleItemId, _prescriptionInfoModel, prescriptionResponse);
                         }
                         else
                         {
@@ -483,7 +483,7 @@ namespace BelriRa.Views.SaleView
                         {
                                 throw new Exception(_result.GetAllMessage());
                         }
-                        _viewModel.AttachDMEDPrescription(saleItemId, _prescriptionInfoModel, prescriptionResponse);
+                        _viewModel.AddPrescriptionInfo(saleItemId, _prescriptionInfoModel, prescriptionResponse);
                     }
 
                 }
@@ -539,7 +539,7 @@ namespace BelriRa.Views.SaleView
 
                     if (result == DialogResult.Yes)
                     {
-                        _viewModel.RemoveLockedSales();
+                        _viewModel.Update();
                         PubSub.RefreshRest();
                         // An empty list blanks the customer display, so it does not go on showing
                         // a discarded sale.

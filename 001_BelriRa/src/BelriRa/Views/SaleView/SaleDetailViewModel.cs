@@ -1170,6 +1170,32 @@ namespace BelriRa.Views.SaleView
             }
         }
 
+        /// <summary>
+        /// Stock in hand of the products that share a recommendation with the receipt's products,
+        /// without the products already on the receipt.
+        /// </summary>
+        internal void RefreshRecommends()
+        {
+            using (var db = this.DbContext())
+            {
+                var saleProductIds = db.SaleItems.Where(x => x.SaleId == Model.Id).Select(x => x.ProductId);
+                var recommendationIds = db.Products.Where(p => saleProductIds.Contains(p.Id) && p.RecommendationId != null).Select(p => p.RecommendationId);
+                Recommendations = new BatchRestService(db).Rest.Where(r => r.Quantity > 0 && recommendationIds.Contains((Guid?)r.RecommendationId) && !saleProductIds.Contains(r.ProductId)).ToList();
+            }
+            this.RaisePropertyChanged("Recommendations");
+        }
+
+        /// <summary>
+        /// The uzpharminfo box group linked to the product, or null.
+        /// </summary>
+        internal long? GetProductIdUzpharminfo(Guid productId)
+        {
+            using (var db = this.DbContext())
+            {
+                return db.UzPharmInfos.Where(x => x.linkedProductGuid == productId).Select(x => (long?)x.boxGroupId).FirstOrDefault();
+            }
+        }
+
         internal void ClearDoseDict()
         {
             PrescriptionItems = new List<DrugFlatDto>();

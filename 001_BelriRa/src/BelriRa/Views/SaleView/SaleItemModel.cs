@@ -159,6 +159,12 @@ namespace BelriRa.Views.SaleView {
 
         [DisplayName("Рецепт")]
         public string PrescriptionNumber { get; set; }
+
+        /// <summary>
+        /// Promotions applied to the line; none are kept in this database, so it stays empty.
+        /// </summary>
+        [Browsable(false)]
+        public Guid[] PromotionIds { get; set; } = new Guid[0];
         
         public SaleItemModel() {
             // Each new line gets its own Id. Barcode and MXIK start empty rather than null.
