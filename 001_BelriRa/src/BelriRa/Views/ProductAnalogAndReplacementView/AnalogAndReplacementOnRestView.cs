@@ -4,7 +4,6 @@ using System.Data.SqlClient;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using LanvoLix;
-using DevExpress.Data.Helpers;
 using System.Collections.Generic;
 using BelriRa.Views.RestView;
 using DevExpress.XtraGrid.Views.Grid;
@@ -12,6 +11,7 @@ using DevExpress.XtraGrid.Columns;
 using System.Drawing;
 using System.Linq;
 using BelriRa.Managers.Settings.Models;
+using NordaRo.Helpers;
 
 namespace BelriRa.Views.ProductAnalogAndReplacementView
 {
@@ -155,7 +155,7 @@ namespace BelriRa.Views.ProductAnalogAndReplacementView
             }
             catch (Exception ex)
             {
-                ex.LogError();
+                ex.WriteErrorToFile();
             }
         }
 
@@ -177,7 +177,7 @@ namespace BelriRa.Views.ProductAnalogAndReplacementView
             }
             catch (Exception ex)
             {
-                ex.LogError();
+                ex.WriteErrorToFile();
             }
         }
         /// <summary>
@@ -201,7 +201,7 @@ namespace BelriRa.Views.ProductAnalogAndReplacementView
                 }
                 catch (Exception ex)
                 {
-                    ex.LogError();
+                    ex.WriteErrorToFile();
                 }
             }
         }

@@ -18,6 +18,8 @@ using Timer = System.Windows.Forms.Timer;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using System.Drawing;
 using BelriRa.MELDEVIOFiscalization;
+using Sentry;
+using NordaRo.Helpers;
 
 namespace BelriRa.Views.RestView
 {
@@ -354,7 +356,7 @@ namespace BelriRa.Views.RestView
             catch (Exception ex)
             {
                 
-                SentrySdk.CaptureException(ex);
+                ex.SendToMonitor();
             }
         }
 
@@ -380,7 +382,7 @@ namespace BelriRa.Views.RestView
             }
             catch (Exception ex)
             {
-                SentrySdk.CaptureException(ex);
+                ex.SendToMonitor();
             }
         }
 
@@ -402,7 +404,7 @@ namespace BelriRa.Views.RestView
                 }
                 catch (Exception ex)
                 {
-                    SentrySdk.CaptureException(ex);
+                    ex.SendToMonitor();
                 }
             }
         }
@@ -422,7 +424,7 @@ namespace BelriRa.Views.RestView
             }
             catch(Exception ex)
             {
-                SentrySdk.CaptureException(ex); 
+                ex.SendToMonitor(); 
             }
         }
 
@@ -452,7 +454,7 @@ namespace BelriRa.Views.RestView
             }
             catch (Exception ex)
             {
-                SentrySdk.CaptureException(ex); 
+                ex.SendToMonitor(); 
             }
         }
 
@@ -518,7 +520,7 @@ namespace BelriRa.Views.RestView
             }
             catch (Exception ex)
             {
-                SentrySdk.CaptureException(ex);
+                ex.SendToMonitor();
             }
         }
 
@@ -533,7 +535,7 @@ namespace BelriRa.Views.RestView
             }
             catch (Exception ex)
             {
-                SentrySdk.CaptureException(ex);
+                ex.SendToMonitor();
             }
         }
 
@@ -547,7 +549,7 @@ namespace BelriRa.Views.RestView
             }
             catch (Exception ex)
             {
-                SentrySdk.CaptureException(ex);
+                ex.SendToMonitor();
             }
         }
 
@@ -559,7 +561,7 @@ namespace BelriRa.Views.RestView
             }
             catch (Exception ex)
             {
-                SentrySdk.CaptureException(ex);
+                ex.SendToMonitor();
             }
         }
 
@@ -580,7 +582,7 @@ namespace BelriRa.Views.RestView
             }
             catch (Exception ex)
             {
-                SentrySdk.CaptureException(ex);
+                ex.SendToMonitor();
             }
         }
 
@@ -627,7 +629,7 @@ namespace BelriRa.Views.RestView
             }
             catch (Exception ex)
             {
-                SentrySdk.CaptureException(ex);
+                ex.SendToMonitor();
             }
         }
 
@@ -649,7 +651,7 @@ namespace BelriRa.Views.RestView
             }
             catch (Exception ex)
             {
-                SentrySdk.CaptureException(ex);
+                ex.SendToMonitor();
             }
         }
 
@@ -668,7 +670,7 @@ namespace BelriRa.Views.RestView
             }
             catch (Exception ex)
             {
-                SentrySdk.CaptureException(ex);
+                ex.SendToMonitor();
             }
         }
 
@@ -691,7 +693,7 @@ namespace BelriRa.Views.RestView
             }
             catch (Exception ex)
             {
-                SentrySdk.CaptureException(ex);
+                ex.SendToMonitor();
             }
         }
 
@@ -789,7 +791,7 @@ namespace BelriRa.Views.RestView
             }
             catch(Exception ex)
             {
-                SentrySdk.CaptureException(ex);
+                ex.SendToMonitor();
             }
             
         }
@@ -831,7 +833,7 @@ namespace BelriRa.Views.RestView
             }
             catch (Exception ex)
             {
-                SentrySdk.CaptureException(ex);
+                ex.SendToMonitor();
             }
         }
 
@@ -939,7 +941,7 @@ namespace BelriRa.Views.RestView
             }
             catch (Exception ex)
             {
-                SentrySdk.CaptureException(ex);
+                ex.SendToMonitor();
             }
         }
 
@@ -960,7 +962,7 @@ namespace BelriRa.Views.RestView
             }
             catch (Exception ex)
             {
-                SentrySdk.CaptureException(ex);
+                ex.SendToMonitor();
             }
         }
 
@@ -983,7 +985,7 @@ namespace BelriRa.Views.RestView
             }
             catch (Exception ex)
             {
-                SentrySdk.CaptureException(ex);
+                ex.SendToMonitor();
             }
         }
 
@@ -995,7 +997,7 @@ namespace BelriRa.Views.RestView
             }
             catch (Exception ex)
             {
-                SentrySdk.CaptureException(ex);
+                ex.SendToMonitor();
             }
         }
 
@@ -1007,7 +1009,7 @@ namespace BelriRa.Views.RestView
             }
             catch (Exception ex)
             {
-                SentrySdk.CaptureException(ex);
+                ex.SendToMonitor();
             }
         }
 

@@ -33,7 +33,6 @@ using DevExpress.Data;
 using DevExpress.Utils.Win;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Popup;
-using Management;
 using Managers.UDS;
 using OnlineNKM.Models.RequestModel;
 using LanvoLix.Models.Settings.AppSettings;
@@ -42,6 +41,7 @@ using BelriRa.Services;
 using BelriRa.Settings;
 using BelriRa.Views.DMED;
 using BelriRa.Views.DocumentView.IdentityView;
+using NordaRo.Helpers;
 
 namespace BelriRa.Views.SaleView
 {
@@ -155,7 +155,7 @@ namespace BelriRa.Views.SaleView
         {
             // The Debt row is treated as bonus points here. With UdsCustomer null, the lifted
             // comparison against null is false and the check passes.
-            var payed = _model.PaymentAmounts.Where(x => x.Amount > 0 && x.PaymentType == PaymentTypeEnum.Debt).FirstOrDefault();
+            var payed = _model.PaymentAmounts.Where(x => x.Amount > 0 && x.PaymentType == PaymentTypeEnum.Credit).FirstOrDefault();
             if (payed != null && payed.Amount > 0 && UdsManager.Manager.IsEnable)
             {
                 if (payed.Amount > UdsCustomer?.user.participant.points)
@@ -212,9 +212,9 @@ namespace BelriRa.Views.SaleView
             {
                 _printClick = false;
                 CloseLoadingPanel();
-                Program.ExceptionHandler(ex);
+                ex.ShowError();
                 LogHelper.HelperInformError(ex);
-                ExceptionInfoManager.ExceptionInfoManager.SendExceptionAsync(ex);
+                ex.SendToMonitor();
             }
             CloseLoadingPanel();
         }
@@ -401,7 +401,7 @@ namespace BelriRa.Views.SaleView
             {
                 // The Debt payment row carries the UDS points amount. A transaction is created
                 // only when a UDS customer was chosen and that amount is positive.
-                var payed = _model.PaymentAmounts.Where(x => x.Amount > 0 && x.PaymentType == PaymentTypeEnum.Debt).FirstOrDefault();
+                var payed = _model.PaymentAmounts.Where(x => x.Amount > 0 && x.PaymentType == PaymentTypeEnum.Credit).FirstOrDefault();
                 if (UdsCustomer != null && payed != null && payed.Amount > 0 && UdsManager.Manager.IsEnable)
                 {
                     UdsManager.Manager.CreateTransaction(UdsCustomer.code, _model.Amount, payed.Amount, _model.Model.Number);
@@ -580,7 +580,7 @@ namespace BelriRa.Views.SaleView
             {
                 _printClick = false;
                 CloseLoadingPanel();
-                Program.ExceptionHandler(ex);
+                ex.ShowError();
                 LogHelper.HelperInformError(ex);
             }
             CloseLoadingPanel();
@@ -600,7 +600,7 @@ namespace BelriRa.Views.SaleView
                     return;
                 }
 
-                if (_model.PaymentAmounts.Any(x => x.PaymentType == PaymentTypeEnum.Debt && x.Amount != 0) && UdsManager.Manager.IsEnable)
+                if (_model.PaymentAmounts.Any(x => x.PaymentType == PaymentTypeEnum.Credit && x.Amount != 0) && UdsManager.Manager.IsEnable)
                 {
                     UDSFindeCustomerForm udsDialog = new UDSFindeCustomerForm();
                     if (udsDialog.ShowDialog() != DialogResult.OK)
@@ -672,7 +672,7 @@ namespace BelriRa.Views.SaleView
             }
             catch (Exception ex)
             {
-                Program.ExceptionHandler(ex);
+                ex.ShowError();
             }
         }
 

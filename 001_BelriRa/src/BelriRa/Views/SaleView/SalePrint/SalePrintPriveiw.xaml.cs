@@ -175,7 +175,7 @@ namespace BelriRa.Views.SaleView.SalePrint
             // source.
             if (!string.IsNullOrEmpty(QrCodeText))
             {
-                QRCode.Source = Common.BarcodeImageFactory.CreateQrCodeImage(QrCodeText);
+                QRCode.Source = Barcodes.BarcodeImageFactory.CreateQrCodeImage(QrCodeText);
             }
         }
     }
