@@ -118,7 +118,7 @@ namespace BelriRa.Views.CustomerView
                 db.SaveChanges();
                 // Runs after SaveChanges so that the sale totals are rebuilt from the updated line
                 // values.
-                _saleDetailViewModel.RecalculateSaleAmounts(db);
+                _saleDetailViewModel.UpdateItems(db);
             }
         }
         public void CancelDiscount()
@@ -150,7 +150,7 @@ namespace BelriRa.Views.CustomerView
                 }
 
                 db.SaveChanges();
-                _saleDetailViewModel.RecalculateSaleAmounts(db);
+                _saleDetailViewModel.UpdateItems(db);
             }
         }
 

@@ -11,7 +11,7 @@ namespace BelriRa.Views.DocumentView.SaleView {
             var saleItemId = _bviewModel.AddItem(itemBatchId, quantity, code);
             // The new line is made active using the id that AddItem returned, so adding must
             // happen before activating.
-            _bviewModel.SetActiveItemByVariationIdSaleId(saleItemId, true);
+            _bviewModel.SetChecked(saleItemId, true);
         }
     }
 }

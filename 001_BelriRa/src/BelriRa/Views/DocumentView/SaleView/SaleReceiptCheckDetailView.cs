@@ -353,7 +353,7 @@ namespace BelriRa.Views.DocumentView.SaleView
                     if (MELDEVIOManager.CheckPackQrCodeUrl(_barcode))
                         _barcode = MELDEVIOManager.GetCodeFromUrl(_barcode);
 
-                    _bviewModel.SearchBarcode(_barcode);
+                    _bviewModel.SetCheckedByLabel(_barcode);
 
                     // Clearing the buffer and the flag together lets the next scan start from an
                     // empty string and switch the layout again.
@@ -404,7 +404,7 @@ namespace BelriRa.Views.DocumentView.SaleView
 
             foreach (var item in _bviewModel.ItemsForCheck)
             {
-                _bviewModel.ChangeByQuantity(item.Id, true);
+                _bviewModel.SetChecked(item.Id, true);
             }
         }
 
@@ -418,10 +418,10 @@ namespace BelriRa.Views.DocumentView.SaleView
                 btnSaveForeignApt.PerformClick();
 
             // The state is captured before the change so a state transition caused by
-            // ChangeByQuantity can be detected and the format button triggered.
+            // SetChecked can be detected and the format button triggered.
             SaleState currentState = _bviewModel.Model.ReceiptState;
 
-            _bviewModel.ChangeByQuantity(selectItem.Id, true);
+            _bviewModel.SetChecked(selectItem.Id, true);
             if (fConstructor.Checked)
                 searchRestControl.Focus();
 
@@ -484,7 +484,7 @@ namespace BelriRa.Views.DocumentView.SaleView
 
             // Captured before removal for the same state-transition check as in AddFocusedItem.
             SaleState currentState = _bviewModel.Model.ReceiptState;
-            _bviewModel.ChangeByQuantity(model.Id, false);
+            _bviewModel.SetChecked(model.Id, false);
 
             // The handle is read after the item is removed and reused as the new focus, so focus
             // stays on the same row index.
