@@ -49,6 +49,7 @@ using BelriRa.Helpers.HTTP;
 using BelriRa.Views.SearchView.ProductSearch;
 using BelriRa.Components;
 using BelriRa.Views.REPORTS.Reports;
+using NordaRo.Helpers;
 
 namespace BelriRa
 {
@@ -147,7 +148,7 @@ namespace BelriRa
             {
                 // Reset so the next tick can retry after a failed start.
                 inSync = false;
-                Logger.Warn(ex);
+                ex.WriteErrorToFile();
             }
         }
 
@@ -161,7 +162,7 @@ namespace BelriRa
             }
             catch (Exception ex)
             {
-                Logger.Error(ex);
+                ex.WriteErrorToFile();
             }
         }
 
@@ -181,7 +182,7 @@ namespace BelriRa
             }
             catch (Exception ex)
             {
-                Logger.Error(ex);
+                ex.WriteErrorToFile();
             }
         }
 
@@ -204,7 +205,7 @@ namespace BelriRa
             }
             catch (Exception ex)
             {
-                Logger.Error(ex);
+                ex.WriteErrorToFile();
             }
         }
 
@@ -227,7 +228,7 @@ namespace BelriRa
             }
             catch (Exception ex)
             {
-                Logger.Error(ex);
+                ex.WriteErrorToFile();
             }
         }
 
@@ -241,7 +242,7 @@ namespace BelriRa
             }
             catch (Exception ex)
             {
-                Logger.Error(ex);
+                ex.WriteErrorToFile();
             }
         }
 
@@ -255,7 +256,7 @@ namespace BelriRa
             }
             catch (Exception ex)
             {
-                Logger.Error(ex);
+                ex.WriteErrorToFile();
             }
         }
 
@@ -269,7 +270,7 @@ namespace BelriRa
             }
             catch (Exception ex)
             {
-                Logger.Error(ex);
+                ex.WriteErrorToFile();
             }
         }
 
@@ -283,7 +284,7 @@ namespace BelriRa
             }
             catch (Exception ex)
             {
-                Logger.Error(ex);
+                ex.WriteErrorToFile();
             }
         }
 
@@ -295,7 +296,7 @@ namespace BelriRa
             }
             catch (Exception ex)
             {
-                Logger.Error(ex);
+                ex.WriteErrorToFile();
             }
         }
 
@@ -307,7 +308,7 @@ namespace BelriRa
             }
             catch (Exception ex)
             {
-                Logger.Error(ex);
+                ex.WriteErrorToFile();
             }
         }
 
@@ -325,7 +326,7 @@ namespace BelriRa
             }
             catch (Exception ex)
             {
-                Logger.Error(ex);
+                ex.WriteErrorToFile();
             }
         }
 
@@ -338,11 +339,11 @@ namespace BelriRa
                 // The factory is recreated after the settings dialog so fiscal changes take effect
                 // without a restart.
                 _factory = new FiscalizationManagerFactory();
-                FiscalMessageForm();
+                SetFiscalizationFunctions();
             }
             catch (Exception ex)
             {
-                Logger.Error(ex);
+                ex.WriteErrorToFile();
             }
 
             try
@@ -352,7 +353,7 @@ namespace BelriRa
             }
             catch (Exception ex)
             {
-                Logger.Error(ex);
+                ex.WriteErrorToFile();
             }
 
         }
@@ -366,7 +367,7 @@ namespace BelriRa
             }
             catch (Exception ex)
             {
-                Logger.Error(ex);
+                ex.WriteErrorToFile();
             }
         }
 
@@ -393,7 +394,7 @@ namespace BelriRa
             }
             catch (Exception ex)
             {
-                Logger.Error(ex);
+                ex.WriteErrorToFile();
             }
         }
 
@@ -405,7 +406,7 @@ namespace BelriRa
             }
             catch (Exception ex)
             {
-                Logger.Error(ex);
+                ex.WriteErrorToFile();
             }
         }
 
@@ -417,7 +418,7 @@ namespace BelriRa
             }
             catch (Exception ex)
             {
-                Logger.Error(ex);
+                ex.WriteErrorToFile();
             }
         }
 
@@ -450,7 +451,7 @@ namespace BelriRa
             }
             catch(Exception ex)
             {
-                Logger.Error(ex);
+                ex.WriteErrorToFile();
             }
         }
 
@@ -465,7 +466,7 @@ namespace BelriRa
             }
             catch (Exception ex)
             {
-                Logger.Error(ex);
+                ex.WriteErrorToFile();
             }
         }
 
@@ -484,7 +485,7 @@ namespace BelriRa
             } 
             catch(Exception ex)
             {
-                Logger.Error(ex);
+                ex.WriteErrorToFile();
             }
         }
 
@@ -500,7 +501,7 @@ namespace BelriRa
             }
             catch (Exception ex)
             {
-                Logger.Error(ex);
+                ex.WriteErrorToFile();
             }
 
             try
@@ -514,7 +515,7 @@ namespace BelriRa
             }
             catch(Exception ex)
             {
-                Logger.Error(ex);
+                ex.WriteErrorToFile();
             }
             finally
             {
@@ -527,7 +528,7 @@ namespace BelriRa
             }
             catch (Exception ex)
             {
-                Logger.Error(ex);
+                ex.WriteErrorToFile();
             }
         }
 
@@ -598,7 +599,7 @@ namespace BelriRa
             }
             catch(Exception ex)
             {
-                Logger.Error(ex);
+                ex.WriteErrorToFile();
             }
         }
 
@@ -612,7 +613,7 @@ namespace BelriRa
             }
             catch (Exception ex)
             {
-                Logger.Error(ex);
+                ex.WriteErrorToFile();
             }
         }
 
@@ -625,7 +626,7 @@ namespace BelriRa
             }
             catch (Exception ex)
             {
-                Logger.Error(ex);
+                ex.WriteErrorToFile();
             }
         }
 

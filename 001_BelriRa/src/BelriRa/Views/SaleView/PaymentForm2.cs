@@ -213,7 +213,7 @@ namespace BelriRa.Views.SaleView
                 _printClick = false;
                 CloseLoadingPanel();
                 ex.ShowError();
-                LogHelper.HelperInformError(ex);
+                ex.ShowError();
                 ex.SendToMonitor();
             }
             CloseLoadingPanel();
@@ -271,7 +271,7 @@ namespace BelriRa.Views.SaleView
                         }
                         catch (Exception ex)
                         {
-                            LogHelper.HelperInformError(ex);
+                            ex.ShowError();
                         }
                     }
                     else
@@ -329,7 +329,7 @@ namespace BelriRa.Views.SaleView
                 {
                     // The pin pad indication is switched off after the send and also in the catch
                     // below, so it does not stay lit after a failure.
-                    _fiscalizationManagerFactory.TurnOnIndicationPinPad();
+                    _fiscalizationManagerFactory.StartFiscalization();
 
                     using (var ctx = _model.DbContext())
                     {
@@ -347,7 +347,7 @@ namespace BelriRa.Views.SaleView
 
                     fiscalizationResult = FiscalizationManager.SendReceiptToMELDEVIO(_model.Model.Id);
 
-                    _fiscalizationManagerFactory.TurnOffIndicationPinPad(); 
+                    _fiscalizationManagerFactory.EndFiscalization(); 
 
                     _model.SetFiscalData(new FiscalReceipInfo
                     {
@@ -371,7 +371,7 @@ namespace BelriRa.Views.SaleView
             {
                 if(_fiscalizationManagerFactory.IsFiscalizationEnabled)
                 {
-                    _fiscalizationManagerFactory.TurnOffIndicationPinPad();
+                    _fiscalizationManagerFactory.EndFiscalization();
                 }
 
                 _model.Reset(oldSaleState);
@@ -394,7 +394,7 @@ namespace BelriRa.Views.SaleView
             }
             catch (Exception ex)
             {
-                LogHelper.HelperInformError(ex);
+                ex.ShowError();
             }
 
             try
@@ -409,7 +409,7 @@ namespace BelriRa.Views.SaleView
             }
             catch (Exception ex)
             {
-                LogHelper.HelperInformError(ex);
+                ex.ShowError();
             }
 
             // Printing errors are shown to the cashier but do not undo the sale, which is already
@@ -424,7 +424,7 @@ namespace BelriRa.Views.SaleView
                     }
                     else
                     {
-                        ReceiptPrinter.Print(_model.Model.Id);
+                        Printing.ReceiptPrinter.PrintSale(_model.Model.Id);
                     }
                 }
                 catch (Exception ex)
@@ -494,7 +494,7 @@ namespace BelriRa.Views.SaleView
             }
             catch (Exception ex)
             {
-                LogHelper.HelperInformError(ex);
+                ex.ShowError();
             }
         }
 
@@ -581,7 +581,7 @@ namespace BelriRa.Views.SaleView
                 _printClick = false;
                 CloseLoadingPanel();
                 ex.ShowError();
-                LogHelper.HelperInformError(ex);
+                ex.ShowError();
             }
             CloseLoadingPanel();
         }
@@ -638,7 +638,7 @@ namespace BelriRa.Views.SaleView
             catch (Exception ex)
             {
                 this.Show();
-                LogHelper.HelperInformError(ex);
+                ex.ShowError();
             }
         }
         /// <summary>
@@ -656,7 +656,7 @@ namespace BelriRa.Views.SaleView
             }
             catch (Exception ex)
             {
-                LogHelper.HelperInformError(ex);
+                ex.ShowError();
                 e.Cancel = true;
             }
         }
