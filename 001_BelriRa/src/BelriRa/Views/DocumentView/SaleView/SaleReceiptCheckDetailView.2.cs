@@ -46,12 +46,12 @@ namespace BelriRa.Views.DocumentView.SaleView
             // Payment is refused while ItemsForCheck still holds entries, because the items shown
             // would not yet match what is stored for the receipt.
             if (_bviewModel.ItemsForCheck.Count > 0) throw new Exception("Подождите, не все выбранные товары сохранены");
-            var currentAmount = _bviewModel.Items.Sum(im => im.Amount);
+            var currentAmount = _bviewModel.Items.Sum(im => im.TotalSoldPrice);
             _bviewModel.RecalculateSum();
             // Recalculating can change line amounts when stored prices or discounts changed; the
             // sum taken before RecalculateSum is compared with the sum after, and any difference
             // stops payment so the cashier never pays a total other than the one on screen.
-            if (currentAmount != _bviewModel.Items.Sum(im => im.Amount))
+            if (currentAmount != _bviewModel.Items.Sum(im => im.TotalSoldPrice))
                 throw new Exception("Сумма текущей продажи изменилась.Пожалуйста, сбросьте выбор товара");
             // The current items are published before the dialog opens; after an OK result an empty
             // list is published so subscribers stop showing the paid receipt.
@@ -511,9 +511,9 @@ namespace BelriRa.Views.DocumentView.SaleView
                 // path neither publishes the items beforehand nor reloads the focused sale
                 // afterwards.
                 if (_bviewModel.ItemsForCheck.Count > 0) throw new Exception("Подождите, не все выбранные товары сохранены");
-                var currentAmount = _bviewModel.Items.Sum(im => im.Amount);
+                var currentAmount = _bviewModel.Items.Sum(im => im.TotalSoldPrice);
                 _bviewModel.RecalculateSum();
-                if (currentAmount != _bviewModel.Items.Sum(im => im.Amount))
+                if (currentAmount != _bviewModel.Items.Sum(im => im.TotalSoldPrice))
                     throw new Exception("Сумма текущей продажи изменилась.Пожалуйста, сбросьте выбор товара");
 
                 var form = new PaymentForm2(_bviewModel.Model.Id);

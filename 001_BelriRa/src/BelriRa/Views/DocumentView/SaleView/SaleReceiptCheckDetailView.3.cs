@@ -26,7 +26,7 @@ namespace BelriRa.Views.DocumentView.SaleView
                 // Reloads the receipt first so the totals shown in the dialog reflect the latest
                 // saved items, not a stale copy.
                 _bviewModel.Load();
-                model.TotalSalePrice = _bviewModel.Items.Sum(i => i.Total);
+                model.TotalSalePrice = _bviewModel.Items.Sum(i => i.TotalSalePrice);
                 // Items without a discount contribute null; the sum falls back to 0 so the dialog
                 // always starts from a number.
                 model.DiscountAmount = _bviewModel.Items.Sum(i => i.DiscountAmount) ?? 0;

@@ -231,9 +231,9 @@ namespace BelriRa.Views.DocumentView.SaleView
             }
 
             // Each grid is wrapped with its own key, so the grids keep separate settings.
-            new BaseGridView(gridView1, PAMPSLBLgyTTDNc4uTc.pNmpSKBMMaWj2IKBTh6.GjBT6aGO3jj(133884));
-            new BaseGridView(gridView2, PAMPSLBLgyTTDNc4uTc.pNmpSKBMMaWj2IKBTh6.GjBT6aGO3jj(133952));
-            new BaseGridView(gridView3, PAMPSLBLgyTTDNc4uTc.pNmpSKBMMaWj2IKBTh6.GjBT6aGO3jj(134020));
+            new BelriRa.Helpers.GridControlLayoutSaver(gridView1, PAMPSLBLgyTTDNc4uTc.pNmpSKBMMaWj2IKBTh6.GjBT6aGO3jj(133884));
+            new BelriRa.Helpers.GridControlLayoutSaver(gridView2, PAMPSLBLgyTTDNc4uTc.pNmpSKBMMaWj2IKBTh6.GjBT6aGO3jj(133952));
+            new BelriRa.Helpers.GridControlLayoutSaver(gridView3, PAMPSLBLgyTTDNc4uTc.pNmpSKBMMaWj2IKBTh6.GjBT6aGO3jj(134020));
 
 
             var fiscalizationManagerFactory = new FiscalizationManagerFactory();
