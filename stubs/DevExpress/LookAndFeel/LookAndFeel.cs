@@ -9,6 +9,9 @@ namespace DevExpress.LookAndFeel
     {
         public static UserLookAndFeel Default { get; } = new UserLookAndFeel();
         public event EventHandler StyleChanged { add { } remove { } }
+        public string SkinName { get; private set; }
+        public string ActiveSvgPaletteName { get; private set; }
+        public void SetSkinStyle(string skinName, string paletteName) { SkinName = skinName; ActiveSvgPaletteName = paletteName; }
     }
 
     public class DefaultLookAndFeel : Component
