@@ -230,7 +230,7 @@ namespace BelriRa.Views.SaleView
             // 
             // saleModelBindingSource
             // 
-            this.saleModelBindingSource.DataSource = typeof(BelriRa.Views.SaleView.SaleModelViewModel);
+            this.saleModelBindingSource.DataSource = typeof(BelriRa.Views.SaleView.SalePaymentViewModel);
             // 
             // ckIsSocial
             // 
@@ -939,7 +939,7 @@ namespace BelriRa.Views.SaleView
                         return;
                     }
 
-                    saleModel.ChangeOwnerSale(saleModel.Model.Id, form.User, AppConfigManager.ChangeOwnerOnPayment);
+                    saleModel.AssignUser(saleModel.Model.Id, form.User, AppConfigManager.ChangeOwnerOnPayment);
                 }
 
                 if (isComplete)

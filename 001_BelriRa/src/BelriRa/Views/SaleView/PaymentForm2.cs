@@ -53,7 +53,7 @@ namespace BelriRa.Views.SaleView
     {
         public IFiscalizationManager FiscalizationManager { get; set; }
         FiscalizationManagerFactory _fiscalizationManagerFactory = new FiscalizationManagerFactory();
-        SaleFormViewModel2 _model;
+        SaleViewModel _model;
         private CustomerViewModel _customerView;
         private bool _printClick;
 
@@ -63,10 +63,10 @@ namespace BelriRa.Views.SaleView
             // The form starts 145 px shorter with the payment block hidden. ShowPaymentForm adds
             // the same 145 back, so the two values must match.
             Height -= 145;
-            _model = new SaleFormViewModel2(this);
+            _model = new SaleViewModel(this);
             bdsSaleViewModel.DataSource = _model;
             _model.Load(saleId);
-            _model.LoadPaymentAmounts();
+            _model.Load_Payment();
             // A sale with no items cannot be paid. The constructor throws, so the caller gets no
             // form.
             if (_model.Model.ItemsCount == 0)
@@ -179,7 +179,7 @@ namespace BelriRa.Views.SaleView
                         return;
                     }
 
-                    _model.SetSaleStateUser(_model.Model.Id, identity.User);
+                    _model.DeleteItem(_model.Model.Id, identity.User);
                 }
 
                 #region Чек о продаже
@@ -227,7 +227,7 @@ namespace BelriRa.Views.SaleView
         private void ReceiptTransaction(bool printCheque)
         {
             bdsSaleViewModel.EndEdit();
-            _model.SaveData();
+            _model.CopySale();
 
             // The state is kept so that every failure below can restore it before rethrowing.
             // Without it, an aborted sale would stay in the normal or credit state.
@@ -291,17 +291,17 @@ namespace BelriRa.Views.SaleView
                         }
                     }
 
-                    _model.SetInstallmentDays(creditConfirmationForm.InstallmentDays);
+                    _model.Save(creditConfirmationForm.InstallmentDays);
 
                 }
                 else
                 {
-                    _model.SetSaleStateNormal();
+                    _model.Save_();
                 }
             }
             else
             {
-                _model.SetSaleStateNormal();
+                _model.Save_();
             }
 
 
@@ -317,7 +317,7 @@ namespace BelriRa.Views.SaleView
             }
             catch (Exception ex)
             {
-                _model.SetSaleStateOldValue(oldSaleState);
+                _model.Reset(oldSaleState);
 
                 throw ex;
             }
@@ -331,7 +331,7 @@ namespace BelriRa.Views.SaleView
                     // below, so it does not stay lit after a failure.
                     _fiscalizationManagerFactory.StartFiscalization();
 
-                    using (var ctx = _model.CreateQuameniaKassaContext())
+                    using (var ctx = _model.DbContext())
                     {
                         var saleItemService = new SaleItemService(ctx);
                         // Every item needs a nonzero, non-null package code before anything is
@@ -349,7 +349,7 @@ namespace BelriRa.Views.SaleView
 
                     _fiscalizationManagerFactory.EndFiscalization(); 
 
-                    _model.SaveFiscalReceipInfo(new FiscalReceipInfo
+                    _model.SetFiscalData(new FiscalReceipInfo
                     {
                         SaleId = _model.Model.Id,
                         DateTime = fiscalizationResult.DateTime,
@@ -374,7 +374,7 @@ namespace BelriRa.Views.SaleView
                     _fiscalizationManagerFactory.EndFiscalization();
                 }
 
-                _model.SetSaleStateOldValue(oldSaleState);
+                _model.Reset(oldSaleState);
                 RollbackQuameniaCheck(bytes);
                 throw ex;
             }
@@ -558,7 +558,7 @@ namespace BelriRa.Views.SaleView
                         return;
                     }
 
-                    _model.SetSaleStateUser(_model.Model.Id, identity.User);
+                    _model.DeleteItem(_model.Model.Id, identity.User);
                 }
                 if (_printClick)
                 {
@@ -690,7 +690,7 @@ namespace BelriRa.Views.SaleView
 
             // Amount is raised by hand because a grid edit does not notify the bound editor on its
             // own.
-            _model.RaisePropertyChanged(nameof(SaleFormViewModel2.Amount));
+            _model.RaisePropertyChanged(nameof(SaleViewModel.Amount));
         }
 
         /// <summary>
@@ -877,7 +877,7 @@ namespace BelriRa.Views.SaleView
             // 
             // bdsSaleViewModel
             // 
-            this.bdsSaleViewModel.DataSource = typeof(SaleFormViewModel2);
+            this.bdsSaleViewModel.DataSource = typeof(SaleViewModel);
             // 
             // gvWithBack
             // 

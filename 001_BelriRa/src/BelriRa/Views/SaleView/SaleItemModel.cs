@@ -45,9 +45,9 @@ namespace BelriRa.Views.SaleView {
                 // sign of Quantity.
                 var fract = Quantity - (int) Quantity;
                 
-                // A fraction below GlobalInfo.FloatPointPercision counts as whole packs, so
+                // A fraction below Properties.Settings.Default.MinQuantity counts as whole packs, so
                 // rounding noise adds no pieces.
-                if(Math.Abs(fract) > GlobalInfo.FloatPointPercision) {
+                if(Math.Abs(fract) > Properties.Settings.Default.MinQuantity) {
                     // For example, Quantity 2.5 with PiecesCount 10 gives 5 pieces, shown as "2
                     // уп. 5 шт.".
                     var pieces = fract * PiecesCount;
@@ -143,7 +143,7 @@ namespace BelriRa.Views.SaleView {
                     // Subtracting the precision before Ceiling keeps 2.0000 at 2, while 2.3 needs
                     // 3 labels. For example, 3 scanned for 2.3 gives 100.
                     return Math.Round(ScannedProductLabelCount /
-                                      Math.Ceiling(qty - GlobalInfo.FloatPointPercision) * 100, 2);
+                                      Math.Ceiling(qty - Properties.Settings.Default.MinQuantity) * 100, 2);
                 }
 
                 return default;
@@ -158,6 +158,12 @@ namespace BelriRa.Views.SaleView {
 
         [DisplayName("Рецепт")]
         public string PrescriptionNumber { get; set; }
+
+        /// <summary>
+        /// Promotions applied to the line; none are kept in this database, so it stays empty.
+        /// </summary>
+        [Browsable(false)]
+        public Guid[] PromotionIds { get; set; } = new Guid[0];
         
         public SaleItemModel() {
             // Each new line gets its own Id. Barcode and MXIK start empty rather than null.
