@@ -1,0 +1,46 @@
+using System;
+using System.IO;
+using BelriRa.Managers.Settings.Models;
+using BelriRa.Views.DMED;
+using BelriRa.Views.SaleView;
+using LanvoLix;
+using LanvoLix.Models.Documents;
+using LanvoLix.Models.Documents.DMEDs;
+using Xunit;
+
+namespace BelriRa.Tests
+{
+    [Collection("Database")]
+    public class DmedPrescriptionTests
+    {
+        // A prescription line is checked before the sale and issued with the sale; issuing it again
+        // brings back the service's refusal as the manager's error.
+        [Fact]
+        public void CheckAndIssue_IssuesThePrescriptionOnce()
+        {
+            AppSettingsManager.Manager.Save(SettingsNameEnum.DMED, new DMEDModel { Enable = true, PharmacyId = 7, TOKEN = "token", ApiUrl = StandIns.Address + "v1.1/" });
+            DmedApiClient.ResetInstance();
+            var saleId = Guid.NewGuid();
+            using (var db = new QuameniaKassaContext())
+            {
+                db.Sales.Add(new Sale { Id = saleId, ShiftId = Guid.NewGuid(), Number = 1, Date = DateTime.Now, CreatedBy = "test", UpdatedBy = "test" });
+                db.DmedPrescriptions.Add(new DmedPrescription { LocalId = Guid.NewGuid(), SaleId = saleId, PrescriptionId = "103", drug_amount = 60, price = 90000m, marking_code = "0104780000000017215XqK9aB2c" });
+                db.SaveChanges();
+            }
+            var cwd = Environment.CurrentDirectory; // the client writes its request log under the working folder
+            Environment.CurrentDirectory = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "belrira-dmed-" + Guid.NewGuid().ToString("N"))).FullName;
+            try
+            {
+                var manager = new DMEDManager();
+                Assert.Empty(manager.CheckIssue(new PrescriptionInfoModel { PrescriptionId = 103, drug_amount = 60, price = 90000m, marking_code = "0104780000000017215XqK9aB2c" }).ErrorMessages);
+                Assert.Empty(manager.IssuePrescription(saleId).ErrorMessages);
+                Assert.Contains("Рецепт уже выдан", Assert.Single(manager.IssuePrescription(saleId).ErrorMessages));
+            }
+            finally
+            {
+                Directory.Delete(Environment.CurrentDirectory, true);
+                Environment.CurrentDirectory = cwd;
+            }
+        }
+    }
+}
