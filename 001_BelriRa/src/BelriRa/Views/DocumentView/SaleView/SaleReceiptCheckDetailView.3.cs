@@ -10,6 +10,7 @@ using System;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
+using NordaRo.Helpers;
 
 namespace BelriRa.Views.DocumentView.SaleView
 {
@@ -24,29 +25,29 @@ namespace BelriRa.Views.DocumentView.SaleView
                 var model = new SetDiscountToAllItemsViewModel();
                 // Reloads the receipt first so the totals shown in the dialog reflect the latest
                 // saved items, not a stale copy.
-                ehCTUPPRoBw.Load();
-                model.TotalSalePrice = ehCTUPPRoBw.Items.Sum(i => i.Total);
+                _bviewModel.Load();
+                model.TotalSalePrice = _bviewModel.Items.Sum(i => i.Total);
                 // Items without a discount contribute null; the sum falls back to 0 so the dialog
                 // always starts from a number.
-                model.DiscountAmount = ehCTUPPRoBw.Items.Sum(i => i.DiscountAmount) ?? 0;
+                model.DiscountAmount = _bviewModel.Items.Sum(i => i.DiscountAmount) ?? 0;
 
                 var form = new SetDiscountToAllItemsForm(model);
                 // A negative amount from the dialog is ignored, as is Cancel; the receipt is then
                 // left unchanged but discount info and subscribers are still refreshed below.
                 if (form.ShowDialog() == DialogResult.OK && form.Model.DiscountAmount >= 0)
                 {
-                    ehCTUPPRoBw.ApplayDiscountToAllItems(form.Model.DiscountAmount);
-                    ehCTUPPRoBw.Load();
+                    _bviewModel.ApplayDiscountToAllItems(form.Model.DiscountAmount);
+                    _bviewModel.Load();
                 }
 
                 ShowDiscountInfoIfExists();
 
-                PubSub.RBuECmImaa(ehCTUPPRoBw.Items);
+                PubSub.RBuECmImaa(_bviewModel.Items);
 
             }
             catch (System.Exception ex)
             {
-                BelriRa.Services.ErrorService.ShowAndLog(ex);
+                ex.WriteErrorToFile(); ex.ShowError();
             }
         }
 
@@ -65,7 +66,7 @@ namespace BelriRa.Views.DocumentView.SaleView
             }
             catch (System.Exception ex)
             {
-                BelriRa.Services.ErrorService.ShowAndLog(ex);
+                ex.WriteErrorToFile(); ex.ShowError();
             }
         }
 
@@ -79,9 +80,9 @@ namespace BelriRa.Views.DocumentView.SaleView
                 var focusedSaleItem = (SaleItemModel)gridView1.GetFocusedRow();
                 // Lines whose product fails this check cannot be discounted; the user is warned
                 // and the receipt is left untouched.
-                if (!ehCTUPPRoBw.rJQTSTOR7Ru(focusedSaleItem.ProductId))
+                if (!_bviewModel.HasDiscount(focusedSaleItem.ProductId))
                 {
-                    DevExpress.XtraEditors.XtraMessageBox.Show(Translations._117382, Translations._117740, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    DevExpress.XtraEditors.XtraMessageBox.Show(PAMPSLBLgyTTDNc4uTc.pNmpSKBMMaWj2IKBTh6.GjBT6aGO3jj(117382), PAMPSLBLgyTTDNc4uTc.pNmpSKBMMaWj2IKBTh6.GjBT6aGO3jj(117740), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     return;
                 }
 
@@ -110,17 +111,17 @@ namespace BelriRa.Views.DocumentView.SaleView
 
                     // The discount is applied by line Id, then the receipt is reloaded so the grid
                     // and totals show the recalculated values.
-                    ehCTUPPRoBw.ApplayDiscount(focusedSaleItem.Id, form.Model.DiscountAmount);
-                    ehCTUPPRoBw.Load();
+                    _bviewModel.ApplayDiscount(focusedSaleItem.Id, form.Model.DiscountAmount);
+                    _bviewModel.Load();
                 }
 
                 ShowDiscountInfoIfExists();
 
-                PubSub.RBuECmImaa(ehCTUPPRoBw.Items);
+                PubSub.RBuECmImaa(_bviewModel.Items);
             }
             catch (System.Exception ex)
             {
-                BelriRa.Services.ErrorService.ShowAndLog(ex);
+                ex.WriteErrorToFile(); ex.ShowError();
             }
         }
 
@@ -133,7 +134,7 @@ namespace BelriRa.Views.DocumentView.SaleView
             }
             catch (Exception ex)
             {
-                BelriRa.Services.ErrorService.ShowAndLog(ex);
+                ex.WriteErrorToFile(); ex.ShowError();
             }
         }
 
@@ -142,15 +143,15 @@ namespace BelriRa.Views.DocumentView.SaleView
         {
             // Label details open only when fiscalization is enabled; otherwise the call does
             // nothing.
-            if (v0YTUfTcRin.IsFiscalizationEnabled)
+            if (_fiscalizationManagerFactory.IsFiscalizationEnabled)
             {
                 try
                 {
                     // Unless the receipt is still in the Created state, the button click is
                     // triggered before the label window opens.
-                    if (ehCTUPPRoBw.Model.ReceiptState != SaleState.Created)
+                    if (_bviewModel.Model.ReceiptState != SaleState.Open)
                     {
-                        bDPTQWqiyRZ.PerformClick();
+                        btnSaveForeignApt.PerformClick();
                     }
 
                     var item = (SaleItemModel)gridView1.GetFocusedRow();
@@ -164,11 +165,11 @@ namespace BelriRa.Views.DocumentView.SaleView
 
                     // Reloads after the label window closes, since it may have changed the line's
                     // marking data.
-                    ehCTUPPRoBw.Load();
+                    _bviewModel.Load();
                 }
                 catch (System.Exception ex)
                 {
-                    BelriRa.Services.ErrorService.ShowAndLog(ex);
+                    ex.WriteErrorToFile(); ex.ShowError();
                 }
             }
         }
@@ -176,13 +177,13 @@ namespace BelriRa.Views.DocumentView.SaleView
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void PreviewLabelFromGrid2()
         {
-            if (v0YTUfTcRin.IsFiscalizationEnabled)
+            if (_fiscalizationManagerFactory.IsFiscalizationEnabled)
             {
                 try
                 {
-                    if (ehCTUPPRoBw.Model.ReceiptState != SaleState.Created)
+                    if (_bviewModel.Model.ReceiptState != SaleState.Open)
                     {
-                        bDPTQWqiyRZ.PerformClick();
+                        btnSaveForeignApt.PerformClick();
                     }
 
                     var item = (SaleItemModel)gridView2.GetFocusedRow();
@@ -194,11 +195,11 @@ namespace BelriRa.Views.DocumentView.SaleView
                     var form = new ProductLabelListDetailViewForm(item, false);
                     form.ShowDialog();
 
-                    ehCTUPPRoBw.Load();
+                    _bviewModel.Load();
                 }
                 catch (System.Exception ex)
                 {
-                    BelriRa.Services.ErrorService.ShowAndLog(ex);
+                    ex.WriteErrorToFile(); ex.ShowError();
                 }
             }
         }
@@ -225,15 +226,6 @@ namespace BelriRa.Views.DocumentView.SaleView
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        private void gridView2_KeyDown(object sender, KeyEventArgs e)
-        {
-            if ((e.Control && e.KeyCode == Keys.M) || e.KeyCode == Keys.Multiply)
-            {
-                PreviewLabelFromGrid2();
-            }
-        }
-
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void FoolscabPayment_Click(object sender, EventArgs e)
@@ -244,7 +236,7 @@ namespace BelriRa.Views.DocumentView.SaleView
             }
             catch (System.Exception ex)
             {
-                BelriRa.Services.ErrorService.ShowAndLog(ex);
+                ex.WriteErrorToFile(); ex.ShowError();
             }
         }
 
@@ -256,13 +248,13 @@ namespace BelriRa.Views.DocumentView.SaleView
                 var form = new QuickProductForSAleCheckListView();
                 // The quick product list adds items through this callback rather than returning a
                 // result.
-                form.AddRequest = vh0TUHqBHjO;
+                form.AddRequest = OnItemBatchSelected;
                 form.ShowDialog();
                 form.Dispose();
             }
             catch (Exception ex)
             {
-                BelriRa.Services.ErrorService.ShowAndLog(ex);
+                ex.WriteErrorToFile(); ex.ShowError();
             }
         }
 
@@ -270,17 +262,17 @@ namespace BelriRa.Views.DocumentView.SaleView
         public void AddItemBatchToSale(Guid batchId)
         {
             var form = new AddToSaleDetailView("");
-            form.AddRequest = QwfTUqPZd80;
+            form.AddRequest = saleRefund_ItemBatchSelected;
             form.LoadInfo(batchId, 0, false);
             // The receipt is reloaded on both paths, because items may have been added through the
             // callback even when the dialog is not confirmed with OK.
             if (form.ShowDialog() != DialogResult.OK)
             {
-                ehCTUPPRoBw.Load();
+                _bviewModel.Load();
                 return;
             }
 
-            ehCTUPPRoBw.Load();
+            _bviewModel.Load();
 
             // Dispose is reached only on the OK path; the early return leaves the form undisposed.
             form.Dispose();
@@ -289,7 +281,7 @@ namespace BelriRa.Views.DocumentView.SaleView
             // Subscribers are told the batch and receipt changed only when the dialog returned OK;
             // on any other result the method returns early.
             PubSub.BatchChanged(batchId);
-            PubSub.RBuECmImaa(ehCTUPPRoBw.Items);
+            PubSub.RBuECmImaa(_bviewModel.Items);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -297,9 +289,9 @@ namespace BelriRa.Views.DocumentView.SaleView
         {
             // Releases this component only on an explicit dispose, not when called from a
             // finalizer.
-            if (disposing && cl3TU9Q7mTS != null)
+            if (disposing && components != null)
             {
-                cl3TU9Q7mTS.Dispose();
+                components.Dispose();
             }
 
             base.Dispose(disposing);

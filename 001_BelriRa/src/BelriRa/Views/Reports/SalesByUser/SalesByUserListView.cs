@@ -4,8 +4,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using LanvoLix.Models.Documents;
 using System;
-using BelriRa.Controls;
-using BelriRa.Models;
 using System.Windows.Forms;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraLayout;
@@ -71,7 +69,7 @@ namespace BelriRa.Views.Reports.SalesByUser
                 return;
             }
 
-            if(record.SaleType == SaleType.Return)
+            if(record.SaleType == SaleType.ReturnFromCustomer)
             {
                 e.Appearance.BackColor = Color.Pink;
             }
