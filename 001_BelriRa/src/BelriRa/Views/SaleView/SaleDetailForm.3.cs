@@ -69,7 +69,7 @@ namespace BelriRa.Views.SaleView
                 }
 
                 ShowDiscountInfoIfExists();
-                PubSub.OnNotification(_viewModel.Items);
+                PubSub.InvokeOnViewLoadSaleItems(_viewModel.Items);
             }
             catch (Exception ex)
             {
@@ -98,7 +98,7 @@ namespace BelriRa.Views.SaleView
                 }
 
                 ShowDiscountInfoIfExists();
-                PubSub.OnNotification(_viewModel.Items);
+                PubSub.InvokeOnViewLoadSaleItems(_viewModel.Items);
             }
             catch (Exception ex)
             {

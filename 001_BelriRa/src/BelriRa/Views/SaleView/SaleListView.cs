@@ -12,7 +12,7 @@ namespace BelriRa.Views.SaleView
 {
     public class SaleListView : BaseForm
     {
-        private SaleListViewModel WriteDataModel;
+        private SaleSearchViewModel WriteDataModel;
         private System.ComponentModel.IContainer components;
         private DevExpress.XtraLayout.LayoutControl layoutControl;
         private DevExpress.XtraLayout.LayoutControlGroup rootGroup;
@@ -107,7 +107,7 @@ namespace BelriRa.Views.SaleView
         {
             InitializeComponent();
 
-            WriteDataModel = new BelriRa.Views.SaleView.SaleListViewModel(this);
+            WriteDataModel = new BelriRa.Views.SaleView.SaleSearchViewModel(this);
 
             this.mainBindingSource.DataSource = this.WriteDataModel;
             var refreshGridViewValidator = new GridRefreshValidator(saleListView, nameof(SaleModel.IsDeleted));
@@ -176,7 +176,7 @@ namespace BelriRa.Views.SaleView
         void LoadThisForm()
         {
             this.mainBindingSource.EndEdit();
-            this.LoadData(WriteDataModel.ReloadSales);
+            this.LoadData(WriteDataModel.LoadSales);
             LoadItems();
         }
 
@@ -199,7 +199,7 @@ namespace BelriRa.Views.SaleView
                     WriteDataModel.IsLoadDeletedSales = saleListFilterModel.IsLoadDeletedSales;
                 }
 
-                this.LoadData(WriteDataModel.ReloadSales);
+                this.LoadData(WriteDataModel.LoadSales);
             }
             catch (Exception exp)
             {
@@ -250,13 +250,13 @@ namespace BelriRa.Views.SaleView
             if (sale == null)
             {
                 this.WriteDataModel.SaleItems = new List<SaleItemModel>();
-                this.WriteDataModel.RaisePropertyChanged(nameof(SaleListViewModel.SaleItems));
+                this.WriteDataModel.RaisePropertyChanged(nameof(SaleSearchViewModel.SaleItems));
                 return;
             }
 
             // The label entry column appears only for a non-deleted fiscal receipt.
             this.productLabelColumn.Visible = !sale.IsDeleted && sale.IsFiscalReceipt;
-            this.WriteDataModel.ReLoadSaleItems(sale);
+            this.WriteDataModel.LoadSaleItems(sale);
         }
 
         void RefreshData(object sender, EventArgs e)
@@ -282,7 +282,7 @@ namespace BelriRa.Views.SaleView
                 }
                 // Printing uses the sale's Id, so it needs a focused sale. With none, nothing
                 // happens.
-                PrintManager.PrintReceipt(model.Id);
+                Printing.ReceiptPrinter.PrintSale(model.Id);
             }
             catch (Exception exp)
             {
@@ -469,7 +469,7 @@ namespace BelriRa.Views.SaleView
                 // refreshing or closing the form.
                 if (model.ReceiptState == SaleState.Returned)
                 {
-                    if (MessageManager.ShowQuestion("Отменить возврат?", null) == DialogResult.Yes)
+                    if (WinFormsApp3.XtraMessageBoxHelper.ShowQuestion("Отменить возврат?", null) == DialogResult.Yes)
                     {
                         WriteDataModel.CancelReturnSale(model.Id);
                         ShowLoadingPanel();
@@ -760,7 +760,7 @@ namespace BelriRa.Views.SaleView
             // 
             // mainBindingSource
             // 
-            this.mainBindingSource.DataSource = typeof(BelriRa.Views.SaleView.SaleListViewModel);
+            this.mainBindingSource.DataSource = typeof(BelriRa.Views.SaleView.SaleSearchViewModel);
             // 
             // userLookUpEdit
             // 

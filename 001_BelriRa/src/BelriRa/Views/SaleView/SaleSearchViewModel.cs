@@ -6,7 +6,10 @@ using DevExpress.XtraGrid.Menu;
 using LanvoLix;
 using LanvoLix.Models.Documents;
 using LanvoLix.Models.Documents.Sales;
+using LanvoLix.Models.Settings;
+using BelriRa.Properties;
 using BelriRa.Views.DocumentView.SaleView;
+using BelriRa.Views.SaleReturnView;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -56,7 +59,7 @@ namespace BelriRa.Views.SaleView
         public void LoadUsers()
         {
 
-            using (QuameniaKassaContext context = GetQuameniaKassaContext())
+            using (QuameniaKassaContext context = DbContext())
             {
 
                 // Only active users with branch access are offered as a filter.
@@ -91,12 +94,94 @@ namespace BelriRa.Views.SaleView
             RaisePropertyChanged(nameof(DelayedSales));
         }
         /// <summary>
+        /// Продажи за период с фильтрами сотрудника, смены и товара; удалённые - по флагу
+        /// </summary>
+        private void LoadAllSales()
+        {
+            using (QuameniaKassaContext context = DbContext())
+            {
+                DateTime from = DateFrom.Date, till = DateTo.Date.AddDays(1);
+                var sales = context.Sales.Where(x => x.Date >= from && x.Date < till);
+                if (UserId != null)
+                    sales = sales.Where(x => x.UserId == UserId);
+                if (ShiftNumber != 0)
+                    sales = sales.Where(x => x.ShiftNumber == ShiftNumber);
+                if (!string.IsNullOrEmpty(ProductName))
+                    sales = sales.Where(x => context.SaleItems.Any(i => i.SaleId == x.Id && i.ProductName.Contains(ProductName)));
+
+                Sales = (from x in sales
+                         join c in context.Customers on x.CustomerId equals (Guid?)c.Id into cs
+                         from c in cs.DefaultIfEmpty()
+                         let payments = context.SalePayments.Where(p => p.SaleId == x.Id)
+                         let fiscal = context.FiscalReceipInfos.FirstOrDefault(f => f.SaleId == x.Id)
+                         orderby x.Number descending
+                         select new SaleModel
+                         {
+                             Id = x.Id,
+                             Number = x.Number,
+                             ShiftNumber = x.ShiftNumber,
+                             Date = x.Date,
+                             ReceiptState = x.SaleState,
+                             UpdatedBy = x.UpdatedBy,
+                             UserId = x.UserId,
+                             ItemsCount = x.ItemsCount,
+                             Note = x.Notes,
+                             BuyAmount = x.BuyAmount,
+                             Amount = x.SaleAmount,
+                             VATAmount = x.VATAmount,
+                             DiscountAmount = x.DiscountAmount,
+                             Discount = x.DiscountAmount == 0 ? 0 : x.DiscountAmount / (x.SaleAmount + x.DiscountAmount),
+                             SaleType = x.SaleType,
+                             Customer = c.Name,
+                             CustomerId = x.CustomerId,
+                             FiscalReceiptSeq = fiscal.ReceiptSeq,
+                             IsFiscalReceipt = fiscal != null,
+                             ParentId = x.ParentId,
+                             PaymentCash = payments.Where(p => p.PaymentTypeId == (int)PaymentTypeEnum.Naqt).Sum(p => (decimal?)p.Amount),
+                             PaymentUzCard = payments.Where(p => p.PaymentTypeId == (int)PaymentTypeEnum.Uzcard).Sum(p => (decimal?)p.Amount),
+                             PaymentHUMO = payments.Where(p => p.PaymentTypeId == (int)PaymentTypeEnum.Humo).Sum(p => (decimal?)p.Amount),
+                             PaymentPayme = payments.Where(p => p.PaymentTypeId == (int)PaymentTypeEnum.Payme).Sum(p => (decimal?)p.Amount),
+                             PaymentUzum = payments.Where(p => p.PaymentTypeId == (int)PaymentTypeEnum.Uzum).Sum(p => (decimal?)p.Amount),
+                             PaymentClick = payments.Where(p => p.PaymentTypeId == (int)PaymentTypeEnum.Click).Sum(p => (decimal?)p.Amount),
+                             PaymentCredit = payments.Where(p => p.PaymentTypeId == (int)PaymentTypeEnum.Credit).Sum(p => (decimal?)p.Amount),
+                             PaymentUDS = payments.Where(p => p.PaymentTypeId == (int)PaymentTypeEnum.UDS).Sum(p => (decimal?)p.Amount),
+                             Insurance = payments.Where(p => p.PaymentTypeId == (int)PaymentTypeEnum.Insurance).Sum(p => (decimal?)p.Amount),
+                             Xazna = payments.Where(p => p.PaymentTypeId == (int)PaymentTypeEnum.Xazna).Sum(p => (decimal?)p.Amount),
+                             UnifiedQR = payments.Where(p => p.PaymentTypeId == (int)PaymentTypeEnum.UnifiedQR).Sum(p => (decimal?)p.Amount),
+                             CreateBy = x.CreatedBy,
+                             DMED = context.DmedPrescriptions.Any(d => d.SaleId == x.Id)
+                         }).ToList();
+
+                if (IsLoadDeletedSales)
+                {
+                    Sales.AddRange(context.SalesDeleted.Where(x => x.Date >= from && x.Date < till && (UserId == null || x.UserId == UserId)).OrderByDescending(x => x.Number).Select(x => new SaleModel
+                    {
+                        Id = x.Id,
+                        Number = x.Number,
+                        ShiftNumber = x.ShiftNumber,
+                        Date = x.Date,
+                        ReceiptState = x.SaleState,
+                        UpdatedBy = x.UpdatedBy,
+                        UserId = x.UserId,
+                        ItemsCount = x.ItemsCount,
+                        Note = x.Notes,
+                        Amount = x.SaleAmount,
+                        SaleType = x.SaleType,
+                        CustomerId = x.CustomerId,
+                        CreateBy = x.CreatedBy,
+                        IsDeleted = true
+                    }).ToList());
+                }
+            }
+            RaisePropertyChanged(nameof(Sales));
+        }
+        /// <summary>
         /// Удаление продажи
         /// </summary>
         internal void DeleteSale(Guid id)
         {
 
-            using (QuameniaKassaContext context = GetQuameniaKassaContext())
+            using (QuameniaKassaContext context = DbContext())
             {
                 // First throws if no sale has this id.
                 Sale sale = context.Sales.First(x => x.Id == id);
@@ -125,7 +210,7 @@ namespace BelriRa.Views.SaleView
 
         internal void ActiveSale(Guid id)
         {
-            using (QuameniaKassaContext context = GetQuameniaKassaContext())
+            using (QuameniaKassaContext context = DbContext())
             {
                 Sale sale = context.Sales.First(x => x.Id == id);
 
@@ -162,7 +247,7 @@ namespace BelriRa.Views.SaleView
             }
             else
             {
-                using (QuameniaKassaContext context = GetQuameniaKassaContext())
+                using (QuameniaKassaContext context = DbContext())
                 {
                     SaleItemService service = new SaleItemService(context);
                     SaleItems = service.Get(selectedOperation.Id).ToList();
@@ -187,10 +272,10 @@ namespace BelriRa.Views.SaleView
         internal string ReturnSale(Guid id)
         {
             string errors = string.Empty;
-            using (QuameniaKassaContext context = GetQuameniaKassaContext())
+            using (QuameniaKassaContext context = DbContext())
             {
                 // The sale is loaded through the detail model to read its state and line items.
-                // The return model then performs the stock changes for the same sale id.
+                // A new return of the same sale then takes the stock back.
                 SaleDetailViewModel saleDetailViewModel = new SaleDetailViewModel(null);
                 saleDetailViewModel.Attach(id);
                 saleDetailViewModel.Load();
@@ -201,7 +286,7 @@ namespace BelriRa.Views.SaleView
                     throw new Exception("Возврат возможен только у оплаченных Продаж");
 
                 SaleReturnViewModel saleReturnViewModel = new SaleReturnViewModel(null);
-                saleReturnViewModel.Attach(id);
+                saleReturnViewModel.Create(id);
                 StringBuilder error = new StringBuilder();
                 // Items are returned in their Order sequence. Each item has its own try block, so
                 // one failing item does not stop the rest. Work saved for earlier items stays
@@ -214,7 +299,7 @@ namespace BelriRa.Views.SaleView
                         // as the Id of the new sale line, and its labels are written against it.
                         // MarketingScore is passed negated, and a null discount or discount amount
                         // is passed as 0.
-                        var labels = saleReturnViewModel.ReturnProductLabelsFromStock(item.BatchId, item.Quantity, item.ProductLabel, (decimal)(item.MarketingScore * -1), item.Discount ?? 0, item.DiscountAmount ?? 0, item.SalePrice);
+                        var labels = saleReturnViewModel.AddItemWithPrice(item.BatchId, item.Quantity, item.ProductLabel, (decimal)(item.MarketingScore * -1), item.Discount ?? 0, item.DiscountAmount ?? 0, item.SalePrice);
 
                         var labelReturn = context.SaleItemProductLabels.Where(x => x.SaleLineItemId == item.Id).ToList();
 
@@ -254,6 +339,58 @@ namespace BelriRa.Views.SaleView
                 // An empty string means every item was returned without an exception.
                 return  error.ToString();
 
+            }
+        }
+        /// <summary>
+        /// Sends a sale whose fiscalization failed to the fiscal module again, stores its fiscal
+        /// receipt and closes it. Returns the error text, empty when the receipt was made.
+        /// </summary>
+        internal string CloseFiscalReceipt(Guid id)
+        {
+            try
+            {
+                var factory = new BelriRa.MELDEVIOFiscalization.FiscalizationManagerFactory();
+                var result = factory.GetManager().SendReceiptToMELDEVIO(id);
+                using (QuameniaKassaContext context = DbContext())
+                {
+                    context.FiscalReceipInfos.Add(new FiscalReceipInfo
+                    {
+                        SaleId = id,
+                        DateTime = result.DateTime,
+                        FiscalSign = result.FiscalSign,
+                        QrCodeURL = result.QRCodeURL,
+                        ReceiptSeq = result.ReceiptSeq,
+                        TerminalId = result.TerminalID,
+                        FiscalizationAppType = factory.Settings.FiscalizationAppType,
+                        ZReportNumber = result.ZReportNumber,
+                        AppSerialNumber = result.AppSerialNumber
+                    });
+                    context.Sales.First(x => x.Id == id).SaleState = SaleState.Close;
+                    context.SaveChanges();
+                }
+                return string.Empty;
+            }
+            catch (Exception ex)
+            {
+                return ex.Message;
+            }
+        }
+
+        /// <summary>
+        /// Deletes the returns made of the sale; a return already processed refuses.
+        /// </summary>
+        internal void CancelReturnSale(Guid id)
+        {
+            List<Guid> returns;
+            using (QuameniaKassaContext context = DbContext())
+            {
+                returns = context.Sales.Where(x => x.ParentId == id).Select(x => x.Id).ToList();
+            }
+            foreach (var returnId in returns)
+            {
+                var saleReturnViewModel = new SaleReturnViewModel(null);
+                saleReturnViewModel.SetId(returnId);
+                saleReturnViewModel.Delete();
             }
         }
     }

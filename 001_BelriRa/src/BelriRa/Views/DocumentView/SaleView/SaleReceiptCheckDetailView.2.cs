@@ -55,17 +55,17 @@ namespace BelriRa.Views.DocumentView.SaleView
                 throw new Exception("Сумма текущей продажи изменилась.Пожалуйста, сбросьте выбор товара");
             // The current items are published before the dialog opens; after an OK result an empty
             // list is published so subscribers stop showing the paid receipt.
-            PubSub.Publish(_bviewModel.Items);
+            PubSub.InvokeOnViewLoadSaleItems(_bviewModel.Items);
             var form = new PaymentForm(_bviewModel.Model.Id, payByCard, paymentType);
             if (form.ShowDialog() == DialogResult.OK)
             {
-                PubSub.Publish(new List<SaleItemModel>());
-                RefreshModel();
+                PubSub.InvokeOnViewLoadSaleItems(new List<SaleItemModel>());
+                _rmu.Reset();
             }
 
-            // RefreshModel runs on every close, including cancel, so after OK it runs twice; the
+            // The receipt list is reloaded on every close, including cancel, so after OK it runs twice; the
             // list, the focused receipt and the focus are reset in either case.
-            RefreshModel();
+            _rmu.Reset();
             LoadFocusedSale();
             searchRestControl.Focus();
         }
@@ -380,7 +380,7 @@ namespace BelriRa.Views.DocumentView.SaleView
                 // The order is save, then refresh the list, then reload the detail; reloading
                 // first would replace the unsaved item selection.
                 _bviewModel.SaveCheckToMemory();
-                RefreshModel();
+                _rmu.Reset();
                 _bviewModel.Load();
                 searchRestControl.Focus();
             }
@@ -423,7 +423,7 @@ namespace BelriRa.Views.DocumentView.SaleView
                 // reloaded, so returning to the window keeps scanned items and picks up changes
                 // made elsewhere.
                 _bviewModel.SaveCheckToMemory();
-                RefreshModel();
+                _rmu.Reset();
                 _bviewModel.Load();
                 searchRestControl.Focus();
             }
@@ -440,7 +440,7 @@ namespace BelriRa.Views.DocumentView.SaleView
                 // The receipt is delayed with no target and an empty text, then the list and the
                 // delayed-receipts page are reloaded so it moves to its new state.
                 _bviewModel.Delay(null, "");
-                RefreshModel();
+                _rmu.Reset();
                 _bviewModel.Load();
                 LoadPageDelayRecipe();
             }
@@ -456,7 +456,7 @@ namespace BelriRa.Views.DocumentView.SaleView
             {
                 // Getting focus reloads the receipt list and then the focused receipt's items, so
                 // the detail follows the current selection.
-                RefreshModel();
+                _rmu.Reset();
                 LoadFocusedSale();
             }
             catch (Exception exception)
@@ -519,8 +519,8 @@ namespace BelriRa.Views.DocumentView.SaleView
                 var form = new PaymentForm2(_bviewModel.Model.Id);
                 if (form.ShowDialog() == DialogResult.OK)
                 {
-                    PubSub.Publish(new List<SaleItemModel>());
-                    RefreshModel();
+                    PubSub.InvokeOnViewLoadSaleItems(new List<SaleItemModel>());
+                    _rmu.Reset();
                 }
             }
             catch (Exception ex)

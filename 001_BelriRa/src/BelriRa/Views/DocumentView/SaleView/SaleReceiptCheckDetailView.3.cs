@@ -42,7 +42,7 @@ namespace BelriRa.Views.DocumentView.SaleView
 
                 ShowDiscountInfoIfExists();
 
-                PubSub.RBuECmImaa(_bviewModel.Items);
+                PubSub.InvokeOnViewLoadSaleItems(_bviewModel.Items);
 
             }
             catch (System.Exception ex)
@@ -117,7 +117,7 @@ namespace BelriRa.Views.DocumentView.SaleView
 
                 ShowDiscountInfoIfExists();
 
-                PubSub.RBuECmImaa(_bviewModel.Items);
+                PubSub.InvokeOnViewLoadSaleItems(_bviewModel.Items);
             }
             catch (System.Exception ex)
             {
@@ -281,7 +281,7 @@ namespace BelriRa.Views.DocumentView.SaleView
             // Subscribers are told the batch and receipt changed only when the dialog returned OK;
             // on any other result the method returns early.
             PubSub.BatchChanged(batchId);
-            PubSub.RBuECmImaa(_bviewModel.Items);
+            PubSub.InvokeOnViewLoadSaleItems(_bviewModel.Items);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
