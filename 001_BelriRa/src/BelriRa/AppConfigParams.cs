@@ -31,5 +31,7 @@ namespace BelriRa
         public bool AutoCloseProductLabelWindows { get; set; }
         public bool AutoRefreshRest { get; set; }
         public bool AddToSaleFocusToUnit { get; set; }
+        public string CentralHubUrl { get; set; } = "http://sync-hub.example:888/signalr";
+        public string AdvertisingUrl { get; set; }
     }
 }

@@ -9,22 +9,8 @@ using DevExpress.XtraBars.Docking2010.Views.Tabbed;
 using DevExpress.XtraEditors;
 using ExcelDataReader;
 using Newtonsoft.Json;
-using MELDEVIO.VirtualPOS;
-using MELDEVIO.VirtualPOS.MeldevioJsonModel;
-using MELDEVIO.VirtualPOS.MeldevioJsonModel.Checks;
-using MELDEVIO.VirtualPOS.MeldevioJsonModel.Events;
-using OfflineFiscalization;
-using OnlineNKM;
 using LanvoLix;
-using LanvoLix.Entities;
-using LanvoLix.Model.Branch;
-using LanvoLix.Model.Object.ReceiptContracts;
-using LanvoLix.Models.Nomenklatures;
-using LanvoLix.Models.Other;
 using LanvoLix.Models.Settings;
-using LanvoLix.Models.Shift;
-using LanvoLix.Models.VirtualPOS.Response.OnlineNkm;
-using LanvoLix.Models.VirtualPOS.Response.Report;
 using BelriRa.Helpers;
 using BelriRa.Managers;
 using BelriRa.Managers.xTraceUZ;
@@ -32,7 +18,6 @@ using BelriRa.MELDEVIOFiscalization;
 using BelriRa.Properties;
 using BelriRa.Views;
 using BelriRa.Views.BarcodeReaderDevice;
-using BelriRa.Views.InfoForms;
 using BelriRa.Views.ProductOrderView;
 using BelriRa.Views.Reports.ProductMovement;
 using BelriRa.Views.RestView;
@@ -41,13 +26,8 @@ using BelriRa.Views.SaleView.SalePrint;
 using BelriRa.Views.SearchByBranch;
 using BelriRa.Views.ShiftView;
 using BelriRa.Views.VirtualPOS;
-using LanvoLix.Models.Fiscalization;
-using RenriRen.Device.Models;
-using RenriRen.Device.Services.ShtrafMK800;
-using RenriRen.Device.Services.SpreadTD288;
 using RawInput_dll;
 using NordaRo.Helpers;
-using Constants = BelriRa.Helpers.Constants;
 
 namespace BelriRa
 {
@@ -393,13 +373,13 @@ namespace BelriRa
                 // When called from a background thread, the logout is marshalled to the UI thread,
                 // since forms and timers must be touched there.
                 if (InvokeRequired)
-                    Invoke(new Action(LogOutFromUiThread));
+                    Invoke(new Action(LogOutAndStartLoginForm));
                 else
                 {
                     // Timers are stopped before documents are saved, so a tick cannot change them
                     // while they are being written.
                     StopTimers();
-                    SaveOpenedDocuments();
+                    SaveAllOpenedDocuments();
 
                     // The LogOut flag tells MainForm_FormClosing to skip the exit prompt on the
                     // close that follows.
@@ -742,7 +722,7 @@ namespace BelriRa
                 SaveAllOpenedDocuments();
                 var barcodeDefindeDetailView = new BarcodeDefindeDetailView();
                 barcodeDefindeDetailView.ShowDialog();
-                LoadOpenedDocuments();
+                OpenNotClosedSales();
                 AppConfigManager.Init();
             }
             catch (Exception ex)

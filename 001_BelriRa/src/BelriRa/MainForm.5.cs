@@ -3,40 +3,26 @@ using System.Diagnostics;
 using System.Linq;
 using System.Threading.Tasks;
 using DevExpress.XtraEditors;
-using BelriRa.Commands;
 using BelriRa.Common;
-using BelriRa.Delivery;
-using BelriRa.Entity.DataModel;
 using BelriRa.Managers;
-using BelriRa.Queries;
+using NordaRo.Helpers;
 using BelriRa.Services;
 using BelriRa.Views;
-using RenriRen.Modules.LanvoLix;
-using BelriRa.Repositories;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraBars;
 using Microsoft.AspNet.SignalR.Client;
 using CydaLor.AdditionalServices;
-using BelriRa.Managers.Printing;
 using DevExpress.XtraPrinting;
-using RenriRen.Modules.RenriRenCommon.Models.Base;
 using System.ServiceModel.Discovery;
 using DevExpress.XtraEditors.Repository;
 using System.Windows.Threading;
 using System.Diagnostics.SymbolStore;
 using System.Windows.Forms;
-using MeldevioApi;
-using RenriRen.Modules.LanvoLix.Models;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views;
 using System.Drawing;
-using BelriRa.Models;
 using System.IO.Ports;
 using System.Net.Http;
-using Epos.Api.Client;
-using RenriRen.Modules.RenriRenCommon.Models;
-using Epos.Api.Cashbox;
-using Epos.Api.Receipts;
 using DevExpress.XtraEditors.Controls;
 using System.Diagnostics.Eventing;
 
@@ -45,7 +31,7 @@ namespace BelriRa
     public partial class MainForm : BaseForm
     {
         // Guards of the periodic checks, the one-time stock refresh request and the sync status item.
-        private bool _isCheckingHub, _isCheckingTime, _isCheckingSession, _refreshRestRequested;
+        private bool _isCheckingHub, _isCheckingTime, _isCheckingSession, _refreshRestRequested, isCheckingUpdate, IsRestoringPreviousDocuments, _isSyncing, _syncAll;
         private BarStaticItem syncStatusBarStaticItem;
 
          /// <summary>
@@ -84,9 +70,9 @@ namespace BelriRa
                     // The first call only checks whether an update is pending. The second call,
                     // with true, installs it. The install only happens when no document tabs are
                     // open, so no unfinished document is lost.
-                    if (await AppUpdateManager.CheckUpdateMSI(false) && this.tabbedView.Documents.Count == 0)
+                    if (await AppUpdateManager.CheckForUpdateAsync(false) && this.tabbedView.Documents.Count == 0)
                     {
-                        await AppUpdateManager.CheckUpdateMSI(true);
+                        await AppUpdateManager.CheckForUpdateAsync(true);
 
                         // Both calls are needed to end the process, so the installer can replace
                         // the program files.
@@ -96,13 +82,13 @@ namespace BelriRa
                 }
                 catch (Exception ex)
                 {
-                    ManagerLogger.Log(ex);
+                    ex.WriteErrorToFile();
                 }
             }
             catch (Exception ex)
             {
                 this.CloseLoadingPanel();
-                ManagerLogger.Log(ex);
+                ex.WriteErrorToFile();
             }
         }
         /// <summary>
@@ -117,13 +103,13 @@ namespace BelriRa
             try
             {
                 isCheckingUpdate = true;
-                if (await AppUpdateManager.CheckUpdateMSI(false))
+                if (await AppUpdateManager.CheckForUpdateAsync(false))
                 {
                     // With documents open the update is postponed and reported to the advertising
                     // server; the next call tries again.
                     if (this.tabbedView.Documents.Count == 0)
                     {
-                        await AppUpdateManager.CheckUpdateMSI(true);
+                        await AppUpdateManager.CheckForUpdateAsync(true);
 
                         System.Windows.Forms.Application.ExitThread();
                         System.Windows.Forms.Application.Exit();
@@ -136,7 +122,7 @@ namespace BelriRa
             catch (Exception ex)
             {
                 isCheckingUpdate = false;
-                ManagerLogger.Log(ex);
+                ex.WriteErrorToFile();
             }
             finally
             {
@@ -155,14 +141,14 @@ namespace BelriRa
                 var domain = viewModel.GetDomainName();
                 // The client name joins the domain, branch and hardware id with "::" separators
                 // and ends with ":NewApp". The hub can use it to tell each register apart.
-                centralHubClient = new BelriRa.Managers.CentralHUBClient(10000, "http://sync-hub.example:888/signalr", domain + "::" + AppStateManager.BranchName + "::" + AppLicenseManager.GetHardwareId() + ":NewApp",
+                _centralHUBClient = new BelriRa.Managers.CentralHUBClient(10000, AppConfigManager.Model.CentralHubUrl, domain + "::" + AppStateManager.BranchName + "::" + AppLicenseManager.GetHardwareId() + ":NewApp",
                             "" + pName, v);
-                centralHubClient.ConnectionStateChanged += hub_ConnectionStateChanged;
-                await centralHubClient.Start();
+                _centralHUBClient.ConnectionStateChanged += hub_ConnectionStateChanged;
+                await _centralHUBClient.Start();
             }
             catch (Exception ex)
             {
-                ManagerLogger.Log(ex);
+                ex.WriteErrorToFile();
             }
             
         }
@@ -247,7 +233,7 @@ namespace BelriRa
             {
                 this.syncStatusBarStaticItem.Visibility = BarItemVisibility.Never;
                 _isCheckingHub = false;
-                ManagerLogger.Log(ex);
+                ex.WriteErrorToFile();
             }
         }
         private void RefreshCurrentDocs()
@@ -259,7 +245,7 @@ namespace BelriRa
             }
             catch (Exception ex)
             {
-                ManagerLogger.Log(ex);
+                ex.WriteErrorToFile();
             }
             
 
@@ -269,14 +255,14 @@ namespace BelriRa
         {
             // An invalid session logs out first. The data refresh below runs in either case.
             if (!AppStateManager.IsSessionValid())
-                Logout();
+                LogOutAndStartLoginForm();
             PubSub.RefreshData();
             _isCheckingSession = false;
         }
 
         private void DoLogout()
         {
-            Logout();
+            LogOutAndStartLoginForm();
         }
 
         /// <summary>
@@ -297,8 +283,8 @@ namespace BelriRa
                 // The flag is cleared here on failure. On success, CheckNetworkTime clears it
                 // itself.
                 _isCheckingTime = false;
-                ManagerLogger.Log(ex);
-                Logout();
+                ex.WriteErrorToFile();
+                LogOutAndStartLoginForm();
             }
         }
 
@@ -308,9 +294,93 @@ namespace BelriRa
             // If no network time is available, local time is used and the check passes. Only a
             // network time that fails IsValidTime raises.
             DateTime time = networkTime.HasValue ? networkTime.Value.DateTime : DateTime.UtcNow.ToLocalTime();
-            if (networkTime.HasValue && !InternetTime.IsValidTime(time))
+            if (networkTime.HasValue && !InternetTime.IsLocalTimeValid(time))
                 throw new Exception("");
             _isCheckingTime = false;
+        }
+
+        // timer1 blinks the unfinished documents (timer_Tick); the others run the periodic checks.
+        private void timer2_Tick(object sender, EventArgs e) => CheckUpdates();
+
+        private void timer3_Tick(object sender, EventArgs e) => CheckInternetTime();
+
+        private void timer4_Tick(object sender, EventArgs e)
+        {
+            if (_isCheckingSession)
+                return;
+            _isCheckingSession = true;
+            CheckSession();
+        }
+
+        private void timer5_Tick(object sender, EventArgs e)
+        {
+            if (!_isCheckingHub)
+                CheckCentralHub();
+        }
+
+        private void timer6_Tick(object sender, EventArgs e)
+        {
+            syncTimer_Tick(sender, e);
+            timer_Tick_1(sender, e);
+        }
+
+        private Task DoInititalize() => InitSignalR();
+
+        /// <summary>
+        /// Asks the local sync service to sync; one run at a time.
+        /// </summary>
+        private void RunSync()
+        {
+            _isSyncing = true;
+            try
+            {
+                SyncAppStatManager.Manager.InitWithDiscoverAsync();
+                SyncAppStatManager.Manager.BeginSync();
+            }
+            catch (Exception ex)
+            {
+                ex.WriteErrorToFile();
+            }
+            finally
+            {
+                _isSyncing = false;
+            }
+        }
+
+        /// <summary>
+        /// Reopens the unclosed sales as tabs on the UI thread; the restore flag clears when done.
+        /// </summary>
+        private void LoadOpenedDocumentsAndSetTitleTabs()
+        {
+            try
+            {
+                Invoke(new Action(OpenNotClosedSales));
+            }
+            catch (Exception ex)
+            {
+                ex.WriteErrorToFile();
+            }
+            finally
+            {
+                IsRestoringPreviousDocuments = false;
+            }
+        }
+
+        /// <summary>
+        /// Closes the document tabs; their sales stay unclosed in the database and reopen at the next start.
+        /// </summary>
+        private void SaveAllOpenedDocuments()
+        {
+            foreach (var form in MdiChildren)
+                form.Close();
+        }
+
+        private void StopBackgroundServices()
+        {
+            StopTimers();
+            if (_centralHUBClient != null)
+                StopCentralHubClient();
+            ReleaseRawInput();
         }
 
         private void ListOfCurrentDocs_DoubleClick(object sender, EventArgs e)

@@ -6,6 +6,7 @@ using System.Net.Http.Headers;
 using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
+using NordaRo.Helpers;
 
 namespace BelriRa
 {
@@ -71,7 +72,7 @@ namespace BelriRa
             }
             catch (Exception exc)
             {
-                LogManager.Global.WriteExceptionLog(exc);
+                exc.WriteErrorToFile();
             }
 
             return Task.CompletedTask;
@@ -125,7 +126,7 @@ namespace BelriRa
             }
             catch (Exception exc)
             {
-                LogManager.Global.WriteExceptionLog(exc);
+                exc.WriteErrorToFile();
             }
         }
 
@@ -145,7 +146,7 @@ namespace BelriRa
             }
             catch (Exception exc)
             {
-                LogManager.Global.WriteExceptionLog(exc);
+                exc.WriteErrorToFile();
             }
 
             return Task.CompletedTask;

@@ -124,6 +124,16 @@ namespace BelriRa
             return _service.GetTime();
         }
 
+        /// <summary>
+        /// Drops the connection to the sync service, so the next start looks for it again.
+        /// </summary>
+        internal void ResetState()
+        {
+            _service?.Abort();
+            _service = null;
+            _disconnected = false;
+        }
+
         internal void BeginSync()
         {
             if (_service != null)

@@ -1,5 +1,3 @@
-using BelriRa.Client.Middleware.Api;
-using BelriRa.Client.Middleware.Models;
 using System.Collections.Generic;
 
 namespace BelriRa.Services.OnlinePharmServices
@@ -15,7 +13,7 @@ namespace BelriRa.Services.OnlinePharmServices
             };
             // One code is sent per call, as a list of one item, with the group passed as its
             // enum's integer value.
-            return Service.HttpServiceTimeSpan.POST<ProductLabelCheckResponse>("/MarkedProduct/CheckCodes", request);
+            return ApiClient.GetInstance().POST<ProductLabelCheckResponse>("/MarkedProduct/CheckCodes", request);
         }
     }
 }

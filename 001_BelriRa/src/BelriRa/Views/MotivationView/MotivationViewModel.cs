@@ -25,7 +25,7 @@ namespace BelriRa.Views.MotivationView
             {
                 toMonth=new DateTime(this.ToMonth.Date.Year,this.ToMonth.Date.Month,1)
             };
-            var response = Client.GetAPIClient().POST<MotivationResponseModel>("SalesManager/GetMotivationIndicators", filter);
+            var response = ApiClient.GetInstance().POST<MotivationResponseModel>("SalesManager/GetMotivationIndicators", filter);
             Items.Clear();
             // AddRange throws if the response has a null items list; Items has already been
             // cleared by then.

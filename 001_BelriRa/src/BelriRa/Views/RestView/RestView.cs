@@ -486,7 +486,7 @@ namespace BelriRa.Views.RestView
             if (row == null)
                 return;
 
-            var recapture = ApiClient.Instance().Get<Recapture>("api/recapture");
+            var recapture = ApiClient.GetInstance().GET<Recapture>("api/recapture");
             if (recapture.isSuccess)
             {
                 // The label page is opened with the product id and the token returned by the

@@ -1,9 +1,6 @@
 using DevExpress.XtraEditors;
-using MELDEVIO.VirtualPOS.Printer.SaleInformation;
-using MELDEVIO.VirtualPOS.Printer.Validation;
 using LanvoLix.Models.Settings;
 using BelriRa.Helpers;
-using BelriRa.Managers.ExciseMarkManager.Grouped;
 using BelriRa.MELDEVIOFiscalization;
 using BelriRa.Views.DocumentView.SaleView;
 using System;
