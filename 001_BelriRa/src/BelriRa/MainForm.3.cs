@@ -19,6 +19,8 @@ using System.Drawing.Printing;
 using BelriRa.Helpers;
 using Managers.UDS;
 using Managers;
+using static Managers.UDS.AccrualCalculator;
+using BelriRa.Views.DocumentView.SaleReturnView;
 using BelriRa.Views.MoneOperationView;
 using BelriRa.Views.ShiftView;
 using BelriRa.MELDEVIOFiscalization;
@@ -32,6 +34,11 @@ using BelriRa.Views.ProductPromotion;
 using BelriRa.Views.ProductLabel;
 using BelriRa.Views.UDS;
 using System.Linq.Expressions;
+using BelriRa.Helpers.HTTP;
+using BelriRa.Views.SearchView.ProductSearch;
+using BelriRa.Components;
+using BelriRa.Views.REPORTS.Reports;
+using NordaRo.Helpers;
 
 namespace BelriRa
 {
@@ -130,7 +137,7 @@ namespace BelriRa
             {
                 // Reset so the next tick can retry after a failed start.
                 inSync = false;
-                Logger.Warn(ex);
+                ex.WriteErrorToFile();
             }
         }
 
@@ -144,7 +151,7 @@ namespace BelriRa
             }
             catch (Exception ex)
             {
-                Logger.Error(ex);
+                ex.WriteErrorToFile();
             }
         }
 
@@ -164,7 +171,7 @@ namespace BelriRa
             }
             catch (Exception ex)
             {
-                Logger.Error(ex);
+                ex.WriteErrorToFile();
             }
         }
 
@@ -187,7 +194,7 @@ namespace BelriRa
             }
             catch (Exception ex)
             {
-                Logger.Error(ex);
+                ex.WriteErrorToFile();
             }
         }
 
@@ -210,7 +217,7 @@ namespace BelriRa
             }
             catch (Exception ex)
             {
-                Logger.Error(ex);
+                ex.WriteErrorToFile();
             }
         }
 
@@ -224,7 +231,7 @@ namespace BelriRa
             }
             catch (Exception ex)
             {
-                Logger.Error(ex);
+                ex.WriteErrorToFile();
             }
         }
 
@@ -238,7 +245,7 @@ namespace BelriRa
             }
             catch (Exception ex)
             {
-                Logger.Error(ex);
+                ex.WriteErrorToFile();
             }
         }
 
@@ -252,7 +259,7 @@ namespace BelriRa
             }
             catch (Exception ex)
             {
-                Logger.Error(ex);
+                ex.WriteErrorToFile();
             }
         }
 
@@ -266,7 +273,7 @@ namespace BelriRa
             }
             catch (Exception ex)
             {
-                Logger.Error(ex);
+                ex.WriteErrorToFile();
             }
         }
 
@@ -278,7 +285,7 @@ namespace BelriRa
             }
             catch (Exception ex)
             {
-                Logger.Error(ex);
+                ex.WriteErrorToFile();
             }
         }
 
@@ -290,7 +297,7 @@ namespace BelriRa
             }
             catch (Exception ex)
             {
-                Logger.Error(ex);
+                ex.WriteErrorToFile();
             }
         }
 
@@ -308,7 +315,7 @@ namespace BelriRa
             }
             catch (Exception ex)
             {
-                Logger.Error(ex);
+                ex.WriteErrorToFile();
             }
         }
 
@@ -321,11 +328,11 @@ namespace BelriRa
                 // The factory is recreated after the settings dialog so fiscal changes take effect
                 // without a restart.
                 _factory = new FiscalizationManagerFactory();
-                FiscalMessageForm();
+                SetFiscalizationFunctions();
             }
             catch (Exception ex)
             {
-                Logger.Error(ex);
+                ex.WriteErrorToFile();
             }
 
             try
@@ -335,7 +342,7 @@ namespace BelriRa
             }
             catch (Exception ex)
             {
-                Logger.Error(ex);
+                ex.WriteErrorToFile();
             }
 
         }
@@ -349,7 +356,7 @@ namespace BelriRa
             }
             catch (Exception ex)
             {
-                Logger.Error(ex);
+                ex.WriteErrorToFile();
             }
         }
 
@@ -376,7 +383,7 @@ namespace BelriRa
             }
             catch (Exception ex)
             {
-                Logger.Error(ex);
+                ex.WriteErrorToFile();
             }
         }
 
@@ -388,7 +395,7 @@ namespace BelriRa
             }
             catch (Exception ex)
             {
-                Logger.Error(ex);
+                ex.WriteErrorToFile();
             }
         }
 
@@ -400,7 +407,7 @@ namespace BelriRa
             }
             catch (Exception ex)
             {
-                Logger.Error(ex);
+                ex.WriteErrorToFile();
             }
         }
 
@@ -433,7 +440,7 @@ namespace BelriRa
             }
             catch(Exception ex)
             {
-                Logger.Error(ex);
+                ex.WriteErrorToFile();
             }
         }
 
@@ -448,7 +455,7 @@ namespace BelriRa
             }
             catch (Exception ex)
             {
-                Logger.Error(ex);
+                ex.WriteErrorToFile();
             }
         }
 
@@ -467,7 +474,7 @@ namespace BelriRa
             } 
             catch(Exception ex)
             {
-                Logger.Error(ex);
+                ex.WriteErrorToFile();
             }
         }
 
@@ -483,7 +490,7 @@ namespace BelriRa
             }
             catch (Exception ex)
             {
-                Logger.Error(ex);
+                ex.WriteErrorToFile();
             }
 
             try
@@ -497,7 +504,7 @@ namespace BelriRa
             }
             catch(Exception ex)
             {
-                Logger.Error(ex);
+                ex.WriteErrorToFile();
             }
             finally
             {
@@ -510,7 +517,7 @@ namespace BelriRa
             }
             catch (Exception ex)
             {
-                Logger.Error(ex);
+                ex.WriteErrorToFile();
             }
         }
 
@@ -581,7 +588,7 @@ namespace BelriRa
             }
             catch(Exception ex)
             {
-                Logger.Error(ex);
+                ex.WriteErrorToFile();
             }
         }
 
@@ -595,7 +602,7 @@ namespace BelriRa
             }
             catch (Exception ex)
             {
-                Logger.Error(ex);
+                ex.WriteErrorToFile();
             }
         }
 
@@ -608,7 +615,7 @@ namespace BelriRa
             }
             catch (Exception ex)
             {
-                Logger.Error(ex);
+                ex.WriteErrorToFile();
             }
         }
 

@@ -8,6 +8,7 @@ using BelriRa.Managers;
 using NordaRo.Helpers;
 using BelriRa.Services;
 using BelriRa.Views;
+using BelriRa.Repositories;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraBars;
 using Microsoft.AspNet.SignalR.Client;
@@ -25,6 +26,7 @@ using System.IO.Ports;
 using System.Net.Http;
 using DevExpress.XtraEditors.Controls;
 using System.Diagnostics.Eventing;
+using NordaRo.Helpers;
 
 namespace BelriRa
 {

@@ -18,6 +18,7 @@ using Timer = System.Windows.Forms.Timer;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using System.Drawing;
 using BelriRa.MELDEVIOFiscalization;
+using Sentry;
 using NordaRo.Helpers;
 
 namespace BelriRa.Views.RestView
@@ -355,7 +356,7 @@ namespace BelriRa.Views.RestView
             catch (Exception ex)
             {
                 
-                ex.SendToMonitor();
+                SentrySdk.CaptureException(ex);
             }
         }
 
@@ -381,7 +382,7 @@ namespace BelriRa.Views.RestView
             }
             catch (Exception ex)
             {
-                ex.SendToMonitor();
+                SentrySdk.CaptureException(ex);
             }
         }
 
@@ -403,7 +404,7 @@ namespace BelriRa.Views.RestView
                 }
                 catch (Exception ex)
                 {
-                    ex.SendToMonitor();
+                    SentrySdk.CaptureException(ex);
                 }
             }
         }
@@ -423,7 +424,7 @@ namespace BelriRa.Views.RestView
             }
             catch(Exception ex)
             {
-                ex.SendToMonitor(); 
+                SentrySdk.CaptureException(ex); 
             }
         }
 
@@ -453,7 +454,7 @@ namespace BelriRa.Views.RestView
             }
             catch (Exception ex)
             {
-                ex.SendToMonitor(); 
+                SentrySdk.CaptureException(ex); 
             }
         }
 
@@ -519,7 +520,7 @@ namespace BelriRa.Views.RestView
             }
             catch (Exception ex)
             {
-                ex.SendToMonitor();
+                SentrySdk.CaptureException(ex);
             }
         }
 
@@ -534,7 +535,7 @@ namespace BelriRa.Views.RestView
             }
             catch (Exception ex)
             {
-                ex.SendToMonitor();
+                SentrySdk.CaptureException(ex);
             }
         }
 
@@ -548,7 +549,7 @@ namespace BelriRa.Views.RestView
             }
             catch (Exception ex)
             {
-                ex.SendToMonitor();
+                SentrySdk.CaptureException(ex);
             }
         }
 
@@ -560,7 +561,7 @@ namespace BelriRa.Views.RestView
             }
             catch (Exception ex)
             {
-                ex.SendToMonitor();
+                SentrySdk.CaptureException(ex);
             }
         }
 
@@ -581,7 +582,7 @@ namespace BelriRa.Views.RestView
             }
             catch (Exception ex)
             {
-                ex.SendToMonitor();
+                SentrySdk.CaptureException(ex);
             }
         }
 
@@ -628,7 +629,7 @@ namespace BelriRa.Views.RestView
             }
             catch (Exception ex)
             {
-                ex.SendToMonitor();
+                SentrySdk.CaptureException(ex);
             }
         }
 
@@ -650,7 +651,7 @@ namespace BelriRa.Views.RestView
             }
             catch (Exception ex)
             {
-                ex.SendToMonitor();
+                SentrySdk.CaptureException(ex);
             }
         }
 
@@ -669,7 +670,7 @@ namespace BelriRa.Views.RestView
             }
             catch (Exception ex)
             {
-                ex.SendToMonitor();
+                SentrySdk.CaptureException(ex);
             }
         }
 
@@ -692,7 +693,7 @@ namespace BelriRa.Views.RestView
             }
             catch (Exception ex)
             {
-                ex.SendToMonitor();
+                SentrySdk.CaptureException(ex);
             }
         }
 
@@ -790,7 +791,7 @@ namespace BelriRa.Views.RestView
             }
             catch(Exception ex)
             {
-                ex.SendToMonitor();
+                SentrySdk.CaptureException(ex);
             }
             
         }
@@ -832,7 +833,7 @@ namespace BelriRa.Views.RestView
             }
             catch (Exception ex)
             {
-                ex.SendToMonitor();
+                SentrySdk.CaptureException(ex);
             }
         }
 
@@ -940,7 +941,7 @@ namespace BelriRa.Views.RestView
             }
             catch (Exception ex)
             {
-                ex.SendToMonitor();
+                SentrySdk.CaptureException(ex);
             }
         }
 
@@ -961,7 +962,7 @@ namespace BelriRa.Views.RestView
             }
             catch (Exception ex)
             {
-                ex.SendToMonitor();
+                SentrySdk.CaptureException(ex);
             }
         }
 
@@ -984,7 +985,7 @@ namespace BelriRa.Views.RestView
             }
             catch (Exception ex)
             {
-                ex.SendToMonitor();
+                SentrySdk.CaptureException(ex);
             }
         }
 
@@ -996,7 +997,7 @@ namespace BelriRa.Views.RestView
             }
             catch (Exception ex)
             {
-                ex.SendToMonitor();
+                SentrySdk.CaptureException(ex);
             }
         }
 
@@ -1008,7 +1009,7 @@ namespace BelriRa.Views.RestView
             }
             catch (Exception ex)
             {
-                ex.SendToMonitor();
+                SentrySdk.CaptureException(ex);
             }
         }
 

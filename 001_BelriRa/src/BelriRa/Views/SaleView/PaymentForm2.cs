@@ -33,7 +33,6 @@ using DevExpress.Data;
 using DevExpress.Utils.Win;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Popup;
-using Management;
 using Managers.UDS;
 using OnlineNKM.Models.RequestModel;
 using LanvoLix.Models.Settings.AppSettings;
@@ -214,7 +213,7 @@ namespace BelriRa.Views.SaleView
                 _printClick = false;
                 CloseLoadingPanel();
                 ex.ShowError();
-                LogHelper.HelperInformError(ex);
+                ex.ShowError();
                 ex.SendToMonitor();
             }
             CloseLoadingPanel();
@@ -272,7 +271,7 @@ namespace BelriRa.Views.SaleView
                         }
                         catch (Exception ex)
                         {
-                            LogHelper.HelperInformError(ex);
+                            ex.ShowError();
                         }
                     }
                     else
@@ -330,7 +329,7 @@ namespace BelriRa.Views.SaleView
                 {
                     // The pin pad indication is switched off after the send and also in the catch
                     // below, so it does not stay lit after a failure.
-                    _fiscalizationManagerFactory.TurnOnIndicationPinPad();
+                    _fiscalizationManagerFactory.StartFiscalization();
 
                     using (var ctx = _model.DbContext())
                     {
@@ -348,7 +347,7 @@ namespace BelriRa.Views.SaleView
 
                     fiscalizationResult = FiscalizationManager.SendReceiptToMELDEVIO(_model.Model.Id);
 
-                    _fiscalizationManagerFactory.TurnOffIndicationPinPad(); 
+                    _fiscalizationManagerFactory.EndFiscalization(); 
 
                     _model.SetFiscalData(new FiscalReceipInfo
                     {
@@ -372,7 +371,7 @@ namespace BelriRa.Views.SaleView
             {
                 if(_fiscalizationManagerFactory.IsFiscalizationEnabled)
                 {
-                    _fiscalizationManagerFactory.TurnOffIndicationPinPad();
+                    _fiscalizationManagerFactory.EndFiscalization();
                 }
 
                 _model.Reset(oldSaleState);
@@ -395,7 +394,7 @@ namespace BelriRa.Views.SaleView
             }
             catch (Exception ex)
             {
-                LogHelper.HelperInformError(ex);
+                ex.ShowError();
             }
 
             try
@@ -410,7 +409,7 @@ namespace BelriRa.Views.SaleView
             }
             catch (Exception ex)
             {
-                LogHelper.HelperInformError(ex);
+                ex.ShowError();
             }
 
             // Printing errors are shown to the cashier but do not undo the sale, which is already
@@ -425,7 +424,7 @@ namespace BelriRa.Views.SaleView
                     }
                     else
                     {
-                        ReceiptPrinter.Print(_model.Model.Id);
+                        Printing.ReceiptPrinter.PrintSale(_model.Model.Id);
                     }
                 }
                 catch (Exception ex)
@@ -495,7 +494,7 @@ namespace BelriRa.Views.SaleView
             }
             catch (Exception ex)
             {
-                LogHelper.HelperInformError(ex);
+                ex.ShowError();
             }
         }
 
@@ -582,7 +581,7 @@ namespace BelriRa.Views.SaleView
                 _printClick = false;
                 CloseLoadingPanel();
                 ex.ShowError();
-                LogHelper.HelperInformError(ex);
+                ex.ShowError();
             }
             CloseLoadingPanel();
         }
@@ -639,7 +638,7 @@ namespace BelriRa.Views.SaleView
             catch (Exception ex)
             {
                 this.Show();
-                LogHelper.HelperInformError(ex);
+                ex.ShowError();
             }
         }
         /// <summary>
@@ -657,7 +656,7 @@ namespace BelriRa.Views.SaleView
             }
             catch (Exception ex)
             {
-                LogHelper.HelperInformError(ex);
+                ex.ShowError();
                 e.Cancel = true;
             }
         }

@@ -1,14 +1,5 @@
-using Baracode.BarcodeLabelCreator;
 using LanvoLix.Models.Documents;
 using LanvoLix.Models.Documents.Sales;
-using LanvoLix.Models.Shared.Labels;
-using LanvoLix.Repository;
-using BelriRa.Extentions;
-using BelriRa.MELDEVIOFiscalization.MELDEVIO.Configuration;
-using BelriRa.Utils;
-using BelriRa.Views.Helpers.Zebra;
-using BelriRa.Views.MainWindowView;
-using BelriRa.Views.Medforces;
 using BelriRa.Views.SaleView;
 using BelriRa.Views.SaleView.SalePrint;
 using BelriRa.Views.VirtualPOS;
@@ -459,7 +450,7 @@ namespace BelriRa.Views.DocumentView.SaleView.PrintForms
             // The QR image is set only for a non-blank URL. Otherwise the image stays empty.
             if (!String.IsNullOrWhiteSpace(fiscalReceiptInfo.QrCodeURL))
             {
-                QRCode.Source = Common.BarcodeImageFactory.CreateQrCodeImage(fiscalReceiptInfo.QrCodeURL);
+                QRCode.Source = Barcodes.BarcodeImageFactory.CreateQrCodeImage(fiscalReceiptInfo.QrCodeURL);
             }
         }
     }
