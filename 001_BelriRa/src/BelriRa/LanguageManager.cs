@@ -1,19 +1,19 @@
 namespace BelriRa
 {
     /// <summary>
-    /// Texts of the program's messages, in the current language.
+    /// Тексты сообщений программы на текущем языке (русский)
     /// </summary>
-    public static class LanguageManager
+    internal static class LanguageManager
     {
-        public static Language Language { get; } = new Language();
+        public static LanguageStrings Language { get; } = new LanguageStrings();
     }
 
-    public class Language
+    internal class LanguageStrings
     {
-        public string ErrorGet { get; set; } = "Не удалось получить данные с сервера";
-        public string SuccessOperationMsg { get; set; } = "Операция выполнена успешно";
-        public string SuccessOperationTitle { get; set; } = "Успешно";
-        public string ExpirationMessageText { get; set; } = "Срок действия цифрового сертификата истекает через {0} дн.";
-        public string GppCertificateExpiredMessageText { get; set; } = "Срок действия цифрового сертификата истёк {0:dd.MM.yyyy}";
+        public string ErrorGet => "Не удалось получить данные с сервера";
+        public string SuccessOperationMsg => "Операция выполнена успешно";
+        public string SuccessOperationTitle => "Успешно";
+        public string ExpirationMessageText => "Срок действия сертификата GPP истекает через {0} дн. Продлите сертификат, осталось {1} дн.";
+        public string GppCertificateExpiredMessageText => "Срок действия сертификата GPP истёк {0:dd.MM.yyyy}. Продлите сертификат (истёк {1:dd.MM.yyyy}).";
     }
 }

@@ -45,14 +45,14 @@ namespace BelriRa
             get
             {
                 // Текущий документ
-                if (dockingManager != null)
+                if (tabbedView1 != null)
                 {
                     // проверияем на наличие открытых окон
-                    if (dockingManager.ActiveFloatDocument != null)
-                        return dockingManager.ActiveFloatDocument.Control as Form;
+                    if (tabbedView1.ActiveFloatDocument != null)
+                        return tabbedView1.ActiveFloatDocument.Control as Form;
                     // проверияем на наличие открытых окон
-                    if (dockingManager.ActiveDocument != null)
-                        return dockingManager.ActiveDocument.Control as Form;
+                    if (tabbedView1.ActiveDocument != null)
+                        return tabbedView1.ActiveDocument.Control as Form;
                 }
 
                 return null;
@@ -96,7 +96,7 @@ namespace BelriRa
         {
             // Limit is 10 open documents; lacking the AddNewSale permission is reported with the
             // same message as reaching the limit.
-            if (dockingManager.Documents.Count >= 10 || !UserPermisionManager.HasAccess((int)Permissions.Menu.AddNewSale))
+            if (tabbedView1.Documents.Count >= 10 || !UserPermisionManager.HasAccess((int)Permissions.Menu.AddNewSale))
                 throw new Exception("Создать лимит открытых окон!");
 
             var saleDetailForm = new SaleDetailForm();
@@ -105,7 +105,7 @@ namespace BelriRa
             // the rest search.
             saleDetailForm.Disposed += SaleDetailForm_Disposed;
             saleDetailForm.Show();
-            saleAndReturnControl1.Focus();
+            restView.Focus();
         }
 
         /// <summary>
@@ -116,7 +116,7 @@ namespace BelriRa
         private void SaleDetailForm_Disposed(object sender, EventArgs e)
         {
             ((SaleDetailForm)sender).MdiParent = null;
-            saleAndReturnControl1.Focus();
+            restView.Focus();
         }
 
         private void RestoreOpenedDocuments()
@@ -215,7 +215,7 @@ namespace BelriRa
                 if (AppConfigManager.Model.StartWorkAutomatically)
                 {
                     PubSub.RefreshMainForm();
-                    shiftOpenControl.ShiftMenuOpenBarButtonItem_ItemClick(sender, e);
+                    shiftOpenControl_ShiftDetailRefreshEvent1(shiftOpenControl, new ItemClickEventArgs(shiftOpenControl));
                     PubSub.RefreshRest();
                 }
             }
@@ -420,9 +420,9 @@ namespace BelriRa
 
             // Focus moves to the rest search so scanned characters do not land in whatever control
             // the cashier last used.
-            if (AppConfigManager.InputFromBarcodeDevice && !this.saleAndReturnControl1.searchRestControl.Focused)
+            if (AppConfigManager.InputFromBarcodeDevice && !this.restView.searchRestControl.Focused)
             {
-                saleAndReturnControl1.searchRestControl.Focus();
+                restView.searchRestControl.Focus();
             }
         }
 
@@ -503,12 +503,12 @@ namespace BelriRa
 
                         // Reached when the online check is off or the label passed it; the label
                         // is searched or added in the active document.
-                        saleAndReturnControl1.SearchOrAddProductLabel(_keyChars);
+                        restView.SearchOrAddProductLabel(_keyChars);
                     }
                     else
                     {
-                        saleAndReturnControl1.restGridView.Focus();
-                        saleAndReturnControl1.AddRestModelToDocument(_keyChars);
+                        restView.restGridView.Focus();
+                        restView.AddRestModelToDocument(_keyChars);
                     }
                     _keyChars = string.Empty;
                     return;
@@ -580,7 +580,7 @@ namespace BelriRa
             // Выйти в остаток
             if (e.KeyCode == Keys.Escape)
             {
-                saleAndReturnControl1.searchRestControl.Focus();
+                restView.searchRestControl.Focus();
             }
 
             // нал быстрая оплата
@@ -635,7 +635,7 @@ namespace BelriRa
             {
                 try
                 {
-                    saleAndReturnControl1.ShowAnalogForm();
+                    restView.ShowAnalogForm();
                 }
                 catch (Exception ex)
                 {
@@ -649,7 +649,7 @@ namespace BelriRa
                 // or return document.
                 e.Handled = Capture;
 
-                if (saleAndReturnControl1.restGridView.IsFocusedView)
+                if (restView.restGridView.IsFocusedView)
                 {
                     if (ActiveDocumentForm is SaleDetailForm)
                         (ActiveDocumentForm as SaleDetailForm).gridView1.Focus();
@@ -659,7 +659,7 @@ namespace BelriRa
                 }
                 else
                 {
-                    this.saleAndReturnControl1.restGridView.Focus();
+                    this.restView.restGridView.Focus();
                 }
             }
 
@@ -679,7 +679,7 @@ namespace BelriRa
             // Добавить в заявку
             if (e.Control && e.KeyCode == Keys.Insert)
             {
-                var prod = saleAndReturnControl1.GetRestModelByGridViewRow();
+                var prod = restView.GetRestModelByGridViewRow();
                 if (prod == null) return;
                 var shiftDetailForm = new ProductOrderForm(prod.ProductName, prod.ProductId);
                 shiftDetailForm.ShowDialog();

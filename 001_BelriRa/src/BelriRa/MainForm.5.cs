@@ -53,10 +53,10 @@ namespace BelriRa
                 ShowLoadingPanel();
 
                 RefreshProducts();
-                checkProductAutoOrder.Checked = AppConfigManager.Model.ProductAutoOrder;
+                barCheckItem1.Checked = AppConfigManager.Model.ProductAutoOrder;
                 // The handler is attached only after the saved value has been assigned, so loading
                 // the setting does not fire the change handler.
-                checkProductAutoOrder.CheckedChanged += checkProductAutoOrder_CheckedChanged;
+                barCheckItem1.CheckedChanged += barCheckItem1_CheckedChanged;
                 this.CloseLoadingPanel();
                 // The loading panel is closed before this await, so the screen stays usable while
                 // the connection is set up.
@@ -72,7 +72,7 @@ namespace BelriRa
                     // The first call only checks whether an update is pending. The second call,
                     // with true, installs it. The install only happens when no document tabs are
                     // open, so no unfinished document is lost.
-                    if (await AppUpdateManager.CheckForUpdateAsync(false) && this.tabbedView.Documents.Count == 0)
+                    if (await AppUpdateManager.CheckForUpdateAsync(false) && this.tabbedView1.Documents.Count == 0)
                     {
                         await AppUpdateManager.CheckForUpdateAsync(true);
 
@@ -109,7 +109,7 @@ namespace BelriRa
                 {
                     // With documents open the update is postponed and reported to the advertising
                     // server; the next call tries again.
-                    if (this.tabbedView.Documents.Count == 0)
+                    if (this.tabbedView1.Documents.Count == 0)
                     {
                         await AppUpdateManager.CheckForUpdateAsync(true);
 
