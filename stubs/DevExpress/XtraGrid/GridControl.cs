@@ -32,6 +32,7 @@ namespace DevExpress.XtraGrid
             Grid.KeyUp += (s, e) => { if (!e.Handled) OnKeyUp(e); };
         }
 
+        public object MenuManager { get; set; }
         public object DataSource { get => dataSource; set { dataSource = value; Bind(); } }
         public string DataMember { get => dataMember; set { dataMember = value ?? ""; Bind(); } }
         public BaseView MainView

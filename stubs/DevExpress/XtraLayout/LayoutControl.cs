@@ -27,7 +27,7 @@ namespace DevExpress.XtraLayout
     public enum TextAlignModeItem { AutoSize, CustomSize }
     public enum SizeConstraintsType { Default, Custom }
 
-    public class OptionsCustomizationForm { public Rectangle DesignTimeCustomizationFormPositionAndSize { get; set; } }
+    public class OptionsCustomizationForm { public Rectangle? DesignTimeCustomizationFormPositionAndSize { get; set; } }
 
     /// <summary>Lays out Root: each item's rectangle comes from its designer Location/Size, widened in proportion and
     /// stretched down when the control is larger than designed; groups become group boxes, tabbed groups tab strips.</summary>

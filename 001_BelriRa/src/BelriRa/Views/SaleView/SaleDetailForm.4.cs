@@ -27,7 +27,7 @@ namespace BelriRa.Views.SaleView
             global::DevExpress.Utils.SerializableAppearanceObject serializableAppearanceObject4 = new global::DevExpress.Utils.SerializableAppearanceObject();
             this.saleDetailViewModelBindingSource = new global::System.Windows.Forms.BindingSource(this.components);
             this.gridControlSaleDetail = new global::DevExpress.XtraGrid.GridControl();
-            this.listSaleDetailBindingSource = new global::System.Windows.Forms.BindingSource(this.components);
+            this.itemsBindingSource = new global::System.Windows.Forms.BindingSource(this.components);
             this.gridView1 = new global::DevExpress.XtraGrid.Views.Grid.GridView();
             this.colDelete = new global::DevExpress.XtraGrid.Columns.GridColumn();
             this.repositoryItemButtonEditDelete = new global::DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit();
@@ -147,7 +147,7 @@ namespace BelriRa.Views.SaleView
             this.layoutControlItemSave = new global::DevExpress.XtraLayout.LayoutControlItem();
             ((global::System.ComponentModel.ISupportInitialize)(this.saleDetailViewModelBindingSource)).BeginInit();
             ((global::System.ComponentModel.ISupportInitialize)(this.gridControlSaleDetail)).BeginInit();
-            ((global::System.ComponentModel.ISupportInitialize)(this.listSaleDetailBindingSource)).BeginInit();
+            ((global::System.ComponentModel.ISupportInitialize)(this.itemsBindingSource)).BeginInit();
             ((global::System.ComponentModel.ISupportInitialize)(this.gridView1)).BeginInit();
             ((global::System.ComponentModel.ISupportInitialize)(this.repositoryItemButtonEditDelete)).BeginInit();
             ((global::System.ComponentModel.ISupportInitialize)(this.repositoryItemCheckEditIsDelete)).BeginInit();
@@ -185,7 +185,7 @@ namespace BelriRa.Views.SaleView
             // 
             // gridControlSaleDetail
             // 
-            this.gridControlSaleDetail.DataSource = this.listSaleDetailBindingSource;
+            this.gridControlSaleDetail.DataSource = this.itemsBindingSource;
             this.gridControlSaleDetail.EmbeddedNavigator.Margin = new global::System.Windows.Forms.Padding(4);
             this.gridControlSaleDetail.Location = new global::System.Drawing.Point(0, 0);
             this.gridControlSaleDetail.MainView = this.gridView1;
@@ -198,12 +198,12 @@ namespace BelriRa.Views.SaleView
             this.gridControlSaleDetail.TabIndex = 0;
             this.gridControlSaleDetail.ViewCollection.AddRange(new global::DevExpress.XtraGrid.Views.Base.BaseView[] {
             this.gridView1});
-            this.gridControlSaleDetail.KeyDown += new global::System.Windows.Forms.KeyEventHandler(this.gridControlSaleDetail_KeyDown);
+            this.gridControlSaleDetail.KeyDown += new global::System.Windows.Forms.KeyEventHandler(this.gridView1_KeyDown);
             // 
-            // listSaleDetailBindingSource
+            // itemsBindingSource
             // 
-            this.listSaleDetailBindingSource.DataMember = "ListSaleDetail";
-            this.listSaleDetailBindingSource.DataSource = this.saleDetailViewModelBindingSource;
+            this.itemsBindingSource.DataMember = "Items";
+            this.itemsBindingSource.DataSource = this.saleDetailViewModelBindingSource;
             // 
             // gridView1
             // 
@@ -241,8 +241,7 @@ namespace BelriRa.Views.SaleView
             this.gridView1.OptionsView.ShowIndicator = false;
             this.gridView1.RowCellStyle += new global::DevExpress.XtraGrid.Views.Grid.RowCellStyleEventHandler(this.gridView1_RowCellStyle);
             this.gridView1.RowStyle += new global::DevExpress.XtraGrid.Views.Grid.RowStyleEventHandler(this.gridView1_RowStyle);
-            this.gridView1.KeyUp += new global::System.Windows.Forms.KeyEventHandler(this.gridView1_KeyUp);
-            this.gridView1.DoubleClick += new global::System.EventHandler(this.gridView1_DoubleClick);
+            this.gridView1.KeyUp += new global::System.Windows.Forms.KeyEventHandler(this.saledGridView_KeyUp);
             // 
             // colDelete
             // 
@@ -262,7 +261,6 @@ namespace BelriRa.Views.SaleView
             this.repositoryItemButtonEditDelete.Name = "FXOzrrx6HF";
             this.repositoryItemButtonEditDelete.ReadOnly = true;
             this.repositoryItemButtonEditDelete.TextEditStyle = global::DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
-            this.repositoryItemButtonEditDelete.ButtonClick += new global::DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.repositoryItemButtonEditDelete_ButtonClick);
             // 
             // colRowNumber
             // 
@@ -278,7 +276,7 @@ namespace BelriRa.Views.SaleView
             // 
             this.colNomenclatureName.AppearanceCell.Options.UseTextOptions = true;
             this.colNomenclatureName.AppearanceCell.TextOptions.WordWrap = global::DevExpress.Utils.WordWrap.NoWrap;
-            this.colNomenclatureName.FieldName = "NomenclatureName";
+            this.colNomenclatureName.FieldName = "ProductName";
             this.colNomenclatureName.Name = "zE8on6MkSd";
             this.colNomenclatureName.OptionsColumn.AllowEdit = false;
             this.colNomenclatureName.OptionsColumn.AllowShowHide = false;
@@ -315,7 +313,7 @@ namespace BelriRa.Views.SaleView
             // 
             this.colOriginalPrice.DisplayFormat.FormatString = "n2";
             this.colOriginalPrice.DisplayFormat.FormatType = global::DevExpress.Utils.FormatType.Numeric;
-            this.colOriginalPrice.FieldName = "OriginalPrice";
+            this.colOriginalPrice.FieldName = "SalePrice";
             this.colOriginalPrice.Name = "nH9nTYkFuv";
             this.colOriginalPrice.OptionsColumn.AllowEdit = false;
             this.colOriginalPrice.OptionsColumn.AllowShowHide = false;
@@ -326,7 +324,7 @@ namespace BelriRa.Views.SaleView
             // 
             // colSku
             // 
-            this.colSku.FieldName = "Sku";
+            this.colSku.FieldName = "Barcode";
             this.colSku.Name = "B7tnAnDELF";
             this.colSku.OptionsColumn.AllowEdit = false;
             this.colSku.OptionsColumn.ReadOnly = true;
@@ -334,7 +332,7 @@ namespace BelriRa.Views.SaleView
             // 
             // colQty
             // 
-            this.colQty.FieldName = "Qty";
+            this.colQty.FieldName = "Quantity";
             this.colQty.Name = "PXgn7RPQjs";
             this.colQty.OptionsColumn.AllowEdit = false;
             this.colQty.OptionsColumn.ReadOnly = true;
@@ -348,7 +346,7 @@ namespace BelriRa.Views.SaleView
             // 
             this.colTotalPrice.DisplayFormat.FormatString = "n2";
             this.colTotalPrice.DisplayFormat.FormatType = global::DevExpress.Utils.FormatType.Numeric;
-            this.colTotalPrice.FieldName = "TotalPrice";
+            this.colTotalPrice.FieldName = "TotalSalePrice";
             this.colTotalPrice.Name = "GyMnr1iSuY";
             this.colTotalPrice.OptionsColumn.AllowEdit = false;
             this.colTotalPrice.OptionsColumn.ReadOnly = true;
@@ -369,7 +367,7 @@ namespace BelriRa.Views.SaleView
             // 
             this.colNdsAmount.DisplayFormat.FormatString = "n2";
             this.colNdsAmount.DisplayFormat.FormatType = global::DevExpress.Utils.FormatType.Numeric;
-            this.colNdsAmount.FieldName = "NdsAmount";
+            this.colNdsAmount.FieldName = "VATAmount";
             this.colNdsAmount.Name = "E8VnUBThPO";
             this.colNdsAmount.OptionsColumn.AllowEdit = false;
             this.colNdsAmount.OptionsColumn.AllowShowHide = false;
@@ -423,7 +421,7 @@ namespace BelriRa.Views.SaleView
             // 
             // colManufacturerName
             // 
-            this.colManufacturerName.FieldName = "ManufacturerName";
+            this.colManufacturerName.FieldName = "FactoryName";
             this.colManufacturerName.Name = "ggSnJpY2Gb";
             this.colManufacturerName.OptionsColumn.AllowEdit = false;
             this.colManufacturerName.OptionsColumn.ReadOnly = true;
@@ -449,7 +447,7 @@ namespace BelriRa.Views.SaleView
             // 
             this.colTotalSum.DisplayFormat.FormatString = "n2";
             this.colTotalSum.DisplayFormat.FormatType = global::DevExpress.Utils.FormatType.Numeric;
-            this.colTotalSum.FieldName = "TotalSum";
+            this.colTotalSum.FieldName = "TotalSoldPrice";
             this.colTotalSum.Name = "vcEnMjhh3S";
             this.colTotalSum.OptionsColumn.AllowEdit = false;
             this.colTotalSum.OptionsColumn.ReadOnly = true;
@@ -554,7 +552,6 @@ namespace BelriRa.Views.SaleView
             this.simpleButtonSave.StyleController = this.layoutControl2;
             this.simpleButtonSave.TabIndex = 23;
             this.simpleButtonSave.Text = "Сохранить";
-            this.simpleButtonSave.Click += new global::System.EventHandler(this.simpleButtonSave_Click);
             // 
             // checkEditIdentification
             // 
@@ -565,7 +562,6 @@ namespace BelriRa.Views.SaleView
             this.checkEditIdentification.Size = new global::System.Drawing.Size(101, 23);
             this.checkEditIdentification.StyleController = this.layoutControl2;
             this.checkEditIdentification.TabIndex = 21;
-            this.checkEditIdentification.CheckedChanged += new global::System.EventHandler(this.checkEditIdentification_CheckedChanged);
             // 
             // barManager
             // 
@@ -633,7 +629,6 @@ namespace BelriRa.Views.SaleView
             this.barButtonPrint.ImageOptions.LargeImage = ((global::System.Drawing.Image)(resources.GetObject("apFnPZM1uv.ImageOptions.LargeImage")));
             this.barButtonPrint.Name = "apFnPZM1uv";
             this.barButtonPrint.PaintStyle = global::DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph;
-            this.barButtonPrint.ItemClick += new global::DevExpress.XtraBars.ItemClickEventHandler(this.barButtonPrint_ItemClick);
             // 
             // barButtonSave
             // 
@@ -642,7 +637,6 @@ namespace BelriRa.Views.SaleView
             this.barButtonSave.ImageOptions.Image = ((global::System.Drawing.Image)(resources.GetObject("k7fnsbL3Yj.ImageOptions.Image")));
             this.barButtonSave.ImageOptions.LargeImage = ((global::System.Drawing.Image)(resources.GetObject("k7fnsbL3Yj.ImageOptions.LargeImage")));
             this.barButtonSave.Name = "k7fnsbL3Yj";
-            this.barButtonSave.ItemClick += new global::DevExpress.XtraBars.ItemClickEventHandler(this.barButtonSave_ItemClick);
             // 
             // barButtonUpdateBarcode
             // 
@@ -651,7 +645,6 @@ namespace BelriRa.Views.SaleView
             this.barButtonUpdateBarcode.ImageOptions.Image = ((global::System.Drawing.Image)(resources.GetObject("v27ntUZlyN.ImageOptions.Image")));
             this.barButtonUpdateBarcode.Name = "v27ntUZlyN";
             this.barButtonUpdateBarcode.PaintStyle = global::DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph;
-            this.barButtonUpdateBarcode.ItemClick += new global::DevExpress.XtraBars.ItemClickEventHandler(this.barButtonUpdateBarcode_ItemClick);
             // 
             // barButtonConfirmSale
             // 
@@ -660,7 +653,7 @@ namespace BelriRa.Views.SaleView
             this.barButtonConfirmSale.ImageOptions.Image = ((global::System.Drawing.Image)(resources.GetObject("axonWwHsoj.ImageOptions.Image")));
             this.barButtonConfirmSale.ImageOptions.LargeImage = ((global::System.Drawing.Image)(resources.GetObject("axonWwHsoj.ImageOptions.LargeImage")));
             this.barButtonConfirmSale.Name = "axonWwHsoj";
-            this.barButtonConfirmSale.ItemClick += new global::DevExpress.XtraBars.ItemClickEventHandler(this.barButtonConfirmSale_ItemClick);
+            this.barButtonConfirmSale.ItemClick += new global::DevExpress.XtraBars.ItemClickEventHandler(this.bar_Payment_ItemClick);
             // 
             // barButtonFask
             // 
@@ -669,7 +662,6 @@ namespace BelriRa.Views.SaleView
             this.barButtonFask.ImageOptions.Image = global::BelriRa.Properties.Resources.Qr_Code;
             this.barButtonFask.Name = "T8MzlH4sXc";
             this.barButtonFask.PaintStyle = global::DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph;
-            this.barButtonFask.ItemClick += new global::DevExpress.XtraBars.ItemClickEventHandler(this.barButtonFask_ItemClick);
             // 
             // barButtonFiscalCheck
             // 
@@ -679,7 +671,6 @@ namespace BelriRa.Views.SaleView
             this.barButtonFiscalCheck.ImageOptions.Image = ((global::System.Drawing.Image)(resources.GetObject("qUNnBIyaw7.ImageOptions.Image")));
             this.barButtonFiscalCheck.ImageOptions.LargeImage = ((global::System.Drawing.Image)(resources.GetObject("qUNnBIyaw7.ImageOptions.LargeImage")));
             this.barButtonFiscalCheck.Name = "qUNnBIyaw7";
-            this.barButtonFiscalCheck.ItemClick += new global::DevExpress.XtraBars.ItemClickEventHandler(this.barButtonFiscalCheck_ItemClick);
             // 
             // barLinkContainerEFaktura
             // 
@@ -699,7 +690,6 @@ namespace BelriRa.Views.SaleView
             this.barButtonNdsParameter.Id = 20;
             this.barButtonNdsParameter.ImageOptions.LargeImage = ((global::System.Drawing.Image)(resources.GetObject("WBEnm6w5EM.ImageOptions.LargeImage")));
             this.barButtonNdsParameter.Name = "WBEnm6w5EM";
-            this.barButtonNdsParameter.ItemClick += new global::DevExpress.XtraBars.ItemClickEventHandler(this.barButtonNdsParameter_ItemClick);
             // 
             // barButtonTukhan
             // 
@@ -707,7 +697,6 @@ namespace BelriRa.Views.SaleView
             this.barButtonTukhan.Id = 23;
             this.barButtonTukhan.ImageOptions.SvgImage = ((global::DevExpress.Utils.Svg.SvgImage)(resources.GetObject("WkdzSdT27Q.ImageOptions.SvgImage")));
             this.barButtonTukhan.Name = "WkdzSdT27Q";
-            this.barButtonTukhan.ItemClick += new global::DevExpress.XtraBars.ItemClickEventHandler(this.barButtonTukhan_ItemClick);
             // 
             // barButtonAbout
             // 
@@ -716,7 +705,6 @@ namespace BelriRa.Views.SaleView
             this.barButtonAbout.ImageOptions.Image = ((global::System.Drawing.Image)(resources.GetObject("XFJn0U6i8O.ImageOptions.Image")));
             this.barButtonAbout.ImageOptions.LargeImage = ((global::System.Drawing.Image)(resources.GetObject("XFJn0U6i8O.ImageOptions.LargeImage")));
             this.barButtonAbout.Name = "XFJn0U6i8O";
-            this.barButtonAbout.ItemClick += new global::DevExpress.XtraBars.ItemClickEventHandler(this.barButtonAbout_ItemClick);
             // 
             // barButtonTest
             // 
@@ -725,7 +713,6 @@ namespace BelriRa.Views.SaleView
             this.barButtonTest.ImageOptions.Image = ((global::System.Drawing.Image)(resources.GetObject("RTAnNxw1py.ImageOptions.Image")));
             this.barButtonTest.ImageOptions.LargeImage = ((global::System.Drawing.Image)(resources.GetObject("RTAnNxw1py.ImageOptions.LargeImage")));
             this.barButtonTest.Name = "RTAnNxw1py";
-            this.barButtonTest.ItemClick += new global::DevExpress.XtraBars.ItemClickEventHandler(this.barButtonTest_ItemClick);
             // 
             // barButtonTestPrint
             // 
@@ -734,7 +721,6 @@ namespace BelriRa.Views.SaleView
             this.barButtonTestPrint.ImageOptions.Image = ((global::System.Drawing.Image)(resources.GetObject("BXjn40GwLW.ImageOptions.Image")));
             this.barButtonTestPrint.Name = "BXjn40GwLW";
             this.barButtonTestPrint.PaintStyle = global::DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph;
-            this.barButtonTestPrint.ItemClick += new global::DevExpress.XtraBars.ItemClickEventHandler(this.barButtonTestPrint_ItemClick);
             // 
             // barButtonChangeCashier
             // 
@@ -743,7 +729,6 @@ namespace BelriRa.Views.SaleView
             this.barButtonChangeCashier.ImageOptions.Image = ((global::System.Drawing.Image)(resources.GetObject("IQGnOV8mRy.ImageOptions.Image")));
             this.barButtonChangeCashier.ImageOptions.LargeImage = ((global::System.Drawing.Image)(resources.GetObject("IQGnOV8mRy.ImageOptions.LargeImage")));
             this.barButtonChangeCashier.Name = "IQGnOV8mRy";
-            this.barButtonChangeCashier.ItemClick += new global::DevExpress.XtraBars.ItemClickEventHandler(this.barButtonChangeCashier_ItemClick);
             // 
             // barButtonLogin
             // 
@@ -752,7 +737,6 @@ namespace BelriRa.Views.SaleView
             this.barButtonLogin.ImageOptions.Image = ((global::System.Drawing.Image)(resources.GetObject("QMonjl5bCo.ImageOptions.Image")));
             this.barButtonLogin.ImageOptions.LargeImage = ((global::System.Drawing.Image)(resources.GetObject("QMonjl5bCo.ImageOptions.LargeImage")));
             this.barButtonLogin.Name = "QMonjl5bCo";
-            this.barButtonLogin.ItemClick += new global::DevExpress.XtraBars.ItemClickEventHandler(this.barButtonLogin_ItemClick);
             // 
             // barDockControlTop
             // 
@@ -793,7 +777,6 @@ namespace BelriRa.Views.SaleView
             this.barButtonUpdateReserves.ImageOptions.Image = ((global::System.Drawing.Image)(resources.GetObject("qcKnfT4qcE.ImageOptions.Image")));
             this.barButtonUpdateReserves.ImageOptions.LargeImage = ((global::System.Drawing.Image)(resources.GetObject("qcKnfT4qcE.ImageOptions.LargeImage")));
             this.barButtonUpdateReserves.Name = "qcKnfT4qcE";
-            this.barButtonUpdateReserves.ItemClick += new global::DevExpress.XtraBars.ItemClickEventHandler(this.barButtonUpdateReserves_ItemClick);
             // 
             // barButtonRemains
             // 
@@ -802,7 +785,6 @@ namespace BelriRa.Views.SaleView
             this.barButtonRemains.ImageOptions.Image = ((global::System.Drawing.Image)(resources.GetObject("sU9n9OL1Ne.ImageOptions.Image")));
             this.barButtonRemains.ImageOptions.LargeImage = ((global::System.Drawing.Image)(resources.GetObject("sU9n9OL1Ne.ImageOptions.LargeImage")));
             this.barButtonRemains.Name = "sU9n9OL1Ne";
-            this.barButtonRemains.ItemClick += new global::DevExpress.XtraBars.ItemClickEventHandler(this.barButtonRemains_ItemClick);
             // 
             // barButtonEmpty
             // 
@@ -821,7 +803,6 @@ namespace BelriRa.Views.SaleView
             this.radioGroupMode.Size = new global::System.Drawing.Size(152, 34);
             this.radioGroupMode.StyleController = this.layoutControl2;
             this.radioGroupMode.TabIndex = 20;
-            this.radioGroupMode.SelectedIndexChanged += new global::System.EventHandler(this.radioGroupMode_SelectedIndexChanged);
             // 
             // gridControlSalers
             // 
@@ -878,7 +859,6 @@ namespace BelriRa.Views.SaleView
             this.gridViewSalers.OptionsView.ColumnAutoWidth = false;
             this.gridViewSalers.OptionsView.ShowDetailButtons = false;
             this.gridViewSalers.OptionsView.ShowGroupPanel = false;
-            this.gridViewSalers.Click += new global::System.EventHandler(this.gridViewSalers_Click);
             // 
             // colSalerRowNumber
             // 
@@ -1087,8 +1067,6 @@ namespace BelriRa.Views.SaleView
             this.gridViewPayments.OptionsBehavior.ReadOnly = true;
             this.gridViewPayments.OptionsView.ColumnAutoWidth = false;
             this.gridViewPayments.OptionsView.ShowGroupPanel = false;
-            this.gridViewPayments.KeyDown += new global::System.Windows.Forms.KeyEventHandler(this.gridViewPayments_KeyDown);
-            this.gridViewPayments.DoubleClick += new global::System.EventHandler(this.gridViewPayments_DoubleClick);
             // 
             // colPaymentNomenclatureName
             // 
@@ -1229,7 +1207,6 @@ namespace BelriRa.Views.SaleView
             this.simpleButtonClearCheck.Size = new global::System.Drawing.Size(176, 26);
             this.simpleButtonClearCheck.TabIndex = 4;
             this.simpleButtonClearCheck.Text = "Очистить чек";
-            this.simpleButtonClearCheck.Click += new global::System.EventHandler(this.simpleButtonClearCheck_Click);
             // 
             // checkButtonToggle
             // 
@@ -1240,7 +1217,7 @@ namespace BelriRa.Views.SaleView
             this.checkButtonToggle.Name = "kuMnwZ0Zog";
             this.checkButtonToggle.Size = new global::System.Drawing.Size(26, 26);
             this.checkButtonToggle.TabIndex = 2;
-            this.checkButtonToggle.CheckedChanged += new global::System.EventHandler(this.checkButtonToggle_CheckedChanged);
+            this.checkButtonToggle.CheckedChanged += new global::System.EventHandler(this.RecommendationCheckButton_CheckedChanged);
             // 
             // labelControlConsultant
             // 
@@ -1397,11 +1374,10 @@ namespace BelriRa.Views.SaleView
             this.KeyPreview = true;
             this.Name = "SaleDetailForm";
             this.Text = "Онлайн-Продажа";
-            this.FormClosing += new global::System.Windows.Forms.FormClosingEventHandler(this.SaleDetailForm_FormClosing);
-            this.Shown += new global::System.EventHandler(this.SaleDetailForm_Shown);
+            this.FormClosing += new global::System.Windows.Forms.FormClosingEventHandler(this.SaleDetailView_FormClosing);
             ((global::System.ComponentModel.ISupportInitialize)(this.saleDetailViewModelBindingSource)).EndInit();
             ((global::System.ComponentModel.ISupportInitialize)(this.gridControlSaleDetail)).EndInit();
-            ((global::System.ComponentModel.ISupportInitialize)(this.listSaleDetailBindingSource)).EndInit();
+            ((global::System.ComponentModel.ISupportInitialize)(this.itemsBindingSource)).EndInit();
             ((global::System.ComponentModel.ISupportInitialize)(this.gridView1)).EndInit();
             ((global::System.ComponentModel.ISupportInitialize)(this.repositoryItemButtonEditDelete)).EndInit();
             ((global::System.ComponentModel.ISupportInitialize)(this.repositoryItemCheckEditIsDelete)).EndInit();
@@ -1410,6 +1386,52 @@ namespace BelriRa.Views.SaleView
             ((global::System.ComponentModel.ISupportInitialize)(this.layoutControl2)).EndInit();
             this.layoutControl2.ResumeLayout(false);
             ((global::System.ComponentModel.ISupportInitialize)(this.checkEditIdentification.Properties)).EndInit();
+            // Items of the sale the form's code uses: payment and its card/online ways, the other actions,
+            // the recommendations panel and the columns it shows or hides.
+            global::DevExpress.XtraBars.BarLargeButtonItem Item(string caption, global::DevExpress.XtraBars.ItemClickEventHandler click)
+            {
+                var item = new global::DevExpress.XtraBars.BarLargeButtonItem { Caption = caption };
+                if (click != null)
+                    item.ItemClick += click;
+                this.barManager.Items.Add(item);
+                return item;
+            }
+            this.payment = Item("Оплата", this.bar_Payment_ItemClick);
+            this.save = Item("Отложить", this.barPaymentDelay_ItemClick);
+            this.printChequeAndSave = Item("Печать чека", null);
+            this.skipTakePayment = Item("Без оплаты", null);
+            this.addPromotion = Item("Скидка на все товары", this.OnbarButtonItem1Click);
+            this.prescriptionInfo = Item("Рецепт", this.prescriptionInfo_ItemClick);
+            this.addRecipe = Item("Рецепт DMED", null);
+            this.showRecommendations = Item("Рекомендации", this.bar_Recommendation_ItemClick);
+            this.refreshReccomendations = Item("Обновить", this.barItem4_ItemClick_1);
+            this.barLinkContainerItem1 = new global::DevExpress.XtraBars.BarLinkContainerItem { Caption = "Оплата картой" };
+            foreach (var way in new[] { Item("Uzcard", this.online_ItemClick), Item("Humo", this.barHumoPayByCard_ItemClick), Item("Humo (терминал)", this.barHumo_ItemClick), Item("Uzum", this.barUzum_ItemClick), Item("Yandex", this.barYandex_ItemClick), Item("Бонусами UDS", this.oplataBonusom_ItemClick), Item("Онлайн-оплата", this.bar_AddOnlinePayment_ItemClick) })
+                this.barLinkContainerItem1.LinksPersistInfo.Add(new global::DevExpress.XtraBars.LinkPersistInfo(way));
+            this.barTools.LinksPersistInfo.AddRange(new global::DevExpress.XtraBars.LinkPersistInfo[] {
+            new global::DevExpress.XtraBars.LinkPersistInfo(this.payment, true), new global::DevExpress.XtraBars.LinkPersistInfo(this.barLinkContainerItem1), new global::DevExpress.XtraBars.LinkPersistInfo(this.save),
+            new global::DevExpress.XtraBars.LinkPersistInfo(this.printChequeAndSave), new global::DevExpress.XtraBars.LinkPersistInfo(this.skipTakePayment), new global::DevExpress.XtraBars.LinkPersistInfo(this.addPromotion),
+            new global::DevExpress.XtraBars.LinkPersistInfo(this.prescriptionInfo), new global::DevExpress.XtraBars.LinkPersistInfo(this.addRecipe), new global::DevExpress.XtraBars.LinkPersistInfo(this.showRecommendations),
+            new global::DevExpress.XtraBars.LinkPersistInfo(this.refreshReccomendations), new global::DevExpress.XtraBars.LinkPersistInfo(Item("Перемещение в филиал", this.bar_MoveOut_ItemClick)),
+            new global::DevExpress.XtraBars.LinkPersistInfo(Item("Сканировать маркировку", this.barItem1_ItemClick_1)), new global::DevExpress.XtraBars.LinkPersistInfo(Item("Брак", this.barItem4_ItemClick))});
+            global::DevExpress.XtraGrid.Columns.GridColumn Col(string field, string caption)
+            {
+                var column = new global::DevExpress.XtraGrid.Columns.GridColumn { FieldName = field, Caption = caption, Visible = true };
+                this.gridView1.Columns.Add(column);
+                return column;
+            }
+            this.colSalePriceWithoutPromotionInfo = Col("SalePrice", "Цена без акции");
+            this.colPromotionApplies = Col("", "Акция");
+            this.colPromotionPriceWithoutPromotion = Col("", "Цена без акции");
+            this.colPromotionPriceWithPromotion = Col("", "Цена по акции");
+            this.colTaxesAmount = Col("VATAmount", "Налоги");
+            this.colErrorLog = Col("", "Ошибка");
+            this.colMELDEVIOState = Col("", "Состояние MELDEVIO");
+            this.colMELDEVIOCheckUrl = Col("", "Чек MELDEVIO");
+            this.gridView2 = this.gridViewPayments;
+            this.recommendationsGridView = new global::DevExpress.XtraGrid.Views.Grid.GridView();
+            this.showRecomendation = this.checkButtonToggle;
+            this.groupRecommendations = new global::DevExpress.XtraLayout.LayoutControlItem();
             ((global::System.ComponentModel.ISupportInitialize)(this.barManager)).EndInit();
             ((global::System.ComponentModel.ISupportInitialize)(this.radioGroupMode.Properties)).EndInit();
             ((global::System.ComponentModel.ISupportInitialize)(this.gridControlSalers)).EndInit();
@@ -1435,5 +1457,27 @@ namespace BelriRa.Views.SaleView
             this.ResumeLayout(false);
             this.PerformLayout();
         }
+
+        // Controls of the designer that no other part of the form declares.
+        private global::DevExpress.XtraBars.Bar barTools;
+        private global::DevExpress.XtraBars.BarButtonItem barButtonRemains, barButtonUpdateReserves;
+        private global::DevExpress.XtraBars.BarLargeButtonItem barButtonAbout, barButtonChangeCashier, barButtonConfirmSale, barButtonEmpty, barButtonFask, barButtonFiscalCheck, barButtonLogin, barButtonNdsParameter, barButtonPrint, barButtonSave, barButtonTest, barButtonTestPrint, barButtonTukhan, barButtonUpdateBarcode;
+        private global::DevExpress.XtraBars.BarLinkContainerItem barLinkContainerEFaktura;
+        private global::DevExpress.XtraBars.BarManager barManager;
+        private global::DevExpress.XtraEditors.CheckButton checkButtonToggle;
+        private global::DevExpress.XtraEditors.CheckEdit checkEditIdentification;
+        private global::DevExpress.XtraEditors.LabelControl labelControlConsultant, labelControlTabsNumber;
+        private global::DevExpress.XtraEditors.PanelControl panelControlFooter, panelControlMain;
+        private global::DevExpress.XtraEditors.RadioGroup radioGroupMode;
+        private global::DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit repositoryItemButtonEditDelete;
+        private global::DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit repositoryItemCheckEditIsDelete;
+        private global::DevExpress.XtraEditors.SimpleButton simpleButtonClearCheck, simpleButtonSave;
+        private global::DevExpress.XtraGrid.Columns.GridColumn colBcinfo, colCountInProduct, colDelete, colDiscountAmount, colFirstQty, colIsDelete, colManufacturerName, colNdsAmount, colNomenclatureName, colOriginalPrice, colOstatokQty, colPaymentAcquiringCommission, colPaymentCardNumber, colPaymentFirstQty, colPaymentNomenclatureName, colPaymentOstatokQty, colPaymentQty, colPaymentRowTotalSum, colPaymentSku, colPaymentSum, colPaymentTotalCashBack, colPaymentTotalPrice, colPaymentTotalPrice2, colPaymentTotalSum, colPaymentTransferStr, colPriceNds, colPriceNoNds, colPriceWithMargin, colQty, colRowMargin, colRowNumber, colSalerClientName, colSalerConsultantName, colSalerConsultantUID, colSalerCreateDateTime, colSalerCreateUser, colSalerDiscountId, colSalerDiscountName, colSalerIsReturn, colSalerNdsAmount, colSalerNdsPercent, colSalerNdsTotalSum, colSalerQty, colSalerQtyPosition, colSalerQtyShopPosition, colSalerQtyShopping, colSalerQtys, colSalerRowNumber, colSalerSaleId, colSalerSaleResult, colSalerServerTime, colSalerShopping, colSalerSmsSetting, colSalerTabsNumber, colSalerTotalMargin, colSalerTotalMarginPersent, colSalerTotalSumWithMargin, colSalerTotalSumm, colSalerTotalSummaWithoutNds, colSku, colTimerMargin, colTotalPrice, colTotalPriceWithMargin, colTotalSum;
+        private global::DevExpress.XtraGrid.GridControl gridControlPayments, gridControlSaleDetail, gridControlSalers;
+        private global::DevExpress.XtraGrid.Views.Grid.GridView gridViewPayments, gridViewSalers;
+        private global::DevExpress.XtraLayout.LayoutControl layoutControl2;
+        private global::DevExpress.XtraLayout.LayoutControlGroup layoutControlGroup2, layoutControlRoot;
+        private global::DevExpress.XtraLayout.LayoutControlItem layoutControlItemIdentification, layoutControlItemSave;
+        private global::System.Windows.Forms.BindingSource listSalePaymentBindingSource, listSalerBindingSource;
     }
 }
