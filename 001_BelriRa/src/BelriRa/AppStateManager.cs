@@ -141,6 +141,15 @@ namespace BelriRa
 
         #region CheckIfLicenseIsValid
 
+        /// <summary>
+        /// The session stays valid while its user is still active in the database.
+        /// </summary>
+        internal static bool IsSessionValid()
+        {
+            using (var context = KassaContextFactory.CreateContext())
+                return context.Users.Any(u => u.Id == User.Id && u.IsActive);
+        }
+
         internal static bool IsLicenseAvailableAndComputerBinded()
         {
             using (var context = KassaContextFactory.CreateContext())

@@ -140,7 +140,7 @@ namespace BelriRa
                 var fileVersion = FileVersionInfo.GetVersionInfo(System.Reflection.Assembly.GetExecutingAssembly().Location);
                 var v = fileVersion.FileVersion;
                 var pName = fileVersion.ProductName;
-                var domain = viewModel.GetDomainName();
+                var domain = AppStateManager.Domain;
                 // The client name joins the domain, branch and hardware id with "::" separators
                 // and ends with ":NewApp". The hub can use it to tell each register apart.
                 _centralHUBClient = new BelriRa.Managers.CentralHUBClient(10000, AppConfigManager.Model.CentralHubUrl, domain + "::" + AppStateManager.BranchName + "::" + AppLicenseManager.GetHardwareId() + ":NewApp",
