@@ -96,7 +96,7 @@ namespace BelriRa
         {
             // Limit is 10 open documents; lacking the AddNewSale permission is reported with the
             // same message as reaching the limit.
-            if (tabbedView1.Documents.Count >= 10 || !UserPermisionManager.HasAccess((int)Permissions.Menu.AddNewSale))
+            if (tabbedView1.Documents.Count >= 10 || !UserPermisionManager.HasAccess("rightCashbox"))
                 throw new Exception("Создать лимит открытых окон!");
 
             var saleDetailForm = new SaleDetailForm();
@@ -158,7 +158,7 @@ namespace BelriRa
             try
             {
                 ShowLoadingPanel();
-                MedicineRestGridControlRefresh();
+                restView.LoadRest();
                 CloseLoadingPanel();
             }
             catch (Exception exception)
@@ -473,7 +473,7 @@ namespace BelriRa
                     // Product labels are treated specially only while fiscalization is enabled;
                     // otherwise the scanned text goes straight into the rest grid as a plain
                     // barcode.
-                    if (_fiscalizationManagerFactory.IsFiscalizationEnabled && ApplicationHelper.IsProductLabel(_keyChars))
+                    if (_fiscalizationManagerFactory.IsFiscalizationEnabled && NordaRo.DataConfigurations.ProductLabelHelper.IsProductLabel(_keyChars))
                     {
                         // When the online check is on, any exception from the label parse or the
                         // status request drops the scan entirely, so the label is not added to the
@@ -482,13 +482,13 @@ namespace BelriRa
                         {
                             try
                             {
-                               ProductLabelInfoForAPI productLabelInfoForApi =  ApplicationHelper.GetProductLabelInfoForApi(_keyChars);
+                               ProductLabelInfoForAPI productLabelInfoForApi =  NordaRo.DataConfigurations.ProductLabelHelper.GetProductLabelInfoForAPI(_keyChars);
                                xTraceResponseRootModel xTraceResponseRootModel =
                                    xTraceUzManager.Manager.CheckStatusOnline(productLabelInfoForApi.ProductLabel);
 
                                if (xTraceResponseRootModel.Results != null && xTraceResponseRootModel.Results[0].TurnoverData.OwnerInfo != null && xTraceResponseRootModel.Results.Count == 0)
                                 {
-                                    NotificationService.ShowErrorMessageBox("Продукт с таким данным не зарегистрирован!", null);
+                                    WinFormsApp3.XtraMessageBoxHelper.ShowError("Продукт с таким данным не зарегистрирован!", null);
                                     _keyChars = string.Empty;
                                     return;
                                 }
@@ -852,7 +852,7 @@ namespace BelriRa
             }
             catch (Exception exception)
             {
-                ApplicationHelper.ExceptionLog(exception);
+                exception.WriteErrorToFile();
             }
         }
 

@@ -529,7 +529,7 @@ namespace BelriRa
         private void barButtonItem100_ItemClick(object sender, ItemClickEventArgs e)
         {
             // The dialog returns early only on No; any other result goes on to the launch.
-            if (MessageHelper.ShowQuestion("Расчет BarcodeService Init, Process and closing запустится автоматически и потом закроется. Хотите запустить?", null) == DialogResult.No)
+            if (WinFormsApp3.XtraMessageBoxHelper.ShowQuestion("Расчет BarcodeService Init, Process and closing запустится автоматически и потом закроется. Хотите запустить?", null) == DialogResult.No)
             {
                 return;
             }

@@ -52,7 +52,7 @@ namespace BelriRa
 
                 ShowLoadingPanel();
 
-                RefreshProducts();
+                restView.LoadRest();
                 barCheckItem1.Checked = AppConfigManager.Model.ProductAutoOrder;
                 // The handler is attached only after the saved value has been assigned, so loading
                 // the setting does not fire the change handler.
@@ -382,6 +382,27 @@ namespace BelriRa
             StopTimers();
             if (_centralHUBClient != null)
                 StopCentralHubClient();
+            ReleaseRawInput();
+        }
+
+        /// <summary>
+        /// The shift's reports are enabled while a shift is open.
+        /// </summary>
+        private void ButtonsIsEnabledForShift(bool enabled)
+        {
+            barButtonItem4.Enabled = fiscalizationBarButtonItem.Enabled = enabled || AppStateManager.Shift != null;
+        }
+
+        // The document active before the receipt journal opened gets the focus back after it.
+        private Form _tabBeforeJournal;
+
+        private void OpenActiveTab() => _tabBeforeJournal = ActiveDocumentForm;
+
+        private void CompleteActiveTab() => _tabBeforeJournal?.Activate();
+
+        private void DisposeResources()
+        {
+            UnsubscribeEvents();
             ReleaseRawInput();
         }
 
