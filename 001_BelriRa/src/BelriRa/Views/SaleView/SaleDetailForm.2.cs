@@ -200,7 +200,7 @@ namespace BelriRa.Views.SaleView
         {
             var totalAmount = _viewModel.Items.Sum(x => x.TotalAmount);
 
-            _viewModel.Reload();
+            _viewModel.Load();
 
             if (totalAmount != _viewModel.Items.Sum(x => x.TotalAmount))
             {
@@ -440,7 +440,7 @@ namespace BelriRa.Views.SaleView
                 AppConfigManager.Model.ShowReccomendationPanel = checkButtonToggle.Checked;
                 AppConfigManager.Save();
                 RecommendationPanelVisibility(checkButtonToggle.Checked);
-                LoadData(_viewModel.PerformReccomendationProductsPanel);
+                LoadData(_viewModel.RefreshRecommends);
             }
             catch (Exception x)
             {
@@ -592,7 +592,7 @@ namespace BelriRa.Views.SaleView
             {
                 var totalAmount = _viewModel.Items.Sum(x => x.TotalAmount);
 
-                _viewModel.Reload();
+                _viewModel.Load();
 
                 if (totalAmount != _viewModel.Items.Sum(x => x.TotalAmount))
                 {

@@ -32,9 +32,9 @@ namespace BelriRa.Views.SaleView
             try
             {
                 var selectedItem = (SaleItemModel)gridView1.GetFocusedRow();
-                // Stop with a warning, before any discount dialog opens, when HasSale is false for
+                // Stop with a warning, before any discount dialog opens, when HasDiscount is false for
                 // this product.
-                if (!_viewModel.HasSale(selectedItem.ProductId))
+                if (!_viewModel.HasDiscount(selectedItem.ProductId))
                 {
                     XtraMessageBox.Show(@"Нет возможности оформления продажу товар не по рецепту. Сохраните чек.", @"Сообщение", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
@@ -168,7 +168,7 @@ namespace BelriRa.Views.SaleView
             // Reset the search mode to its first entry, so the search text built from a new
             // prescription starts in that mode.
             radioGroupMode.SelectedIndex = 0;
-            _viewModel.ApplyPrescription(prescriptions);
+            _viewModel.PriceStockUpdate(prescriptions);
             layoutControlGroup2.Visibility = LayoutVisibility.Always;
             // Remember whether the recommendation panel was shown before it is hidden, so
             // ClosePrescription can restore it. This must stay before the
@@ -215,7 +215,7 @@ namespace BelriRa.Views.SaleView
         public void ClosePrescription()
         {
             layoutControlGroup2.Visibility = LayoutVisibility.Never;
-            _viewModel.ClosePrescription();
+            _viewModel.ClearDoseDict();
             // Restore the panel to the state it had before the prescription was opened.
             RecommendationPanelVisibility(_recommendationsWereVisible);
         }

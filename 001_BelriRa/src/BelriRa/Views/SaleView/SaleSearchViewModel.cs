@@ -7,7 +7,6 @@ using LanvoLix;
 using LanvoLix.Models.Documents;
 using LanvoLix.Models.Documents.Sales;
 using LanvoLix.Models.Settings;
-using BelriRa.Properties;
 using BelriRa.Views.DocumentView.SaleView;
 using BelriRa.Views.SaleReturnView;
 using System;

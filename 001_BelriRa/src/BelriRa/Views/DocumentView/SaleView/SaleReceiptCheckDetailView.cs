@@ -226,9 +226,9 @@ namespace BelriRa.Views.DocumentView.SaleView
             }
 
             // Each grid is wrapped with its own key, so the grids keep separate settings.
-            new BaseGridView(gridView1, PAMPSLBLgyTTDNc4uTc.pNmpSKBMMaWj2IKBTh6.GjBT6aGO3jj(133884));
-            new BaseGridView(gridView2, PAMPSLBLgyTTDNc4uTc.pNmpSKBMMaWj2IKBTh6.GjBT6aGO3jj(133952));
-            new BaseGridView(gridView3, PAMPSLBLgyTTDNc4uTc.pNmpSKBMMaWj2IKBTh6.GjBT6aGO3jj(134020));
+            new BelriRa.Helpers.GridControlLayoutSaver(gridView1, PAMPSLBLgyTTDNc4uTc.pNmpSKBMMaWj2IKBTh6.GjBT6aGO3jj(133884));
+            new BelriRa.Helpers.GridControlLayoutSaver(gridView2, PAMPSLBLgyTTDNc4uTc.pNmpSKBMMaWj2IKBTh6.GjBT6aGO3jj(133952));
+            new BelriRa.Helpers.GridControlLayoutSaver(gridView3, PAMPSLBLgyTTDNc4uTc.pNmpSKBMMaWj2IKBTh6.GjBT6aGO3jj(134020));
 
 
             var fiscalizationManagerFactory = new FiscalizationManagerFactory();
@@ -347,7 +347,7 @@ namespace BelriRa.Views.DocumentView.SaleView
                     if (MELDEVIOManager.CheckPackQrCodeUrl(_barcode))
                         _barcode = MELDEVIOManager.GetCodeFromUrl(_barcode);
 
-                    _bviewModel.SearchBarcode(_barcode);
+                    _bviewModel.SetCheckedByLabel(_barcode);
 
                     // Clearing the buffer and the flag together lets the next scan start from an
                     // empty string and switch the layout again.
@@ -398,7 +398,7 @@ namespace BelriRa.Views.DocumentView.SaleView
 
             foreach (var item in _bviewModel.ItemsForCheck)
             {
-                _bviewModel.ChangeByQuantity(item.Id, true);
+                _bviewModel.SetChecked(item.Id, true);
             }
         }
 
@@ -412,10 +412,10 @@ namespace BelriRa.Views.DocumentView.SaleView
                 btnSaveForeignApt.PerformClick();
 
             // The state is captured before the change so a state transition caused by
-            // ChangeByQuantity can be detected and the format button triggered.
+            // SetChecked can be detected and the format button triggered.
             SaleState currentState = _bviewModel.Model.ReceiptState;
 
-            _bviewModel.ChangeByQuantity(selectItem.Id, true);
+            _bviewModel.SetChecked(selectItem.Id, true);
             if (fConstructor.Checked)
                 searchRestControl.Focus();
 
@@ -478,7 +478,7 @@ namespace BelriRa.Views.DocumentView.SaleView
 
             // Captured before removal for the same state-transition check as in AddFocusedItem.
             SaleState currentState = _bviewModel.Model.ReceiptState;
-            _bviewModel.ChangeByQuantity(model.Id, false);
+            _bviewModel.SetChecked(model.Id, false);
 
             // The handle is read after the item is removed and reused as the new focus, so focus
             // stays on the same row index.
