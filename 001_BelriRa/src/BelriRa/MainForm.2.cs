@@ -409,12 +409,12 @@ namespace BelriRa
 
             if (AppConfigManager.InputFromBarcodeDevice)
             {
-                // Scanner characters must be read in the layout saved in _oldInputLanguage; the
+                // Scanner characters must be read in the layout saved in targetInputLang; the
                 // switch is skipped for the Enter key (VKey 13) and while the window is inactive.
-                if (_oldInputLanguage != null && e.KeyPressEvent.VKey != 13 &&
-                    InputLanguage.CurrentInputLanguage.LayoutName != _oldInputLanguage.LayoutName && IsActive)
+                if (targetInputLang != null && e.KeyPressEvent.VKey != 13 &&
+                    InputLanguage.CurrentInputLanguage.LayoutName != targetInputLang.LayoutName && IsActive)
                 {
-                    InputLanguage.CurrentInputLanguage = _oldInputLanguage;
+                    InputLanguage.CurrentInputLanguage = targetInputLang;
                 }
             }
 
@@ -442,7 +442,7 @@ namespace BelriRa
 
                 if (e.KeyChar == '\r')
                 {
-                    InputLanguage.CurrentInputLanguage = _currentInputLanguage;
+                    InputLanguage.CurrentInputLanguage = originalInputLang;
 
                     // Codes with the delayed no-cash receipt prefix are not products: the receipt
                     // number is extracted, the cheque is looked up, and not-closed documents are
@@ -473,7 +473,7 @@ namespace BelriRa
                     // Product labels are treated specially only while fiscalization is enabled;
                     // otherwise the scanned text goes straight into the rest grid as a plain
                     // barcode.
-                    if (_fiscalizationManagerFactory.IsFiscalizationEnabled && NordaRo.DataConfigurations.ProductLabelHelper.IsProductLabel(_keyChars))
+                    if (_factory.IsFiscalizationEnabled && NordaRo.DataConfigurations.ProductLabelHelper.IsProductLabel(_keyChars))
                     {
                         // When the online check is on, any exception from the label parse or the
                         // status request drops the scan entirely, so the label is not added to the

@@ -35,6 +35,8 @@ namespace BelriRa
         // Guards of the periodic checks, the one-time stock refresh request and the sync status item.
         private bool _isCheckingHub, _isCheckingTime, _isCheckingSession, _refreshRestRequested, isCheckingUpdate, IsRestoringPreviousDocuments, _isSyncing, _syncAll;
         private BarStaticItem syncStatusBarStaticItem;
+        // Characters of a scanned code, gathered until Enter.
+        private string _keyChars = string.Empty;
 
          /// <summary>
          /// Runs once when the form opens. The order matters: the timers start first, then products
