@@ -15,15 +15,7 @@ using MELDEVIO.VirtualPOS.MeldevioJsonModel.Checks;
 using MELDEVIO.VirtualPOS.MeldevioJsonModel.Events;
 using OnlineNKM;
 using LanvoLix;
-using LanvoLix.Entities;
-using LanvoLix.Model.Branch;
-using LanvoLix.Model.Object.ReceiptContracts;
-using LanvoLix.Models.Nomenklatures;
-using LanvoLix.Models.Other;
 using LanvoLix.Models.Settings;
-using LanvoLix.Models.Shift;
-using LanvoLix.Models.VirtualPOS.Response.OnlineNkm;
-using LanvoLix.Models.VirtualPOS.Response.Report;
 using BelriRa.Helpers;
 using BelriRa.Managers;
 using BelriRa.Managers.xTraceUZ;
@@ -31,7 +23,6 @@ using BelriRa.MELDEVIOFiscalization;
 using BelriRa.Properties;
 using BelriRa.Views;
 using BelriRa.Views.BarcodeReaderDevice;
-using BelriRa.Views.InfoForms;
 using BelriRa.Views.ProductOrderView;
 using BelriRa.Views.Reports.ProductMovement;
 using BelriRa.Views.RestView;
@@ -40,13 +31,8 @@ using BelriRa.Views.SaleView.SalePrint;
 using BelriRa.Views.SearchByBranch;
 using BelriRa.Views.ShiftView;
 using BelriRa.Views.VirtualPOS;
-using LanvoLix.Models.Fiscalization;
-using RenriRen.Device.Models;
-using RenriRen.Device.Services.ShtrafMK800;
-using RenriRen.Device.Services.SpreadTD288;
 using RawInput_dll;
 using NordaRo.Helpers;
-using Constants = BelriRa.Helpers.Constants;
 
 namespace BelriRa
 {
@@ -59,14 +45,14 @@ namespace BelriRa
             get
             {
                 // Текущий документ
-                if (dockingManager != null)
+                if (tabbedView1 != null)
                 {
                     // проверияем на наличие открытых окон
-                    if (dockingManager.ActiveFloatDocument != null)
-                        return dockingManager.ActiveFloatDocument.Control as Form;
+                    if (tabbedView1.ActiveFloatDocument != null)
+                        return tabbedView1.ActiveFloatDocument.Control as Form;
                     // проверияем на наличие открытых окон
-                    if (dockingManager.ActiveDocument != null)
-                        return dockingManager.ActiveDocument.Control as Form;
+                    if (tabbedView1.ActiveDocument != null)
+                        return tabbedView1.ActiveDocument.Control as Form;
                 }
 
                 return null;
@@ -110,7 +96,7 @@ namespace BelriRa
         {
             // Limit is 10 open documents; lacking the AddNewSale permission is reported with the
             // same message as reaching the limit.
-            if (dockingManager.Documents.Count >= 10 || !UserPermisionManager.HasAccess((int)Permissions.Menu.AddNewSale))
+            if (tabbedView1.Documents.Count >= 10 || !UserPermisionManager.HasAccess("rightCashbox"))
                 throw new Exception("Создать лимит открытых окон!");
 
             var saleDetailForm = new SaleDetailForm();
@@ -119,7 +105,7 @@ namespace BelriRa
             // the rest search.
             saleDetailForm.Disposed += SaleDetailForm_Disposed;
             saleDetailForm.Show();
-            saleAndReturnControl1.Focus();
+            restView.Focus();
         }
 
         /// <summary>
@@ -130,7 +116,7 @@ namespace BelriRa
         private void SaleDetailForm_Disposed(object sender, EventArgs e)
         {
             ((SaleDetailForm)sender).MdiParent = null;
-            saleAndReturnControl1.Focus();
+            restView.Focus();
         }
 
         private void RestoreOpenedDocuments()
@@ -172,7 +158,7 @@ namespace BelriRa
             try
             {
                 ShowLoadingPanel();
-                MedicineRestGridControlRefresh();
+                restView.LoadRest();
                 CloseLoadingPanel();
             }
             catch (Exception exception)
@@ -229,7 +215,7 @@ namespace BelriRa
                 if (AppConfigManager.Model.StartWorkAutomatically)
                 {
                     PubSub.RefreshMainForm();
-                    shiftOpenControl.ShiftMenuOpenBarButtonItem_ItemClick(sender, e);
+                    shiftOpenControl_ShiftDetailRefreshEvent1(shiftOpenControl, new ItemClickEventArgs(shiftOpenControl));
                     PubSub.RefreshRest();
                 }
             }
@@ -392,13 +378,13 @@ namespace BelriRa
                 // When called from a background thread, the logout is marshalled to the UI thread,
                 // since forms and timers must be touched there.
                 if (InvokeRequired)
-                    Invoke(new Action(LogOutFromUiThread));
+                    Invoke(new Action(LogOutAndStartLoginForm));
                 else
                 {
                     // Timers are stopped before documents are saved, so a tick cannot change them
                     // while they are being written.
                     StopTimers();
-                    SaveOpenedDocuments();
+                    SaveAllOpenedDocuments();
 
                     // The LogOut flag tells MainForm_FormClosing to skip the exit prompt on the
                     // close that follows.
@@ -423,20 +409,20 @@ namespace BelriRa
 
             if (AppConfigManager.InputFromBarcodeDevice)
             {
-                // Scanner characters must be read in the layout saved in _oldInputLanguage; the
+                // Scanner characters must be read in the layout saved in targetInputLang; the
                 // switch is skipped for the Enter key (VKey 13) and while the window is inactive.
-                if (_oldInputLanguage != null && e.KeyPressEvent.VKey != 13 &&
-                    InputLanguage.CurrentInputLanguage.LayoutName != _oldInputLanguage.LayoutName && IsActive)
+                if (targetInputLang != null && e.KeyPressEvent.VKey != 13 &&
+                    InputLanguage.CurrentInputLanguage.LayoutName != targetInputLang.LayoutName && IsActive)
                 {
-                    InputLanguage.CurrentInputLanguage = _oldInputLanguage;
+                    InputLanguage.CurrentInputLanguage = targetInputLang;
                 }
             }
 
             // Focus moves to the rest search so scanned characters do not land in whatever control
             // the cashier last used.
-            if (AppConfigManager.InputFromBarcodeDevice && !this.saleAndReturnControl1.searchRestControl.Focused)
+            if (AppConfigManager.InputFromBarcodeDevice && !this.restView.searchRestControl.Focused)
             {
-                saleAndReturnControl1.searchRestControl.Focus();
+                restView.searchRestControl.Focus();
             }
         }
 
@@ -456,7 +442,7 @@ namespace BelriRa
 
                 if (e.KeyChar == '\r')
                 {
-                    InputLanguage.CurrentInputLanguage = _currentInputLanguage;
+                    InputLanguage.CurrentInputLanguage = originalInputLang;
 
                     // Codes with the delayed no-cash receipt prefix are not products: the receipt
                     // number is extracted, the cheque is looked up, and not-closed documents are
@@ -487,7 +473,7 @@ namespace BelriRa
                     // Product labels are treated specially only while fiscalization is enabled;
                     // otherwise the scanned text goes straight into the rest grid as a plain
                     // barcode.
-                    if (_fiscalizationManagerFactory.IsFiscalizationEnabled && ApplicationHelper.IsProductLabel(_keyChars))
+                    if (_factory.IsFiscalizationEnabled && NordaRo.DataConfigurations.ProductLabelHelper.IsProductLabel(_keyChars))
                     {
                         // When the online check is on, any exception from the label parse or the
                         // status request drops the scan entirely, so the label is not added to the
@@ -496,13 +482,13 @@ namespace BelriRa
                         {
                             try
                             {
-                               ProductLabelInfoForAPI productLabelInfoForApi =  ApplicationHelper.GetProductLabelInfoForApi(_keyChars);
+                               ProductLabelInfoForAPI productLabelInfoForApi =  NordaRo.DataConfigurations.ProductLabelHelper.GetProductLabelInfoForAPI(_keyChars);
                                xTraceResponseRootModel xTraceResponseRootModel =
                                    xTraceUzManager.Manager.CheckStatusOnline(productLabelInfoForApi.ProductLabel);
 
                                if (xTraceResponseRootModel.Results != null && xTraceResponseRootModel.Results[0].TurnoverData.OwnerInfo != null && xTraceResponseRootModel.Results.Count == 0)
                                 {
-                                    NotificationService.ShowErrorMessageBox("Продукт с таким данным не зарегистрирован!", null);
+                                    WinFormsApp3.XtraMessageBoxHelper.ShowError("Продукт с таким данным не зарегистрирован!", null);
                                     _keyChars = string.Empty;
                                     return;
                                 }
@@ -517,12 +503,12 @@ namespace BelriRa
 
                         // Reached when the online check is off or the label passed it; the label
                         // is searched or added in the active document.
-                        saleAndReturnControl1.SearchOrAddProductLabel(_keyChars);
+                        restView.SearchOrAddProductLabel(_keyChars);
                     }
                     else
                     {
-                        saleAndReturnControl1.restGridView.Focus();
-                        saleAndReturnControl1.AddRestModelToDocument(_keyChars);
+                        restView.restGridView.Focus();
+                        restView.AddRestModelToDocument(_keyChars);
                     }
                     _keyChars = string.Empty;
                     return;
@@ -594,7 +580,7 @@ namespace BelriRa
             // Выйти в остаток
             if (e.KeyCode == Keys.Escape)
             {
-                saleAndReturnControl1.searchRestControl.Focus();
+                restView.searchRestControl.Focus();
             }
 
             // нал быстрая оплата
@@ -649,7 +635,7 @@ namespace BelriRa
             {
                 try
                 {
-                    saleAndReturnControl1.ShowAnalogForm();
+                    restView.ShowAnalogForm();
                 }
                 catch (Exception ex)
                 {
@@ -663,7 +649,7 @@ namespace BelriRa
                 // or return document.
                 e.Handled = Capture;
 
-                if (saleAndReturnControl1.restGridView.IsFocusedView)
+                if (restView.restGridView.IsFocusedView)
                 {
                     if (ActiveDocumentForm is SaleDetailForm)
                         (ActiveDocumentForm as SaleDetailForm).gridView1.Focus();
@@ -673,7 +659,7 @@ namespace BelriRa
                 }
                 else
                 {
-                    this.saleAndReturnControl1.restGridView.Focus();
+                    this.restView.restGridView.Focus();
                 }
             }
 
@@ -693,7 +679,7 @@ namespace BelriRa
             // Добавить в заявку
             if (e.Control && e.KeyCode == Keys.Insert)
             {
-                var prod = saleAndReturnControl1.GetRestModelByGridViewRow();
+                var prod = restView.GetRestModelByGridViewRow();
                 if (prod == null) return;
                 var shiftDetailForm = new ProductOrderForm(prod.ProductName, prod.ProductId);
                 shiftDetailForm.ShowDialog();
@@ -741,7 +727,7 @@ namespace BelriRa
                 SaveAllOpenedDocuments();
                 var barcodeDefindeDetailView = new BarcodeDefindeDetailView();
                 barcodeDefindeDetailView.ShowDialog();
-                LoadOpenedDocuments();
+                OpenNotClosedSales();
                 AppConfigManager.Init();
             }
             catch (Exception ex)
@@ -866,7 +852,7 @@ namespace BelriRa
             }
             catch (Exception exception)
             {
-                ApplicationHelper.ExceptionLog(exception);
+                exception.WriteErrorToFile();
             }
         }
 
