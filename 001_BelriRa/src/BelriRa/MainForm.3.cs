@@ -19,8 +19,6 @@ using System.Drawing.Printing;
 using BelriRa.Helpers;
 using Managers.UDS;
 using Managers;
-using static Managers.UDS.AccrualCalculator;
-using BelriRa.Views.DocumentView.SaleReturnView;
 using BelriRa.Views.MoneOperationView;
 using BelriRa.Views.ShiftView;
 using BelriRa.MELDEVIOFiscalization;
@@ -34,10 +32,6 @@ using BelriRa.Views.ProductPromotion;
 using BelriRa.Views.ProductLabel;
 using BelriRa.Views.UDS;
 using System.Linq.Expressions;
-using BelriRa.Helpers.HTTP;
-using BelriRa.Views.SearchView.ProductSearch;
-using BelriRa.Components;
-using BelriRa.Views.REPORTS.Reports;
 using NordaRo.Helpers;
 
 namespace BelriRa

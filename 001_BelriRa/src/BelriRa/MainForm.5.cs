@@ -8,7 +8,6 @@ using BelriRa.Managers;
 using NordaRo.Helpers;
 using BelriRa.Services;
 using BelriRa.Views;
-using BelriRa.Repositories;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraBars;
 using Microsoft.AspNet.SignalR.Client;

@@ -2,7 +2,6 @@ using DevExpress.Utils;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using BelriRa;
-using BelriRa.Repozitories;
 using System;
 using System.IO;
 using System.Linq;

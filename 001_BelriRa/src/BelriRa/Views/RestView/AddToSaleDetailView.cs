@@ -1,5 +1,3 @@
-using LanvoLix.DataContext.Received;
-using BelriRa.DashBoard;
 
 namespace BelriRa.Views.RestView
 {
@@ -9,7 +7,6 @@ namespace BelriRa.Views.RestView
     using DevExpress.XtraLayout;
     using DevExpress.XtraLayout.Utils;
     using BelriRa.Helpers;
-    using BelriRa.ViewModels;
     using BelriRa.MELDEVIOFiscalization;
     using BelriRa.Views;
     using BelriRa.Views.ProductLabel;

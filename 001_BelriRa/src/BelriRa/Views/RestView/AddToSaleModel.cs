@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
-using NordaRo.Extensions;
 
 namespace BelriRa.Views.RestView
 {

@@ -1,5 +1,4 @@
 using Newtonsoft.Json;
-using LanvoLix.MsSql.Conactors.StoreHouses;
 using System;
 using System.Collections.Generic;
 using System.Data.Entity;
