@@ -29,13 +29,13 @@ namespace BelriRa.OnlinePayment
                 throw new Exception("Отменена транзакция оператором");
             }
             var response= uzumBankApiClient.PaymentQRPass((long)(cardAmount * 100), f.otp_date, null, null);
-            if (response == null || response.Payment_status != Enum.PaymentStatusEnum.PROCESSING.ToString())
+            if (response == null || response.Payment_status != UzumBank_Library.Enum.PaymentStatusEnum.PROCESSING.ToString())
             {
                 throw new Exception("Ошибка при оплате.Данные по транзакций:" + response?.Error_message);
             }
             System.Threading.Thread.Sleep(3000);
             var checkResponse=uzumBankApiClient.CheckPaymentStatus(response.Payment_id);
-            if (checkResponse.Payment_status!=Enum.PaymentStatusEnum.PROCESSING.ToString())
+            if (checkResponse.Payment_status!=UzumBank_Library.Enum.PaymentStatusEnum.PROCESSING.ToString())
             {
                 throw new Exception("Ошибка при оплате.Данные по транзакций:" + response.Error_message);
             }

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using PaymeLibrary.ResponceModels;
+using PaymeLibrary.RequestModels;
 namespace Payme.ReceiptModel
 {
      /// <summary>
@@ -13,7 +14,7 @@ namespace Payme.ReceiptModel
         public long date { set; get; }
         public long amount { set; get; }
         public Account account { set; get; }
-        public receipt_type receipt_type { set; get; }
+        public int receipt_type { set; get; }
         public long? pay_time { set; get; }   
         public long? cancel_time { set; get; }
         public int state { set; get; }

@@ -1,6 +1,7 @@
 using System;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
+using NordaRo.Helpers;
 using DevExpress.LookAndFeel;
 using DevExpress.XtraDataLayout;
 using DevExpress.XtraEditors;
@@ -43,7 +44,7 @@ namespace BelriRa.OnlinePayment.Xazna
             }
             catch (Exception ex)
             {
-                MessageService.ShowError(ex);
+                ex.ShowError();
             }
         }
 
@@ -61,7 +62,7 @@ namespace BelriRa.OnlinePayment.Xazna
             }
             catch (Exception ex)
             {
-                MessageService.ShowError(ex);
+                ex.ShowError();
             }
 
             base.OnShown(e);

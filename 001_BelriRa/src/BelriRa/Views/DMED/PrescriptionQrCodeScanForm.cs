@@ -73,7 +73,6 @@ namespace BelriRa.Views.DMED
                 }
                 catch (Exception ex)
                 {
-                    GlobalReflection.WriteStackTrace(ex);
                     ex.WriteErrorToFile();
                     // Selecting the text lets the next scan overwrite it instead of appending.
                     txtQRCodeInput.SelectAll();
@@ -127,7 +126,6 @@ namespace BelriRa.Views.DMED
             }
             catch (Exception ex)
             {
-                GlobalReflection.WriteStackTrace(ex);
                 ex.WriteErrorToFile();
             }
         }

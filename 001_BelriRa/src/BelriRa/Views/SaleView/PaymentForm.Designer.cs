@@ -973,7 +973,7 @@ namespace BelriRa.Views.SaleView
         {
             try
             {
-                if (!UserPermisionManager.HasAccess(DmedStreing.applyLoyalty))
+                if (!UserPermisionManager.HasAccess("CHECK_PAYMENT"))
                 {
                     return;
                 }

@@ -105,7 +105,7 @@ namespace BelriRa.Views.SaleView
 
         private void RefreshApplyLoyaltyCardDialogAccess()
         {
-            if (UserPermisionManager.HasAccess(DmedStreing.applyLoyalty))
+            if (UserPermisionManager.HasAccess("CHECK_PAYMENT"))
             {
                 lcgApplyLoyaltyCardDialog.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Always;
                 return;
@@ -134,7 +134,7 @@ namespace BelriRa.Views.SaleView
                     // skipped when no UDS customer was chosen.
                     if (saleModel.Card > UdsCustomer?.user.participant.points)
                     {
-                        MessageBoxHelper.Show(string.Format("Для списания доступно {0} бонусов!", UdsCustomer.user.participant.points));
+                        WinFormsApp3.XtraMessageBoxHelper.ShowMessage(string.Format("Для списания доступно {0} бонусов!", UdsCustomer.user.participant.points));
                         return;
                     }
                 }

@@ -559,16 +559,16 @@ namespace BelriRa.Views.SaleView
                 if (AppConfigManager.Model.SaleDelayPrintContent && AppConfigManager.Model.SaleDelayPrintBarcode)
                 {
                     _viewModel.Load();
-                    MELDEVIOPrintManager.PrintControl(new BelriRa.Views.SaleView.SalePrint.PreliminarySalePrintPriveiw(this._viewModel.Model, this._viewModel.Items, number, preSaleReceiptConfirmationForm.Notes).MainPanel);
+                    Printing.ReceiptPrinter.PrintPanel(new BelriRa.Views.SaleView.SalePrint.PreliminarySalePrintPriveiw(this._viewModel.Model, this._viewModel.Items, number, preSaleReceiptConfirmationForm.Notes).MainPanel);
                 }
                 else if (AppConfigManager.Model.SaleDelayPrintContent)
                 {
                     _viewModel.Load();
-                    MELDEVIOPrintManager.PrintControl(new BelriRa.Views.SaleView.SalePrint.PreliminarySalePrintPriveiw(this._viewModel.Model, this._viewModel.Items, "", preSaleReceiptConfirmationForm.Notes).MainPanel);
+                    Printing.ReceiptPrinter.PrintPanel(new BelriRa.Views.SaleView.SalePrint.PreliminarySalePrintPriveiw(this._viewModel.Model, this._viewModel.Items, "", preSaleReceiptConfirmationForm.Notes).MainPanel);
                 }
                 else if (AppConfigManager.Model.SaleDelayPrintBarcode)
                 {
-                    MELDEVIOPrintManager.PrintControl(new BelriRa.Views.DocumentView.SaleView.PrintForms.DelayedReceipBarcodePrint(number, preSaleReceiptConfirmationForm.Notes, _viewModel.DisplayTotalSales).MainPanel);
+                    Printing.ReceiptPrinter.PrintPanel(new BelriRa.Views.DocumentView.SaleView.PrintForms.DelayedReceipBarcodePrint(number, preSaleReceiptConfirmationForm.Notes, _viewModel.DisplayTotalSales).MainPanel);
                 }
 
                 // The sale is delayed only after printing has been attempted, so a printing

@@ -417,9 +417,8 @@ namespace BelriRa.Views.DocumentView.SaleView.PrintForms
                     foreach (var label in item.ProductLabelList)
                     {
 
-                        // Each label is formatted by its own extension method. A null result
-                        // prints as an empty row.
-                        string ProdLabel = label.FormatProductLabel();
+                        // Each label is trimmed to its marking code; an unrecognised code throws.
+                        string ProdLabel = NordaRo.DataConfigurations.ProductLabelHelper.GetProductLabel(label);
                         ProductsControl.Children.Add(new TextBlock
                         {
                             FontFamily = new FontFamily("Courier New"),
