@@ -417,7 +417,7 @@ namespace BelriRa.Views.DocumentView.SaleView.PrintForms
                     foreach (var label in item.ProductLabelList)
                     {
 
-                        // Each label is trimmed to its marking code; an unrecognised code throws.
+                        // Each label is trimmed to its printable part by ProductLabelHelper.
                         string ProdLabel = NordaRo.DataConfigurations.ProductLabelHelper.GetProductLabel(label);
                         ProductsControl.Children.Add(new TextBlock
                         {
