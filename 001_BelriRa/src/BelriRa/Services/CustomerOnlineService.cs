@@ -9,7 +9,7 @@ namespace BelriRa.Services
         /// </summary>
         public CreditLimitInfo CheckBalance(Guid customerId)
         {
-            var response = AppStateManager.HttpService.JSONGet<CreditLimitInfo>($"/User/UserCustomerCreditLimit?customerId={customerId}");
+            var response = Managers.API.ApiManager.Instance.GET<CreditLimitInfo>($"/User/UserCustomerCreditLimit?customerId={customerId}");
             if (response != null)
                 return response;
 

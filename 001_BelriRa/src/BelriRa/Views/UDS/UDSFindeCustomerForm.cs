@@ -7,6 +7,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
+using NordaRo.Helpers;
 
 namespace BelriRa.Views.UDS
 {
@@ -133,7 +134,7 @@ namespace BelriRa.Views.UDS
 			catch (Exception ex)
 			{
 				CloseLoadingPanel();
-				ShowInformation.Log(ex);
+				ex.ShowError();
 			}
 			finally
 			{
