@@ -31,6 +31,7 @@ using System.IO.Ports;
 using System.Net.Http;
 using DevExpress.XtraEditors.Controls;
 using System.Diagnostics.Eventing;
+using NordaRo.Helpers;
 
 namespace BelriRa
 {
@@ -88,13 +89,13 @@ namespace BelriRa
                 }
                 catch (Exception ex)
                 {
-                    ManagerLogger.Log(ex);
+                    ex.WriteErrorToFile();
                 }
             }
             catch (Exception ex)
             {
                 this.CloseLoadingPanel();
-                ManagerLogger.Log(ex);
+                ex.WriteErrorToFile();
             }
         }
         /// <summary>
@@ -128,7 +129,7 @@ namespace BelriRa
             catch (Exception ex)
             {
                 isCheckingUpdate = false;
-                ManagerLogger.Log(ex);
+                ex.WriteErrorToFile();
             }
             finally
             {
@@ -154,7 +155,7 @@ namespace BelriRa
             }
             catch (Exception ex)
             {
-                ManagerLogger.Log(ex);
+                ex.WriteErrorToFile();
             }
             
         }
@@ -239,7 +240,7 @@ namespace BelriRa
             {
                 this.syncStatusBarStaticItem.Visibility = BarItemVisibility.Never;
                 _isCheckingHub = false;
-                ManagerLogger.Log(ex);
+                ex.WriteErrorToFile();
             }
         }
         private void RefreshCurrentDocs()
@@ -251,7 +252,7 @@ namespace BelriRa
             }
             catch (Exception ex)
             {
-                ManagerLogger.Log(ex);
+                ex.WriteErrorToFile();
             }
             
 
@@ -289,7 +290,7 @@ namespace BelriRa
                 // The flag is cleared here on failure. On success, CheckNetworkTime clears it
                 // itself.
                 _isCheckingTime = false;
-                ManagerLogger.Log(ex);
+                ex.WriteErrorToFile();
                 Logout();
             }
         }

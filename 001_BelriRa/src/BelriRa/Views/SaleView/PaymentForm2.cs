@@ -202,7 +202,7 @@ namespace BelriRa.Views.SaleView
                 _printClick = false;
                 CloseLoadingPanel();
                 ex.ShowError();
-                LogHelper.HelperInformError(ex);
+                ex.ShowError();
                 ex.SendToMonitor();
             }
             CloseLoadingPanel();
@@ -260,7 +260,7 @@ namespace BelriRa.Views.SaleView
                         }
                         catch (Exception ex)
                         {
-                            LogHelper.HelperInformError(ex);
+                            ex.ShowError();
                         }
                     }
                     else
@@ -383,7 +383,7 @@ namespace BelriRa.Views.SaleView
             }
             catch (Exception ex)
             {
-                LogHelper.HelperInformError(ex);
+                ex.ShowError();
             }
 
             try
@@ -398,7 +398,7 @@ namespace BelriRa.Views.SaleView
             }
             catch (Exception ex)
             {
-                LogHelper.HelperInformError(ex);
+                ex.ShowError();
             }
 
             // Printing errors are shown to the cashier but do not undo the sale, which is already
@@ -483,7 +483,7 @@ namespace BelriRa.Views.SaleView
             }
             catch (Exception ex)
             {
-                LogHelper.HelperInformError(ex);
+                ex.ShowError();
             }
         }
 
@@ -570,7 +570,7 @@ namespace BelriRa.Views.SaleView
                 _printClick = false;
                 CloseLoadingPanel();
                 ex.ShowError();
-                LogHelper.HelperInformError(ex);
+                ex.ShowError();
             }
             CloseLoadingPanel();
         }
@@ -627,7 +627,7 @@ namespace BelriRa.Views.SaleView
             catch (Exception ex)
             {
                 this.Show();
-                LogHelper.HelperInformError(ex);
+                ex.ShowError();
             }
         }
         /// <summary>
@@ -645,7 +645,7 @@ namespace BelriRa.Views.SaleView
             }
             catch (Exception ex)
             {
-                LogHelper.HelperInformError(ex);
+                ex.ShowError();
                 e.Cancel = true;
             }
         }
