@@ -158,7 +158,7 @@ namespace BelriRa.Views.SaleView
             InitializeComponent();
             _viewModel = new SaleDetailViewModel(this);
             saleDetailViewModelBindingSource.DataSource = _viewModel;
-            new UserActionsManager(gridView2, PAMPSLBLgyTTDNc4uTc.pNmpSKBMMaWj2IKBTh6.GjBT6aGO3jj(113668));
+            new BelriRa.Helpers.GridControlLayoutSaver(gridView2, PAMPSLBLgyTTDNc4uTc.pNmpSKBMMaWj2IKBTh6.GjBT6aGO3jj(113668));
             _viewModel.New();
             _viewModel.Load();
             LoadGridLayout();
@@ -167,7 +167,7 @@ namespace BelriRa.Views.SaleView
             CheckAccessButton();
             RecommendationPanelVisibility(false);
             showRecomendation.Visible = false;
-            PubSub.RefreshClientWindow(_viewModel.Items);
+            PubSub.InvokeOnViewLoadSaleItems(_viewModel.Items);
         }
 
         /// <summary>
@@ -179,7 +179,7 @@ namespace BelriRa.Views.SaleView
             InitializeComponent();
             _viewModel = new SaleDetailViewModel(this);
             saleDetailViewModelBindingSource.DataSource = _viewModel;
-            new UserActionsManager(gridView2, PAMPSLBLgyTTDNc4uTc.pNmpSKBMMaWj2IKBTh6.GjBT6aGO3jj(113668));
+            new BelriRa.Helpers.GridControlLayoutSaver(gridView2, PAMPSLBLgyTTDNc4uTc.pNmpSKBMMaWj2IKBTh6.GjBT6aGO3jj(113668));
             _viewModel.Attach(saleId);
             _viewModel.Load();
             ShowDiscountInfoIfExists();
@@ -188,7 +188,7 @@ namespace BelriRa.Views.SaleView
             CheckAccessButton();
             RecommendationPanelVisibility(false);
             showRecomendation.Visible = false;
-            PubSub.RefreshClientWindow(_viewModel.Items);
+            PubSub.InvokeOnViewLoadSaleItems(_viewModel.Items);
         }
         /// <summary>
         /// The promotion columns and the plain price column are shown as alternatives. The
@@ -207,7 +207,7 @@ namespace BelriRa.Views.SaleView
         }
         public void LoadGridLayout()
         {
-            new UserActionsManager(gridView1, PAMPSLBLgyTTDNc4uTc.pNmpSKBMMaWj2IKBTh6.GjBT6aGO3jj(113724));
+            new BelriRa.Helpers.GridControlLayoutSaver(gridView1, PAMPSLBLgyTTDNc4uTc.pNmpSKBMMaWj2IKBTh6.GjBT6aGO3jj(113724));
         }
 
         /// <summary>
@@ -285,7 +285,7 @@ namespace BelriRa.Views.SaleView
             addToSaleDecommentailView.AddRequest = (saleId, quantity, productLabel) =>
             {
                 _viewModel.AddItem(batchId, quantity, productLabel);
-                PubSub.RefreshRestInfoFonly();
+                PubSub.RefreshRest();
             };
             addToSaleDecommentailView.LoadInfo(batchId);
             var result = addToSaleDecommentailView.ShowDialog();
@@ -306,11 +306,11 @@ namespace BelriRa.Views.SaleView
             LoadRecommendation();
 
             PubSub.BatchChanged(batchId);
-            PubSub.RefreshClientWindow(_viewModel.Items);
+            PubSub.InvokeOnViewLoadSaleItems(_viewModel.Items);
         }
         public void UpdateClientWindow()
         {
-            PubSub.RefreshClientWindow(_viewModel.Items);
+            PubSub.InvokeOnViewLoadSaleItems(_viewModel.Items);
         }
        
         /// <summary>
@@ -332,7 +332,7 @@ namespace BelriRa.Views.SaleView
             addToSaleDecommentailView.LoadInfo(lineItem.BatchId, lineItem.Quantity,true);
             addToSaleDecommentailView.AddRequest = (batchId, quantity, productLabel) =>
             {
-                _viewModel.UpdateItem(lineItem.Id, quantity, productLabel);
+                _viewModel.UpdateItemQuantity(lineItem.Id, quantity);
             };
             var result = addToSaleDecommentailView.ShowDialog();
             if (result != DialogResult.OK)
@@ -348,13 +348,13 @@ namespace BelriRa.Views.SaleView
             _viewModel.Load();
 
             PubSub.BatchChanged(lineItem.BatchId);
-            PubSub.RefreshClientWindow(_viewModel.Items);
+            PubSub.InvokeOnViewLoadSaleItems(_viewModel.Items);
         }
         public void AddOneQuantity(Guid batchId, String productLabel)
         {
             decimal quantity = 1;
             var saleItemId = Guid.NewGuid();
-            var item = _viewModel.GetReSt(batchId);
+            var item = _viewModel.GetBatchRest(batchId);
             // A line without a marking code, or one from a batch whose pack holds a single piece,
             // is added as one unit at once. A marked line from a multi-piece pack opens the
             // quantity dialog, since the cashier may sell part of the pack.
@@ -396,18 +396,18 @@ namespace BelriRa.Views.SaleView
                 itemsBindingSource.Position = _viewModel.Items.Count - 1;
             }
           
-            PubSub.RefreshClientWindow(_viewModel.Items);
+            PubSub.InvokeOnViewLoadSaleItems(_viewModel.Items);
             PubSub.BatchChanged(batchId);
         }
 
         /// <summary>
-        /// The batch is taken whole: the existing sale line for it is found and its full recorded
-        /// quantity is sent for the prescription, with an empty marking code.
+        /// The batch is taken whole: its remaining quantity is added as one line and that line's
+        /// recorded quantity is sent for the prescription, with an empty marking code.
         /// </summary>
         public void AddItemAllQuantity(Guid batchId)
         {
-            var prodID = _viewModel.GetSaleItemIdIfExist(batchId);
-            var record = _viewModel.GetRecordFromSaleItem(prodID);
+            var prodID = _viewModel.AddProdut(batchId);
+            var record = _viewModel.GetSaleItem(prodID);
             AttachDMEDPrescription(batchId, prodID, "", record.Quantity);
             _viewModel.Load();
             if (_viewModel.Items.Count > 0)
@@ -416,7 +416,7 @@ namespace BelriRa.Views.SaleView
             }
             LoadRecommendation();
             PubSub.BatchChanged(batchId);
-            PubSub.RefreshClientWindow(_viewModel.Items);
+            PubSub.InvokeOnViewLoadSaleItems(_viewModel.Items);
         }
         /// <summary>
         /// Runs only when GetPrescription returns a prescription; with none, the line stays in the
@@ -430,7 +430,7 @@ namespace BelriRa.Views.SaleView
             {
                 try
                 {
-                    var rest = _viewModel.GetReSt(batchId);
+                    var rest = _viewModel.GetBatchRest(batchId);
                     DMEDManager _dmedManager = new DMEDManager();
                     PrescriptionInfoModel _prescriptionInfoModel = new PrescriptionInfoModel();
                     // The amount sent for the prescription is counted in pieces, not in packs:
@@ -461,7 +461,7 @@ namespace BelriRa.Views.SaleView
                         var result = markingDetailView.ShowDialog();
                         if (result == System.Windows.Forms.DialogResult.OK)
                         {
-                            _viewModel.AttachDMEDPrescription(saleItemId, _prescriptionInfoModel, prescriptionResponse);
+                            _viewModel.AddPrescriptionInfo(saleItemId, _prescriptionInfoModel, prescriptionResponse);
                         }
                         else
                         {
@@ -481,7 +481,7 @@ namespace BelriRa.Views.SaleView
                         {
                                 throw new Exception(_result.GetAllMessage());
                         }
-                        _viewModel.AttachDMEDPrescription(saleItemId, _prescriptionInfoModel, prescriptionResponse);
+                        _viewModel.AddPrescriptionInfo(saleItemId, _prescriptionInfoModel, prescriptionResponse);
                     }
 
                 }
@@ -508,8 +508,8 @@ namespace BelriRa.Views.SaleView
                 {
                     return;
                 }
-                PubSub.AddRestToSale(row);
-                PubSub.RefreshClientWindow(_viewModel.Items);
+                PubSub.InvokeOnAddProducts(row);
+                PubSub.InvokeOnViewLoadSaleItems(_viewModel.Items);
                 LoadRecommendation();
             }
             catch (Exception exc)
@@ -537,11 +537,11 @@ namespace BelriRa.Views.SaleView
 
                     if (result == DialogResult.Yes)
                     {
-                        _viewModel.RemoveLockedSales();
+                        _viewModel.Update();
                         PubSub.RefreshRest();
                         // An empty list blanks the customer display, so it does not go on showing
                         // a discarded sale.
-                        PubSub.RefreshClientWindow(new List<SaleItemModel>());
+                        PubSub.InvokeOnViewLoadSaleItems(new List<SaleItemModel>());
                     }
                     else
                     {
@@ -592,7 +592,7 @@ namespace BelriRa.Views.SaleView
             // The batch is taken from the removed line object, which stays readable after the
             // reload.
             PubSub.BatchChanged(lineItem.BatchId);
-            PubSub.RefreshClientWindow(_viewModel.Items);
+            PubSub.InvokeOnViewLoadSaleItems(_viewModel.Items);
         }
 
         private void prescriptionInfo_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
