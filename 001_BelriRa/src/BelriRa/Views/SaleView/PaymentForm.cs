@@ -66,9 +66,9 @@ namespace BelriRa.Views.SaleView
                 slblPaymentAppType.Text = FiscalizationManager?.DisplayName;
             }
 
-            // The social and commercial checkboxes appear only for fiscalized Commerce1 and
-            // Commerce3 payments.
-            if (manager.IsFiscalizationEnabled && (PaymentType == PaymentTypeEnum.Commerce1 || PaymentType == PaymentTypeEnum.Commerce3))
+            // The social and commercial checkboxes appear only for fiscalized UzCard and
+            // HUMO payments.
+            if (manager.IsFiscalizationEnabled && (PaymentType == PaymentTypeEnum.Uzcard || PaymentType == PaymentTypeEnum.Humo))
             {
                 lciIsCommerce.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Always;
                 lciIsIsocial.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Always;

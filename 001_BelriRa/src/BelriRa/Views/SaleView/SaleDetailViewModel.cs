@@ -1,5 +1,4 @@
 using Newtonsoft.Json;
-using MELDEVIO.VirtualPOS.Services;
 using LanvoLix;
 using LanvoLix.Models;
 using LanvoLix.Models.Documents;
@@ -9,7 +8,6 @@ using LanvoLix.Models.UserAuthentification;
 using BelriRa.Managers.Settings.Models;
 using BelriRa.Properties;
 using BelriRa.Services;
-using BelriRa.Views.AkciiStockView;
 using BelriRa.Views.DMED;
 using BelriRa.Views.DocumentView.SaleView;
 using BelriRa.Views.ProductLabel;
@@ -775,7 +773,7 @@ namespace BelriRa.Views.SaleView
                     item.Quantity = i.Quantity;
                     request.Items.Add(item);
                 }
-                response = ApiClient.GetInstance().POST<MoveOutResponse>(Properties.Settings.Default.ServerUrl + "/api/MoveOut", request);
+                response = Managers.API.ApiManager.Instance.POST<MoveOutResponse>(Properties.Settings.Default.ServerUrl + "/api/MoveOut", request);
 
                 transaction.Commit();
             }

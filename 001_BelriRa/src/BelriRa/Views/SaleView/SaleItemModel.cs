@@ -4,9 +4,7 @@ using System.ComponentModel.DataAnnotations;
 using System.Runtime.CompilerServices;
 using DevExpress.XtraGrid.Columns;
 using Newtonsoft.Json;
-using BelriRa.Extensions;
 using BelriRa.Helpers;
-using BelriRa.Services.MeldevioService.Models.Receipt;
 
 namespace BelriRa.Views.SaleView {
     /// <summary>

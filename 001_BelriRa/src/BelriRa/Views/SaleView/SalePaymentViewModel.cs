@@ -334,7 +334,7 @@ namespace BelriRa.Views.SaleView
 						salePayment.SaleId = Model.Id;
 						// Card type codes: corporate sets 1, social sets 3 and overrides
 						// corporate, and anything else falls back to 2.
-						if (ByCardPaymentType == PaymentTypeEnum.FCard || ByCardPaymentType == PaymentTypeEnum.FCode)
+						if (ByCardPaymentType == PaymentTypeEnum.Uzcard || ByCardPaymentType == PaymentTypeEnum.Humo)
 						{
 							if (IsCorparate)
 							{
@@ -578,7 +578,7 @@ namespace BelriRa.Views.SaleView
 				}
 				if (productPoint != null)
 				{
-					if (productPoint.PointType == PointType.Quantity)
+					if (productPoint.PointType == PointType.Fixed)
 					{
 						// Quantity rules give points per unit: 5 points on 3 units gives 15.
 						saleItem.MarketingScore = productPoint.Point.GetValueOrDefault() * saleItem.Quantity;
