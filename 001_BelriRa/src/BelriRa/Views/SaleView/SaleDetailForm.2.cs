@@ -1,6 +1,4 @@
 using DevExpress.XtraEditors;
-using MELDEVIO.VirtualPOS.Printer.SaleInformation;
-using MELDEVIO.VirtualPOS.Printer.Validation;
 using LanvoLix.Models.Settings;
 using BelriRa.Helpers;
 using BelriRa.Managers.ExciseMarkManager.Grouped;

@@ -495,7 +495,7 @@ namespace BelriRa.Views.SaleView
                 {
                     // By-piece rules give points times quantity. Other rules give a percentage of
                     // the sold amount. For example, 5 points on a sold amount of 200 gives 10.
-                    if (productPoint.PointType == PointType.ByPiece)
+                    if (productPoint.PointType == PointType.Fixed)
                     {
                         // A rule with no Point value contributes zero.
                         saleItem.MarketingScore = productPoint.Point.GetValueOrDefault() * saleItem.Quantity;
