@@ -5,15 +5,17 @@ using System.Windows.Forms;
 namespace BelriRa.Views
 {
     /// <summary>
-    /// Окно ожидания, которое BaseForm показывает, пока форма загружается
+    /// Окно ожидания, которое BaseForm показывает, пока форма загружает данные
     /// </summary>
     public class LoadingForm : XtraForm
     {
         public LoadingForm()
         {
-            FormBorderStyle = FormBorderStyle.None;
-            ClientSize = new Size(220, 60);
-            Controls.Add(new LabelControl { Text = "Загрузка...", AutoSize = false, Dock = DockStyle.Fill, TextAlign = ContentAlignment.MiddleCenter });
+            FormBorderStyle = FormBorderStyle.FixedSingle;
+            ControlBox = false;
+            Size = new Size(260, 90);
+            Controls.Add(new LabelControl { Text = "Загрузка...", Location = new Point(20, 14), AutoSize = true });
+            Controls.Add(new MarqueeProgressBarControl { Location = new Point(20, 40), Size = new Size(210, 18) });
         }
     }
 }
