@@ -11,11 +11,8 @@ using BelriRa.Managers;
 using BelriRa.Views.Settings;
 using BelriRa.Views;
 using BelriRa.Views.RestView;
-using BelriRa.Views.NKM.Base;
 using BelriRa.Views.SaleView;
 using System.ComponentModel;
-using BelriRa.Views.NKM;
-using static BelriRa.Services.PrintService;
 using BelriRa.Views.DocumentView.SaleView;
 using System.IO;
 using System.Drawing.Printing;
@@ -27,23 +24,15 @@ using BelriRa.Views.DocumentView.SaleReturnView;
 using BelriRa.Views.MoneOperationView;
 using BelriRa.Views.ShiftView;
 using BelriRa.MELDEVIOFiscalization;
-using BelriRa.Views.CashboxView;
 using System.Threading.Tasks;
 using BelriRa.Views.CustomerView;
 using BelriRa.Views.DocumentView;
-using BelriRa.Views.Report;
 using BelriRa.Views.Reports.SalesByUser;
 using BelriRa.Views.SupplierView;
-using BelriRa.Managers.NotificationManager.NotificationView;
 using ExcelDataReader;
-using BelriRa.Views.NotificationView;
-using BelriRa.Views.NotCompletedView;
-using BelriRa.Views.NotCompletedSaleView;
 using BelriRa.Views.ProductPromotion;
 using BelriRa.Views.ProductLabel;
 using BelriRa.Views.UDS;
-using BelriRa.Managers.FTP;
-using BelriRa.Views.SaleView.MarkedProduct;
 using System.Linq.Expressions;
 using BelriRa.Helpers.HTTP;
 using BelriRa.Views.SearchView.ProductSearch;
@@ -540,7 +529,7 @@ namespace BelriRa
         private void barButtonItem100_ItemClick(object sender, ItemClickEventArgs e)
         {
             // The dialog returns early only on No; any other result goes on to the launch.
-            if (MessageHelper.ShowQuestion("Расчет BarcodeService Init, Process and closing запустится автоматически и потом закроется. Хотите запустить?", null) == DialogResult.No)
+            if (WinFormsApp3.XtraMessageBoxHelper.ShowQuestion("Расчет BarcodeService Init, Process and closing запустится автоматически и потом закроется. Хотите запустить?", null) == DialogResult.No)
             {
                 return;
             }
