@@ -773,7 +773,7 @@ namespace BelriRa.Views.SaleView
                     item.Quantity = i.Quantity;
                     request.Items.Add(item);
                 }
-                response = Managers.API.ApiManager.Instance.POST<MoveOutResponse>(Properties.Settings.Default.ServerUrl + "/api/MoveOut", request);
+                response = ApiClient.GetInstance().POST<MoveOutResponse>(Properties.Settings.Default.ServerUrl + "/api/MoveOut", request);
 
                 transaction.Commit();
             }
