@@ -66,9 +66,9 @@ namespace BelriRa.Views.SaleView
                 slblPaymentAppType.Text = FiscalizationManager?.DisplayName;
             }
 
-            // The social and commercial checkboxes appear only for fiscalized Commerce1 and
-            // Commerce3 payments.
-            if (manager.IsFiscalizationEnabled && (PaymentType == PaymentTypeEnum.Commerce1 || PaymentType == PaymentTypeEnum.Commerce3))
+            // The social and commercial checkboxes appear only for fiscalized UzCard and
+            // HUMO payments.
+            if (manager.IsFiscalizationEnabled && (PaymentType == PaymentTypeEnum.Uzcard || PaymentType == PaymentTypeEnum.Humo))
             {
                 lciIsCommerce.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Always;
                 lciIsIsocial.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Always;
@@ -105,7 +105,7 @@ namespace BelriRa.Views.SaleView
 
         private void RefreshApplyLoyaltyCardDialogAccess()
         {
-            if (UserPermisionManager.HasAccess(DmedStreing.applyLoyalty))
+            if (UserPermisionManager.HasAccess("CHECK_PAYMENT"))
             {
                 lcgApplyLoyaltyCardDialog.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Always;
                 return;
@@ -134,7 +134,7 @@ namespace BelriRa.Views.SaleView
                     // skipped when no UDS customer was chosen.
                     if (saleModel.Card > UdsCustomer?.user.participant.points)
                     {
-                        MessageBoxHelper.Show(string.Format("Для списания доступно {0} бонусов!", UdsCustomer.user.participant.points));
+                        WinFormsApp3.XtraMessageBoxHelper.ShowMessage(string.Format("Для списания доступно {0} бонусов!", UdsCustomer.user.participant.points));
                         return;
                     }
                 }
