@@ -157,7 +157,7 @@ namespace BelriRa.Views.ShiftView
             // 
             // cashAmountTextEdit
             // 
-            this.cashAmountTextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.shiftModelBindingSource, "CashAmount", true));
+            this.cashAmountTextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.shiftModelBindingSource, "EndAmountInCash", true));
             this.cashAmountTextEdit.EnterMoveNextControl = true;
             this.cashAmountTextEdit.Location = new System.Drawing.Point(154, 12);
             this.cashAmountTextEdit.Name = "cashAmountTextEdit";
@@ -174,7 +174,7 @@ namespace BelriRa.Views.ShiftView
             // 
             // shiftCommentMemoEdit
             // 
-            this.shiftCommentMemoEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.shiftModelBindingSource, "ShiftComment", true));
+            this.shiftCommentMemoEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.shiftModelBindingSource, "Note", true));
             this.shiftCommentMemoEdit.EnterMoveNextControl = true;
             this.shiftCommentMemoEdit.Location = new System.Drawing.Point(12, 64);
             this.shiftCommentMemoEdit.Name = "shiftCommentMemoEdit";

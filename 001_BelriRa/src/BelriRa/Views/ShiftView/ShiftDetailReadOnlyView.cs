@@ -1,8 +1,9 @@
+using BelriRa.Printing;
+using NordaRo.Helpers;
 using DevExpress.XtraEditors;
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using UnifiedSystem.CustomUserControls;
 
 namespace BelriRa.Views.ShiftView
 {
@@ -40,11 +41,11 @@ namespace BelriRa.Views.ShiftView
             {
                 // Prints from the same Model the form is bound to. Any failure is only logged, so
                 // the user gets no message when the X-report does not print.
-                FiscalPrintService.Instance.PrintReportXFromModel(_shiftDetailVM.Model);
+                ReceiptPrinter.PrintShiftReport(_shiftDetailVM.Model);
             }
             catch (Exception ex)
             {
-                LogHelper.LogException(ex);
+                ex.WriteErrorToFile();
             }
         }
 
@@ -206,7 +207,7 @@ namespace BelriRa.Views.ShiftView
             // 
             // itemsBindingSource
             // 
-            itemsBindingSource.DataMember = "Payments";
+            itemsBindingSource.DataMember = "ShiftPaymentModels";
             itemsBindingSource.DataSource = modelBindingSource;
             // 
             // modelBindingSource
@@ -263,7 +264,7 @@ namespace BelriRa.Views.ShiftView
             // 
             // gridColumn3
             // 
-            gridColumn3.FieldName = "OperationType";
+            gridColumn3.FieldName = "SaleTypeDisplay";
             gridColumn3.Name = "gridColumn3";
             gridColumn3.Visible = true;
             gridColumn3.VisibleIndex = 2;
@@ -286,7 +287,7 @@ namespace BelriRa.Views.ShiftView
             // 
             // dateEdit1
             // 
-            dateEdit1.DataBindings.Add(new Binding("EditValue", modelBindingSource, "OpenDate", true));
+            dateEdit1.DataBindings.Add(new Binding("EditValue", modelBindingSource, "OpenDateTime", true));
             dateEdit1.EditValue = null;
             dateEdit1.Location = new System.Drawing.Point(153, 62);
             dateEdit1.Margin = new Padding(4);
@@ -304,7 +305,7 @@ namespace BelriRa.Views.ShiftView
             // 
             // dateEdit2
             // 
-            dateEdit2.DataBindings.Add(new Binding("EditValue", modelBindingSource, "CloseDate", true));
+            dateEdit2.DataBindings.Add(new Binding("EditValue", modelBindingSource, "CloseDateTime", true));
             dateEdit2.EditValue = null;
             dateEdit2.Location = new System.Drawing.Point(547, 62);
             dateEdit2.Margin = new Padding(4);
@@ -323,7 +324,7 @@ namespace BelriRa.Views.ShiftView
             // 
             // textEdit2
             // 
-            textEdit2.DataBindings.Add(new Binding("EditValue", modelBindingSource, "OpenedBy", true));
+            textEdit2.DataBindings.Add(new Binding("EditValue", modelBindingSource, "OpenUser", true));
             textEdit2.Location = new System.Drawing.Point(153, 92);
             textEdit2.Margin = new Padding(4);
             textEdit2.Name = "textEdit2";
@@ -334,7 +335,7 @@ namespace BelriRa.Views.ShiftView
             // 
             // textEdit3
             // 
-            textEdit3.DataBindings.Add(new Binding("EditValue", modelBindingSource, "ClosedBy", true));
+            textEdit3.DataBindings.Add(new Binding("EditValue", modelBindingSource, "CloseUser", true));
             textEdit3.Location = new System.Drawing.Point(547, 92);
             textEdit3.Margin = new Padding(4);
             textEdit3.Name = "textEdit3";
@@ -345,7 +346,7 @@ namespace BelriRa.Views.ShiftView
             // 
             // textEdit4
             // 
-            textEdit4.DataBindings.Add(new Binding("EditValue", modelBindingSource, "CashSum", true));
+            textEdit4.DataBindings.Add(new Binding("EditValue", modelBindingSource, "CashAmount", true));
             textEdit4.Location = new System.Drawing.Point(153, 122);
             textEdit4.Margin = new Padding(4);
             textEdit4.Name = "textEdit4";
@@ -361,7 +362,7 @@ namespace BelriRa.Views.ShiftView
             // 
             // textEdit5
             // 
-            textEdit5.DataBindings.Add(new Binding("EditValue", modelBindingSource, "Comment", true));
+            textEdit5.DataBindings.Add(new Binding("EditValue", modelBindingSource, "Note", true));
             textEdit5.Location = new System.Drawing.Point(153, 152);
             textEdit5.Margin = new Padding(4);
             textEdit5.Name = "textEdit5";
@@ -372,7 +373,7 @@ namespace BelriRa.Views.ShiftView
             // 
             // textEdit6
             // 
-            textEdit6.DataBindings.Add(new Binding("EditValue", modelBindingSource, "TotalSum", true));
+            textEdit6.DataBindings.Add(new Binding("EditValue", modelBindingSource, "TotalAmount", true));
             textEdit6.Location = new System.Drawing.Point(547, 32);
             textEdit6.Name = "textEdit6";
             textEdit6.Properties.Appearance.Options.UseTextOptions = true;
@@ -387,7 +388,7 @@ namespace BelriRa.Views.ShiftView
             // 
             // textEdit7
             // 
-            textEdit7.DataBindings.Add(new Binding("EditValue", modelBindingSource, "ReceiptCount", true));
+            textEdit7.DataBindings.Add(new Binding("EditValue", modelBindingSource, "AllReceiptCount", true));
             textEdit7.Location = new System.Drawing.Point(547, 122);
             textEdit7.Name = "textEdit7";
             textEdit7.Properties.Appearance.Options.UseTextOptions = true;
@@ -489,7 +490,7 @@ namespace BelriRa.Views.ShiftView
             layoutControlItem5.Location = new System.Drawing.Point(0, 150);
             layoutControlItem5.Name = "layoutControlItem5";
             layoutControlItem5.Size = new System.Drawing.Size(763, 30);
-            layoutControlItem5.Text = "Comment";
+            layoutControlItem5.Text = "Note";
             layoutControlItem5.TextLocation = DevExpress.Utils.Locations.Top;
             layoutControlItem5.TextSize = new System.Drawing.Size(139, 19);
             // 
@@ -585,12 +586,12 @@ namespace BelriRa.Views.ShiftView
             // 
             // itemsBindingSource1
             // 
-            itemsBindingSource1.DataMember = "Payments";
+            itemsBindingSource1.DataMember = "ShiftPaymentModels";
             itemsBindingSource1.DataSource = shiftBindingSource;
             // 
             // shiftBindingSource
             // 
-            shiftBindingSource.DataMember = "Shift";
+            shiftBindingSource.DataMember = "Model";
             shiftBindingSource.DataSource = shiftDetailBindingSource;
             // 
             // ShiftDetailReadOnlyView
@@ -599,7 +600,7 @@ namespace BelriRa.Views.ShiftView
             AutoScaleMode = AutoScaleMode.Font;
             ClientSize = new System.Drawing.Size(763, 571);
             Controls.Add(dataLayoutControl1);
-            DataBindings.Add(new Binding("Text", shiftDetailBindingSource, "Title", true));
+            DataBindings.Add(new Binding("Text", shiftDetailBindingSource, "DisplayText", true));
             IconOptions.Icon = (System.Drawing.Icon)resources.GetObject("ShiftDetailReadOnlyView.IconOptions.Icon");
             Margin = new Padding(4);
             Name = "ShiftDetailReadOnlyView";

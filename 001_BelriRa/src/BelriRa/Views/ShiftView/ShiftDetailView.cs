@@ -4,6 +4,10 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using BelriRa.Managers.Settings.Models;
 using BelriRa.Properties;
+using BelriRa.Helpers;
+using BelriRa.Printing;
+using NordaRo.Helpers;
+using WinFormsApp3;
 
 namespace BelriRa.Views.ShiftView
 {
@@ -158,7 +162,7 @@ namespace BelriRa.Views.ShiftView
             }
             catch (Exception ex)
             {
-                ToastHelper.ShowException(ex);
+                ex.ShowError();
             }
         }
 
@@ -170,20 +174,20 @@ namespace BelriRa.Views.ShiftView
         {
             try
             {
-                if (MessageHelper.ShowQuestion(Resources.ShiftDetailView_OpenShiftButton_Click_Конечно, Resources.ShiftDetailView_OpenShiftButton_Click_Подтверждение) != DialogResult.Yes) return;
+                if (XtraMessageBoxHelper.ShowQuestion(Resources.ShiftDetailView_OpenShiftButton_Click_Конечно, Resources.ShiftDetailView_OpenShiftButton_Click_Подтверждение) != DialogResult.Yes) return;
 
                 var shiftOpenDetailView = new ShiftOpenDetailView(mShiftDetailViewModel.Model);
                 if (shiftOpenDetailView.ShowDialog() == DialogResult.OK)
                 {
                     mShiftDetailViewModel.OpenShift();
-                    MessageHelper.ShowInfo(Resources.ShiftDetailView_OpenShiftButton_Click_Смена_открыта, null);
+                    XtraMessageBoxHelper.ShowInfo(Resources.ShiftDetailView_OpenShiftButton_Click_Смена_открыта, null);
                 }
 
                 mShiftDetailViewModel.LoadModel(null);
             }
             catch (Exception exception)
             {
-                ToastHelper.ShowException(exception);
+                exception.ShowError();
             }
         }
 
@@ -195,7 +199,7 @@ namespace BelriRa.Views.ShiftView
         {
             try
             {
-                if (MessageHelper.ShowQuestion(Resources.ShiftDetailView_closeShiftButton_Click_, Resources.ShiftDetailView_OpenShiftButton_Click_Подтверждение) != DialogResult.Yes) return;
+                if (XtraMessageBoxHelper.ShowQuestion(Resources.ShiftDetailView_closeShiftButton_Click_, Resources.ShiftDetailView_OpenShiftButton_Click_Подтверждение) != DialogResult.Yes) return;
 
                 mShiftDetailViewModel.CheckForClose();
                 var shiftPaymentsDetailView = new ShiftCloseDetailView(mShiftDetailViewModel.Model);
@@ -228,10 +232,10 @@ namespace BelriRa.Views.ShiftView
                     // and user that were just written.
                     if (UserPermisionManager.HasAccess(Constants.PERMISSION_KASSIR))
                     {
-                        PracticeLogicManager.RunShiftCloseReportTasks(mShiftDetailViewModel.Model);
+                        ReceiptPrinter.PrintShiftReport(mShiftDetailViewModel.Model);
                     }
 
-                    MessageHelper.ShowInfo(Resources.ShiftDetailView_OpenShiftButton_Click_Смена_закрыта, null);
+                    XtraMessageBoxHelper.ShowInfo(Resources.ShiftDetailView_OpenShiftButton_Click_Смена_закрыта, null);
                 }
             }
             catch (Exception exception)
@@ -239,7 +243,7 @@ namespace BelriRa.Views.ShiftView
                 // The model is reloaded before the toast so the screen matches stored state after
                 // a partial failure.
                 mShiftDetailViewModel.LoadModel(null);
-                ToastHelper.ShowException(exception);
+                exception.ShowError();
             }
         }
 
@@ -255,18 +259,18 @@ namespace BelriRa.Views.ShiftView
                 if (tabbedControlGroup1.SelectedTabPageIndex == 0)
                 {
                     mShiftDetailViewModel.LoadModel(null);
-                    PracticeLogicManager.RunShiftCloseReportTasks(mShiftDetailViewModel.Model);
+                    ReceiptPrinter.PrintShiftReport(mShiftDetailViewModel.Model);
                 }
 
                 if (tabbedControlGroup1.SelectedTabPageIndex == 1)
                 {
                     mShiftDetailViewModel.LoadShiftByUser();
-                    PracticeLogicManager.Print(new SalesByUserPrint(mShiftDetailViewModel.ModelByUser).MainPanel);
+                    ReceiptPrinter.PrintPanel(new SalesByUserPrint(mShiftDetailViewModel.ModelByUser).MainPanel);
                 }
             }
             catch (Exception exception)
             {
-                ToastHelper.ShowException(exception);
+                exception.ShowError();
             }
         }
 
@@ -287,13 +291,13 @@ namespace BelriRa.Views.ShiftView
                 var encashmentAmountInputForm = new EncashmentAmountInputForm();
                 if (encashmentAmountInputForm.ShowDialog() == DialogResult.OK)
                 {
-                    mShiftDetailViewModel.EncashmentOfMoney(encashmentAmountInputForm.Amount);
+                    mShiftDetailViewModel.SaveIncashment(encashmentAmountInputForm.Amount);
                     mShiftDetailViewModel.LoadModel(null);
                 }
             }
             catch (Exception exception)
             {
-                ToastHelper.ShowException(exception);
+                exception.ShowError();
             }
         }
 
@@ -481,7 +485,7 @@ namespace BelriRa.Views.ShiftView
             // 
             // userEncashmentTextEdit
             // 
-            userEncashmentTextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", modelBindingSource, "EncashmentAmount", true));
+            userEncashmentTextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", modelBindingSource, "Encashment", true));
             userEncashmentTextEdit.Location = new System.Drawing.Point(544, 134);
             userEncashmentTextEdit.Name = "userEncashmentTextEdit";
             userEncashmentTextEdit.Properties.Appearance.Options.UseTextOptions = true;
@@ -557,7 +561,7 @@ namespace BelriRa.Views.ShiftView
             // 
             // userCloseDateEdit
             // 
-            userCloseDateEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", modelBindingSource, "UserCloseDate", true));
+            userCloseDateEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", modelBindingSource, "CloseDateTime", true));
             userCloseDateEdit.EditValue = null;
             userCloseDateEdit.Location = new System.Drawing.Point(544, 104);
             userCloseDateEdit.Margin = new System.Windows.Forms.Padding(4);
@@ -574,7 +578,7 @@ namespace BelriRa.Views.ShiftView
             // 
             // userOpenDateEdit
             // 
-            userOpenDateEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", modelBindingSource, "UserOpenDate", true));
+            userOpenDateEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", modelBindingSource, "OpenDateTime", true));
             userOpenDateEdit.EditValue = null;
             userOpenDateEdit.Location = new System.Drawing.Point(158, 104);
             userOpenDateEdit.Margin = new System.Windows.Forms.Padding(4);
@@ -604,7 +608,7 @@ namespace BelriRa.Views.ShiftView
             // 
             // userPaymentsBindingSource
             // 
-            userPaymentsBindingSource.DataMember = "Payments";
+            userPaymentsBindingSource.DataMember = "ShiftPaymentModels";
             userPaymentsBindingSource.DataSource = modelByUserBindingSource;
             // 
             // modelByUserBindingSource
@@ -632,7 +636,7 @@ namespace BelriRa.Views.ShiftView
             // 
             // userColPaymentType
             // 
-            userColPaymentType.FieldName = "PaymentTypeName";
+            userColPaymentType.FieldName = "PaymentType";
             userColPaymentType.MinWidth = 30;
             userColPaymentType.Name = "userColPaymentType";
             userColPaymentType.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] { new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Count, "PaymentTypeName", "{0}") });
@@ -677,7 +681,7 @@ namespace BelriRa.Views.ShiftView
             // 
             // userStartBalanceTextEdit
             // 
-            userStartBalanceTextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", modelBindingSource, "StartBalance", true));
+            userStartBalanceTextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", modelBindingSource, "BeginAmountInCash", true));
             userStartBalanceTextEdit.Location = new System.Drawing.Point(158, 74);
             userStartBalanceTextEdit.Margin = new System.Windows.Forms.Padding(4);
             userStartBalanceTextEdit.Name = "userStartBalanceTextEdit";
@@ -707,7 +711,7 @@ namespace BelriRa.Views.ShiftView
             // 
             // paymentsBindingSource
             // 
-            paymentsBindingSource.DataMember = "Payments";
+            paymentsBindingSource.DataMember = "ShiftPaymentModels";
             paymentsBindingSource.DataSource = modelBindingSource;
             // 
             // paymentsGridView
@@ -730,7 +734,7 @@ namespace BelriRa.Views.ShiftView
             // 
             // colPaymentType
             // 
-            colPaymentType.FieldName = "PaymentTypeName";
+            colPaymentType.FieldName = "PaymentType";
             colPaymentType.MinWidth = 30;
             colPaymentType.Name = "colPaymentType";
             colPaymentType.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] { new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Count, "PaymentTypeName", "{0}") });
@@ -759,7 +763,7 @@ namespace BelriRa.Views.ShiftView
             // 
             // startBalanceTextEdit
             // 
-            startBalanceTextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", modelBindingSource, "StartBalance", true));
+            startBalanceTextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", modelBindingSource, "BeginAmountInCash", true));
             startBalanceTextEdit.Location = new System.Drawing.Point(158, 74);
             startBalanceTextEdit.Margin = new System.Windows.Forms.Padding(4);
             startBalanceTextEdit.Name = "startBalanceTextEdit";
@@ -775,7 +779,7 @@ namespace BelriRa.Views.ShiftView
             // 
             // openDateEdit
             // 
-            openDateEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", modelBindingSource, "OpenDate", true));
+            openDateEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", modelBindingSource, "OpenDateTime", true));
             openDateEdit.EditValue = null;
             openDateEdit.Location = new System.Drawing.Point(158, 104);
             openDateEdit.Margin = new System.Windows.Forms.Padding(4);
@@ -791,7 +795,7 @@ namespace BelriRa.Views.ShiftView
             // 
             // closeDateEdit
             // 
-            closeDateEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", modelBindingSource, "CloseDate", true));
+            closeDateEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", modelBindingSource, "CloseDateTime", true));
             closeDateEdit.EditValue = null;
             closeDateEdit.Location = new System.Drawing.Point(547, 104);
             closeDateEdit.Margin = new System.Windows.Forms.Padding(4);
@@ -846,7 +850,7 @@ namespace BelriRa.Views.ShiftView
             // 
             // commentTextEdit
             // 
-            commentTextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", modelBindingSource, "Comment", true));
+            commentTextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", modelBindingSource, "Note", true));
             commentTextEdit.Location = new System.Drawing.Point(158, 224);
             commentTextEdit.Margin = new System.Windows.Forms.Padding(4);
             commentTextEdit.Name = "commentTextEdit";
@@ -857,7 +861,7 @@ namespace BelriRa.Views.ShiftView
             // 
             // encashmentTextEdit
             // 
-            encashmentTextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", modelBindingSource, "EncashmentAmount", true));
+            encashmentTextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", modelBindingSource, "Encashment", true));
             encashmentTextEdit.Location = new System.Drawing.Point(547, 194);
             encashmentTextEdit.Name = "encashmentTextEdit";
             encashmentTextEdit.Properties.Appearance.Options.UseTextOptions = true;
@@ -873,7 +877,7 @@ namespace BelriRa.Views.ShiftView
             // 
             // endBalanceTextEdit
             // 
-            endBalanceTextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", modelBindingSource, "EndBalance", true));
+            endBalanceTextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", modelBindingSource, "EndAmountInCash", true));
             endBalanceTextEdit.Location = new System.Drawing.Point(547, 74);
             endBalanceTextEdit.Name = "endBalanceTextEdit";
             endBalanceTextEdit.Properties.Appearance.Options.UseTextOptions = true;
@@ -1191,7 +1195,7 @@ namespace BelriRa.Views.ShiftView
             AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             ClientSize = new System.Drawing.Size(763, 571);
             Controls.Add(dataLayoutControl1);
-            DataBindings.Add(new System.Windows.Forms.Binding("Text", shiftDetailViewModelBindingSource, "Title", true));
+            DataBindings.Add(new System.Windows.Forms.Binding("Text", shiftDetailViewModelBindingSource, "DisplayText", true));
             IconOptions.Icon = (System.Drawing.Icon)resources.GetObject("ShiftDetailView.IconOptions.Icon");
             Margin = new System.Windows.Forms.Padding(4);
             Name = "ShiftDetailView";

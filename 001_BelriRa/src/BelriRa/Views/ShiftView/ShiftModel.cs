@@ -115,6 +115,12 @@ namespace BelriRa.Views.ShiftView
         /// </summary>
         public bool IsOpen => CloseDateTime == null;
 
+        [DisplayName("Итого")]
+        public decimal TotalAmount { get; set; }
+
+        [DisplayName("Наличные")]
+        public decimal CashAmount { get; set; }
+
         [DisplayName("Оплаты")]
         public List<ShiftPaymentModel> ShiftPaymentModels
         {
