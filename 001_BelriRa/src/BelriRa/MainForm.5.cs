@@ -11,7 +11,6 @@ using BelriRa.Managers;
 using BelriRa.Queries;
 using BelriRa.Services;
 using BelriRa.Views;
-using RenriRen.Modules.LanvoLix;
 using BelriRa.Repositories;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraBars;
@@ -19,24 +18,17 @@ using Microsoft.AspNet.SignalR.Client;
 using CydaLor.AdditionalServices;
 using BelriRa.Managers.Printing;
 using DevExpress.XtraPrinting;
-using RenriRen.Modules.RenriRenCommon.Models.Base;
 using System.ServiceModel.Discovery;
 using DevExpress.XtraEditors.Repository;
 using System.Windows.Threading;
 using System.Diagnostics.SymbolStore;
 using System.Windows.Forms;
-using MeldevioApi;
-using RenriRen.Modules.LanvoLix.Models;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views;
 using System.Drawing;
 using BelriRa.Models;
 using System.IO.Ports;
 using System.Net.Http;
-using Epos.Api.Client;
-using RenriRen.Modules.RenriRenCommon.Models;
-using Epos.Api.Cashbox;
-using Epos.Api.Receipts;
 using DevExpress.XtraEditors.Controls;
 using System.Diagnostics.Eventing;
 
@@ -44,6 +36,10 @@ namespace BelriRa
 {
     public partial class MainForm : BaseForm
     {
+        // Guards of the periodic checks, the one-time stock refresh request and the sync status item.
+        private bool _isCheckingHub, _isCheckingTime, _isCheckingSession, _refreshRestRequested;
+        private BarStaticItem syncStatusBarStaticItem;
+
          /// <summary>
          /// Runs once when the form opens. The order matters: the timers start first, then products
          /// load, then the hub and sync setup in DoInititalize is awaited, and only after that come
@@ -53,6 +49,7 @@ namespace BelriRa
         {
             try
             {
+                RestoreOpenedDocuments();
                 this.ShowLoadingPanel();
 
                 StartTimers();
@@ -147,7 +144,7 @@ namespace BelriRa
                 var fileVersion = FileVersionInfo.GetVersionInfo(System.Reflection.Assembly.GetExecutingAssembly().Location);
                 var v = fileVersion.FileVersion;
                 var pName = fileVersion.ProductName;
-                var domain = FH0iuHM1Ic.GetDomainName();
+                var domain = viewModel.GetDomainName();
                 // The client name joins the domain, branch and hardware id with "::" separators
                 // and ends with ":NewApp". The hub can use it to tell each register apart.
                 centralHubClient = new BelriRa.Managers.CentralHUBClient(10000, "http://sync-hub.example:888/signalr", domain + "::" + AppStateManager.BranchName + "::" + AppLicenseManager.GetHardwareId() + ":NewApp",
@@ -203,26 +200,26 @@ namespace BelriRa
             {
                 // The flag stays true while the check runs, and every exit path resets it to
                 // false.
-                HJ8ibkxwZ3 = true;
+                _isCheckingHub = true;
                 var t = SyncAppStatManager.Manager.GetState();
 
                 // If the sync service channel is not open, or it returned no state, the status
                 // item is hidden rather than showing stale data.
                 if(SyncAppStatManager.Manager.CommunicationState != System.ServiceModel.CommunicationState.Opened   || t == null)
                 {
-                    this.JAqbQr4iSY.Visibility = BarItemVisibility.Never;
-                    HJ8ibkxwZ3 = false;
+                    this.syncStatusBarStaticItem.Visibility = BarItemVisibility.Never;
+                    _isCheckingHub = false;
                     return;
                 }
-                // b2FiiyRAij requests a one-time remaining-stock refresh. It is cleared only once
+                // _refreshRestRequested requests a one-time remaining-stock refresh. It is cleared only once
                 // the sync has actual data, that is, a status other than NoGet.
-                if (b2FiiyRAij && t.Status != CydaLor.AdditionalServices.SyncStatus.NoGet)
+                if (_refreshRestRequested && t.Status != CydaLor.AdditionalServices.SyncStatus.NoGet)
                 {
-                    b2FiiyRAij = false;
+                    _refreshRestRequested = false;
                     PubSub.RefreshRest();
                 }
 
-                this.JAqbQr4iSY.Visibility = BarItemVisibility.Always;
+                this.syncStatusBarStaticItem.Visibility = BarItemVisibility.Always;
 
                 // Minutes are truncated. For example, 12.9 minutes since the last sync shows as
                 // "12". Stop appends a suffix to the minutes, while NoGet and Error replace the
@@ -235,13 +232,13 @@ namespace BelriRa
                 if (t.Status == CydaLor.AdditionalServices.SyncStatus.Error)
                     str = "Ошибка";
 
-                this.JAqbQr4iSY.Caption = str;
-                HJ8ibkxwZ3 = false;
+                this.syncStatusBarStaticItem.Caption = str;
+                _isCheckingHub = false;
             }
             catch (Exception ex)
             {
-                this.JAqbQr4iSY.Visibility = BarItemVisibility.Never;
-                HJ8ibkxwZ3 = false;
+                this.syncStatusBarStaticItem.Visibility = BarItemVisibility.Never;
+                _isCheckingHub = false;
                 ManagerLogger.Log(ex);
             }
         }
@@ -249,8 +246,8 @@ namespace BelriRa
         {
             try
             {
-                NotCompletedDocs = FH0iuHM1Ic.GetNotComplitedDocs();
-                cSciqUrQji = false;
+                NotCompletedDocs = viewModel.GetNotComplitedDocs();
+                inSync = false;
             }
             catch (Exception ex)
             {
@@ -266,7 +263,7 @@ namespace BelriRa
             if (!AppStateManager.IsSessionValid())
                 Logout();
             PubSub.RefreshData();
-            gvjiUxXcAk = false;
+            _isCheckingSession = false;
         }
 
         private void DoLogout()
@@ -280,18 +277,18 @@ namespace BelriRa
         /// </summary>
         private async void CheckInternetTime()
         {
-            if (T71iVoR3YI)
+            if (_isCheckingTime)
                 return;
             try
             {
-                T71iVoR3YI = true;
+                _isCheckingTime = true;
                 await Task.Factory.StartNew(new Action(CheckNetworkTime));
             }
             catch (Exception ex)
             {
                 // The flag is cleared here on failure. On success, CheckNetworkTime clears it
                 // itself.
-                T71iVoR3YI = false;
+                _isCheckingTime = false;
                 ManagerLogger.Log(ex);
                 Logout();
             }
@@ -305,12 +302,12 @@ namespace BelriRa
             DateTime time = networkTime.HasValue ? networkTime.Value.DateTime : DateTime.UtcNow.ToLocalTime();
             if (networkTime.HasValue && !InternetTime.IsValidTime(time))
                 throw new Exception("");
-            T71iVoR3YI = false;
+            _isCheckingTime = false;
         }
 
         private void ListOfCurrentDocs_DoubleClick(object sender, EventArgs e)
         {
-            if (NotCompletedDocs.Where(c => c.docType == LanvoLix.Models.DocType.Sell && c.items.Count != 0).Count() > 0)
+            if (NotCompletedDocs.Where(c => c.docType == LanvoLix.Models.DocType.Sale && c.items.Count != 0).Count() > 0)
             {
 
             }
@@ -318,7 +315,7 @@ namespace BelriRa
             {
 
             }
-            else if (NotCompletedDocs.Where(c => c.docType == LanvoLix.Models.DocType.Sell && c.items.Count != 0).Count() > 0)
+            else if (NotCompletedDocs.Where(c => c.docType == LanvoLix.Models.DocType.Sale && c.items.Count != 0).Count() > 0)
             {
 
             }
