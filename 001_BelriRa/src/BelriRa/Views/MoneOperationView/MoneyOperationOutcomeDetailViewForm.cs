@@ -40,7 +40,7 @@ namespace BelriRa.Views.MoneOperationView
                 bs_Main.EndEdit();
                 // Validation throws before Save, so an invalid entry is never stored and the catch
                 // below shows the error instead.
-                _Model.ValidateFields();
+                _Model.RefreshDate();
                 _Model.Save();
                 // Setting DialogResult closes the modal form as OK only after a successful save;
                 // on error it stays open.

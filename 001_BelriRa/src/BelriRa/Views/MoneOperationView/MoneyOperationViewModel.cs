@@ -20,6 +20,32 @@ namespace BelriRa.Views.MoneOperationView
 
         public DateTime DateFrom { get; set; }
         public DateTime DateTill { get; set; }
+
+        /// <summary>
+        /// Money operations dated from DateFrom through the whole day of DateTill, newest first.
+        /// </summary>
+        public void LoadItems()
+        {
+            var till = DateTill.Date.AddDays(1);
+            using (var context = DbContext())
+            {
+                Items = (from m in context.MoneyOperations
+                         where m.Date >= DateFrom && m.Date < till
+                         join s in context.Shifts on m.ShiftId equals s.Id
+                         join t in context.MoneyOperationTypes on m.TypeId equals t.Id into types
+                         from t in types.DefaultIfEmpty()
+                         join p in context.PaymentTypes on m.PaymentTypeId equals p.Id into payTypes
+                         from p in payTypes.DefaultIfEmpty()
+                         orderby m.Date descending, m.Number descending
+                         select new MoneyOperationModel
+                         {
+                             Id = m.Id, ShiftId = m.ShiftId, ShiftNumber = s.Number, TypeId = m.TypeId, Number = m.Number, Date = m.Date,
+                             AmountIn = m.AmountIn, AmountOut = m.AmountOut, Notes = m.Notes, UserId = m.UserId, CreatedBy = m.CreatedBy,
+                             CreatedAt = m.CreatedAt, PaymentTypeId = m.PaymentTypeId, PaymentType = p.Name, OperationType = t.Name,
+                         }).ToList();
+            }
+            RaisePropertyChanged(nameof(Items));
+        }
     }
 
     public class MoneyOperationDetailViewModel : BaseViewModel
