@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.ComponentModel;
 using System.Windows.Forms;
 using BelriRa;
@@ -43,5 +44,28 @@ namespace BelriRa.Views.CustomerView
         public List<CustomerPaymentModel> Items { get; set; }
         public DateTime DateFrom { get; set; }
         public DateTime DateTill { get; set; }
+
+        /// <summary>
+        /// Customers' payments (debt repayments) of the period, newest first.
+        /// </summary>
+        public void LoadItems()
+        {
+            using (var context = DbContext())
+            {
+                Items = (from p in context.CustomerPayments
+                         where p.Date >= DateFrom && p.Date <= DateTill
+                         join c in context.Customers on p.CustomerId equals c.Id
+                         join s in context.Shifts on p.ShiftId equals s.Id
+                         join t in context.PaymentTypes on p.PaymentTypeId equals t.Id into types
+                         from t in types.DefaultIfEmpty()
+                         orderby p.Date descending, p.Number descending
+                         select new CustomerPaymentModel
+                         {
+                             Id = p.Id, BranchId = p.BranchId, Number = p.Number, Date = p.Date, Customer = c.Name, CustomerId = p.CustomerId,
+                             PaymentTypeId = p.PaymentTypeId, PaymentType = t.Name, Amount = p.Amount, Shift = s.Number, ShiftId = p.ShiftId, Notes = p.Notes,
+                         }).ToList();
+            }
+            RaisePropertyChanged(nameof(Items));
+        }
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using BelriRa.Helpers;
@@ -84,6 +85,31 @@ namespace BelriRa.Views.SupplierView
             // Starts at midnight seven days back, so with DateTill the range spans eight calendar
             // days including today. Example: today 10.03 gives 03.03 00:00.
             DateFrom = dateTime.AddDays(-7.0);
+        }
+
+        /// <summary>
+        /// Payments to suppliers of the period, newest first.
+        /// </summary>
+        public void LoadItems()
+        {
+            using (var context = DbContext())
+            {
+                Items = (from p in context.SupplierPayments
+                         where p.Date >= DateFrom && p.Date <= DateTill
+                         join su in context.Suppliers on p.SupplierId equals su.Id
+                         join s in context.Shifts on p.ShiftId equals s.Id
+                         join c in context.SupplierContracts on p.SupplierContractId equals c.Id into contracts
+                         from c in contracts.DefaultIfEmpty()
+                         join t in context.PaymentTypes on p.PaymentTypeId equals t.Id into types
+                         from t in types.DefaultIfEmpty()
+                         orderby p.Date descending, p.Number descending
+                         select new SupplierPaymentModel
+                         {
+                             Id = p.Id, Number = p.Number, Date = p.Date, Supplier = su.Name, SupplierId = p.SupplierId, Contract = c.Number, ContractId = p.SupplierContractId,
+                             PaymentTypeId = p.PaymentTypeId, PaymentType = t.Name, Amount = p.Amount, Shift = s.Number, ShiftId = p.ShiftId, Notes = p.Notes, Createdby = p.CreatedBy,
+                         }).ToList();
+            }
+            RaisePropertyChanged(nameof(Items));
         }
     }
 
