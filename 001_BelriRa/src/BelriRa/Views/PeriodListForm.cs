@@ -8,7 +8,7 @@ using DevExpress.XtraGrid.Views.Grid;
 namespace BelriRa.Views
 {
     /// <summary>
-    /// A list of the rows of a period: date editors bound to the view model's period, a load
+    /// A list of the rows of a period: date editors bound to the view model's dates, a load
     /// button, the form's own buttons, and a read-only grid of the view model's rows with a totals
     /// footer. The rows are shown again whenever the view model raises PropertyChanged.
     /// </summary>
@@ -20,13 +20,13 @@ namespace BelriRa.Views
         protected GridView gridView;
         private readonly Action _load;
 
-        protected PeriodListForm(string title, BaseViewModel viewModel, Func<object> items, Action load, string dateFrom, string dateTill)
+        protected PeriodListForm(string title, BaseViewModel viewModel, Func<object> items, Action load, params string[] dateMembers)
         {
             InitializeComponent();
             Text = title;
             _load = load;
             viewModelBindingSource.DataSource = viewModel;
-            foreach (var member in new[] { dateFrom, dateTill })
+            foreach (var member in dateMembers)
             {
                 var dateEdit = new DateEdit { Width = 150 };
                 dateEdit.DataBindings.Add(new Binding("EditValue", viewModelBindingSource, member, true));
