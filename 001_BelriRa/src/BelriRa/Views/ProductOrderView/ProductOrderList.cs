@@ -1,8 +1,6 @@
 using System;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using BelriRa.View;
-using BelriRa.ViewModels.ProductOrderViewModel;
 using NordaRo.Helpers;
 
 namespace BelriRa.Views.ProductOrderView
@@ -268,9 +266,9 @@ namespace BelriRa.Views.ProductOrderView
             // 
             // colTotalSum
             // 
-            colTotalSum.DisplayFormat.FormatString = "n2";
+            colTotalSum.DisplayFormat.FormatString = "n3";
             colTotalSum.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
-            colTotalSum.FieldName = "TotalSum";
+            colTotalSum.FieldName = "Quantity";
             colTotalSum.Name = "colTotalSum";
             colTotalSum.Visible = true;
             colTotalSum.VisibleIndex = 2;
@@ -279,7 +277,7 @@ namespace BelriRa.Views.ProductOrderView
             // 
             colCreatedDate.DisplayFormat.FormatString = "dd.MM.yyyy HH:mm";
             colCreatedDate.DisplayFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
-            colCreatedDate.FieldName = "CreatedDate";
+            colCreatedDate.FieldName = "OrderTime";
             colCreatedDate.Name = "colCreatedDate";
             colCreatedDate.Visible = true;
             colCreatedDate.VisibleIndex = 0;
@@ -287,7 +285,7 @@ namespace BelriRa.Views.ProductOrderView
             // 
             // colStatus
             // 
-            colStatus.FieldName = "Status";
+            colStatus.FieldName = "Notes";
             colStatus.Name = "colStatus";
             colStatus.Visible = true;
             colStatus.VisibleIndex = 3;
@@ -295,7 +293,7 @@ namespace BelriRa.Views.ProductOrderView
             // 
             // colUserName
             // 
-            colUserName.FieldName = "UserName";
+            colUserName.FieldName = "CreatedBy";
             colUserName.Name = "colUserName";
             colUserName.Visible = true;
             colUserName.VisibleIndex = 4;
@@ -303,7 +301,7 @@ namespace BelriRa.Views.ProductOrderView
             // 
             // colClientName
             // 
-            colClientName.FieldName = "ClientName";
+            colClientName.FieldName = "ProductDisplayName";
             colClientName.Name = "colClientName";
             colClientName.Visible = true;
             colClientName.VisibleIndex = 1;
