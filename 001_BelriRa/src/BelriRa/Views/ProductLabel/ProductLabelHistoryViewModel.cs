@@ -1,6 +1,7 @@
 using LanvoLix.Models.Documents;
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
 using System.Net.Http;
@@ -15,6 +16,34 @@ namespace BelriRa.Views.ProductLabel
             // Starts with an empty list so a grid bound to Items has rows to read before any
             // history is loaded; the setter still accepts null.
             items = new List<SaleItemModelWithProductLabel>();
+        }
+
+        public DateTime DateFrom { get; set; } = DateTime.Today;
+        public DateTime DateTill { get; set; } = DateTime.Today;
+
+        /// <summary>
+        /// Marking codes scanned from DateFrom through the whole day of DateTill, with their sale
+        /// line and receipt, newest first.
+        /// </summary>
+        public void LoadItems()
+        {
+            var till = DateTill.Date.AddDays(1);
+            using (var context = DbContext())
+            {
+                Items = (from l in context.SaleItemProductLabels
+                         where l.CreatedDate >= DateFrom && l.CreatedDate < till
+                         join i in context.SaleItems on l.SaleLineItemId equals i.Id
+                         join s in context.Sales on i.SaleId equals s.Id
+                         orderby l.CreatedDate descending
+                         select new SaleItemModelWithProductLabel
+                         {
+                             Id = i.Id, ProductId = i.ProductId, BatchId = i.BatchId, ProductName = i.ProductName, Quantity = i.Quantity,
+                             PiecesCount = i.PieceCount, SalePrice = i.SalePrice, SoldPrice = i.SoldPrice, ProductLabel = l.ProductLabel,
+                             ProductLabelQuantity = l.Quantity, ProductLabelScannedDate = l.CreatedDate, UserName = s.CreatedBy,
+                             SaleNumber = s.Number, SaleState = s.SaleState, SaleDate = s.Date,
+                         }).ToList();
+            }
+            RaisePropertyChanged(nameof(Items));
         }
         public List<SaleItemModelWithProductLabel> Items
         {
