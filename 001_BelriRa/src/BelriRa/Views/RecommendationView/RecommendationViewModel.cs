@@ -95,6 +95,26 @@ namespace BelriRa.Views.RecommendationView
             RaisePropertyChanged(nameof(RestByRecommendation));
         }
 
+        /// <summary>
+        /// The recommendations of the sale's products, each with the number of other products in
+        /// stock that carry it.
+        /// </summary>
+        public void LoadRecommendations()
+        {
+            using (var db = DbContext())
+            {
+                var saleProductIds = db.SaleItems.Where(si => si.SaleId == SaleId).Select(si => si.ProductId).ToList();
+                var ids = db.Products.Where(p => saleProductIds.Contains(p.Id) && p.RecommendationId != null).Select(p => p.RecommendationId.Value).Distinct().ToList();
+                Recommendations = db.Recommendations.Where(r => ids.Contains(r.Id)).OrderBy(r => r.Name).ToList().Select(r => new RecommendationModel
+                {
+                    RecomendationId = r.Id,
+                    RecomendationName = r.Name,
+                    RecomendationCount = Rest.Where(x => x.RecommendationId == r.Id && !saleProductIds.Contains(x.ProductId)).Select(x => x.ProductId).Distinct().Count(),
+                }).ToList();
+            }
+            RaisePropertyChanged(nameof(Recommendations));
+        }
+
         private Guid _saleId;
 
         public Guid SaleId
