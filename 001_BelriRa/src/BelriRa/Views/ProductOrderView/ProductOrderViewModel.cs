@@ -48,7 +48,7 @@ namespace BelriRa.Views.ProductOrderView
                 // saved as 3. Only an exact 0 becomes 1, so every saved order has a quantity of at
                 // least one.
                 Model.Quantity = Math.Abs(Model.Quantity);
-                Model.OrderType = ProductOrderType.ByPhone;
+                Model.OrderType = ProductOrderType.Manual;
 
                 if (Model.Quantity == 0)
                 {

@@ -50,14 +50,14 @@ namespace BelriRa.Views.ProductPromotion
         /// </summary>
         public void LoadMyMarketingScores()
         {
-            var from = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
+            var monthStart = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
             var user = AppStateManager.User.Name;
             using (var context = DbContext())
             {
                 MyMarketingScores = (from i in context.SaleItems
                                      where i.MarketingScore != 0
                                      join s in context.Sales on i.SaleId equals s.Id
-                                     where s.Date >= from && s.CreatedBy == user
+                                     where s.Date >= monthStart && s.CreatedBy == user
                                      join b in context.Batchs on i.BatchId equals b.Id into batches
                                      from b in batches.DefaultIfEmpty()
                                      join pr in context.Products on i.ProductId equals pr.Id into products
