@@ -26,7 +26,7 @@ namespace BelriRa.Views.ShiftView
             _shiftDetailVM.LoadModelById(shiftGuid);
 
             ///Check if user does not have right to access then hide the buttons
-            if (!UserPermisionManager.HasAccess(2104001))
+            if (!UserPermisionManager.HasAccess(Helpers.Constants.PERMISSION_KASSIR))
             {
                 // layoutControlItem1 holds the X-report button and layoutControlItem21 holds the
                 // payments grid. Hiding the layout items hides both controls.
