@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using NordaRo.Helpers;
 
 namespace BelriRa.Views.CustomerView
 {
@@ -41,7 +42,7 @@ namespace BelriRa.Views.CustomerView
             layoutControlItem2.Enabled = true;
             // Overwrites the error box before the background check starts. txtError is bound to
             // MptResponse.Message, so a later binding update can replace this text.
-            txtError.Text = CashType.MELDEVIO_MPT;
+            txtError.Text = "Запрос баланса...";
             // CheckBalance runs on a thread-pool task that nobody waits on, so this handler
             // returns at once. Exceptions thrown inside the task never reach the try/catch in the
             // callers.
@@ -57,7 +58,7 @@ namespace BelriRa.Views.CustomerView
             }
             catch (Exception x)
             {
-                OnlineKassa.ExceptionHandling(x);
+                x.ShowError();
             }
         }
 
@@ -83,7 +84,7 @@ namespace BelriRa.Views.CustomerView
                 }
                 catch (Exception x)
                 {
-                    OnlineKassa.ExceptionHandling(x);
+                    x.ShowError();
                 }
             }
         }
@@ -96,7 +97,7 @@ namespace BelriRa.Views.CustomerView
             }
             catch (Exception x)
             {
-                OnlineKassa.ExceptionHandling(x);
+                x.ShowError();
             }
         }
 

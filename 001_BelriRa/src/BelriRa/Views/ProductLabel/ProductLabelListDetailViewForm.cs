@@ -2,7 +2,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using LanvoLix.Models.Documents.Sales;
 using BelriRa.Managers.CapsLock;
-using BelriRa.Managers.Classificators;
 using BelriRa.Managers.xTraceUZ;
 using BelriRa.Views.SaleView;
 using System;
