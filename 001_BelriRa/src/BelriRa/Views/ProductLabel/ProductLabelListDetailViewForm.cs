@@ -9,6 +9,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using NordaRo.Helpers;
 
 namespace BelriRa.Views.ProductLabel
 {
@@ -167,7 +168,7 @@ namespace BelriRa.Views.ProductLabel
                     this.Enabled = true;
                     this.Refresh();
                     CloseLoadingPanel();
-                    Logger.Default.LogException(e);
+                    e.WriteErrorToFile();
                     return;
                 }
             }
@@ -215,7 +216,7 @@ namespace BelriRa.Views.ProductLabel
             }
             catch (Exception ex)
             {
-                Logger.Default.LogException(ex);
+                ex.WriteErrorToFile();
             }
         }
 
@@ -235,7 +236,7 @@ namespace BelriRa.Views.ProductLabel
                 catch (Exception ex)
                 {
                     memoEditProductLabel.SelectAll();
-                    Logger.Default.LogException(ex);
+                    ex.WriteErrorToFile();
                 }
             }
         }
@@ -254,7 +255,7 @@ namespace BelriRa.Views.ProductLabel
             catch (Exception ex)
             {
                 memoEditProductLabel.SelectAll();
-                Logger.Default.LogException(ex);
+                ex.WriteErrorToFile();
             }
         }
 
@@ -268,7 +269,7 @@ namespace BelriRa.Views.ProductLabel
             }
             catch (Exception ex)
             {
-                Logger.Default.LogException(ex);
+                ex.WriteErrorToFile();
             }
         }
 
@@ -288,7 +289,7 @@ namespace BelriRa.Views.ProductLabel
                 }
                 catch (Exception ex)
                 {
-                    Logger.Default.LogException(ex);
+                    ex.WriteErrorToFile();
                 }
             }
         }
@@ -383,7 +384,7 @@ namespace BelriRa.Views.ProductLabel
             }
             catch (Exception ex)
             {
-                Logger.Default.LogException(ex);
+                ex.WriteErrorToFile();
             }
         }
 
@@ -397,7 +398,7 @@ namespace BelriRa.Views.ProductLabel
             }
             catch (Exception ex)
             {
-                Logger.Default.LogException(ex);
+                ex.WriteErrorToFile();
             }
         }
 

@@ -4,6 +4,7 @@ using DevExpress.XtraEditors;
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
+using NordaRo.Helpers;
 
 namespace BelriRa.Views.ShiftView
 {
