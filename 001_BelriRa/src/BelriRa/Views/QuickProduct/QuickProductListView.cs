@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using DevExpress.XtraGrid.Columns;
-using BelriRa.Classes;
 using BelriRa.Views.RestView;
 using NordaRo.Helpers;
 
