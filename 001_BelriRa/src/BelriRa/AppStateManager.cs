@@ -71,13 +71,13 @@ namespace BelriRa
             var shiftSettings = AppSettingsManager.Manager.GetShiftSettings();
        
             // The context is disposed on return, so the returned shift is no longer tracked by it.
-            using (var context = QuameniaKassaContext.Instance())
+            using (var context = KassaContextFactory.CreateContext())
             {
 				Shift shift;
 				// The shift with the highest Number is taken as current. It may already be closed,
 				// and it is still returned unless throwIfClose is set.
 				if (shiftSettings.ShiftByUser)
-                    shift = context.Shifts.OrderByDescending(_ => _.Number).FirstOrDefault(_ => _.OpenedBy.Name == user.Name);
+                    shift = context.Shifts.OrderByDescending(_ => _.Number).FirstOrDefault(_ => _.OpenedBy == user.Name);
                 else
                     shift = context.Shifts.OrderByDescending(_ => _.Number).FirstOrDefault();
 
@@ -143,7 +143,7 @@ namespace BelriRa
 
         internal static bool IsLicenseAvailableAndComputerBinded()
         {
-            using (var context = QuameniaKassaContext.Instance())
+            using (var context = KassaContextFactory.CreateContext())
             {
                 // Reads User.Id, so a user must be signed in first. If the user has several
                 // computer rows, only the first one found is checked.

@@ -91,7 +91,7 @@ namespace BelriRa.MELDEVIOFiscalization
 
             BaseResponseModel result = new BaseResponseModel();
 
-            using (var d0 = BelriRa.Infrastructure.DataContextFacade.GetContext())
+            using (var d0 = KassaContextFactory.CreateContext())
             {
                 var kitoModel = new SaleItemService(d0).Get(saleId);
 
@@ -420,7 +420,7 @@ namespace BelriRa.MELDEVIOFiscalization
 
             var cardAmount = 0m;
 
-            using (var d0 = BelriRa.Infrastructure.DataContextFacade.GetContext())
+            using (var d0 = KassaContextFactory.CreateContext())
             {
                 // The refund is linked to the fiscal receipt of its parent sale through ParentId.
                 // If no such receipt exists, r is null and the ReturnCheck call below fails.
@@ -521,7 +521,7 @@ namespace BelriRa.MELDEVIOFiscalization
         {
             var lpp = new List<SaleItemModel>();
 
-            using (var d0 = BelriRa.Infrastructure.DataContextFacade.GetContext())
+            using (var d0 = KassaContextFactory.CreateContext())
             {
                 var xfdd = new SaleItemService(d0);
 
@@ -599,7 +599,7 @@ namespace BelriRa.MELDEVIOFiscalization
 
             var lpp = new List<SaleItemModel>();
 
-            using (var d0 = BelriRa.Infrastructure.DataContextFacade.GetContext())
+            using (var d0 = KassaContextFactory.CreateContext())
             {
                 var xfdd = new SaleItemService(d0);
 
@@ -713,13 +713,13 @@ namespace BelriRa.MELDEVIOFiscalization
         public void OpenShift()
         {
             // Shift times come from the database clock, not the local machine clock.
-            var dateTime = DataBaseDateTimeService.GetCurrentDateTime();
+            var dateTime = DataBaseDateTimeService.GetServerDateTime();
 
             shiftService.OpenShift(dateTime);
         }
         public void CloseShift()
         {
-            var dateTime = DataBaseDateTimeService.GetCurrentDateTime();
+            var dateTime = DataBaseDateTimeService.GetServerDateTime();
 
             shiftService.CloseShift(dateTime);
         }

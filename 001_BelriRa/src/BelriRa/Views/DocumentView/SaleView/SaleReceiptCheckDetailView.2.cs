@@ -46,26 +46,26 @@ namespace BelriRa.Views.DocumentView.SaleView
             // Payment is refused while ItemsForCheck still holds entries, because the items shown
             // would not yet match what is stored for the receipt.
             if (_bviewModel.ItemsForCheck.Count > 0) throw new Exception("Подождите, не все выбранные товары сохранены");
-            var currentAmount = _bviewModel.Items.Sum(im => im.Amount);
+            var currentAmount = _bviewModel.Items.Sum(im => im.TotalSoldPrice);
             _bviewModel.RecalculateSum();
             // Recalculating can change line amounts when stored prices or discounts changed; the
             // sum taken before RecalculateSum is compared with the sum after, and any difference
             // stops payment so the cashier never pays a total other than the one on screen.
-            if (currentAmount != _bviewModel.Items.Sum(im => im.Amount))
+            if (currentAmount != _bviewModel.Items.Sum(im => im.TotalSoldPrice))
                 throw new Exception("Сумма текущей продажи изменилась.Пожалуйста, сбросьте выбор товара");
             // The current items are published before the dialog opens; after an OK result an empty
             // list is published so subscribers stop showing the paid receipt.
-            PubSub.Publish(_bviewModel.Items);
+            PubSub.InvokeOnViewLoadSaleItems(_bviewModel.Items);
             var form = new PaymentForm(_bviewModel.Model.Id, payByCard, paymentType);
             if (form.ShowDialog() == DialogResult.OK)
             {
-                PubSub.Publish(new List<SaleItemModel>());
-                RefreshModel();
+                PubSub.InvokeOnViewLoadSaleItems(new List<SaleItemModel>());
+                _rmu.Reset();
             }
 
-            // RefreshModel runs on every close, including cancel, so after OK it runs twice; the
+            // The receipt list is reloaded on every close, including cancel, so after OK it runs twice; the
             // list, the focused receipt and the focus are reset in either case.
-            RefreshModel();
+            _rmu.Reset();
             LoadFocusedSale();
             searchRestControl.Focus();
         }
@@ -380,7 +380,7 @@ namespace BelriRa.Views.DocumentView.SaleView
                 // The order is save, then refresh the list, then reload the detail; reloading
                 // first would replace the unsaved item selection.
                 _bviewModel.SaveCheckToMemory();
-                RefreshModel();
+                _rmu.Reset();
                 _bviewModel.Load();
                 searchRestControl.Focus();
             }
@@ -423,7 +423,7 @@ namespace BelriRa.Views.DocumentView.SaleView
                 // reloaded, so returning to the window keeps scanned items and picks up changes
                 // made elsewhere.
                 _bviewModel.SaveCheckToMemory();
-                RefreshModel();
+                _rmu.Reset();
                 _bviewModel.Load();
                 searchRestControl.Focus();
             }
@@ -440,7 +440,7 @@ namespace BelriRa.Views.DocumentView.SaleView
                 // The receipt is delayed with no target and an empty text, then the list and the
                 // delayed-receipts page are reloaded so it moves to its new state.
                 _bviewModel.Delay(null, "");
-                RefreshModel();
+                _rmu.Reset();
                 _bviewModel.Load();
                 LoadPageDelayRecipe();
             }
@@ -456,7 +456,7 @@ namespace BelriRa.Views.DocumentView.SaleView
             {
                 // Getting focus reloads the receipt list and then the focused receipt's items, so
                 // the detail follows the current selection.
-                RefreshModel();
+                _rmu.Reset();
                 LoadFocusedSale();
             }
             catch (Exception exception)
@@ -511,16 +511,16 @@ namespace BelriRa.Views.DocumentView.SaleView
                 // path neither publishes the items beforehand nor reloads the focused sale
                 // afterwards.
                 if (_bviewModel.ItemsForCheck.Count > 0) throw new Exception("Подождите, не все выбранные товары сохранены");
-                var currentAmount = _bviewModel.Items.Sum(im => im.Amount);
+                var currentAmount = _bviewModel.Items.Sum(im => im.TotalSoldPrice);
                 _bviewModel.RecalculateSum();
-                if (currentAmount != _bviewModel.Items.Sum(im => im.Amount))
+                if (currentAmount != _bviewModel.Items.Sum(im => im.TotalSoldPrice))
                     throw new Exception("Сумма текущей продажи изменилась.Пожалуйста, сбросьте выбор товара");
 
                 var form = new PaymentForm2(_bviewModel.Model.Id);
                 if (form.ShowDialog() == DialogResult.OK)
                 {
-                    PubSub.Publish(new List<SaleItemModel>());
-                    RefreshModel();
+                    PubSub.InvokeOnViewLoadSaleItems(new List<SaleItemModel>());
+                    _rmu.Reset();
                 }
             }
             catch (Exception ex)

@@ -26,7 +26,7 @@ namespace BelriRa.Views.DocumentView.SaleView
                 // Reloads the receipt first so the totals shown in the dialog reflect the latest
                 // saved items, not a stale copy.
                 _bviewModel.Load();
-                model.TotalSalePrice = _bviewModel.Items.Sum(i => i.Total);
+                model.TotalSalePrice = _bviewModel.Items.Sum(i => i.TotalSalePrice);
                 // Items without a discount contribute null; the sum falls back to 0 so the dialog
                 // always starts from a number.
                 model.DiscountAmount = _bviewModel.Items.Sum(i => i.DiscountAmount) ?? 0;
@@ -42,7 +42,7 @@ namespace BelriRa.Views.DocumentView.SaleView
 
                 ShowDiscountInfoIfExists();
 
-                PubSub.RBuECmImaa(_bviewModel.Items);
+                PubSub.InvokeOnViewLoadSaleItems(_bviewModel.Items);
 
             }
             catch (System.Exception ex)
@@ -117,7 +117,7 @@ namespace BelriRa.Views.DocumentView.SaleView
 
                 ShowDiscountInfoIfExists();
 
-                PubSub.RBuECmImaa(_bviewModel.Items);
+                PubSub.InvokeOnViewLoadSaleItems(_bviewModel.Items);
             }
             catch (System.Exception ex)
             {
@@ -281,7 +281,7 @@ namespace BelriRa.Views.DocumentView.SaleView
             // Subscribers are told the batch and receipt changed only when the dialog returned OK;
             // on any other result the method returns early.
             PubSub.BatchChanged(batchId);
-            PubSub.RBuECmImaa(_bviewModel.Items);
+            PubSub.InvokeOnViewLoadSaleItems(_bviewModel.Items);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
