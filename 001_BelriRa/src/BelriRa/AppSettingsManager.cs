@@ -50,6 +50,19 @@ namespace BelriRa
             }
         }
 
+        /// <summary>
+        /// A single setting stored under its own key (see SettingConstants); default(T) when it
+        /// was never stored.
+        /// </summary>
+        public static T GetSettingValue<T>(string key)
+        {
+            using (QuameniaKassaContext ctx = KassaContextFactory.CreateContext())
+            {
+                var setting = ctx.Settings.FirstOrDefault(x => x.Key == key);
+                return setting == null ? default(T) : JsonConvert.DeserializeObject<T>(setting.Value);
+            }
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         private T Load<T>(SettingsNameEnum key) where T : class
         {

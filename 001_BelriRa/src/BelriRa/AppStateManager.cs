@@ -125,6 +125,18 @@ namespace BelriRa
 
         public static Guid BranchId { get; set; }
 
+        /// <summary>
+        /// The working date and time, by the database server's clock.
+        /// </summary>
+        public static DateTime CurrentWorkDate
+        {
+            get
+            {
+                using (var context = KassaContextFactory.CreateContext())
+                    return context.Database.SqlQuery<DateTime>("select getdate()").First();
+            }
+        }
+
         public static bool IsNoVat { get; set; }
 
         public static bool HubConnected { get; set; }

@@ -108,7 +108,7 @@ namespace BelriRa.Views.SupplierView
                 }
 
                 Model.CreatedBy = AppStateManager.User.Name;
-                Model.Date = CurrentTime();
+                Model.Date = GetDatabaseTime();
                 int number = 0;
                 var shift = AppStateManager.CurrentShift(true);
                 // The next number follows the highest saved payment across all shifts. The shift
