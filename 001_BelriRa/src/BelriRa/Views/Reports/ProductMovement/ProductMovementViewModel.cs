@@ -79,6 +79,28 @@ namespace BelriRa.Views.Reports.ProductMovement
         }
 
         /// <summary>
+        /// Операции текущей партии: newest first, with the cashier and receipt number of sales and
+        /// returns.
+        /// </summary>
+        public void LoadBatchOperations() {
+            if (CurrentItem == null) return;
+            using (var db = DbContext()) {
+                var rows = (from o in db.BatchOperations
+                            where o.BatchId == CurrentItem.BatchId
+                            join s in db.Sales on o.DocId equals s.Id into sales
+                            from s in sales.DefaultIfEmpty()
+                            orderby o.TimeStamp descending
+                            select new { o, s.CreatedBy, Number = (int?)s.Number }).ToList();
+                AllBatchOperations = rows.Select(r => new BatchOperationModel {
+                    Id = r.o.Id, BatchId = r.o.BatchId, DocType = r.o.DocType, DocId = r.o.DocId, Quantity = r.o.Quantity, IsActivated = r.o.IsActivated,
+                    TimeStamp = r.o.TimeStamp, IsSynced = r.o.IsSynced, Document = r.o.Document, PieceCount = CurrentItem.PieceCount,
+                    CreatedBy = r.CreatedBy, Info = r.Number?.ToString(),
+                }).ToList();
+            }
+            RaisePropertyChanged(nameof(AllBatchOperations));
+        }
+
+        /// <summary>
         /// Список всех партий
         /// </summary>
         public List<RestModel> AllBatches { get; set; }
