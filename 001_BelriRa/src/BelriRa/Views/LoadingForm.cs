@@ -1,20 +1,21 @@
-using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using System.Drawing;
+using System.Windows.Forms;
 
 namespace BelriRa.Views
 {
     /// <summary>
-    /// The wait form BaseForm shows over a form while it loads its data.
+    /// Окно ожидания, которое BaseForm показывает, пока форма загружает данные
     /// </summary>
     public class LoadingForm : XtraForm
     {
         public LoadingForm()
         {
-            var label = new LabelControl { Text = "Загрузка...", Location = new System.Drawing.Point(20, 16) };
-            var progress = new MarqueeProgressBarControl { Location = new System.Drawing.Point(20, 40), Size = new System.Drawing.Size(220, 18) };
-            ClientSize = new System.Drawing.Size(260, 76);
-            Controls.AddRange(new Control[] { label, progress });
-            FormBorderStyle = FormBorderStyle.None;
+            FormBorderStyle = FormBorderStyle.FixedSingle;
+            ControlBox = false;
+            Size = new Size(260, 90);
+            Controls.Add(new LabelControl { Text = "Загрузка...", Location = new Point(20, 14), AutoSize = true });
+            Controls.Add(new MarqueeProgressBarControl { Location = new Point(20, 40), Size = new Size(210, 18) });
         }
     }
 }
