@@ -74,6 +74,8 @@ namespace DevExpress.XtraBars
 
         public event ItemClickEventHandler ItemClick;
 
+        public void PerformClick() => OnClick();
+
         internal virtual void OnClick()
         {
             if (!enabled) return;

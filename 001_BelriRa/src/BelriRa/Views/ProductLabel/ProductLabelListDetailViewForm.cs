@@ -62,7 +62,7 @@ namespace BelriRa.Views.ProductLabel
             this.ReadOnlyMode = readOnly;
 
             //Настройки вида таблицы
-            new DevXSettingsManager.DevXGridViewSetting(gridView1, Name);
+            new BelriRa.Helpers.GridControlLayoutSaver(gridView1, Name);
 
             //UI binding
             memoEdit1.Text = $"{saleItem.ProductName}\r\n{saleItem.FactoryName}";
@@ -117,7 +117,7 @@ namespace BelriRa.Views.ProductLabel
         /// </summary>
         public void Add(string productLabel)
         {
-            bool isCorrect = ProductLabelHelper.tempCheckProductLabelisCorrect(productLabel);
+            bool isCorrect = NordaRo.DataConfigurations.ProductLabelHelper.IsProductLabel(productLabel);
 
             if (!isCorrect)
                 throw new Exception("Чтение QR кода. Неправильный QR код ICTR");
@@ -135,7 +135,7 @@ namespace BelriRa.Views.ProductLabel
                     ShowLoadingPanel();
 
                     //Создание объекта info
-                    ProductLabelInfoForAPI info = ProductLabelHelper.GetInfo(productLabel);
+                    ProductLabelInfoForAPI info = NordaRo.DataConfigurations.ProductLabelHelper.GetProductLabelInfoForAPI(productLabel);
 
                     // Проверка онлайн
                     xTraceResponseRootModel result = xTraceUzManager.Manager.CheckStatusOnline(info.ProductLabel);
@@ -154,7 +154,7 @@ namespace BelriRa.Views.ProductLabel
                     }
                     else
                     {
-                        MessageUtils.ShowWarningMessage("Ошибка проверки ", null);
+                        WinFormsApp3.XtraMessageBoxHelper.ShowError("Ошибка проверки ", null);
                         // Выделить для удобства повторного сканирования
                         memoEditProductLabel.SelectAll();
                         return;

@@ -7,6 +7,7 @@ namespace BelriRa.Views.RestView
     using DevExpress.XtraLayout;
     using DevExpress.XtraLayout.Utils;
     using BelriRa.Helpers;
+    using NordaRo.Helpers;
     using BelriRa.MELDEVIOFiscalization;
     using BelriRa.Views;
     using BelriRa.Views.ProductLabel;
@@ -285,7 +286,7 @@ namespace BelriRa.Views.RestView
             {
                 // Validation and add failures are all shown as a warning, and the dialog stays
                 // open.
-                MessageBoxFacade.ShowWarning(ex);
+                ex.ShowError();
             }
         }
 

@@ -37,9 +37,9 @@ namespace BelriRa.Views.RestView
                         onlyWithLoss = true
                     };
 
-                    var response = await HttpHelper.ApiPostAllStatusAsync<ControllingLossesReferencePricesResponse>(
-                        path: "/supply/form/previewUpdateReferentPrices",
-                        requestObj: request
+                    var response = await Managers.API.ApiManager.Instance.POSTAsync<ControllingLossesReferencePricesResponse>(
+                        query: "/supply/form/previewUpdateReferentPrices",
+                        content: request
                     );
 
                     hasNextPage = response.page.hasNextPage;

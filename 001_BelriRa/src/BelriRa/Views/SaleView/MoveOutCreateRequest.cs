@@ -21,8 +21,8 @@ namespace BelriRa.Views.SaleView
     }
 
     /// <summary>
-    /// The same item type serves request and reply: the reply fills ActualQuantity and
-    /// ErrorMessage.
+    /// The same item type serves request and reply: the reply fills ActualQuantity,
+    /// ErrorMessage and, for an item moved out of a reserve, ConsignmentReservationItemId.
     /// </summary>
     public class MoveDocItemRequest
     {
@@ -30,6 +30,7 @@ namespace BelriRa.Views.SaleView
         public decimal Quantity { get; set; }
         public decimal ActualQuantity { get; set; }
         public string ErrorMessage { get; set; }
+        public Guid? ConsignmentReservationItemId { get; set; }
     }
 
     public class MoveOutResponse

@@ -198,11 +198,11 @@ namespace BelriRa.Views.SaleView
         /// </summary>
         public void ShowPaymentForm(bool payByCard, PaymentTypeEnum paymentType)
         {
-            var totalAmount = _viewModel.Items.Sum(x => x.TotalAmount);
+            var totalAmount = _viewModel.Items.Sum(x => x.TotalSoldPrice);
 
             _viewModel.Load();
 
-            if (totalAmount != _viewModel.Items.Sum(x => x.TotalAmount))
+            if (totalAmount != _viewModel.Items.Sum(x => x.TotalSoldPrice))
             {
                 throw new Exception("Маълумотлар янгиланди. Илтимос, хусусидаги суммани текшириб чикинг");
             }
@@ -213,15 +213,15 @@ namespace BelriRa.Views.SaleView
             // explicit confirmation.
             if (fiscalManagerFactory.IsFiscalizationEnabled)
             {
-                if (_viewModel.Items.Any(x => x.Service == null))
+                if (_viewModel.Items.Any(x => x.ReferentPrice == null))
                 {
                     //Checking Product label requirement
                     if (AppStateManager.Branch.RequireProductLabel)
                     {
-                        MessageBoxHelper.ShowMessageBox("Товар учун асослар киритилмаган. Якунлаш имкони мавжуд эмас!", null);
+                        WinFormsApp3.XtraMessageBoxHelper.ShowMessage("Товар учун асослар киритилмаган. Якунлаш имкони мавжуд эмас!", null);
                         return;
                     }
-                    else if (MessageBoxHelper.ShowQuestionMessageBox("Товарларимиз асослари киритилмаган. Якунлашга қарор қилсангиз такрибий нарх киримасида ишлатилган нарх билан сотилади. Давом эттирасизми?", null) == DialogResult.No)
+                    else if (WinFormsApp3.XtraMessageBoxHelper.ShowQuestion("Товарларимиз асослари киритилмаган. Якунлашга қарор қилсангиз такрибий нарх киримасида ишлатилган нарх билан сотилади. Давом эттирасизми?", null) == DialogResult.No)
                         return;
                 }
             }
@@ -242,6 +242,7 @@ namespace BelriRa.Views.SaleView
         }
 
 
+        #if LEFTOUT // MELDEVIOPrintManager.MakeDefect exists in no file
         private void barItem4_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             try
@@ -261,6 +262,7 @@ namespace BelriRa.Views.SaleView
                 ex.ShowError();
             }
         }
+#endif
 
         private void online_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
@@ -337,7 +339,7 @@ namespace BelriRa.Views.SaleView
         {
             try
             {
-                ScanLabelCode();
+                ShowProductLabelEntryForm();
             }
             catch (System.Exception ex)
             {
@@ -386,9 +388,9 @@ namespace BelriRa.Views.SaleView
                 // pressed.
                 var f = new SelectBranchForm((id, name) =>
                 {
-                    moveOut.Create(id);
+                    moveOut = _viewModel.MoveOut(id, "");
 
-                    var dialogResult = XtraMessageBox.Show($"Сиз {moveOut.BranchName} - {moveOut.Owner.FullName}ви филиалга\r\n" +
+                    var dialogResult = XtraMessageBox.Show($"Сиз {name}ви филиалга\r\n" +
                         $"Мол кучириш ҳужжати яратдингиз! Вазифа: сотилган товарни шу олишга юбориш.\r\n" +
                         $"Резерв асосидаги товар бўлса омбордаги асоми киритилади.\r\n" +
                         $"Токон ёрдамида сканер қилиб олади. \r\n" +
@@ -461,6 +463,7 @@ namespace BelriRa.Views.SaleView
             }
         }
 
+        #if LEFTOUT // ScanNotLabeledProductEAN and its text box exist in no file
         private void BarcodeScannerTextEdit_KeyDown(object sender, KeyEventArgs e)
         {
             // The numpad Add key submits a scanned barcode just as Return does.
@@ -476,6 +479,7 @@ namespace BelriRa.Views.SaleView
                 }
             }
         }
+#endif
 
 
         private void gridControl1_ControlAdded(object sender, EventArgs e)
@@ -502,6 +506,7 @@ namespace BelriRa.Views.SaleView
             }
         }
 
+        #if LEFTOUT // PaymentTypeEnum has no Yandex payment type
         private void barYandex_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             try
@@ -513,6 +518,7 @@ namespace BelriRa.Views.SaleView
                 ex.ShowError();
             }
         }
+#endif
 
         private void barPaymentDelay_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
@@ -590,11 +596,11 @@ namespace BelriRa.Views.SaleView
         {
             try
             {
-                var totalAmount = _viewModel.Items.Sum(x => x.TotalAmount);
+                var totalAmount = _viewModel.Items.Sum(x => x.TotalSoldPrice);
 
                 _viewModel.Load();
 
-                if (totalAmount != _viewModel.Items.Sum(x => x.TotalAmount))
+                if (totalAmount != _viewModel.Items.Sum(x => x.TotalSoldPrice))
                 {
                     throw new Exception("Маълумотлар янгиланди. Илтимос, хусусидаги суммани текшириб чикинг");
                 }
@@ -602,15 +608,15 @@ namespace BelriRa.Views.SaleView
                 var fiscalManagerFactory = new FiscalizationManagerFactory();
                 if (fiscalManagerFactory.IsFiscalizationEnabled)
                 {
-                    if (_viewModel.Items.Any(x => x.Service == null))
+                    if (_viewModel.Items.Any(x => x.ReferentPrice == null))
                     {
                         //Checking Product label requirement
                         if (AppStateManager.Branch.RequireProductLabel)
                         {
-                            MessageBoxHelper.ShowMessageBox("Товар учун асослар киритилмаган. Якунлаш имкони мавжуд эмас!", null);
+                            WinFormsApp3.XtraMessageBoxHelper.ShowMessage("Товар учун асослар киритилмаган. Якунлаш имкони мавжуд эмас!", null);
                             return;
                         }
-                        else if (MessageBoxHelper.ShowQuestionMessageBox("Товарларимиз асослари киритилмаган. Якунлашга қарор қилсангиз такрибий нарх киримасида ишлатилган нарх билан сотилади. Давом эттирасизми?", null) == DialogResult.No)
+                        else if (WinFormsApp3.XtraMessageBoxHelper.ShowQuestion("Товарларимиз асослари киритилмаган. Якунлашга қарор қилсангиз такрибий нарх киримасида ишлатилган нарх билан сотилади. Давом эттирасизми?", null) == DialogResult.No)
                             return;
                     }
                 }

@@ -1406,14 +1406,14 @@ namespace BelriRa.Views.SaleView
             this.showRecommendations = Item("Рекомендации", this.bar_Recommendation_ItemClick);
             this.refreshReccomendations = Item("Обновить", this.barItem4_ItemClick_1);
             this.barLinkContainerItem1 = new global::DevExpress.XtraBars.BarLinkContainerItem { Caption = "Оплата картой" };
-            foreach (var way in new[] { Item("Uzcard", this.online_ItemClick), Item("Humo", this.barHumoPayByCard_ItemClick), Item("Humo (терминал)", this.barHumo_ItemClick), Item("Uzum", this.barUzum_ItemClick), Item("Yandex", this.barYandex_ItemClick), Item("Бонусами UDS", this.oplataBonusom_ItemClick), Item("Онлайн-оплата", this.bar_AddOnlinePayment_ItemClick) })
+            foreach (var way in new[] { Item("Uzcard", this.online_ItemClick), Item("Humo", this.barHumoPayByCard_ItemClick), Item("Humo (терминал)", this.barHumo_ItemClick), Item("Uzum", this.barUzum_ItemClick), Item("Yandex", null), Item("Бонусами UDS", this.oplataBonusom_ItemClick), Item("Онлайн-оплата", this.bar_AddOnlinePayment_ItemClick) })
                 this.barLinkContainerItem1.LinksPersistInfo.Add(new global::DevExpress.XtraBars.LinkPersistInfo(way));
             this.barTools.LinksPersistInfo.AddRange(new global::DevExpress.XtraBars.LinkPersistInfo[] {
             new global::DevExpress.XtraBars.LinkPersistInfo(this.payment, true), new global::DevExpress.XtraBars.LinkPersistInfo(this.barLinkContainerItem1), new global::DevExpress.XtraBars.LinkPersistInfo(this.save),
             new global::DevExpress.XtraBars.LinkPersistInfo(this.printChequeAndSave), new global::DevExpress.XtraBars.LinkPersistInfo(this.skipTakePayment), new global::DevExpress.XtraBars.LinkPersistInfo(this.addPromotion),
             new global::DevExpress.XtraBars.LinkPersistInfo(this.prescriptionInfo), new global::DevExpress.XtraBars.LinkPersistInfo(this.addRecipe), new global::DevExpress.XtraBars.LinkPersistInfo(this.showRecommendations),
             new global::DevExpress.XtraBars.LinkPersistInfo(this.refreshReccomendations), new global::DevExpress.XtraBars.LinkPersistInfo(Item("Перемещение в филиал", this.bar_MoveOut_ItemClick)),
-            new global::DevExpress.XtraBars.LinkPersistInfo(Item("Сканировать маркировку", this.barItem1_ItemClick_1)), new global::DevExpress.XtraBars.LinkPersistInfo(Item("Брак", this.barItem4_ItemClick))});
+            new global::DevExpress.XtraBars.LinkPersistInfo(Item("Сканировать маркировку", this.barItem1_ItemClick_1)), new global::DevExpress.XtraBars.LinkPersistInfo(Item("Брак", null))});
             global::DevExpress.XtraGrid.Columns.GridColumn Col(string field, string caption)
             {
                 var column = new global::DevExpress.XtraGrid.Columns.GridColumn { FieldName = field, Caption = caption, Visible = true };

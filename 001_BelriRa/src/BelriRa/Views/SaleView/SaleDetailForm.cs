@@ -15,6 +15,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
+using NordaRo.Helpers;
 
 namespace BelriRa.Views.SaleView
 {
@@ -512,7 +513,7 @@ namespace BelriRa.Views.SaleView
             }
             catch (Exception exc)
             {
-                PopupManager.ShowError(exc);
+                exc.ShowError();
             }
         }
 
@@ -531,7 +532,7 @@ namespace BelriRa.Views.SaleView
             {
                 try
                 {
-                    DialogResult result = PopupManager.ShowQuestion(PAMPSLBLgyTTDNc4uTc.pNmpSKBMMaWj2IKBTh6.GjBT6aGO3jj(108530), null);
+                    DialogResult result = WinFormsApp3.XtraMessageBoxHelper.ShowQuestion(PAMPSLBLgyTTDNc4uTc.pNmpSKBMMaWj2IKBTh6.GjBT6aGO3jj(108530), null);
 
                     if (result == DialogResult.Yes)
                     {
@@ -549,7 +550,7 @@ namespace BelriRa.Views.SaleView
                 catch (Exception ex)
                 {
                     e.Cancel = true;
-                    PopupManager.ShowError(ex);
+                    ex.ShowError();
                 }
             }
         }
@@ -563,7 +564,7 @@ namespace BelriRa.Views.SaleView
                 }
                 catch (Exception exc)
                 {
-                    PopupManager.ShowError(exc);
+                    exc.ShowError();
                 }
             }
         }
@@ -605,7 +606,7 @@ namespace BelriRa.Views.SaleView
             }
             catch (Exception ex)
             {
-                PopupManager.ShowError(ex);
+                ex.ShowError();
             }
         }
 
