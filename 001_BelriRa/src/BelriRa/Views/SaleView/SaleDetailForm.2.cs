@@ -592,6 +592,7 @@ namespace BelriRa.Views.SaleView
         /// This repeats the stale-total and product-basis checks from ShowPaymentForm, but it opens
         /// PaymentForm2 and publishes nothing.
         /// </summary>
+        #if LEFTOUT // PaymentForm2 is left out: SaleViewModel.SaveAll exists in no file
         private void bar_Payment_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             try
@@ -634,5 +635,6 @@ namespace BelriRa.Views.SaleView
                 ex.ShowError();
             }
         }
+#endif
     }
 }

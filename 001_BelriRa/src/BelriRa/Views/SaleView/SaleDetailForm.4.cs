@@ -653,7 +653,9 @@ namespace BelriRa.Views.SaleView
             this.barButtonConfirmSale.ImageOptions.Image = ((global::System.Drawing.Image)(resources.GetObject("axonWwHsoj.ImageOptions.Image")));
             this.barButtonConfirmSale.ImageOptions.LargeImage = ((global::System.Drawing.Image)(resources.GetObject("axonWwHsoj.ImageOptions.LargeImage")));
             this.barButtonConfirmSale.Name = "axonWwHsoj";
+#if LEFTOUT
             this.barButtonConfirmSale.ItemClick += new global::DevExpress.XtraBars.ItemClickEventHandler(this.bar_Payment_ItemClick);
+#endif
             // 
             // barButtonFask
             // 
@@ -1396,7 +1398,7 @@ namespace BelriRa.Views.SaleView
                 this.barManager.Items.Add(item);
                 return item;
             }
-            this.payment = Item("Оплата", this.bar_Payment_ItemClick);
+            this.payment = Item("Оплата", null);
             this.save = Item("Отложить", this.barPaymentDelay_ItemClick);
             this.printChequeAndSave = Item("Печать чека", null);
             this.skipTakePayment = Item("Без оплаты", null);
