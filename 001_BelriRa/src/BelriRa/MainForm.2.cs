@@ -54,6 +54,8 @@ namespace BelriRa
             }
         }
 
+        private Color _infoColor, _infoForeColor;
+
         public Color InfoColor
         {
             get { return _infoColor; }
@@ -407,7 +409,7 @@ namespace BelriRa
                 // Scanner characters must be read in the layout saved in targetInputLang; the
                 // switch is skipped for the Enter key (VKey 13) and while the window is inactive.
                 if (targetInputLang != null && e.KeyPressEvent.VKey != 13 &&
-                    InputLanguage.CurrentInputLanguage.LayoutName != targetInputLang.LayoutName && IsActive)
+                    InputLanguage.CurrentInputLanguage.LayoutName != targetInputLang.LayoutName && ActiveForm == this)
                 {
                     InputLanguage.CurrentInputLanguage = targetInputLang;
                 }
@@ -443,7 +445,7 @@ namespace BelriRa
                     // number is extracted, the cheque is looked up, and not-closed documents are
                     // reloaded. The buffer is always cleared afterwards, even when the lookup
                     // fails.
-                    if (_keyChars.StartsWith(ApplicationConstants.DELAYED_NO_CASH_RECEIPT_CODE))
+                    if (_keyChars.StartsWith(PAMPSLBLgyTTDNc4uTc.pNmpSKBMMaWj2IKBTh6.GjBT6aGO3jj(27156)))
                     {
                         try
                         {

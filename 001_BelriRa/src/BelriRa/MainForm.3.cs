@@ -54,7 +54,7 @@ namespace BelriRa
             {
                 // Highlights when an unfinished document belongs to the current user or has no
                 // owner (Guid.Empty).
-                if (NotCompletedDocs.Any(i => i.OwnerId == AppStateManager.CurrentUser.Id) || NotCompletedDocs.Any(i => i.OwnerId == Guid.Empty))
+                if (NotCompletedDocs.Any(i => i.OwnerId == AppStateManager.User.Id) || NotCompletedDocs.Any(i => i.OwnerId == Guid.Empty))
                 {
                     // Toggles on the fore color: any color other than InfoForeColor switches the
                     // item to the info colors, otherwise it reverts to the colors of normalColorsItem.

@@ -29,7 +29,7 @@ namespace BelriRa
 		{
 			InitializeComponent();
 			adViewControl.Hide();
-			AppStateManager.GetAppConfig();
+			AppConfigManager.Init();
 			// Not awaited: the constructor carries on while discovery runs, so nothing below may
 			// assume it has finished.
 			SyncAppStatManager.Manager.InitWithDiscoverAsync();
@@ -261,7 +261,7 @@ namespace BelriRa
 			// Reading Handle forces the window handle to be created so raw keyboard input can be
 			// registered against it.
 			this.rawInput = new RawInput_dll.RawInput(base.Handle);
-			this.rawInput.KeyPressed += this.OnRawKeyPressed;
+			this.rawInput.KeyPressed += this.rawInput_InputEvent;
 		}
 
 		private void ReleaseRawInput()
@@ -270,7 +270,7 @@ namespace BelriRa
 			bool flag = this.rawInput != null;
 			if (flag)
 			{
-				this.rawInput.KeyPressed -= this.OnRawKeyPressed;
+				this.rawInput.KeyPressed -= this.rawInput_InputEvent;
 			}
 		}
 
