@@ -18,6 +18,7 @@ using BelriRa.MELDEVIOFiscalization;
 using BelriRa.Properties;
 using BelriRa.Views;
 using BelriRa.Views.BarcodeReaderDevice;
+using BelriRa.Views.InfoForms;
 using BelriRa.Views.ProductOrderView;
 using BelriRa.Views.Reports.ProductMovement;
 using BelriRa.Views.RestView;
@@ -500,12 +501,12 @@ namespace BelriRa
 
                         // Reached when the online check is off or the label passed it; the label
                         // is searched or added in the active document.
-                        restView.SearchOrAddProductLabel(_keyChars);
+                        restView.QRCode(_keyChars);
                     }
                     else
                     {
                         restView.restGridView.Focus();
-                        restView.AddRestModelToDocument(_keyChars);
+                        restView.PredicateQRCode(_keyChars);
                     }
                     _keyChars = string.Empty;
                     return;
@@ -620,7 +621,7 @@ namespace BelriRa
                 try
                 {
                     var saleDetailForm = ActiveDocumentForm as SaleDetailForm;
-                    saleDetailForm?.RequestDeletingFromSaleAndDeleteIfValid();
+                    saleDetailForm?.DeleteSaleItem();
                 }
                 catch (Exception ex)
                 {
@@ -676,7 +677,7 @@ namespace BelriRa
             // Добавить в заявку
             if (e.Control && e.KeyCode == Keys.Insert)
             {
-                var prod = restView.GetRestModelByGridViewRow();
+                var prod = restView.CurrentRow();
                 if (prod == null) return;
                 var shiftDetailForm = new ProductOrderForm(prod.ProductName, prod.ProductId);
                 shiftDetailForm.ShowDialog();

@@ -66,7 +66,7 @@ namespace BelriRa
                 string url = AdvertisingServerManager.GetIndexAppUrl();
                 if (!string.IsNullOrEmpty(url))
                     AdvertisingServerManager.SendInitRetailInfoAsync(url, null);
-                timerShowAds.StartShowAds();
+                adViewControl.StartShowAds();
 
                 try
                 {

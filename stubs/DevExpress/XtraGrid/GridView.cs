@@ -124,6 +124,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public void ExpandGroupRow(int rowHandle) => SetExpanded(rowHandle, true);
         public void CollapseGroupRow(int rowHandle) => SetExpanded(rowHandle, false);
         public bool Focus() => G?.Focus() ?? false;
+        public bool IsFocusedView => G?.ContainsFocus ?? false;
         public void StopIncrementalSearch() => search = "";
         public void ApplyFindFilter(string text) { find = text; RefreshData(); }
         public void ClearFindFilter() => ApplyFindFilter(null);

@@ -573,7 +573,7 @@ namespace BelriRa.Views.SaleView
         /// count equals the old handle, so focus steps back one row; an empty sale gives -1, which
         /// means no focused row.
         /// </summary>
-        private void DeleteSaleItem()
+        internal void DeleteSaleItem()
         {
             int focusRow = gridView1.FocusedRowHandle;
             SaleItemModel lineItem = (SaleItemModel)gridView1.GetFocusedRow();
@@ -590,6 +590,22 @@ namespace BelriRa.Views.SaleView
             gridView1.FocusedRowHandle = focusRow;
             // The batch is taken from the removed line object, which stays readable after the
             // reload.
+            PubSub.BatchChanged(lineItem.BatchId);
+            PubSub.InvokeOnViewLoadSaleItems(_viewModel.Items);
+        }
+
+        /// <summary>
+        /// F6 of the main window: one more unit of the focused line's batch.
+        /// </summary>
+        internal void PlusProductQuantityInSaleDetail()
+        {
+            var lineItem = (SaleItemModel)gridView1.GetFocusedRow();
+            if (lineItem == null)
+            {
+                return;
+            }
+            _viewModel.AddItemQuantity(lineItem.BatchId);
+            _viewModel.Load();
             PubSub.BatchChanged(lineItem.BatchId);
             PubSub.InvokeOnViewLoadSaleItems(_viewModel.Items);
         }

@@ -2,6 +2,7 @@ using eposApiClient;
 using eposApiClient.Models;
 using eposApiClient.Models.Responce;
 using BelriRa.MELDEVIOFiscalization;
+using BelriRa.Resources.Localization;
 using System;
 
 namespace BelriRa.Views.VirtualPOS
