@@ -185,6 +185,7 @@ namespace BelriRa
             }
         }
 
+        #if LEFTOUT // the user's branch lists, the till's branch by machine name (Branch.Get...Async, BranchInfoManager) and StartWorkAutomatically exist in no file
         private async void MainFrom_Shown(object sender, EventArgs e)
         {
             try
@@ -228,6 +229,7 @@ namespace BelriRa
                 CloseLoadingPanel();
             }
         }
+#endif
 
         private void salePrintSettingsBarButtonItem_ItemClick(object sender, ItemClickEventArgs e)
         {
@@ -453,7 +455,7 @@ namespace BelriRa
                             ShowLoadingPanel();
                             var num = DelayedReceiptHelper.GetCheckNumber(_keyChars);
 
-                            _viewModel.SearchCheque(num);
+                            viewModel.SearchCheque(num);
                             PubSub.LoadNotClosedDocuments();
                         }
                         catch (Exception ex)
@@ -812,6 +814,7 @@ namespace BelriRa
             }
         }
 
+        #if LEFTOUT // SearchByBranchForm exists in no file
         private void filiaBarButtonItem_ItemClick(object sender, ItemClickEventArgs e)
         {
             try
@@ -825,6 +828,7 @@ namespace BelriRa
                 exception.ShowError();
             }
         }
+#endif
 
         private void syncBarButtonItem_ItemClick(object sender, ItemClickEventArgs e)
         {

@@ -123,9 +123,9 @@ namespace BelriRa
             inSync = true;
             try
             {
-                // StartNew runs GetTimeOff off the UI thread, so any control it touches must be
+                // StartNew runs RefreshCurrentDocs off the UI thread, so any control it touches must be
                 // marshalled back to the form.
-                Task.Factory.StartNew(GetTimeOff);
+                Task.Factory.StartNew(RefreshCurrentDocs);
             }
             catch (Exception ex)
             {

@@ -407,6 +407,7 @@ namespace BelriRa
             ReleaseRawInput();
         }
 
+        #if LEFTOUT // DocType has no Order; every branch is empty and nothing wires it
         private void ListOfCurrentDocs_DoubleClick(object sender, EventArgs e)
         {
             if (NotCompletedDocs.Where(c => c.docType == LanvoLix.Models.DocType.Sale && c.items.Count != 0).Count() > 0)
@@ -426,5 +427,6 @@ namespace BelriRa
 
             }
         }
+#endif
     }
 }

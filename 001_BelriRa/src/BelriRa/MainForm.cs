@@ -320,6 +320,33 @@ namespace BelriRa
 		}
 
 		/// <summary>
+		/// A text published by a document (the focused line's names for the analog search) filters the stock panel.
+		/// </summary>
+		private void OnNotif(string text)
+		{
+			this.restView.searchRestControl.SetFilter(text);
+		}
+
+		/// <summary>
+		/// Refresh requests of the documents reload the unfinished documents of the till.
+		/// </summary>
+		private void OnUpdate()
+		{
+			this.RefreshCurrentDocs();
+		}
+
+		/// <summary>
+		/// With no active document, the first open one is activated.
+		/// </summary>
+		private void UpdateActiveDocumentForm()
+		{
+			if (this.tabbedView1.ActiveDocument == null && this.tabbedView1.Documents.Count > 0)
+			{
+				this.tabbedView1.Documents[0].Form.Activate();
+			}
+		}
+
+		/// <summary>
 		/// Reloads stock whenever a rest change is published; errors are reported, not rethrown.
 		/// </summary>
 		private void OnRestChanged()

@@ -41,5 +41,23 @@ namespace BelriRa.Views
                 }).ToList();
             }
         }
+
+        /// <summary>
+        /// A delayed receipt scanned by its number is opened again, so the reload of unfinished
+        /// documents shows it.
+        /// </summary>
+        public void SearchCheque(int number)
+        {
+            using (var context = DbContext())
+            {
+                var sale = context.Sales.FirstOrDefault(x => x.Number == number && x.SaleState == SaleState.Delay);
+                if (sale == null)
+                {
+                    throw new Exception("Отложенный чек не найден");
+                }
+                sale.SaleState = SaleState.Open;
+                context.SaveChanges();
+            }
+        }
     }
 }

@@ -2,7 +2,6 @@ using eposApiClient;
 using eposApiClient.Models;
 using eposApiClient.Models.Responce;
 using BelriRa.MELDEVIOFiscalization;
-using BelriRa.Resources.Localization;
 using System;
 
 namespace BelriRa.Views.VirtualPOS
