@@ -373,9 +373,11 @@ namespace BelriRa.Views.RestView {
             this.BatchNameImageComboBoxEdit.Properties.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
             this.BatchNameImageComboBoxEdit.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
+#if LEFTOUT // PointType has no ShiftEnd or BirthDay, and no other type holds these items
             this.BatchNameImageComboBoxEdit.Properties.Items.AddRange(new DevExpress.XtraEditors.Controls.ImageComboBoxItem[] {
             new DevExpress.XtraEditors.Controls.ImageComboBoxItem("Сегодня", LanvoLix.Models.Promo.PointType.ShiftEnd, 0),
             new DevExpress.XtraEditors.Controls.ImageComboBoxItem("Срок", LanvoLix.Models.Promo.PointType.BirthDay, 1)});
+#endif
             this.BatchNameImageComboBoxEdit.Properties.ReadOnly = true;
             this.BatchNameImageComboBoxEdit.Properties.UseCtrlScroll = true;
             this.BatchNameImageComboBoxEdit.Size = new System.Drawing.Size(332, 26);

@@ -47,9 +47,9 @@ namespace BelriRa.Views.DocumentView.SaleView
             // would not yet match what is stored for the receipt.
             if (_bviewModel.ItemsForCheck.Count > 0) throw new Exception("Подождите, не все выбранные товары сохранены");
             var currentAmount = _bviewModel.Items.Sum(im => im.TotalSoldPrice);
-            _bviewModel.RecalculateSum();
+            _bviewModel.Load();
             // Recalculating can change line amounts when stored prices or discounts changed; the
-            // sum taken before RecalculateSum is compared with the sum after, and any difference
+            // sum taken before the reload is compared with the sum after, and any difference
             // stops payment so the cashier never pays a total other than the one on screen.
             if (currentAmount != _bviewModel.Items.Sum(im => im.TotalSoldPrice))
                 throw new Exception("Сумма текущей продажи изменилась.Пожалуйста, сбросьте выбор товара");
@@ -379,7 +379,7 @@ namespace BelriRa.Views.DocumentView.SaleView
             {
                 // The order is save, then refresh the list, then reload the detail; reloading
                 // first would replace the unsaved item selection.
-                _bviewModel.SaveCheckToMemory();
+                _bviewModel.UpdateItems();
                 _rmu.Reset();
                 _bviewModel.Load();
                 searchRestControl.Focus();
@@ -422,7 +422,7 @@ namespace BelriRa.Views.DocumentView.SaleView
                 // On each activation the pending items are saved before the receipt list is
                 // reloaded, so returning to the window keeps scanned items and picks up changes
                 // made elsewhere.
-                _bviewModel.SaveCheckToMemory();
+                _bviewModel.UpdateItems();
                 _rmu.Reset();
                 _bviewModel.Load();
                 searchRestControl.Focus();
@@ -442,7 +442,7 @@ namespace BelriRa.Views.DocumentView.SaleView
                 _bviewModel.Delay(null, "");
                 _rmu.Reset();
                 _bviewModel.Load();
-                LoadPageDelayRecipe();
+                LoadFocusedSale();
             }
             catch (Exception exception)
             {
@@ -503,6 +503,7 @@ namespace BelriRa.Views.DocumentView.SaleView
             }
         }
 
+#if LEFTOUT // PaymentForm2 is left out: SaleViewModel.SaveAll exists in no file
         private void btnPay_Click(object sender, EventArgs e)
         {
             try
@@ -512,7 +513,7 @@ namespace BelriRa.Views.DocumentView.SaleView
                 // afterwards.
                 if (_bviewModel.ItemsForCheck.Count > 0) throw new Exception("Подождите, не все выбранные товары сохранены");
                 var currentAmount = _bviewModel.Items.Sum(im => im.TotalSoldPrice);
-                _bviewModel.RecalculateSum();
+                _bviewModel.Load();
                 if (currentAmount != _bviewModel.Items.Sum(im => im.TotalSoldPrice))
                     throw new Exception("Сумма текущей продажи изменилась.Пожалуйста, сбросьте выбор товара");
 
@@ -528,6 +529,7 @@ namespace BelriRa.Views.DocumentView.SaleView
                 ex.ShowError();
             }
         }
+#endif
 
         private void btnPayAsCardPayme_Click(object sender, EventArgs e)
         {

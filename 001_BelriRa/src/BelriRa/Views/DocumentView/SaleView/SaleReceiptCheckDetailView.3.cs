@@ -125,6 +125,7 @@ namespace BelriRa.Views.DocumentView.SaleView
             }
         }
 
+#if LEFTOUT // PaymentTypeEnum has no such payment type and nothing wires it
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ToPayPayment(object sender, EventArgs e)
         {
@@ -137,6 +138,7 @@ namespace BelriRa.Views.DocumentView.SaleView
                 ex.WriteErrorToFile(); ex.ShowError();
             }
         }
+#endif
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void PreviewLabelFromGrid()
@@ -227,6 +229,7 @@ namespace BelriRa.Views.DocumentView.SaleView
         }
 
 
+#if LEFTOUT // F5GTuGY5FWT exists in no file and nothing wires it
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void FoolscabPayment_Click(object sender, EventArgs e)
         {
@@ -239,6 +242,7 @@ namespace BelriRa.Views.DocumentView.SaleView
                 ex.WriteErrorToFile(); ex.ShowError();
             }
         }
+#endif
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void QuickProduct_Click(object sender, EventArgs e)

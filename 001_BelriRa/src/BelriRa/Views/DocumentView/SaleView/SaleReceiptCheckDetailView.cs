@@ -344,8 +344,10 @@ namespace BelriRa.Views.DocumentView.SaleView
 
                     // A scanned package QR link is reduced to its code before the search; any
                     // other text is searched as scanned.
+#if LEFTOUT // MELDEVIOManager's package QR link helpers exist in no file
                     if (MELDEVIOManager.CheckPackQrCodeUrl(_barcode))
                         _barcode = MELDEVIOManager.GetCodeFromUrl(_barcode);
+#endif
 
                     _bviewModel.SetCheckedByLabel(_barcode);
 
@@ -578,7 +580,7 @@ namespace BelriRa.Views.DocumentView.SaleView
                     }
                 }
 
-                UpdaTeCheckList();
+                LoadFocusedSale();
             }
             catch (Exception ex)
             {

@@ -35,7 +35,9 @@ public class ProductMovementViewForm : BaseForm
         WindowState = FormWindowState.Maximized;
 
         // The formatter is built only for its effect on gridView; the instance itself is not kept.
+#if LEFTOUT // SearchInItemFormatter exists in no file
         _ = new SearchInItemFormatter(gridView, "18000");
+#endif
     }
 
     private void btnSearch_Click(object sender, EventArgs e)
