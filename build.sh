@@ -1,6 +1,6 @@
 #!/usr/bin/env bash
 # ./build.sh          builds the solution
-# ./build.sh test     builds it and runs the tests under Mono
+# ./build.sh test     builds it and runs the tests under Mono (under xvfb-run: the UI tests need a display)
 set -euo pipefail
 cd "$(dirname "$0")"
 dotnet build BelriRa.sln -nologo -v q -clp:NoSummary
@@ -17,7 +17,7 @@ as_pg "'$pgbin/pg_ctl' -D '$pgdir/data' -l '$pgdir/log' -w -o \"-c listen_addres
 trap 'as_pg "\"$pgbin/pg_ctl\" -D \"$pgdir/data\" -m fast stop >/dev/null"; rm -rf "$pgdir"' EXIT
 export BELRIRA_TEST_DB="Host=127.0.0.1;Port=$port;Username=belrira;Password=belrira"
 set +e
-mono "$runner" tests/bin/Debug/net48/BelriRa.Tests.dll -noappdomain -xml tests/bin/results.xml
+xvfb-run -a mono "$runner" tests/bin/Debug/net48/BelriRa.Tests.dll -noappdomain -xml tests/bin/results.xml
 rc=$?
 set -e
 python3 - <<'PY'

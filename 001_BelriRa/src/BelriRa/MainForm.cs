@@ -65,11 +65,11 @@ namespace BelriRa
 			}
 			// The language active at startup is kept alongside the target one.
 			originalInputLang = InputLanguage.CurrentInputLanguage;
-			// Takes the first installed language whose culture name contains "ru" in any case,
-			// e.g. "ru-RU".
+			// Takes the first installed English language (culture "en-…" or the "US" layout), the
+			// layout scanner characters are read in, as the error below says.
 			foreach (InputLanguage inputLanguage in InputLanguage.InstalledInputLanguages)
 			{
-				bool flag2 = inputLanguage.Culture.Name.ToLower().Contains("ru");
+				bool flag2 = inputLanguage.Culture.Name.ToLower().StartsWith("en") || inputLanguage.LayoutName == "US";
 				if (flag2)
 				{
 					targetInputLang = inputLanguage;

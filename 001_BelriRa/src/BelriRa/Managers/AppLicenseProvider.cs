@@ -15,7 +15,7 @@ namespace sRv2XK0MVyWrZRmVIOn
             if (AppLicenseManager.IsLicensed)
                 return new AppLicense(AppLicenseManager.HardwareId);
             if (allowExceptions)
-                throw new LicenseException(type, instance);
+                throw new LicenseException(type, instance, "Нет лицензии на " + type.FullName);
             return null;
         }
 
