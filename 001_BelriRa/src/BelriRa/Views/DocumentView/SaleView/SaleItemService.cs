@@ -73,6 +73,7 @@ namespace BelriRa.Views.DocumentView.SaleView
                        ScannedProductLabelCount = si.ScannedProductLabelCount,
                        IsLabeled = p.IsLabeled ?? false,
                        ReferentPrice = p.ReferentPrice,
+                       IsDeleted = false,
                        PrescriptionNumber = context.DmedPrescriptions.Where(d => d.SaleItemId == si.Id).Select(d => d.PrescriptionId).FirstOrDefault()
                    };
         }
