@@ -2,12 +2,15 @@ using System;
 using System.IO;
 using System.Linq;
 using BelriRa.MELDEVIOFiscalization;
+using BelriRa.MELDEVIOFiscalization.MELDEVIODirect;
+using BelriRa.Views.CancelView;
 using BelriRa.Views.SaleView;
 using BelriRa.Views.VirtualPOS;
 using LanvoLix;
 using LanvoLix.Models.Documents;
 using LanvoLix.Models.Documents.Sales;
 using LanvoLix.Models.Settings;
+using MELDEVIO.CashApp.Logics.Managers;
 using Xunit;
 
 namespace BelriRa.Tests
@@ -15,29 +18,78 @@ namespace BelriRa.Tests
     [Collection("Database")]
     public class FiscalizationTests
     {
-        // PaymentForm after the payment: the manager FiscalizationManagerFactory gives (E-POS, the module on this machine)
-        // fiscalizes the paid sale, and the receipt is stored through SalePaymentViewModel.
-        [Fact]
-        public void FactoryManager_FiscalizesPaidSale_AndReceiptIsStored()
+        // A closed receipt of two packs, or its return (ParentId, negative lines as SaleReturnViewModel keeps them), paid in cash as
+        // SalePaymentViewModel.ConfirmPayment and CancelSalePaymentViewModel.CompleteCancellation record it (ConfirmPayment itself
+        // stamps the server time, a hidden string).
+        static Guid Receipt(Guid? parentId, out decimal amount)
         {
-            Guid saleId;
             using (var db = new QuameniaKassaContext())
             {
                 var batch = db.Batchs.OrderBy(b => b.SalePrice).First();
                 var product = db.Products.First(p => p.Id == batch.ProductId);
                 var user = AppStateManager.User = db.Users.First();
-                product.MeldevioPackageCode = 1;
-                var sale = new Sale { Id = saleId = Guid.NewGuid(), Number = db.Sales.Count() + 1, Date = DateTime.Now, SaleState = SaleState.Close, SaleType = SaleType.RetailSale, ItemsCount = 1,
-                    SaleAmount = 2 * batch.SalePrice, VATAmount = VatCalculator.GetVatAmount(2 * batch.SalePrice, 12), UserId = user.Id, CreatedBy = user.Name, UpdatedBy = user.Name };
+                product.MeldevioPackageCode = 1; // the fiscal codes the back office gives with a product
+                product.MXIK = "06001001001000000";
+                var quantity = parentId == null ? 2 : -2;
+                amount = quantity * batch.SalePrice;
+                var sale = new Sale { Id = Guid.NewGuid(), ParentId = parentId, Number = db.Sales.Count() + 1, Date = DateTime.Now, SaleState = SaleState.Close, ItemsCount = 1,
+                    SaleType = parentId == null ? SaleType.RetailSale : SaleType.ReturnFromCustomer, SaleAmount = amount, VATAmount = VatCalculator.GetVatAmount(amount, 12), UserId = user.Id, CreatedBy = user.Name, UpdatedBy = user.Name };
                 db.Sales.Add(sale);
-                db.SaleItems.Add(new SaleItem { Id = Guid.NewGuid(), SaleId = sale.Id, BatchId = batch.Id, ProductId = product.Id, ProductName = product.Name, UnitId = product.UnitId, Quantity = 2, PieceCount = product.PieceCount,
-                    SalePrice = batch.SalePrice, SoldPrice = batch.SalePrice, VAT = 12, SaleAmount = sale.SaleAmount, SoldAmount = sale.SaleAmount, VATAmount = sale.VATAmount });
-                // paid in cash as SalePaymentViewModel.ConfirmPayment records it (ConfirmPayment itself stamps the server time, a hidden string)
-                db.SalePayments.Add(new SalePayment { Id = Guid.NewGuid(), SaleId = sale.Id, PaymentTypeId = (int)PaymentTypeEnum.Naqt, Amount = sale.SaleAmount });
+                db.SaleItems.Add(new SaleItem { Id = Guid.NewGuid(), SaleId = sale.Id, BatchId = batch.Id, ProductId = product.Id, ProductName = product.Name, UnitId = product.UnitId, Quantity = quantity, PieceCount = product.PieceCount,
+                    SalePrice = batch.SalePrice, SoldPrice = batch.SalePrice, VAT = 12, SaleAmount = amount, SoldAmount = amount, VATAmount = sale.VATAmount });
+                db.SalePayments.Add(new SalePayment { Id = Guid.NewGuid(), SaleId = sale.Id, PaymentTypeId = (int)PaymentTypeEnum.Naqt, Amount = amount });
                 db.SaveChanges();
+                return sale.Id;
             }
+        }
+
+        static FiscalReceipInfo Info(Guid saleId, FiscalizationResult r, FiscalizationManagerFactory factory) => new FiscalReceipInfo { SaleId = saleId, DateTime = r.DateTime, FiscalSign = r.FiscalSign,
+            QrCodeURL = r.QRCodeURL, ReceiptSeq = r.ReceiptSeq, TerminalId = r.TerminalID, FiscalizationAppType = factory.Settings.FiscalizationAppType, ZReportNumber = r.ZReportNumber, AppSerialNumber = r.AppSerialNumber };
+
+        // PaymentForm fiscalizes the paid sale and stores its receipt through SalePaymentViewModel; the return is fiscalized
+        // against the sale's stored receipt and stored through CancelSalePaymentViewModel. Gives the sale's amount.
+        static decimal SaleAndReturn(FiscalizationManagerFactory factory, IFiscalizationManager manager)
+        {
+            var saleId = Receipt(null, out var amount);
+            var sale = manager.SendReceiptToMELDEVIO(saleId);
+            var payment = new SalePaymentViewModel(null, PaymentTypeEnum.Naqt);
+            payment.Load(saleId);
+            payment.AddFiscalReceiptInfo(Info(saleId, sale, factory));
+
+            var returnId = Receipt(saleId, out _);
+            var refund = manager.SendRefoundToMELDEVIO(returnId);
+            new CancelSalePaymentViewModel(null, PaymentTypeEnum.Uzcard).SaveFiscalReceiptInfo(Info(returnId, refund, factory));
+            using (var db = new QuameniaKassaContext())
+            {
+                var stored = db.FiscalReceipInfos.Where(f => f.SaleId == saleId || f.SaleId == returnId).ToDictionary(f => f.SaleId);
+                Assert.Equal((sale.ReceiptSeq, sale.FiscalSign, factory.Settings.FiscalizationAppType), (stored[saleId].ReceiptSeq, stored[saleId].FiscalSign, stored[saleId].FiscalizationAppType));
+                Assert.Equal((refund.ReceiptSeq, refund.FiscalSign, refund.QRCodeURL), (stored[returnId].ReceiptSeq, stored[returnId].FiscalSign, stored[returnId].QrCodeURL));
+                Assert.Equal(long.Parse(sale.ReceiptSeq) + 1, long.Parse(refund.ReceiptSeq));
+                Assert.False(string.IsNullOrEmpty(refund.FiscalSign));
+            }
+            return amount;
+        }
+
+        // Settings files are kept in the working folder; each test has its own.
+        static void InNewFolder(Action test)
+        {
             var cwd = Environment.CurrentDirectory;
             Environment.CurrentDirectory = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "belrira-" + Guid.NewGuid().ToString("N"))).FullName;
+            try
+            {
+                test();
+            }
+            finally
+            {
+                Environment.CurrentDirectory = cwd;
+            }
+        }
+
+        // The manager FiscalizationManagerFactory gives for E-POS (the module on this machine) fiscalizes a sale and its
+        // return; closing the shift gives the Z-report with both.
+        [Fact]
+        public void EPos_FiscalizesSaleAndReturn_AndTheClosedShiftHoldsBoth() => InNewFolder(() =>
+        {
             try
             {
                 FiscalizationManagerSettingsService.Save(new VirtualPOSManagerFactorySettings { IsEnable = true, FiscalizationAppType = FiscalizationAppType.EPOS });
@@ -45,25 +97,44 @@ namespace BelriRa.Tests
                 var factory = new FiscalizationManagerFactory();
                 var manager = Assert.IsType<EPosManager2>(factory.GetManager());
                 manager.OpenShift();
-                var result = manager.SendReceiptToMELDEVIO(saleId);
+                var amount = SaleAndReturn(factory, manager);
+                manager.CloseShift();
 
-                var payment = new SalePaymentViewModel(null, PaymentTypeEnum.Naqt);
-                payment.Load(saleId);
-                payment.AddFiscalReceiptInfo(new FiscalReceipInfo { SaleId = saleId, DateTime = result.DateTime, FiscalSign = result.FiscalSign, QrCodeURL = result.QRCodeURL, ReceiptSeq = result.ReceiptSeq,
-                    TerminalId = result.TerminalID, FiscalizationAppType = factory.Settings.FiscalizationAppType, ZReportNumber = result.ZReportNumber, AppSerialNumber = result.AppSerialNumber });
-                using (var db = new QuameniaKassaContext())
-                {
-                    var stored = db.FiscalReceipInfos.Single(f => f.SaleId == saleId);
-                    Assert.False(string.IsNullOrEmpty(stored.FiscalSign));
-                    Assert.Equal(result.ReceiptSeq, stored.ReceiptSeq);
-                    Assert.Equal(FiscalizationAppType.EPOS, stored.FiscalizationAppType);
-                }
+                var z = manager.GetCurrentShift();
+                Assert.False(string.IsNullOrEmpty(z.CloseTimeString));
+                Assert.Equal((1, 1, (long)(amount * 100), (long)(amount * 100)), (z.TotalSaleCount, z.TotalRefundCount, z.TotalSaleCash, z.TotalRefundCash));
             }
             finally
             {
                 EPosManager2.ResetSettings();
-                Environment.CurrentDirectory = cwd;
             }
-        }
+        });
+
+        // The fiscal module's JSON-RPC manager (TSPOS without protocol 4, as the factory chooses it) fiscalizes a sale and its
+        // return; after the shift closes, its current shift is the Z-report with both. The manager opens and closes shifts at
+        // the server time (a hidden string), so here the shift is opened and closed by the module's shift manager.
+        [Fact]
+        public void FiscalModule_FiscalizesSaleAndReturn_AndTheClosedShiftHoldsBoth() => InNewFolder(() =>
+        {
+            FiscalizationManagerSettingsService.Save(new VirtualPOSManagerFactorySettings { IsEnable = true, FiscalizationAppType = FiscalizationAppType.TSPOS });
+            new TSFiscalDriveAPISettingsViewModel(null) { Model = new TSFiscalDriveAPISettingsModel { IsActive = true, AIPAddress = StandIns.Address.TrimEnd('/'), IsV4Protocol = false } }.Save();
+            var factory = new FiscalizationManagerFactory();
+            var manager = Assert.IsType<FiscalizationManager>(factory.GetManager());
+            var shifts = new MELDEVIOShiftManager(StandIns.Address + "api/v1/json-rpc");
+            shifts.OpenShift(DateTime.Now);
+            decimal amount;
+            try
+            {
+                amount = SaleAndReturn(factory, manager);
+            }
+            finally
+            {
+                shifts.CloseShift(DateTime.Now);
+            }
+
+            var z = manager.GetCurrentShift();
+            Assert.False(string.IsNullOrEmpty(z.CloseTimeString));
+            Assert.Equal((1, 1, (long)(amount * 100), (long)(amount * 100)), (z.TotalSaleCount, z.TotalRefundCount, z.TotalSaleCash, z.TotalRefundCash));
+        });
     }
 }

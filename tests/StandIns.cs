@@ -4,6 +4,9 @@ using System.Net.Sockets;
 using System.Reflection;
 using System.Threading;
 
+// The stand-ins keep one device state for the whole run (a fiscal module's open shift), so no two tests run at once.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace BelriRa.Tests
 {
     /// <summary>
