@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using BelriRa.MELDEVIOFiscalization;
 using BelriRa.MELDEVIOFiscalization.MELDEVIODirect;
+using BelriRa.MELDEVIOFiscalization.TSFiscal;
 using BelriRa.Views.CancelView;
 using BelriRa.Views.SaleView;
 using BelriRa.Views.VirtualPOS;
@@ -135,6 +136,26 @@ namespace BelriRa.Tests
             var z = manager.GetCurrentShift();
             Assert.False(string.IsNullOrEmpty(z.CloseTimeString));
             Assert.Equal((1, 1, (long)(amount * 100), (long)(amount * 100)), (z.TotalSaleCount, z.TotalRefundCount, z.TotalSaleCash, z.TotalRefundCash));
+        });
+
+        // The fiscal drive's manager (TSPOS with protocol 4, as the factory chooses it) opens and closes the drive's shift; its
+        // current shift is then the closed Z-report. (Its sale and return stamp the receipt with the server time, a hidden
+        // string, so no receipt is fiscalized through it here.)
+        [Fact]
+        public void FiscalDrive_OpensAndClosesTheShift_AndGivesItsZReport() => InNewFolder(() =>
+        {
+            FiscalizationManagerSettingsService.Save(new VirtualPOSManagerFactorySettings { IsEnable = true, FiscalizationAppType = FiscalizationAppType.TSPOS });
+            new TSFiscalDriveAPISettingsViewModel(null) { Model = new TSFiscalDriveAPISettingsModel { IsActive = true, AIPAddress = StandIns.Address, IsV4Protocol = true } }.Save();
+            TSFiscalManager.ResetSettings();
+            var manager = Assert.IsType<TSFiscalManager>(new FiscalizationManagerFactory().GetManager());
+            manager.OpenShift();
+            var open = manager.GetCurrentShift();
+            manager.CloseShift();
+
+            var z = manager.GetCurrentShift();
+            Assert.True(string.IsNullOrEmpty(open.CloseTimeString));
+            Assert.Equal((open.Number, open.OpenTimeString, 0, 0L), (z.Number, z.OpenTimeString, z.TotalSaleCount, z.TotalSaleCash));
+            Assert.False(string.IsNullOrEmpty(z.CloseTimeString));
         });
     }
 }
