@@ -53,8 +53,9 @@ namespace ClickLibrary
             };
 
             // Blocks on .Result, so the caller's thread waits for the service; a failure inside
-            // the task surfaces as AggregateException, not as the original exception.
-            var responce =  _clickPassService.PaymentClickPass(payment_request).Result;
+            // the task surfaces as AggregateException, not as the original exception. The call runs
+            // off the caller's context, whose UI thread would otherwise wait on its own awaits.
+            var responce = Task.Run(() => _clickPassService.PaymentClickPass(payment_request)).Result;
 
             // Any non-zero error_code becomes an exception carrying code and note, so callers only
             // ever get back responses with error_code 0.
