@@ -17,7 +17,9 @@ as_pg "'$pgbin/pg_ctl' -D '$pgdir/data' -l '$pgdir/log' -w -o \"-c listen_addres
 trap 'as_pg "\"$pgbin/pg_ctl\" -D \"$pgdir/data\" -m fast stop >/dev/null"; rm -rf "$pgdir"' EXIT
 export BELRIRA_TEST_DB="Host=127.0.0.1;Port=$port;Username=belrira;Password=belrira"
 set +e
-mono "$runner" tests/bin/Debug/net48/BelriRa.Tests.dll -noappdomain -xml tests/bin/results.xml
+# Dialogs the jobs open (a payment code, say) need a display: a virtual one when there is none.
+x=(); [ -n "${DISPLAY:-}" ] || x=(xvfb-run -a)
+"${x[@]}" mono "$runner" tests/bin/Debug/net48/BelriRa.Tests.dll -noappdomain -xml tests/bin/results.xml
 rc=$?
 set -e
 python3 - <<'PY'
