@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using BelriRa.Managers.Settings.Models;
 using BelriRa.Views.DMED;
 using BelriRa.Views.SaleView;
@@ -23,7 +24,7 @@ namespace BelriRa.Tests
             var saleId = Guid.NewGuid();
             using (var db = new QuameniaKassaContext())
             {
-                db.Sales.Add(new Sale { Id = saleId, ShiftId = Guid.NewGuid(), Number = 1, Date = DateTime.Now, CreatedBy = "test", UpdatedBy = "test" });
+                db.Sales.Add(new Sale { Id = saleId, ShiftId = Guid.NewGuid(), Number = (db.Sales.Max(s => (int?)s.Number) ?? 0) + 1, Date = DateTime.Now, CreatedBy = "test", UpdatedBy = "test" });
                 db.DmedPrescriptions.Add(new DmedPrescription { LocalId = Guid.NewGuid(), SaleId = saleId, PrescriptionId = "103", drug_amount = 60, price = 90000m, marking_code = "0104780000000017215XqK9aB2c" });
                 db.SaveChanges();
             }

@@ -33,7 +33,7 @@ namespace BelriRa.Tests
                 product.MXIK = "06001001001000000";
                 var quantity = parentId == null ? 2 : -2;
                 amount = quantity * batch.SalePrice;
-                var sale = new Sale { Id = Guid.NewGuid(), ParentId = parentId, Number = db.Sales.Count() + 1, Date = DateTime.Now, SaleState = SaleState.Close, ItemsCount = 1,
+                var sale = new Sale { Id = Guid.NewGuid(), ParentId = parentId, Number = (db.Sales.Max(s => (int?)s.Number) ?? 0) + 1, Date = DateTime.Now, SaleState = SaleState.Close, ItemsCount = 1,
                     SaleType = parentId == null ? SaleType.RetailSale : SaleType.ReturnFromCustomer, SaleAmount = amount, VATAmount = VatCalculator.GetVatAmount(amount, 12), UserId = user.Id, CreatedBy = user.Name, UpdatedBy = user.Name };
                 db.Sales.Add(sale);
                 db.SaleItems.Add(new SaleItem { Id = Guid.NewGuid(), SaleId = sale.Id, BatchId = batch.Id, ProductId = product.Id, ProductName = product.Name, UnitId = product.UnitId, Quantity = quantity, PieceCount = product.PieceCount,
