@@ -57,12 +57,11 @@ namespace BelriRa.OnlineNKM
                 var payments = db.SalePayments.Where(m => m.SaleId == saleGuid).ToList();
                 saleDto.data.payments = new List<SaleRequestDTOPayment>();
 
-                // Loyalty bonus and loyalty transfer are reported together with cash as one "cash"
+                // Loyalty (UDS) payments are reported together with cash as one "cash"
                 // payment. Sum over nullable decimals gives null when nothing matches. The != 0
                 // test is then true, and .Value throws.
                 var cashPayments = payments.Where(m => m.PaymentTypeId == (Int32)PaymentTypeEnum.Naqt
-                || m.PaymentTypeId == (Int32)PaymentTypeEnum.UDS
-                || m.PaymentTypeId == (Int32)PaymentTypeEnum.loyaltyTransfer)
+                || m.PaymentTypeId == (Int32)PaymentTypeEnum.UDS)
                     .Sum(m => (Decimal?)m.Amount);
                 if (cashPayments != 0)
                 {
@@ -74,8 +73,8 @@ namespace BelriRa.OnlineNKM
                         });
                 }
 
-                var cardPayments = payments.Where(m => m.PaymentTypeId == (Int32)PaymentTypeEnum.beznal
-                || m.PaymentTypeId == (Int32)PaymentTypeEnum.beznalProduct)
+                var cardPayments = payments.Where(m => m.PaymentTypeId == (Int32)PaymentTypeEnum.Uzcard
+                || m.PaymentTypeId == (Int32)PaymentTypeEnum.Humo)
                     .Sum(m => (Decimal?)m.Amount);
                 if (cardPayments != 0)
                 {
@@ -91,9 +90,9 @@ namespace BelriRa.OnlineNKM
                 // "unknown", and P2M and M2P are counted as card. A sale and its refund can
                 // therefore split QR money differently.
                 var qrPayments = payments.Where(m =>
-                    m.PaymentTypeId == (Int32)PaymentTypeEnum.qrCode
-                || m.PaymentTypeId == (Int32)PaymentTypeEnum.qrCodeP2M
-                || m.PaymentTypeId == (Int32)PaymentTypeEnum.qrCodeM2P)
+                    m.PaymentTypeId == (Int32)PaymentTypeEnum.UnifiedQR
+                || m.PaymentTypeId == (Int32)PaymentTypeEnum.Click
+                || m.PaymentTypeId == (Int32)PaymentTypeEnum.Payme)
                     .Sum(m => (Decimal?)m.Amount);
                 if (qrPayments != 0)
                 {
@@ -209,8 +208,7 @@ namespace BelriRa.OnlineNKM
                 var payments = db.SalePayments.Where(m => m.SaleId == returnId).ToList();
                 requestDTO.data.payments = new List<RefundRequestPayment>();
                 var cashPayments = payments.Where(m => m.PaymentTypeId == (Int32)PaymentTypeEnum.Naqt
-               || m.PaymentTypeId == (Int32)PaymentTypeEnum.UDS
-               || m.PaymentTypeId == (Int32)PaymentTypeEnum.loyaltyTransfer)
+               || m.PaymentTypeId == (Int32)PaymentTypeEnum.UDS)
                    .Sum(m => (Decimal?)m.Amount);
 
                 if (cashPayments != 0)
@@ -224,10 +222,10 @@ namespace BelriRa.OnlineNKM
                 }
 
                 // Unlike Sale, the P2M and M2P QR kinds are added to the card total here.
-                var cardPayments = payments.Where(m => m.PaymentTypeId == (Int32)PaymentTypeEnum.beznal
-               || m.PaymentTypeId == (Int32)PaymentTypeEnum.beznalProduct
-               || m.PaymentTypeId == (Int32)PaymentTypeEnum.qrCodeP2M
-               || m.PaymentTypeId == (Int32)PaymentTypeEnum.qrCodeM2P)
+                var cardPayments = payments.Where(m => m.PaymentTypeId == (Int32)PaymentTypeEnum.Uzcard
+               || m.PaymentTypeId == (Int32)PaymentTypeEnum.Humo
+               || m.PaymentTypeId == (Int32)PaymentTypeEnum.Click
+               || m.PaymentTypeId == (Int32)PaymentTypeEnum.Payme)
                    .Sum(m => (Decimal?)m.Amount);
 
                 if (cardPayments != 0)
@@ -241,7 +239,7 @@ namespace BelriRa.OnlineNKM
                 }
 
                 var qrPayments = payments.Where(m =>
-                    m.PaymentTypeId == (Int32)PaymentTypeEnum.qrCode)
+                    m.PaymentTypeId == (Int32)PaymentTypeEnum.UnifiedQR)
                     .Sum(m => (Decimal?)m.Amount);
 
                 if (qrPayments != 0)

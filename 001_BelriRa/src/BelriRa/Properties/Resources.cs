@@ -22,5 +22,7 @@ namespace BelriRa.Properties
         internal static string KKTClient_OnlineNKM => "Онлайн НКМ";
         internal static string QuantityShouldBeGreaterThanZero => "Количество должно быть больше нуля";
         internal static string CheckPositionsMax => "В чеке не может быть больше 200 позиций";
+        internal static string Market_54 => "Смена открыта: ";
+        internal static string Market_55 => "Смена закрыта: ";
     }
 }

@@ -2,7 +2,7 @@ using eposApiClient;
 using eposApiClient.Models;
 using eposApiClient.Models.Responce;
 using BelriRa.MELDEVIOFiscalization;
-using BelriRa.Resources.Localization;
+using RESX = BelriRa.Properties.Resources;
 using System;
 
 namespace BelriRa.Views.VirtualPOS
