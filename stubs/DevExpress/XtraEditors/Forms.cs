@@ -24,6 +24,8 @@ namespace DevExpress.XtraEditors
         public XtraForm() { IconOptions = new FormIconOptions(this); Font = WindowsFormsSettings.DefaultFont; }
         public FormIconOptions IconOptions { get; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
+        /// <summary>Whether the title bar has its close button; WinForms shows or hides the title bar's buttons together.</summary>
+        public bool CloseBox { get => ControlBox; set => ControlBox = value; }
     }
 
     public class XtraUserControl : UserControl

@@ -31,7 +31,7 @@ namespace BelriRa.Views.ClientWindow
         {
             InitializeComponent();
 
-            new Additional.DXGridViewSerializer(gridView1, nameof(ClientWindowForm));
+            new Helpers.GridControlLayoutSaver(gridView1, nameof(ClientWindowForm));
             // Runs after InitializeComponent so saved values override the designer defaults; the
             // designer's Manual StartPosition lets a restored Location take effect.
             RestoreSettings();

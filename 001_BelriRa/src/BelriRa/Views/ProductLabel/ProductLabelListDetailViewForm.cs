@@ -10,6 +10,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using NordaRo.Helpers;
+using NordaRo.DataConfigurations;
 
 namespace BelriRa.Views.ProductLabel
 {
@@ -62,7 +63,7 @@ namespace BelriRa.Views.ProductLabel
             this.ReadOnlyMode = readOnly;
 
             //Настройки вида таблицы
-            new DevXSettingsManager.DevXGridViewSetting(gridView1, Name);
+            new Helpers.GridControlLayoutSaver(gridView1, Name);
 
             //UI binding
             memoEdit1.Text = $"{saleItem.ProductName}\r\n{saleItem.FactoryName}";
@@ -117,7 +118,7 @@ namespace BelriRa.Views.ProductLabel
         /// </summary>
         public void Add(string productLabel)
         {
-            bool isCorrect = ProductLabelHelper.tempCheckProductLabelisCorrect(productLabel);
+            bool isCorrect = ProductLabelHelper.IsProductLabel(productLabel);
 
             if (!isCorrect)
                 throw new Exception("Чтение QR кода. Неправильный QR код ICTR");
@@ -135,7 +136,7 @@ namespace BelriRa.Views.ProductLabel
                     ShowLoadingPanel();
 
                     //Создание объекта info
-                    ProductLabelInfoForAPI info = ProductLabelHelper.GetInfo(productLabel);
+                    ProductLabelInfoForAPI info = ProductLabelHelper.GetProductLabelInfoForAPI(productLabel);
 
                     // Проверка онлайн
                     xTraceResponseRootModel result = xTraceUzManager.Manager.CheckStatusOnline(info.ProductLabel);
@@ -154,7 +155,7 @@ namespace BelriRa.Views.ProductLabel
                     }
                     else
                     {
-                        MessageUtils.ShowWarningMessage("Ошибка проверки ", null);
+                        XtraMessageBox.Show("Ошибка проверки ", null, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         // Выделить для удобства повторного сканирования
                         memoEditProductLabel.SelectAll();
                         return;
