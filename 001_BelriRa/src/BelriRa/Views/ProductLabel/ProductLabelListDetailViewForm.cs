@@ -10,7 +10,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using NordaRo.Helpers;
-using NordaRo.DataConfigurations;
 
 namespace BelriRa.Views.ProductLabel
 {
@@ -63,7 +62,7 @@ namespace BelriRa.Views.ProductLabel
             this.ReadOnlyMode = readOnly;
 
             //Настройки вида таблицы
-            new Helpers.GridControlLayoutSaver(gridView1, Name);
+            new BelriRa.Helpers.GridControlLayoutSaver(gridView1, Name);
 
             //UI binding
             memoEdit1.Text = $"{saleItem.ProductName}\r\n{saleItem.FactoryName}";
@@ -118,7 +117,7 @@ namespace BelriRa.Views.ProductLabel
         /// </summary>
         public void Add(string productLabel)
         {
-            bool isCorrect = ProductLabelHelper.IsProductLabel(productLabel);
+            bool isCorrect = NordaRo.DataConfigurations.ProductLabelHelper.IsProductLabel(productLabel);
 
             if (!isCorrect)
                 throw new Exception("Чтение QR кода. Неправильный QR код ICTR");
@@ -136,7 +135,7 @@ namespace BelriRa.Views.ProductLabel
                     ShowLoadingPanel();
 
                     //Создание объекта info
-                    ProductLabelInfoForAPI info = ProductLabelHelper.GetProductLabelInfoForAPI(productLabel);
+                    ProductLabelInfoForAPI info = NordaRo.DataConfigurations.ProductLabelHelper.GetProductLabelInfoForAPI(productLabel);
 
                     // Проверка онлайн
                     xTraceResponseRootModel result = xTraceUzManager.Manager.CheckStatusOnline(info.ProductLabel);
@@ -155,7 +154,7 @@ namespace BelriRa.Views.ProductLabel
                     }
                     else
                     {
-                        XtraMessageBox.Show("Ошибка проверки ", null, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        WinFormsApp3.XtraMessageBoxHelper.ShowError("Ошибка проверки ", null);
                         // Выделить для удобства повторного сканирования
                         memoEditProductLabel.SelectAll();
                         return;

@@ -2,7 +2,6 @@ using eposApiClient;
 using eposApiClient.Models;
 using eposApiClient.Models.Responce;
 using BelriRa.MELDEVIOFiscalization;
-using RESX = BelriRa.Properties.Resources;
 using System;
 
 namespace BelriRa.Views.VirtualPOS
@@ -28,11 +27,11 @@ namespace BelriRa.Views.VirtualPOS
             get {                
                 // With no model loaded the title falls back to the same resource as a closed
                 // shift.
-                if(Model == null) return RESX.Market_55 + manager.DisplayName;
+                if(Model == null) return Properties.Resources.Market_55 + manager.DisplayName;
                 // An empty or null close time means the shift is still open, so the open-shift
                 // title is used.
-                if (string.IsNullOrEmpty(Model.closeTime)) return RESX.Market_54 + manager.DisplayName;
-                return RESX.Market_55 + manager.DisplayName;
+                if (string.IsNullOrEmpty(Model.closeTime)) return Properties.Resources.Market_54 + manager.DisplayName;
+                return Properties.Resources.Market_55 + manager.DisplayName;
             }
         }
         public ZreportByNumberOrIndexMessage Model
