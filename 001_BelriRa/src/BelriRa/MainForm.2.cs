@@ -9,11 +9,6 @@ using DevExpress.XtraBars.Docking2010.Views.Tabbed;
 using DevExpress.XtraEditors;
 using ExcelDataReader;
 using Newtonsoft.Json;
-using MELDEVIO.VirtualPOS;
-using MELDEVIO.VirtualPOS.MeldevioJsonModel;
-using MELDEVIO.VirtualPOS.MeldevioJsonModel.Checks;
-using MELDEVIO.VirtualPOS.MeldevioJsonModel.Events;
-using OnlineNKM;
 using LanvoLix;
 using LanvoLix.Models.Settings;
 using BelriRa.Helpers;
@@ -58,6 +53,8 @@ namespace BelriRa
                 return null;
             }
         }
+
+        private Color _infoColor, _infoForeColor;
 
         public Color InfoColor
         {
@@ -412,7 +409,7 @@ namespace BelriRa
                 // Scanner characters must be read in the layout saved in targetInputLang; the
                 // switch is skipped for the Enter key (VKey 13) and while the window is inactive.
                 if (targetInputLang != null && e.KeyPressEvent.VKey != 13 &&
-                    InputLanguage.CurrentInputLanguage.LayoutName != targetInputLang.LayoutName && IsActive)
+                    InputLanguage.CurrentInputLanguage.LayoutName != targetInputLang.LayoutName && ActiveForm == this)
                 {
                     InputLanguage.CurrentInputLanguage = targetInputLang;
                 }
@@ -448,7 +445,7 @@ namespace BelriRa
                     // number is extracted, the cheque is looked up, and not-closed documents are
                     // reloaded. The buffer is always cleared afterwards, even when the lookup
                     // fails.
-                    if (_keyChars.StartsWith(ApplicationConstants.DELAYED_NO_CASH_RECEIPT_CODE))
+                    if (_keyChars.StartsWith(PAMPSLBLgyTTDNc4uTc.pNmpSKBMMaWj2IKBTh6.GjBT6aGO3jj(27156)))
                     {
                         try
                         {

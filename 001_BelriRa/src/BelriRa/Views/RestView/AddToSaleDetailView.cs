@@ -1,5 +1,3 @@
-using LanvoLix.DataContext.Received;
-using BelriRa.DashBoard;
 
 namespace BelriRa.Views.RestView
 {
@@ -9,7 +7,7 @@ namespace BelriRa.Views.RestView
     using DevExpress.XtraLayout;
     using DevExpress.XtraLayout.Utils;
     using BelriRa.Helpers;
-    using BelriRa.ViewModels;
+    using NordaRo.Helpers;
     using BelriRa.MELDEVIOFiscalization;
     using BelriRa.Views;
     using BelriRa.Views.ProductLabel;
@@ -288,7 +286,7 @@ namespace BelriRa.Views.RestView
             {
                 // Validation and add failures are all shown as a warning, and the dialog stays
                 // open.
-                MessageBoxFacade.ShowWarning(ex);
+                ex.ShowError();
             }
         }
 
