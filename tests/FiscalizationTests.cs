@@ -87,7 +87,7 @@ namespace BelriRa.Tests
         }
 
         // The manager FiscalizationManagerFactory gives for E-POS (the module on this machine) fiscalizes a sale and its
-        // return; closing the shift gives the Z-report with both.
+        // return; the Z-report screen's view model opens and closes the shift and shows both.
         [Fact]
         public void EPos_FiscalizesSaleAndReturn_AndTheClosedShiftHoldsBoth() => InNewFolder(() =>
         {
@@ -97,13 +97,14 @@ namespace BelriRa.Tests
                 new EPosSettingsViewModel { Settings = new EPosSettingsModel { IsEnabled = true, APIAddress = "http://127.0.0.1:8347", Token = "t", INN = "301234567", СompanyAddress = "Ташкент", СompanyName = "Аптека №1", PaperSize = 58 } }.Save();
                 var factory = new FiscalizationManagerFactory();
                 var manager = Assert.IsType<EPosManager2>(factory.GetManager());
-                manager.OpenShift();
+                var zReport = new VirtualPosZReportViewModel(null);
+                zReport.Open();
                 var amount = SaleAndReturn(factory, manager);
-                manager.CloseShift();
+                zReport.Close();
 
-                var z = manager.GetCurrentShift();
-                Assert.False(string.IsNullOrEmpty(z.CloseTimeString));
-                Assert.Equal((1, 1, (long)(amount * 100), (long)(amount * 100)), (z.TotalSaleCount, z.TotalRefundCount, z.TotalSaleCash, z.TotalRefundCash));
+                zReport.Load();
+                Assert.False(string.IsNullOrEmpty(zReport.Model.closeTime));
+                Assert.Equal((1L, 1L, (long)(amount * 100), (long)(amount * 100)), (zReport.Model.totalSaleCount, zReport.Model.totalRefundCount, zReport.Model.totalSaleCash, zReport.Model.totalRefundCash));
             }
             finally
             {
@@ -112,7 +113,7 @@ namespace BelriRa.Tests
         });
 
         // The fiscal module's JSON-RPC manager (TSPOS without protocol 4, as the factory chooses it) fiscalizes a sale and its
-        // return; after the shift closes, its current shift is the Z-report with both. The manager opens and closes shifts at
+        // return; after the shift closes, the Z-report screen's view model shows both. The manager opens and closes shifts at
         // the server time (a hidden string), so here the shift is opened and closed by the module's shift manager.
         [Fact]
         public void FiscalModule_FiscalizesSaleAndReturn_AndTheClosedShiftHoldsBoth() => InNewFolder(() =>
@@ -133,13 +134,14 @@ namespace BelriRa.Tests
                 shifts.CloseShift(DateTime.Now);
             }
 
-            var z = manager.GetCurrentShift();
-            Assert.False(string.IsNullOrEmpty(z.CloseTimeString));
-            Assert.Equal((1, 1, (long)(amount * 100), (long)(amount * 100)), (z.TotalSaleCount, z.TotalRefundCount, z.TotalSaleCash, z.TotalRefundCash));
+            var zReport = new VirtualPosZReportViewModel(null);
+            zReport.Load();
+            Assert.False(string.IsNullOrEmpty(zReport.Model.closeTime));
+            Assert.Equal((1L, 1L, (long)(amount * 100), (long)(amount * 100)), (zReport.Model.totalSaleCount, zReport.Model.totalRefundCount, zReport.Model.totalSaleCash, zReport.Model.totalRefundCash));
         });
 
-        // The fiscal drive's manager (TSPOS with protocol 4, as the factory chooses it) opens and closes the drive's shift; its
-        // current shift is then the closed Z-report. (Its sale and return stamp the receipt with the server time, a hidden
+        // The fiscal drive's manager (TSPOS with protocol 4, as the factory chooses it) opens and closes the drive's shift through the
+        // Z-report screen's view model, which then shows the closed Z-report. (Its sale and return stamp the receipt with the server time, a hidden
         // string, so no receipt is fiscalized through it here.)
         [Fact]
         public void FiscalDrive_OpensAndClosesTheShift_AndGivesItsZReport() => InNewFolder(() =>
@@ -147,15 +149,17 @@ namespace BelriRa.Tests
             FiscalizationManagerSettingsService.Save(new VirtualPOSManagerFactorySettings { IsEnable = true, FiscalizationAppType = FiscalizationAppType.TSPOS });
             new TSFiscalDriveAPISettingsViewModel(null) { Model = new TSFiscalDriveAPISettingsModel { IsActive = true, AIPAddress = StandIns.Address, IsV4Protocol = true } }.Save();
             TSFiscalManager.ResetSettings();
-            var manager = Assert.IsType<TSFiscalManager>(new FiscalizationManagerFactory().GetManager());
-            manager.OpenShift();
-            var open = manager.GetCurrentShift();
-            manager.CloseShift();
+            Assert.IsType<TSFiscalManager>(new FiscalizationManagerFactory().GetManager());
+            var zReport = new VirtualPosZReportViewModel(null);
+            zReport.Open();
+            zReport.Load();
+            var open = zReport.Model;
+            zReport.Close();
 
-            var z = manager.GetCurrentShift();
-            Assert.True(string.IsNullOrEmpty(open.CloseTimeString));
-            Assert.Equal((open.Number, open.OpenTimeString, 0, 0L), (z.Number, z.OpenTimeString, z.TotalSaleCount, z.TotalSaleCash));
-            Assert.False(string.IsNullOrEmpty(z.CloseTimeString));
+            zReport.Load();
+            Assert.True(string.IsNullOrEmpty(open.closeTime));
+            Assert.Equal((open.number, open.openTime, 0L, 0L), (zReport.Model.number, zReport.Model.openTime, zReport.Model.totalSaleCount, zReport.Model.totalSaleCash));
+            Assert.False(string.IsNullOrEmpty(zReport.Model.closeTime));
         });
     }
 }
