@@ -140,9 +140,9 @@ namespace BelriRa.Tests
             Assert.Equal((1L, 1L, (long)(amount * 100), (long)(amount * 100)), (zReport.Model.totalSaleCount, zReport.Model.totalRefundCount, zReport.Model.totalSaleCash, zReport.Model.totalRefundCash));
         });
 
-        // The fiscal drive's manager (TSPOS with protocol 4, as the factory chooses it) opens and closes the drive's shift through the
-        // Z-report screen's view model, which then shows the closed Z-report. (Its sale and return stamp the receipt with the server time, a hidden
-        // string, so no receipt is fiscalized through it here.)
+        // The fiscal drive's manager (TSPOS with protocol 4, as the factory chooses it) opens and closes the drive's shift
+        // through the Z-report screen's view model, which then shows the closed Z-report. (Its sale and return stamp the
+        // receipt with the server time, a hidden string, so no receipt is fiscalized through it here.)
         [Fact]
         public void FiscalDrive_OpensAndClosesTheShift_AndGivesItsZReport() => InNewFolder(() =>
         {
