@@ -240,13 +240,16 @@ namespace DevExpress.XtraGrid.Views.Grid
             GridControl.Footer.Paint += OnFooterPaint;
         }
 
+        string member;
+        void OnMemberChanged(object sender, EventArgs e) { if (((BindingSource)sender).DataMember != "") member = ((BindingSource)sender).DataMember; }
+
         internal void Bind()
         {
             OnAttach();
             var l = GridControl == null ? null : ListBindingHelper.GetList(GridControl.DataSource, GridControl.DataMember) as IList;
             if (!ReferenceEquals(l, list)) { Detach(); list = l; layoutKey = null; }
             if (l is IBindingList b) { b.ListChanged -= OnListChanged; b.ListChanged += OnListChanged; }
-            if (l is BindingSource n) { n.PositionChanged -= OnPositionChanged; n.PositionChanged += OnPositionChanged; }
+            if (l is BindingSource n) { n.PositionChanged -= OnPositionChanged; n.PositionChanged += OnPositionChanged; n.DataMemberChanged -= OnMemberChanged; n.DataMemberChanged += OnMemberChanged; OnMemberChanged(n, EventArgs.Empty); }
             RefreshData();
         }
 
@@ -276,6 +279,10 @@ namespace DevExpress.XtraGrid.Views.Grid
         /// <summary>Reads the list again: filters, sorts and groups its rows, keeps the focused row object focused.</summary>
         public void RefreshData()
         {
+            // Mono's BindingSource drops its DataMember and lists the parent BindingSource's item itself when the
+            // parent gets a new DataSource; naming the member again lists it, as .NET does by itself.
+            if (list is BindingSource child && child.DataMember == "" && member != null && child.DataSource is BindingSource parent && child.Count > 0 && parent.Position >= 0 && ReferenceEquals(child[0], parent[0]))
+            { child.DataMember = member; return; }
             var keep = GetFocusedRow(); int prev = focused, count = vis.Count;
             IEnumerable<object> rows = list?.Cast<object>() ?? Enumerable.Empty<object>();
             if (!string.IsNullOrEmpty(find))
@@ -416,7 +423,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 int n = g.ColumnCount > 0 ? vis.Count : 0;
                 if (g.RowCount != n) g.RowCount = n;
                 int r = vis.IndexOf(focused);
-                if (r >= 0 && (g.CurrentCell == null || g.CurrentCell.RowIndex != r))
+                if (r >= 0 && r < g.RowCount && (g.CurrentCell == null || g.CurrentCell.RowIndex != r))
                     g.CurrentCell = g[Math.Max(0, shown.IndexOf(focusedColumn)), r];
                 foreach (DataGridViewColumn dc in g.Columns)
                 {
