@@ -1,13 +1,12 @@
 #!/usr/bin/env bash
 # ./build.sh          builds the solution
 # ./build.sh test     builds it and runs the tests under Mono
+# ./build.sh run      builds it, fills a fresh database with the sync seed and starts the program under Xvfb in run/
 set -euo pipefail
 cd "$(dirname "$0")"
 dotnet build BelriRa.sln -nologo -v q -clp:NoSummary
-[ "${1:-}" = test ] || exit 0
-packages=$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')
-runner="$packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
-# A throwaway PostgreSQL cluster on 127.0.0.1 and a free port for the database tests (as user postgres when run as root).
+[ -n "${1:-}" ] || exit 0
+# A throwaway PostgreSQL cluster on 127.0.0.1 and a free port for the tests or the run (as user postgres when run as root).
 pgbin=$(ls -d /usr/lib/postgresql/*/bin | sort -V | tail -1)
 pgdir=$(mktemp -d)
 port=$(python3 -c 'import socket; s=socket.socket(); s.bind(("127.0.0.1", 0)); print(s.getsockname()[1])')
@@ -16,6 +15,16 @@ as_pg "'$pgbin/initdb' -D '$pgdir/data' -U belrira -A trust -E UTF8 --locale-pro
 as_pg "'$pgbin/pg_ctl' -D '$pgdir/data' -l '$pgdir/log' -w -o \"-c listen_addresses=127.0.0.1 -p $port -k '$pgdir'\" start >/dev/null"
 trap 'as_pg "\"$pgbin/pg_ctl\" -D \"$pgdir/data\" -m fast stop >/dev/null"; rm -rf "$pgdir"' EXIT
 export BELRIRA_TEST_DB="Host=127.0.0.1;Port=$port;Username=belrira;Password=belrira"
+if [ "$1" = run ]; then
+  mkdir -p run/AppFiles && cd run
+  mono ../stubs/SyncSeed/bin/Debug/net48/SyncSeed.exe "$BELRIRA_TEST_DB;Database=belrira"
+  mono ../stubs/ServiceStandIns/bin/Debug/net48/ServiceStandIns.exe --port 8085 --port 8091 --port 8092 --port 8093 & standins=$!
+  trap 'kill $standins; as_pg "\"$pgbin/pg_ctl\" -D \"$pgdir/data\" -m fast stop >/dev/null"; rm -rf "$pgdir"' EXIT
+  MONO_IOMAP=all xvfb-run -a mono ../001_BelriRa/bin/Debug/net48/BelriRa.exe
+  exit 0
+fi
+packages=$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')
+runner="$packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 set +e
 # Dialogs the jobs open (a payment code, say) need a display: a virtual one when there is none.
 x=(); [ -n "${DISPLAY:-}" ] || x=(xvfb-run -a)

@@ -240,16 +240,13 @@ namespace DevExpress.XtraGrid.Views.Grid
             GridControl.Footer.Paint += OnFooterPaint;
         }
 
-        string member;
-        void OnMemberChanged(object sender, EventArgs e) { if (((BindingSource)sender).DataMember != "") member = ((BindingSource)sender).DataMember; }
-
         internal void Bind()
         {
             OnAttach();
             var l = GridControl == null ? null : ListBindingHelper.GetList(GridControl.DataSource, GridControl.DataMember) as IList;
             if (!ReferenceEquals(l, list)) { Detach(); list = l; layoutKey = null; }
             if (l is IBindingList b) { b.ListChanged -= OnListChanged; b.ListChanged += OnListChanged; }
-            if (l is BindingSource n) { n.PositionChanged -= OnPositionChanged; n.PositionChanged += OnPositionChanged; n.DataMemberChanged -= OnMemberChanged; n.DataMemberChanged += OnMemberChanged; OnMemberChanged(n, EventArgs.Empty); }
+            if (l is BindingSource n) { n.PositionChanged -= OnPositionChanged; n.PositionChanged += OnPositionChanged; }
             RefreshData();
         }
 
@@ -280,9 +277,13 @@ namespace DevExpress.XtraGrid.Views.Grid
         public void RefreshData()
         {
             // Mono's BindingSource drops its DataMember and lists the parent BindingSource's item itself when the
-            // parent gets a new DataSource; naming the member again lists it, as .NET does by itself.
-            if (list is BindingSource child && child.DataMember == "" && member != null && child.DataSource is BindingSource parent && child.Count > 0 && parent.Position >= 0 && ReferenceEquals(child[0], parent[0]))
-            { child.DataMember = member; return; }
+            // parent's DataSource is set; the member is then the item's list whose rows have this grid's columns.
+            if (list is BindingSource child && child.DataMember == "" && child.DataSource is BindingSource parent && child.Count > 0 && parent.Position >= 0 && ReferenceEquals(child[0], parent[0]))
+            {
+                var member = child[0].GetType().GetProperties().FirstOrDefault(p => typeof(IList).IsAssignableFrom(p.PropertyType) && p.PropertyType.IsGenericType
+                    && Columns.Any(c => !string.IsNullOrEmpty(c.FieldName) && p.PropertyType.GetGenericArguments()[0].GetProperty(c.FieldName) != null));
+                if (member != null) { child.DataMember = member.Name; return; }
+            }
             var keep = GetFocusedRow(); int prev = focused, count = vis.Count;
             IEnumerable<object> rows = list?.Cast<object>() ?? Enumerable.Empty<object>();
             if (!string.IsNullOrEmpty(find))

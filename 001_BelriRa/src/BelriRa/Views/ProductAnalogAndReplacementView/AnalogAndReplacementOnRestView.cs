@@ -350,7 +350,7 @@ namespace BelriRa.Views.ProductAnalogAndReplacementView
             // 
             // itemsBindingSource
             // 
-            itemsBindingSource.DataMember = "";
+            itemsBindingSource.DataMember = "Items";
             itemsBindingSource.DataSource = viewModelBindingSource;
             // 
             // viewModelBindingSource
