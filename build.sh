@@ -16,11 +16,12 @@ as_pg "'$pgbin/pg_ctl' -D '$pgdir/data' -l '$pgdir/log' -w -o \"-c listen_addres
 trap 'as_pg "\"$pgbin/pg_ctl\" -D \"$pgdir/data\" -m fast stop >/dev/null"; rm -rf "$pgdir"' EXIT
 export BELRIRA_TEST_DB="Host=127.0.0.1;Port=$port;Username=belrira;Password=belrira"
 if [ "$1" = run ]; then
-  mkdir -p run/AppFiles && cd run
+  # The error log goes to d:\Errors, one file per day named by the short date: a Russian-language till's culture.
+  mkdir -p run/AppFiles "run/d:/Errors" && cd run
   mono ../stubs/SyncSeed/bin/Debug/net48/SyncSeed.exe "$BELRIRA_TEST_DB;Database=belrira"
   mono ../stubs/ServiceStandIns/bin/Debug/net48/ServiceStandIns.exe --port 8085 --port 8091 --port 8092 --port 8093 & standins=$!
   trap 'kill $standins; as_pg "\"$pgbin/pg_ctl\" -D \"$pgdir/data\" -m fast stop >/dev/null"; rm -rf "$pgdir"' EXIT
-  MONO_IOMAP=all xvfb-run -a mono ../001_BelriRa/bin/Debug/net48/BelriRa.exe
+  LANG=ru_RU.UTF-8 MONO_IOMAP=all xvfb-run -a mono ../001_BelriRa/bin/Debug/net48/BelriRa.exe
   exit 0
 fi
 packages=$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')

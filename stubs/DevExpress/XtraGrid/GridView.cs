@@ -77,7 +77,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         class Group { public object Value; public bool Expanded; public readonly List<int> Rows = new List<int>(); }
         IList list; List<object> data = new List<object>(); List<Group> groups = new List<Group>(); List<int> vis = new List<int>();
         List<GridColumn> shown = new List<GridColumn>();
-        int focused = GridControl.InvalidRowHandle; string find, search = "", layoutKey; bool syncing, pushing; GridColumn focusedColumn;
+        int focused = GridControl.InvalidRowHandle; string find, search = "", layoutKey; bool syncing, pushing, renaming; GridColumn focusedColumn;
         DataGridView hooked; Font bold;
 
         public GridView() { Columns = new GridColumnCollection(this); SortInfo = new GridColumnSortInfoCollection(this); }
@@ -247,7 +247,21 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (!ReferenceEquals(l, list)) { Detach(); list = l; layoutKey = null; }
             if (l is IBindingList b) { b.ListChanged -= OnListChanged; b.ListChanged += OnListChanged; }
             if (l is BindingSource n) { n.PositionChanged -= OnPositionChanged; n.PositionChanged += OnPositionChanged; }
+            if ((l as BindingSource)?.DataSource is BindingSource parent) { parent.ListChanged -= OnParentChanged; parent.ListChanged += OnParentChanged; }
             RefreshData();
+        }
+
+        /// <summary>Mono's BindingSource neither reads the list again nor resets when the parent's item raises
+        /// PropertyChanged for the member; a new list is read by naming the member again, a changed one is reset.</summary>
+        void OnParentChanged(object sender, ListChangedEventArgs e)
+        {
+            var parent = (BindingSource)sender;
+            if (e.ListChangedType != ListChangedType.ItemChanged || !(list is BindingSource child) || child.DataMember == "" || parent.Current == null
+                || e.PropertyDescriptor != null && e.PropertyDescriptor.Name != child.DataMember) return;
+            if (ReferenceEquals(child.List, ListBindingHelper.GetList(parent.Current, child.DataMember))) { child.ResetBindings(false); return; }
+            var member = child.DataMember;
+            renaming = true; child.DataMember = ""; renaming = false;
+            child.DataMember = member;
         }
 
         /// <summary>Stops following the list (when it is replaced or the grid is disposed).</summary>
@@ -255,6 +269,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             if (list is IBindingList a) a.ListChanged -= OnListChanged;
             if (list is BindingSource p) p.PositionChanged -= OnPositionChanged;
+            if ((list as BindingSource)?.DataSource is BindingSource parent) parent.ListChanged -= OnParentChanged;
         }
 
         void OnListChanged(object sender, ListChangedEventArgs e)
@@ -276,12 +291,14 @@ namespace DevExpress.XtraGrid.Views.Grid
         /// <summary>Reads the list again: filters, sorts and groups its rows, keeps the focused row object focused.</summary>
         public void RefreshData()
         {
+            if (renaming) return;
             // Mono's BindingSource drops its DataMember and lists the parent BindingSource's item itself when the
-            // parent's DataSource is set; the member is then the item's list whose rows have this grid's columns.
+            // parent's DataSource is set; the member is then the item's list whose rows have this grid's columns, or its only list.
             if (list is BindingSource child && child.DataMember == "" && child.DataSource is BindingSource parent && child.Count > 0 && parent.Position >= 0 && ReferenceEquals(child[0], parent[0]))
             {
-                var member = child[0].GetType().GetProperties().FirstOrDefault(p => typeof(IList).IsAssignableFrom(p.PropertyType) && p.PropertyType.IsGenericType
-                    && Columns.Any(c => !string.IsNullOrEmpty(c.FieldName) && p.PropertyType.GetGenericArguments()[0].GetProperty(c.FieldName) != null));
+                var lists = child[0].GetType().GetProperties().Where(p => typeof(IList).IsAssignableFrom(p.PropertyType) && p.PropertyType.IsGenericType).ToList();
+                var member = lists.FirstOrDefault(p => Columns.Any(c => !string.IsNullOrEmpty(c.FieldName) && p.PropertyType.GetGenericArguments()[0].GetProperty(c.FieldName) != null))
+                    ?? (lists.Count == 1 ? lists[0] : null);
                 if (member != null) { child.DataMember = member.Name; return; }
             }
             var keep = GetFocusedRow(); int prev = focused, count = vis.Count;
