@@ -65,6 +65,17 @@ namespace BelriRa.Tests
                     Assert.False(string.IsNullOrEmpty(result.PaymentId));
                     Assert.Equal((result.PaymentId, result.PayerPhone, (QRPaymentProviderTypeEnum?)QRPaymentProviderTypeEnum.Click), (stored.QRPaymentID, stored.PhoneNumber, stored.QRPaymentProvider));
                 }
+
+                // PaymentForm cancels it on its UI thread, whose context the awaits inside must not wait for; an empty note is success
+                string note = null;
+                var form = new System.Threading.Thread(() =>
+                {
+                    System.Threading.SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+                    note = manager.Cancel(result.PaymentId);
+                }) { IsBackground = true };
+                form.Start();
+                Assert.True(form.Join(10000));
+                Assert.Equal("", note);
             }
             finally
             {

@@ -32,15 +32,15 @@ namespace ServiceStandIns
                     return new Reply(new { error_code = -5017, error_note = "Неверный одноразовый код" });
                 var payment = new Payment { Id = 1000000 + payments.Count + 1, Amount = (decimal)body["amount"], Status = confirmMode ? Hold : Paid };
                 payments.Add(payment);
-                return new Reply(new { error_code = 0, error_note = "Успешно", payment_id = payment.Id, payment_status = payment.Status, confirm_mode = confirmMode, card_number = "860002******0001", phone_number = "998900000001" });
+                return new Reply(new { error_code = 0, error_note = "", payment_id = payment.Id, payment_status = payment.Status, confirm_mode = confirmMode, card_number = "860002******0001", phone_number = "998900000001" });
             });
             Program.Map("GET", "api/v1/operators/[^/]+/status_payment_check", r =>
-                Found(r.Query["payment_id"], p => new Reply(new { error_code = 0, error_note = "Успешно", payment_id = p.Id, payment_status = p.Status })));
+                Found(r.Query["payment_id"], p => new Reply(new { error_code = 0, error_note = "", payment_id = p.Id, payment_status = p.Status })));
             Program.Map("DELETE", "api/v1/operators/[^/]+/status_payment_cancel", r => Found(r.Query["payment_id"], p =>
             {
                 if (p.Status == Cancelled) return new Reply(new { error_code = -9, error_note = "Платеж уже отменен", payment_id = p.Id });
                 p.Status = Cancelled;
-                return new Reply(new { error_code = 0, error_note = "Успешно", payment_id = p.Id });
+                return new Reply(new { error_code = 0, error_note = "", payment_id = p.Id });
             }));
             Program.Map("PUT", "api/v1/operator/[^/]+", r => { confirmMode = true; return Ok(); });
             Program.Map("DELETE", "api/v1/operator/[^/]+", r => { confirmMode = false; return Ok(); });
@@ -67,7 +67,8 @@ namespace ServiceStandIns
             }));
         }
 
-        static Reply Ok() => new Reply(new { error_code = 0, error_note = "Успешно" });
+        // A success has an empty note: the payment form takes any note of a cancel or a fiscal check as its error.
+        static Reply Ok() => new Reply(new { error_code = 0, error_note = "" });
 
         static Reply Found(string id, System.Func<Payment, Reply> answer)
         {

@@ -72,8 +72,9 @@ namespace BelriRa.OnlinePayment
         {
             // Throws on a non-numeric id, since the API takes a long.
             long paymentId2 = long.Parse(paymentId);
-            // Blocks on the async call; a failed task throws AggregateException.
-            var response = this.apiClient.CancelPayment(paymentId2).Result;
+            // Blocks on the async call; a failed task throws AggregateException. The call runs off the
+            // payment form's UI thread, which would otherwise wait on its own awaits.
+            var response = System.Threading.Tasks.Task.Run(() => this.apiClient.CancelPayment(paymentId2)).Result;
             // Returns the provider's error note; callers read this as the outcome.
             return response.error_note;
         }
@@ -81,7 +82,7 @@ namespace BelriRa.OnlinePayment
         public string SendQrCode(string paymentId, string qrCodeURL, string receiptSequence)
         {
             long paymentId2 = long.Parse(paymentId);
-            var response = this.apiClient.SendingFiscalCheck(qrCodeURL, paymentId2).Result;
+            var response = System.Threading.Tasks.Task.Run(() => this.apiClient.SendingFiscalCheck(qrCodeURL, paymentId2)).Result;
             return response.error_note;
         }
     }
