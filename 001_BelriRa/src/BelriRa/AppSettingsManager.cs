@@ -137,7 +137,7 @@ namespace BelriRa
             AppdateSettingsModel result = Load<AppdateSettingsModel>(SettingsNameEnum.AppUpdate);
             if (result == null)
             {
-                DateTime curr = DataBaseDateTimeService.GetServerDateTime();
+                DateTime curr = new Views.BaseViewModel().GetDatabaseTime();
                 result = new AppdateSettingsModel();
                 result.POSUpdateAfteDate = curr;
                 result.SyncUpdateAfteDate = curr;

@@ -131,7 +131,7 @@ namespace BelriRa {
 			}
 			// Uses the database server's clock rather than this machine's, so stamps agree across
 			// tills.
-			DateTime value = DataBaseDateTimeService.GetServerDateTime();
+			DateTime value = new Views.BaseViewModel().GetDatabaseTime();
 			// Sub-second precision is dropped, e.g. 10:15:30.789 is stored as 10:15:30.
 			val.UpdatedTimeStamp = new DateTime(value.Year, value.Month, value.Day, value.Hour, value.Minute, value.Second);
 			// Pass false to save together with the caller's other changes on the same context.

@@ -713,13 +713,13 @@ namespace BelriRa.MELDEVIOFiscalization
         public void OpenShift()
         {
             // Shift times come from the database clock, not the local machine clock.
-            var dateTime = DataBaseDateTimeService.GetServerDateTime();
+            var dateTime = new Views.BaseViewModel().GetDatabaseTime();
 
             shiftService.OpenShift(dateTime);
         }
         public void CloseShift()
         {
-            var dateTime = DataBaseDateTimeService.GetServerDateTime();
+            var dateTime = new Views.BaseViewModel().GetDatabaseTime();
 
             shiftService.CloseShift(dateTime);
         }

@@ -100,7 +100,7 @@ namespace BelriRa.MELDEVIOFiscalization
 
                 // Times come from the database clock, so every till measures lock age against the
                 // same source.
-                var dateNow = DataBaseDateTimeService.GetServerDateTime();
+                var dateNow = new Views.BaseViewModel().GetDatabaseTime();
                 var branch = db.Branchs.FirstOrDefault(x =>x.Id == AppStateManager.BranchId);
                 // The lock age is computed once, before the loop; reloading the branch later does
                 // not refresh it, so a lock that goes stale while waiting is not taken over.
@@ -124,7 +124,7 @@ namespace BelriRa.MELDEVIOFiscalization
                 // The flag and the time are written together so other tills can judge how old the
                 // lock is.
                 branch.MELDEVIOSaleLocked = true;
-                branch.MELDEVIOSaleLockTime = DataBaseDateTimeService.GetServerDateTime();
+                branch.MELDEVIOSaleLockTime = new Views.BaseViewModel().GetDatabaseTime();
                 db.SaveChanges();
             }
         }

@@ -24,7 +24,7 @@ namespace BelriRa.Managers
                 var url = PAMPSLBLgyTTDNc4uTc.pNmpSKBMMaWj2IKBTh6.GjBT6aGO3jj(164288);
                 var client = new UpdateClient(url);
                 var app = AppSettingsManager.Manager.GetAppUpdateSettings();
-                var now = DataBaseDateTimeService.GetServerDateTime();
+                var now = new Views.BaseViewModel().GetDatabaseTime();
                 // The hardware ID is recomputed here rather than read from the cached property.
                 var headers = new List<KeyValue>()
                 {

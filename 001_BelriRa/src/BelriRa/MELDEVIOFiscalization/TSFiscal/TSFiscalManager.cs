@@ -303,7 +303,7 @@ namespace BelriRa.MELDEVIOFiscalization.TSFiscal
                 receipt.Type = 0;
                 // Operation 0 is a sale; the refund path sends 1.
                 receipt.Operation = 0;
-                receipt.Time = DataBaseDateTimeService.GetServerDateTime().ToString("yyyy-MM-dd HH:mm:ss");
+                receipt.Time = new Views.BaseViewModel().GetDatabaseTime().ToString("yyyy-MM-dd HH:mm:ss");
 
                 /// for Debagging
                 JsonConvert.SerializeObject(receipt, Formatting.Indented);
@@ -525,7 +525,7 @@ namespace BelriRa.MELDEVIOFiscalization.TSFiscal
                 receipt.RefundInfo = refound;
                 receipt.Type = 0;
                 receipt.Operation = 1;
-                receipt.Time = DataBaseDateTimeService.GetServerDateTime().ToString("yyyy-MM-dd HH:mm:ss");
+                receipt.Time = new Views.BaseViewModel().GetDatabaseTime().ToString("yyyy-MM-dd HH:mm:ss");
                 zReportNumber = GetCurrentShift().Number;
                 var response = PostRequestRespose<string>("api", receipt);
                 baraca_resp = PostRequestRespose<RegisterReceiptResponse>("api/v2/Sales", response);

@@ -205,7 +205,7 @@ namespace BelriRa.Views.LoginView
         {
             using (QuameniaKassaContext dbContext = new QuameniaKassaContext())
             {
-                var datetime = DataBaseDateTimeService.GetServerDateTime();
+                var datetime = GetDatabaseTime();
                 datetime = datetime.AddMinutes(Math.Abs(forMinuts));
                 //Сохраняем данные о компьютере
                 var compUser = new UserComputer();
@@ -227,7 +227,7 @@ namespace BelriRa.Views.LoginView
             using (QuameniaKassaContext dbContext = new QuameniaKassaContext())
             {
                 string str = string.Empty;
-                var dateNow = DataBaseDateTimeService.GetServerDateTime();
+                var dateNow = GetDatabaseTime();
                 if (!File.Exists(appLockedFileName))
                 {
 
@@ -263,7 +263,7 @@ namespace BelriRa.Views.LoginView
             }
             else
             {
-                var dateNow = DataBaseDateTimeService.GetServerDateTime();
+                var dateNow = GetDatabaseTime();
                 var lockedUntil = JsonConvert.DeserializeObject<DateTime>(File.ReadAllText(appLockedFileName));
                 if(lockedUntil > dateNow)
                 {
@@ -280,7 +280,7 @@ namespace BelriRa.Views.LoginView
         /// <param name="minuts">кол-во минут блокировки</param>
         public void BlockAppUntil(int minuts)
         {
-            var dateNow = DataBaseDateTimeService.GetServerDateTime();
+            var dateNow = GetDatabaseTime();
             var LockedUntil = dateNow.AddMinutes(-1);
             if (File.Exists(appLockedFileName))
             {

@@ -283,7 +283,7 @@ namespace BelriRa.Views.SaleView
                     // line Id finds it directly.
                     var batchOperation = db.BatchOperations.First(x => x.Id == ItemId);
                     batchOperation.Quantity = quantity;
-                    batchOperation.TimeStamp = DataBaseDateTimeService.GetServerDateTime();
+                    batchOperation.TimeStamp = GetDatabaseTime();
                     db.SaveChanges();
 
                     // Oversales guard
@@ -470,7 +470,7 @@ namespace BelriRa.Views.SaleView
             {
                 var previousSale = db.Sales.OrderByDescending(x => x.Number).FirstOrDefault();
 
-                var now = DataBaseDateTimeService.GetServerDateTime();
+                var now = GetDatabaseTime();
                 if (previousSale != null)
                 {
                     // A clock more than 15 days after the last sale, or before its date, blocks
@@ -496,7 +496,7 @@ namespace BelriRa.Views.SaleView
                 int number = (previousSale == null) ? 1 : previousSale.Number + 1;
                 var shift = AppStateManager.CurrentShift(true);
                 // This uses the database server's clock, not the local one.
-                var timeFromStart = DataBaseDateTimeService.GetServerDateTime() - shift.OpenedAt;
+                var timeFromStart = GetDatabaseTime() - shift.OpenedAt;
                 if (previousSale == null)
                 {
                     number = shift.LastSaleNumber + 1;
@@ -507,7 +507,7 @@ namespace BelriRa.Views.SaleView
                 model.ShiftNumber = shift.Number;
                 model.ShiftId = shift.Id;
                 model.SaleState = SaleState.Open;
-                model.Date = DataBaseDateTimeService.GetServerDateTime();
+                model.Date = GetDatabaseTime();
 
                 Model.Id = model.Id = Guid.NewGuid();
 
@@ -653,7 +653,7 @@ namespace BelriRa.Views.SaleView
                     batchOperation.DocId = Model.Id;
                     batchOperation.DocType = DocType.Sale;
                     batchOperation.Quantity = quantity;
-                    batchOperation.TimeStamp = DataBaseDateTimeService.GetServerDateTime();
+                    batchOperation.TimeStamp = GetDatabaseTime();
                     batchOperation.IsActivated = false;
 
                     db.BatchOperations.Add(batchOperation);

@@ -387,7 +387,7 @@ namespace BelriRa.Views.SaleView
 					sale.Notes = Note;
 					sale.SaleState = SaleState.Close;
 					sale.CustomerId = Model.CustomerId;
-					sale.Date = DataBaseDateTimeService.GetServerDateTime();
+					sale.Date = GetDatabaseTime();
 					// An empty note is replaced with the application version.
 					if (string.IsNullOrEmpty(sale.Notes))
 					{
@@ -523,7 +523,7 @@ namespace BelriRa.Views.SaleView
                     sale.SaleState = SaleState.Close;
                     sale.CustomerId = Model.CustomerId;
                     sale.InstallmentDays = a;
-                    DateTime now = DataBaseDateTimeService.GetServerDateTime();
+                    DateTime now = GetDatabaseTime();
                     sale.Date = now;
                     // With installment days given, the due date counts from the confirmation time;
                     // 30 days from the moment of confirmation gives a date 30 days later.

@@ -344,7 +344,7 @@ namespace BelriRa.Views.SaleView
 
                 // The sale date is replaced at closing with the database server time. The batch operation
                 // time stamps above use local DateTime.Now.
-                sale.Date = DataBaseDateTimeService.GetServerDateTime();
+                sale.Date = GetDatabaseTime();
 
                 // An empty note is replaced by the application version, so a closed sale never
                 // keeps an empty note.
