@@ -26,10 +26,12 @@ if [ "$1" = run ]; then
 fi
 packages=$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')
 runner="$packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
+rm -f tests/bin/results.xml
 set +e
-# Dialogs the jobs open (a payment code, say) need a display: a virtual one when there is none.
+# Dialogs the jobs open (a payment code, say) need a display: a virtual one when there is none. The error log
+# (d:\Errors, one file per short date) as in a run; a run left hanging on a dialog is stopped after 10 minutes.
 x=(); [ -n "${DISPLAY:-}" ] || x=(xvfb-run -a)
-"${x[@]}" mono "$runner" tests/bin/Debug/net48/BelriRa.Tests.dll -noappdomain -xml tests/bin/results.xml
+LANG=ru_RU.UTF-8 timeout 600 "${x[@]}" mono "$runner" tests/bin/Debug/net48/BelriRa.Tests.dll -noappdomain -xml tests/bin/results.xml
 rc=$?
 set -e
 python3 - <<'PY'

@@ -20,8 +20,7 @@ namespace BelriRa.Tests
     public class FiscalizationTests
     {
         // A closed receipt of two packs, or its return (ParentId, negative lines as SaleReturnViewModel keeps them), paid in cash as
-        // SalePaymentViewModel.ConfirmPayment and CancelSalePaymentViewModel.CompleteCancellation record it (ConfirmPayment itself
-        // stamps the server time, a hidden string).
+        // SalePaymentViewModel.ConfirmPayment and CancelSalePaymentViewModel.CompleteCancellation record it.
         static Guid Receipt(Guid? parentId, out decimal amount)
         {
             using (var db = new QuameniaKassaContext())
@@ -86,25 +85,30 @@ namespace BelriRa.Tests
             }
         }
 
-        // The manager FiscalizationManagerFactory gives for E-POS (the module on this machine) fiscalizes a sale and its
-        // return; the Z-report screen's view model opens and closes the shift and shows both.
+        // The Z-report screen's view model opens the shift, the manager fiscalizes a sale and its return, the screen closes
+        // the shift and then shows both.
+        static void FiscalizesSaleAndReturn_AndTheClosedShiftHoldsBoth(FiscalizationManagerFactory factory, IFiscalizationManager manager)
+        {
+            var zReport = new VirtualPosZReportViewModel(null);
+            zReport.Open();
+            var amount = SaleAndReturn(factory, manager);
+            zReport.Close();
+
+            zReport.Load();
+            Assert.False(string.IsNullOrEmpty(zReport.Model.closeTime));
+            Assert.Equal((1L, 1L, (long)(amount * 100), (long)(amount * 100)), (zReport.Model.totalSaleCount, zReport.Model.totalRefundCount, zReport.Model.totalSaleCash, zReport.Model.totalRefundCash));
+        }
+
+        // The manager FiscalizationManagerFactory gives for E-POS (the module on this machine).
         [Fact]
-        public void EPos_FiscalizesSaleAndReturn_AndTheClosedShiftHoldsBoth() => InNewFolder(() =>
+        public void EPos_FiscalizesSaleAndReturn() => InNewFolder(() =>
         {
             try
             {
                 FiscalizationManagerSettingsService.Save(new VirtualPOSManagerFactorySettings { IsEnable = true, FiscalizationAppType = FiscalizationAppType.EPOS });
                 new EPosSettingsViewModel { Settings = new EPosSettingsModel { IsEnabled = true, APIAddress = "http://127.0.0.1:8347", Token = "t", INN = "301234567", СompanyAddress = "Ташкент", СompanyName = "Аптека №1", PaperSize = 58 } }.Save();
                 var factory = new FiscalizationManagerFactory();
-                var manager = Assert.IsType<EPosManager2>(factory.GetManager());
-                var zReport = new VirtualPosZReportViewModel(null);
-                zReport.Open();
-                var amount = SaleAndReturn(factory, manager);
-                zReport.Close();
-
-                zReport.Load();
-                Assert.False(string.IsNullOrEmpty(zReport.Model.closeTime));
-                Assert.Equal((1L, 1L, (long)(amount * 100), (long)(amount * 100)), (zReport.Model.totalSaleCount, zReport.Model.totalRefundCount, zReport.Model.totalSaleCash, zReport.Model.totalRefundCash));
+                FiscalizesSaleAndReturn_AndTheClosedShiftHoldsBoth(factory, Assert.IsType<EPosManager2>(factory.GetManager()));
             }
             finally
             {
@@ -112,54 +116,25 @@ namespace BelriRa.Tests
             }
         });
 
-        // The fiscal module's JSON-RPC manager (TSPOS without protocol 4, as the factory chooses it) fiscalizes a sale and its
-        // return; after the shift closes, the Z-report screen's view model shows both. The manager opens and closes shifts at
-        // the server time (a hidden string), so here the shift is opened and closed by the module's shift manager.
+        // The fiscal module's JSON-RPC manager (TSPOS without protocol 4, as the factory chooses it).
         [Fact]
-        public void FiscalModule_FiscalizesSaleAndReturn_AndTheClosedShiftHoldsBoth() => InNewFolder(() =>
+        public void FiscalModule_FiscalizesSaleAndReturn() => InNewFolder(() =>
         {
             FiscalizationManagerSettingsService.Save(new VirtualPOSManagerFactorySettings { IsEnable = true, FiscalizationAppType = FiscalizationAppType.TSPOS });
             new TSFiscalDriveAPISettingsViewModel(null) { Model = new TSFiscalDriveAPISettingsModel { IsActive = true, AIPAddress = StandIns.Address.TrimEnd('/'), IsV4Protocol = false } }.Save();
             var factory = new FiscalizationManagerFactory();
-            var manager = Assert.IsType<FiscalizationManager>(factory.GetManager());
-            var shifts = new MELDEVIOShiftManager(StandIns.Address + "api/v1/json-rpc");
-            shifts.OpenShift(DateTime.Now);
-            decimal amount;
-            try
-            {
-                amount = SaleAndReturn(factory, manager);
-            }
-            finally
-            {
-                shifts.CloseShift(DateTime.Now);
-            }
-
-            var zReport = new VirtualPosZReportViewModel(null);
-            zReport.Load();
-            Assert.False(string.IsNullOrEmpty(zReport.Model.closeTime));
-            Assert.Equal((1L, 1L, (long)(amount * 100), (long)(amount * 100)), (zReport.Model.totalSaleCount, zReport.Model.totalRefundCount, zReport.Model.totalSaleCash, zReport.Model.totalRefundCash));
+            FiscalizesSaleAndReturn_AndTheClosedShiftHoldsBoth(factory, Assert.IsType<FiscalizationManager>(factory.GetManager()));
         });
 
-        // The fiscal drive's manager (TSPOS with protocol 4, as the factory chooses it) opens and closes the drive's shift
-        // through the Z-report screen's view model, which then shows the closed Z-report. (Its sale and return stamp the
-        // receipt with the server time, a hidden string, so no receipt is fiscalized through it here.)
+        // The fiscal drive's manager (TSPOS with protocol 4, as the factory chooses it), against the fiscal drive stand-in.
         [Fact]
-        public void FiscalDrive_OpensAndClosesTheShift_AndGivesItsZReport() => InNewFolder(() =>
+        public void FiscalDrive_FiscalizesSaleAndReturn() => InNewFolder(() =>
         {
             FiscalizationManagerSettingsService.Save(new VirtualPOSManagerFactorySettings { IsEnable = true, FiscalizationAppType = FiscalizationAppType.TSPOS });
             new TSFiscalDriveAPISettingsViewModel(null) { Model = new TSFiscalDriveAPISettingsModel { IsActive = true, AIPAddress = StandIns.Address, IsV4Protocol = true } }.Save();
             TSFiscalManager.ResetSettings();
-            Assert.IsType<TSFiscalManager>(new FiscalizationManagerFactory().GetManager());
-            var zReport = new VirtualPosZReportViewModel(null);
-            zReport.Open();
-            zReport.Load();
-            var open = zReport.Model;
-            zReport.Close();
-
-            zReport.Load();
-            Assert.True(string.IsNullOrEmpty(open.closeTime));
-            Assert.Equal((open.number, open.openTime, 0L, 0L), (zReport.Model.number, zReport.Model.openTime, zReport.Model.totalSaleCount, zReport.Model.totalSaleCash));
-            Assert.False(string.IsNullOrEmpty(zReport.Model.closeTime));
+            var factory = new FiscalizationManagerFactory();
+            FiscalizesSaleAndReturn_AndTheClosedShiftHoldsBoth(factory, Assert.IsType<TSFiscalManager>(factory.GetManager()));
         });
     }
 }

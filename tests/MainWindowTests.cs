@@ -4,12 +4,15 @@ using System.Reflection;
 using System.Windows.Forms;
 using BelriRa.Views;
 using BelriRa.Views.SaleView;
+using LanvoLix;
+using LanvoLix.Models.Documents;
 using Xunit;
 
 namespace BelriRa.Tests
 {
-    // Behind the licence check: the login form logs the seeded user in as its button does, then the main
-    // window's new-sale item opens a sale document. Needs a display (build.sh runs the runner under xvfb-run).
+    // Behind the licence check, as Program.Main goes on: the login form logs the seeded user in as its button does,
+    // the settings and permissions are read, then, with a shift open, the main window's new-sale item opens a sale
+    // document. Needs a display (build.sh runs the runner under xvfb-run).
     [Collection("Database")]
     public class MainWindowTests
     {
@@ -24,12 +27,32 @@ namespace BelriRa.Tests
                 typeof(LoginForm).GetMethod("buttonLogin_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(login, new object[] { null, EventArgs.Empty });
                 Assert.Equal(DialogResult.OK, login.DialogResult);
             }
-            using (var main = new MainForm())
+            AppConfigManager.Init();
+            UserPermisionManager.Init();
+            var shift = new Shift { Id = Guid.NewGuid(), OpenedAt = DateTime.Now, OpenedBy = AppStateManager.User.Name };
+            using (var db = new QuameniaKassaContext())
             {
-                main.Show();
-                var newSale = (DevExpress.XtraBars.BarItem)typeof(MainForm).GetField("newSaleBarButtonItem", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main);
-                newSale.PerformClick();
-                Assert.IsType<SaleDetailForm>(main.ActiveDocumentForm);
+                shift.Number = (db.Shifts.Max(s => (int?)s.Number) ?? 0) + 1;
+                db.Shifts.Add(shift);
+                db.SaveChanges();
+            }
+            try
+            {
+                using (var main = new MainForm())
+                {
+                    main.Show();
+                    var newSale = (DevExpress.XtraBars.BarItem)typeof(MainForm).GetField("newSaleBarButtonItem", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main);
+                    newSale.PerformClick();
+                    Assert.IsType<SaleDetailForm>(main.ActiveDocumentForm);
+                }
+            }
+            finally
+            {
+                using (var db = new QuameniaKassaContext())
+                {
+                    db.Shifts.Find(shift.Id).ClosedAt = DateTime.Now;
+                    db.SaveChanges();
+                }
             }
         }
     }
