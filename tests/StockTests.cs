@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using BelriRa.Views.RestView;
 using LanvoLix;
 using LanvoLix.Models;
 using Xunit;
@@ -24,6 +25,19 @@ namespace BelriRa.Tests
                 Assert.Equal(17m, rest.Quantity);
                 tx.Rollback();
             }
+        }
+
+        // RestView's search box with no search settings file: "Парац" lists the paracetamol batch, clearing it lists all again.
+        [Fact]
+        public void StockSearch_FindsByNameWithNoSettingsFile()
+        {
+            var vm = new RestViewViewModel(null);
+            vm.LoadRestData();
+            var all = vm.Items.Count;
+            vm.HandleSearchText("Парац");
+            Assert.Equal("Парацетамол 500 мг №10", Assert.Single(vm.Items).ProductName);
+            vm.HandleSearchText("");
+            Assert.Equal(all, vm.Items.Count);
         }
     }
 }

@@ -74,16 +74,16 @@ namespace BelriRa.Views.RestView
                 new RestModelFieldSelectModel() {DisplayName = "Старая Цена", Name = "OldPrice", IsSelected = false},
                 new RestModelFieldSelectModel() {DisplayName = "Аптека", Name = "NameAp", IsSelected = false},
                 new RestModelFieldSelectModel() {DisplayName = "Город", Name = "City", IsSelected = true},
-                new RestModelFieldSelectModel() {DisplayName = "Производитель", Name = "NameMan", IsSelected = false},
-                new RestModelFieldSelectModel() {DisplayName = "Сер", Name = "Seria", IsSelected = false},
+                new RestModelFieldSelectModel() {DisplayName = "Производитель", Name = "FactoryName", IsSelected = false},
+                new RestModelFieldSelectModel() {DisplayName = "Сер", Name = "Series", IsSelected = false},
                 new RestModelFieldSelectModel() {DisplayName = "Информация", Name = "OstInfo", IsSelected = false},
-                new RestModelFieldSelectModel() {DisplayName = "Штрих-код", Name = "BarcodeEAN", IsSelected = false},
-                new RestModelFieldSelectModel() {DisplayName = "Закупочная цена", Name = "Pzakup", IsSelected = false},
-                new RestModelFieldSelectModel() {DisplayName = "Наименование", Name = "Name", IsSelected = true},
+                new RestModelFieldSelectModel() {DisplayName = "Штрих-код", Name = "Barcode", IsSelected = false},
+                new RestModelFieldSelectModel() {DisplayName = "Закупочная цена", Name = "PriceBuy", IsSelected = false},
+                new RestModelFieldSelectModel() {DisplayName = "Наименование", Name = "ProductName", IsSelected = true},
                 new RestModelFieldSelectModel()
                     {DisplayName = "Процент скидки", Name = "Percentdis", IsSelected = false},
-                new RestModelFieldSelectModel() {DisplayName = "Цена", Name = "NewPrice", IsSelected = true},
-                new RestModelFieldSelectModel() {DisplayName = "Наценка", Name = "Nacenka", IsSelected = false}
+                new RestModelFieldSelectModel() {DisplayName = "Цена", Name = "PriceSales", IsSelected = true},
+                new RestModelFieldSelectModel() {DisplayName = "Наценка", Name = "Markup", IsSelected = false}
             };  
             
             // The saved file keeps only field names; selection is rebuilt against this fixed list,
@@ -155,8 +155,8 @@ namespace BelriRa.Views.RestView
                 {
                     new RestModelFieldSelectModel() {DisplayName = "ID", Name = "ID", IsSelected = true},
                     new RestModelFieldSelectModel() {DisplayName = "Город", Name = "City", IsSelected = true},
-                    new RestModelFieldSelectModel() {DisplayName = "Наименование", Name = "Name", IsSelected = true},
-                    new RestModelFieldSelectModel() {DisplayName = "Цена", Name = "NewPrice", IsSelected = true}
+                    new RestModelFieldSelectModel() {DisplayName = "Наименование", Name = "ProductName", IsSelected = true},
+                    new RestModelFieldSelectModel() {DisplayName = "Цена", Name = "PriceSales", IsSelected = true}
                 }; 
                     
                 securitySettingModel.Fields.AddRange(users);  
