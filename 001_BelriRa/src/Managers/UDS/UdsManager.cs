@@ -13,12 +13,12 @@ namespace Managers.UDS
     /// </summary>
     public class UdsManager
     {
-        public static UdsManager Manager { get; } = new UdsManager();
-
         /// <summary>
         /// Адрес API UDS (по умолчанию эта машина)
         /// </summary>
         public static string BaseUrl { get; set; } = "http://127.0.0.1:8093/";
+
+        public static UdsManager Manager { get; } = new UdsManager();
 
         private UDSSettings _settings;
         private HttpClient _client;
