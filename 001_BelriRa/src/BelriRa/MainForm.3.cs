@@ -42,7 +42,7 @@ namespace BelriRa
         // the customer display button and the file that records whether the display was open.
         private BarSubItem normalColorsItem, notCompletedDocsItem;
         private BarButtonItem notCompletedSalesItem, notCompletedReturnsItem, barButtonItemClientWindow;
-        private string clientWindowStateFile;
+        private string clientWindowStateFile = Environment.CurrentDirectory + "\\AppFiles\\ClientWindowState.json";
 
         /// <summary>
         /// Blink timer: each tick toggles highlight colors, so the blink rate equals the timer
