@@ -8,6 +8,7 @@ using System.Drawing.Text;
 using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
+using DevExpress.Data.Helpers;
 using DevExpress.Utils;
 using DevExpress.Utils.Win;
 using DevExpress.XtraEditors.Controls;
@@ -50,7 +51,8 @@ namespace DevExpress.XtraEditors
         }
 
         /// <summary>Reads the bound value again whenever the source object tells that its property changed
-        /// (Mono's bindings listen only to Property+"Changed" events).</summary>
+        /// (Mono's bindings listen only to Property+"Changed" events); through a chained binding source, reads the
+        /// member of the parent's item whose value has the bound property (see ChainedSource).</summary>
         void Watch(Binding b)
         {
             INotifyPropertyChanged cur = null;
@@ -61,6 +63,7 @@ namespace DevExpress.XtraEditors
             }
             void Hook()
             {
+                if (b.DataSource is BindingSource chained) { ChainedSource.Follow(chained); ChainedSource.Name(chained, new[] { b.BindingMemberInfo.BindingMember }, false, this); }
                 var src = b.DataSource is BindingSource bs ? (bs.Count > 0 ? bs.Current : null) : b.DataSource;
                 if (ReferenceEquals(src, cur)) return;
                 if (cur != null) cur.PropertyChanged -= Changed;
@@ -465,6 +468,7 @@ namespace DevExpress.XtraEditors
         protected internal override void OnPropertiesChanged()
         {
             base.OnPropertiesChanged();
+            if (Properties.DataSource is BindingSource chained) { ChainedSource.Follow(chained); ChainedSource.Name(chained, new[] { Properties.DisplayMember, Properties.ValueMember }, true, this); }
             var list = Properties.List;
             if (!ReferenceEquals(list, watched))
             {

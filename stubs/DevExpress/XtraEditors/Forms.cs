@@ -1,5 +1,6 @@
 // Stands in for the DevExpress.XtraEditors forms, buttons, labels and panels, which no registry here serves.
 using System;
+using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.Utils;
@@ -21,7 +22,17 @@ namespace DevExpress.XtraEditors
 
     public class XtraForm : Form
     {
-        public XtraForm() { IconOptions = new FormIconOptions(this); Font = WindowsFormsSettings.DefaultFont; }
+        public XtraForm()
+        {
+            IconOptions = new FormIconOptions(this); Font = WindowsFormsSettings.DefaultFont;
+            // A bound property (the title) is read again when the binding source's item changes, as .NET's bindings do;
+            // Mono's listen only to Property+"Changed" events.
+            DataBindings.CollectionChanged += (s, e) =>
+            {
+                if (e.Action == CollectionChangeAction.Add && e.Element is Binding b && b.DataSource is BindingSource bs)
+                    bs.ListChanged += (o, a) => { if (a.ListChangedType == ListChangedType.ItemChanged && bs.Position == a.NewIndex) b.ReadValue(); };
+            };
+        }
         public FormIconOptions IconOptions { get; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         /// <summary>Whether the title bar has its close button; WinForms shows or hides the title bar's buttons together.</summary>

@@ -14,6 +14,7 @@ using System.Text;
 using System.Windows.Forms;
 using System.Xml.Linq;
 using DevExpress.Data;
+using DevExpress.Data.Helpers;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
@@ -77,7 +78,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         class Group { public object Value; public bool Expanded; public readonly List<int> Rows = new List<int>(); }
         IList list; List<object> data = new List<object>(); List<Group> groups = new List<Group>(); List<int> vis = new List<int>();
         List<GridColumn> shown = new List<GridColumn>();
-        int focused = GridControl.InvalidRowHandle; string find, search = "", layoutKey; bool syncing, pushing, renaming; GridColumn focusedColumn;
+        int focused = GridControl.InvalidRowHandle; string find, search = "", layoutKey; bool syncing, pushing; GridColumn focusedColumn;
         DataGridView hooked; Font bold;
 
         public GridView() { Columns = new GridColumnCollection(this); SortInfo = new GridColumnSortInfoCollection(this); }
@@ -247,21 +248,8 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (!ReferenceEquals(l, list)) { Detach(); list = l; layoutKey = null; }
             if (l is IBindingList b) { b.ListChanged -= OnListChanged; b.ListChanged += OnListChanged; }
             if (l is BindingSource n) { n.PositionChanged -= OnPositionChanged; n.PositionChanged += OnPositionChanged; }
-            if ((l as BindingSource)?.DataSource is BindingSource parent) { parent.ListChanged -= OnParentChanged; parent.ListChanged += OnParentChanged; }
+            if (l is BindingSource c) ChainedSource.Follow(c);
             RefreshData();
-        }
-
-        /// <summary>Mono's BindingSource neither reads the list again nor resets when the parent's item raises
-        /// PropertyChanged for the member; a new list is read by naming the member again, a changed one is reset.</summary>
-        void OnParentChanged(object sender, ListChangedEventArgs e)
-        {
-            var parent = (BindingSource)sender;
-            if (e.ListChangedType != ListChangedType.ItemChanged || !(list is BindingSource child) || child.DataMember == "" || parent.Current == null
-                || e.PropertyDescriptor != null && e.PropertyDescriptor.Name != child.DataMember) return;
-            if (ReferenceEquals(child.List, ListBindingHelper.GetList(parent.Current, child.DataMember))) { child.ResetBindings(false); return; }
-            var member = child.DataMember;
-            renaming = true; child.DataMember = ""; renaming = false;
-            child.DataMember = member;
         }
 
         /// <summary>Stops following the list (when it is replaced or the grid is disposed).</summary>
@@ -269,7 +257,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             if (list is IBindingList a) a.ListChanged -= OnListChanged;
             if (list is BindingSource p) p.PositionChanged -= OnPositionChanged;
-            if ((list as BindingSource)?.DataSource is BindingSource parent) parent.ListChanged -= OnParentChanged;
         }
 
         void OnListChanged(object sender, ListChangedEventArgs e)
@@ -291,16 +278,9 @@ namespace DevExpress.XtraGrid.Views.Grid
         /// <summary>Reads the list again: filters, sorts and groups its rows, keeps the focused row object focused.</summary>
         public void RefreshData()
         {
-            if (renaming) return;
-            // Mono's BindingSource drops its DataMember and lists the parent BindingSource's item itself when the
-            // parent's DataSource is set; the member is then the item's list whose rows have this grid's columns, or its only list.
-            if (list is BindingSource child && child.DataMember == "" && child.DataSource is BindingSource parent && child.Count > 0 && parent.Position >= 0 && ReferenceEquals(child[0], parent[0]))
-            {
-                var lists = child[0].GetType().GetProperties().Where(p => typeof(IList).IsAssignableFrom(p.PropertyType) && p.PropertyType.IsGenericType).ToList();
-                var member = lists.FirstOrDefault(p => Columns.Any(c => !string.IsNullOrEmpty(c.FieldName) && p.PropertyType.GetGenericArguments()[0].GetProperty(c.FieldName) != null))
-                    ?? (lists.Count == 1 ? lists[0] : null);
-                if (member != null) { child.DataMember = member.Name; return; }
-            }
+            // A chained binding source whose member Mono dropped lists the parent's item; the member is then the item's list
+            // whose rows have this grid's columns, or its only list.
+            if (ChainedSource.Renaming || list is BindingSource child && ChainedSource.Name(child, Columns.Select(c => c.FieldName), true, GridControl)) return;
             var keep = GetFocusedRow(); int prev = focused, count = vis.Count;
             IEnumerable<object> rows = list?.Cast<object>() ?? Enumerable.Empty<object>();
             if (!string.IsNullOrEmpty(find))
