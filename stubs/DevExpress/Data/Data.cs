@@ -44,17 +44,20 @@ namespace DevExpress.Data.Helpers
         /// <summary>True while a member is named again: the child lists the parent's item for a moment.</summary>
         [ThreadStatic] public static bool Renaming;
 
-        /// <summary>When the child lists its parent's item, names the item's member whose rows (a list's items, else the
-        /// member's value) have one of the fields, preferring the one whose name the owner's field holding the child holds;
-        /// else the only list when only lists are looked for. True when named.</summary>
+        /// <summary>When the child lists its parent's item, names the item's member (a list for grids and look-ups, else not)
+        /// whose rows (the list's items, else the member's value) have the most of the fields, then the one the owner's field
+        /// holding the child is named after (its name holds the member's, or the member's holds it less "BindingSource"), then
+        /// the first; with neither, the only list. True when named.</summary>
         public static bool Name(BindingSource child, IEnumerable<string> fields, bool lists, Control owner)
         {
             if (Renaming || child.DataMember != "" || !(child.DataSource is BindingSource parent) || child.Count == 0 || parent.Position < 0 || !ReferenceEquals(child[0], parent[0])) return false;
-            var members = child[0].GetType().GetProperties().Where(p => !lists || IsList(p)).ToList();
-            var held = FieldName(owner, child);
-            var member = members.Where(p => fields.Any(f => !string.IsNullOrEmpty(f) && Row(p).GetProperty(f.Split('.')[0], BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase) != null))
-                .OrderByDescending(p => held.IndexOf(p.Name, StringComparison.OrdinalIgnoreCase) >= 0 ? p.Name.Length : 0).FirstOrDefault()
-                ?? (lists && members.Count == 1 ? members[0] : null);
+            var members = child[0].GetType().GetProperties().Where(p => IsList(p) == lists).ToList();
+            var names = fields.Where(f => !string.IsNullOrEmpty(f)).Select(f => f.Split('.')[0]).ToList();
+            int Fits(PropertyInfo p) => names.Count(f => Row(p).GetProperty(f, BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase) != null);
+            var held = FieldName(owner, child); var stem = held.Replace("BindingSource", "");
+            int Named(PropertyInfo p) => held.IndexOf(p.Name, StringComparison.OrdinalIgnoreCase) >= 0 ? p.Name.Length
+                : stem != "" && p.Name.IndexOf(stem, StringComparison.OrdinalIgnoreCase) >= 0 ? stem.Length : 0;
+            var member = members.OrderByDescending(Fits).ThenByDescending(Named).FirstOrDefault(p => Fits(p) + Named(p) > 0) ?? (lists && members.Count == 1 ? members[0] : null);
             if (member == null) return false;
             child.DataMember = member.Name;
             return true;

@@ -444,6 +444,9 @@ namespace DevExpress.XtraEditors
             if (Combo == null) return;
             Combo.SelectedIndexChanged += (s, e) => { if (!Updating && Combo.SelectedIndex >= 0) SetValue(Properties.GetMember(Combo.SelectedItem, Properties.ValueMember), true); };
             Combo.DropDown += (s, e) => OnPopup();
+            // A row whose DisplayMember is empty shows no text (a ComboBox would show the row's type name).
+            Combo.FormattingEnabled = true;
+            Combo.Format += (s, e) => e.Value = Convert.ToString(Properties.GetMember(e.ListItem, Properties.DisplayMember));
         }
         IList watched;
         void ListChanged(object s, ListChangedEventArgs e) { if (e.ListChangedType != ListChangedType.ItemChanged) OnPropertiesChanged(); }

@@ -66,7 +66,11 @@ namespace DevExpress.XtraLayout
         }
 
         public void BeginInit() => initializing = true;
-        public void EndInit() { initializing = false; PerformLayout(); }
+        public void EndInit() { initializing = false; OnBindingContextChanged(EventArgs.Empty); PerformLayout(); }
+
+        // Mono's BindingSource lists no typed rows before its EndInit, so a binding to a member path of it that the designer
+        // adds meanwhile fails ("dataMember"); with no binding context until EndInit, the editors' bindings are checked then.
+        public override BindingContext BindingContext { get => initializing ? null : base.BindingContext; set => base.BindingContext = value; }
 
         protected override void OnLayout(LayoutEventArgs e)
         {
