@@ -34,6 +34,9 @@ namespace SyncSeed
             var now = DateTime.Now;
             db.RegiterInfos.Add(new RegisterInfo { Id = Guid.NewGuid(), Login = "apteka", Token = StringCipher.EncryptString(branchId.ToString()), HardwareId = "" });
             db.Branchs.Add(new Branch { Id = branchId, name = "Аптека №1", Type = BranchTypes.POS, IsActive = true, LicensedUntil = now.AddYears(1) });
+            // Money-operation types the back office delivers too: the expense form (Расход) offers those not hidden.
+            db.MoneyOperationTypes.Add(new MoneyOperationType { Id = 1, Name = "Расход" });
+            db.MoneyOperationTypes.Add(new MoneyOperationType { Id = 2, Name = "Приход" });
             var user = New<AppUser>();
             user.Id = Guid.NewGuid();
             user.UserName = UserName;

@@ -60,7 +60,7 @@ namespace BelriRa.Views.MoneOperationView
             // 
             // bs_Operation
             // 
-            this.bs_Operation.DataMember = "Operation";
+            this.bs_Operation.DataMember = "Model";
             this.bs_Operation.DataSource = this.bs_Main;
             // 
             // bs_Main
@@ -135,7 +135,7 @@ namespace BelriRa.Views.MoneOperationView
             // 
             // ce_Sum
             // 
-            this.ce_Sum.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.bs_Operation, "Sum", true));
+            this.ce_Sum.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.bs_Operation, "AmountOut", true));
             this.ce_Sum.Location = new System.Drawing.Point(127, 102);
             this.ce_Sum.Name = "ce_Sum";
             this.ce_Sum.Properties.Appearance.Options.UseTextOptions = true;
@@ -150,7 +150,7 @@ namespace BelriRa.Views.MoneOperationView
             // 
             // me_Comment
             // 
-            this.me_Comment.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.bs_Operation, "Comment", true));
+            this.me_Comment.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.bs_Operation, "Notes", true));
             this.me_Comment.Location = new System.Drawing.Point(12, 154);
             this.me_Comment.Name = "me_Comment";
             this.me_Comment.Size = new System.Drawing.Size(396, 59);
@@ -256,7 +256,7 @@ namespace BelriRa.Views.MoneOperationView
             // 
             // glue_OperationType
             // 
-            this.glue_OperationType.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.bs_Operation, "OperationTypeId", true));
+            this.glue_OperationType.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.bs_Operation, "TypeId", true));
             this.glue_OperationType.EnterMoveNextControl = true;
             this.glue_OperationType.Location = new System.Drawing.Point(127, 42);
             this.glue_OperationType.Name = "glue_OperationType";
@@ -299,7 +299,7 @@ namespace BelriRa.Views.MoneOperationView
             // 
             // bs_OperationTypes
             // 
-            this.bs_OperationTypes.DataMember = "OperationTypes";
+            this.bs_OperationTypes.DataMember = "MoneyOperationTypes";
             this.bs_OperationTypes.DataSource = this.bs_Main;
             // 
             // MoneyOperationOutcomeDetailViewForm
