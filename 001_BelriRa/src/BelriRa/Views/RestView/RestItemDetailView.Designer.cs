@@ -313,7 +313,7 @@ namespace BelriRa.Views.RestView {
             // 
             // ValidToDateEdit
             // 
-            this.ValidToDateEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.batchBindingSource, "ValidToDate", true));
+            this.ValidToDateEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.batchBindingSource, "ShelfLife", true));
             this.ValidToDateEdit.EditValue = null;
             this.ValidToDateEdit.Location = new System.Drawing.Point(122, 2);
             this.ValidToDateEdit.Name = "ValidToDateEdit";
@@ -521,7 +521,7 @@ namespace BelriRa.Views.RestView {
             // 
             // VxTextEdit
             // 
-            this.VxTextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.itemBindingSource, "Vx", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.VxTextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.itemBindingSource, "StorageLocation", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.VxTextEdit.Location = new System.Drawing.Point(165, 406);
             this.VxTextEdit.Name = "VxTextEdit";
             this.VxTextEdit.Size = new System.Drawing.Size(311, 26);
@@ -554,7 +554,7 @@ namespace BelriRa.Views.RestView {
             // 
             // MNameTextEdit
             // 
-            this.MNameTextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.itemBindingSource, "MName", true));
+            this.MNameTextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.itemBindingSource, "ProductName", true));
             this.MNameTextEdit.Location = new System.Drawing.Point(165, 57);
             this.MNameTextEdit.Name = "MNameTextEdit";
             this.MNameTextEdit.Properties.ReadOnly = true;
@@ -564,7 +564,7 @@ namespace BelriRa.Views.RestView {
             // 
             // MManufacturerIdTextEdit
             // 
-            this.MManufacturerIdTextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.itemBindingSource, "MManufacturerId", true));
+            this.MManufacturerIdTextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.itemBindingSource, "FactoryName", true));
             this.MManufacturerIdTextEdit.Location = new System.Drawing.Point(165, 87);
             this.MManufacturerIdTextEdit.Name = "MManufacturerIdTextEdit";
             this.MManufacturerIdTextEdit.Properties.ReadOnly = true;
@@ -574,7 +574,7 @@ namespace BelriRa.Views.RestView {
             // 
             // PriceTextEdit
             // 
-            this.PriceTextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.itemBindingSource, "Price", true));
+            this.PriceTextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.itemBindingSource, "PriceBuy", true));
             this.PriceTextEdit.Location = new System.Drawing.Point(165, 327);
             this.PriceTextEdit.Name = "PriceTextEdit";
             this.PriceTextEdit.Properties.Appearance.Options.UseTextOptions = true;
@@ -588,7 +588,7 @@ namespace BelriRa.Views.RestView {
             // 
             // RcountTextEdit
             // 
-            this.RcountTextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.itemBindingSource, "Rcount", true));
+            this.RcountTextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.itemBindingSource, "Quantity", true));
             this.RcountTextEdit.Location = new System.Drawing.Point(165, 297);
             this.RcountTextEdit.Name = "RcountTextEdit";
             this.RcountTextEdit.Properties.Appearance.Options.UseTextOptions = true;
@@ -603,7 +603,7 @@ namespace BelriRa.Views.RestView {
             // 
             // PromoTextEdit
             // 
-            this.PromoTextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.itemBindingSource, "Promo", true));
+            this.PromoTextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.itemBindingSource, "IsLabeled", true));
             this.PromoTextEdit.Location = new System.Drawing.Point(165, 207);
             this.PromoTextEdit.Name = "PromoTextEdit";
             this.PromoTextEdit.Properties.ReadOnly = true;
@@ -628,7 +628,7 @@ namespace BelriRa.Views.RestView {
             // 
             // InternationalNameTextEdit
             // 
-            this.InternationalNameTextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.itemBindingSource, "InternationalName", true));
+            this.InternationalNameTextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.itemBindingSource, "InternationNames", true));
             this.InternationalNameTextEdit.Location = new System.Drawing.Point(165, 117);
             this.InternationalNameTextEdit.Name = "InternationalNameTextEdit";
             this.InternationalNameTextEdit.Properties.ReadOnly = true;
@@ -638,7 +638,7 @@ namespace BelriRa.Views.RestView {
             // 
             // MBarcodeTextEdit
             // 
-            this.MBarcodeTextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.itemBindingSource, "MBarcode", true));
+            this.MBarcodeTextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.itemBindingSource, "Barcode", true));
             this.MBarcodeTextEdit.Location = new System.Drawing.Point(165, 177);
             this.MBarcodeTextEdit.Name = "MBarcodeTextEdit";
             this.MBarcodeTextEdit.Properties.ReadOnly = true;
@@ -648,7 +648,7 @@ namespace BelriRa.Views.RestView {
             // 
             // IncomeDateEdit
             // 
-            this.IncomeDateEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.itemBindingSource, "IncomeDate", true));
+            this.IncomeDateEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.itemBindingSource, "DocumentDate", true));
             this.IncomeDateEdit.EditValue = null;
             this.IncomeDateEdit.Location = new System.Drawing.Point(165, 57);
             this.IncomeDateEdit.Name = "IncomeDateEdit";
@@ -663,7 +663,7 @@ namespace BelriRa.Views.RestView {
             // 
             // BoxIdTextEdit
             // 
-            this.BoxIdTextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.itemBindingSource, "BoxId", true));
+            this.BoxIdTextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.itemBindingSource, "SuplyQuantity", true));
             this.BoxIdTextEdit.Location = new System.Drawing.Point(165, 117);
             this.BoxIdTextEdit.Name = "BoxIdTextEdit";
             this.BoxIdTextEdit.Properties.Appearance.Options.UseTextOptions = true;
@@ -694,7 +694,7 @@ namespace BelriRa.Views.RestView {
             // 
             // NakrutkaPercentTextEdit
             // 
-            this.NakrutkaPercentTextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.itemBindingSource, "NakrutkaPercent", true));
+            this.NakrutkaPercentTextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.itemBindingSource, "Markup", true));
             this.NakrutkaPercentTextEdit.Location = new System.Drawing.Point(165, 87);
             this.NakrutkaPercentTextEdit.Name = "NakrutkaPercentTextEdit";
             this.NakrutkaPercentTextEdit.Properties.ReadOnly = true;
