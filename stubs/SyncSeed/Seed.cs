@@ -42,7 +42,10 @@ namespace SyncSeed
             user.IsActive = user.HasAccessToBranch = true;
             user.ModifiedAt = now;
             db.Users.Add(user);
-            foreach (var name in new[] { "rightCashbox", "rightReport", "rightSettings", "CHECK_PAYMENT" })
+            // Every permission the program checks by a readable name (those named by hidden strings are not known).
+            foreach (var name in new[] { "rightCashbox", "rightReport", "rightSettings", "rightUsers", "rightNews", "CHECK_PAYMENT", "adminCategoryAdd", "menuInvoice",
+                "menuRemarkets", "menuServiceProviders", "panelAd", "panelClient", "panelFiscalization", "panelOffers", "panelProvider", "panelRanks", "panelReport",
+                "panelTools", "panelWarehouse", "SALE_REPORT_VIEW", "SALE_REPORT_COST_POSS_PAYMENT_HIDE", "SALE_REPORT_ALLOW_RETURN_DOCUMENT", "SALE_REPORT_ALLOW_EDIT_EMPLOYEE_PERSON" })
             {
                 var p = New<Permission>();
                 p.Id = Guid.NewGuid();
@@ -52,15 +55,20 @@ namespace SyncSeed
                 p.UserId = user.Id;
                 db.Permissions.Add(p);
             }
-            db.PaymentTypes.Add(new PaymentType { Id = (int)PaymentTypeEnum.Naqt, Name = "Наличный", PaymentView = PaymentView.Cash, OrderIndex = 1 });
-            db.PaymentTypes.Add(new PaymentType { Id = (int)PaymentTypeEnum.Uzcard, Name = "UzCard", PaymentView = PaymentView.BankCard, OrderIndex = 2 });
-            db.PaymentTypes.Add(new PaymentType { Id = (int)PaymentTypeEnum.Click, Name = "Click", PaymentView = PaymentView.Online, OrderIndex = 3 });
+            // Every payment type of PaymentTypeEnum, named by its description.
+            var paymentTypes = new[] { (PaymentTypeEnum.Naqt, "Наличный", PaymentView.Cash), (PaymentTypeEnum.Uzcard, "UzCard", PaymentView.BankCard), (PaymentTypeEnum.Humo, "HUMO", PaymentView.BankCard),
+                (PaymentTypeEnum.UnifiedQR, "Единый QR", PaymentView.Online), (PaymentTypeEnum.Click, "Click", PaymentView.Online), (PaymentTypeEnum.Payme, "PayMe", PaymentView.Online),
+                (PaymentTypeEnum.Uzum, "Uzum", PaymentView.Online), (PaymentTypeEnum.Xazna, "XAZNA", PaymentView.Online), (PaymentTypeEnum.Insurance, "Страховая полис", PaymentView.InsuranceCompany),
+                (PaymentTypeEnum.Credit, "Кредит", PaymentView.Credit), (PaymentTypeEnum.UDS, "UDS", PaymentView.Bonus) };
+            for (int i = 0; i < paymentTypes.Length; i++)
+                db.PaymentTypes.Add(new PaymentType { Id = (int)paymentTypes[i].Item1, Name = paymentTypes[i].Item2, PaymentView = paymentTypes[i].Item3, OrderIndex = (byte)(i + 1) });
             var unit = new Unit { Id = Guid.NewGuid(), Name = "упаковка", ShortName = "уп" };
             db.Units.Add(unit);
-            var products = new[] { ("Парацетамол 500 мг №10", "4780000000011", 3500m), ("Аспирин 100 мг №20", "4780000000028", 12000m), ("Но-шпа 40 мг №24", "4780000000035", 21000m) };
-            foreach (var (name, barcode, price) in products)
+            // Each product with its MELDEVIO package (code and name), as the back office classifies it.
+            var products = new[] { ("Парацетамол 500 мг №10", "4780000000011", 3500m, 1501001), ("Аспирин 100 мг №20", "4780000000028", 12000m, 1501002), ("Но-шпа 40 мг №24", "4780000000035", 21000m, 1501003) };
+            foreach (var (name, barcode, price, packageCode) in products)
             {
-                var product = new Product { Id = Guid.NewGuid(), Name = name, Barcode = barcode, UnitId = unit.Id, PieceCount = 10 };
+                var product = new Product { Id = Guid.NewGuid(), Name = name, Barcode = barcode, UnitId = unit.Id, PieceCount = 10, MeldevioPackageCode = packageCode, MeldevioPackageName = "упаковка" };
                 db.Products.Add(product);
                 var batch = new Batch { Id = Guid.NewGuid(), ProductId = product.Id, supplyItemId = Guid.NewGuid(), BuyPrice = price * 0.8m, SalePrice = price, VAT = 12,
                     Series = "A1", SupplierName = "Поставщик", StartQuantity = 20, ShelfLife = now.AddYears(2), StartTime = now, UpdatedTimeStamp = now };

@@ -99,21 +99,20 @@ namespace BelriRa
 
             var saleDetailForm = new SaleDetailForm();
             saleDetailForm.MdiParent = this;
-            // The handler detaches the disposed window from this MDI parent and returns focus to
-            // the rest search.
+            // The handler returns focus to the rest search; a disposed window leaves the MDI parent by
+            // itself (under Mono it is disposed while its close still reads its MdiParent).
             saleDetailForm.Disposed += SaleDetailForm_Disposed;
             saleDetailForm.Show();
             restView.Focus();
         }
 
         /// <summary>
-        /// Событие при закрытии документа у него MDIParent уставится как null
+        /// Событие при закрытии документа: фокус возвращается в поиск остатков
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
         private void SaleDetailForm_Disposed(object sender, EventArgs e)
         {
-            ((SaleDetailForm)sender).MdiParent = null;
             restView.Focus();
         }
 
@@ -530,8 +529,8 @@ namespace BelriRa
                 if (e.Cancel)
                     return;
 
-                // On logout or a confirmed exit, the method returns before DisposeResources; that
-                // block is reached only after the cashier answers No or the closing steps throw.
+                // On logout, a confirmed exit or an answer No, the method returns before
+                // DisposeResources; that block is reached only when the closing steps throw.
                 if (AppStateManager.LogOut)
                 {
                     StopBackgroundServices();
@@ -549,7 +548,11 @@ namespace BelriRa
                     return;
                 }
                 else
+                {
+                    // A cancelled close keeps the window's events, so it goes on working.
                     e.Cancel = true;
+                    return;
+                }
             }
             catch (Exception ex)
             {

@@ -90,6 +90,10 @@ namespace DevExpress.XtraGrid.Views.Grid
         public RepositoryItem RepositoryItem { get; set; }
     }
     public delegate void CustomRowCellEditEventHandler(object sender, CustomRowCellEditEventArgs e);
+
+    /// <summary>Raised before a row's menu opens (a right click on a row).</summary>
+    public class PopupMenuShowingEventArgs : EventArgs { }
+    public delegate void PopupMenuShowingEventHandler(object sender, PopupMenuShowingEventArgs e);
 }
 
 namespace DevExpress.XtraGrid.Views.Grid.ViewInfo

@@ -100,6 +100,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public event CustomColumnSortEventHandler CustomColumnSort;
         public event CustomRowCellEditEventHandler CustomRowCellEdit;
         public event RowAllowEventHandler GroupRowCollapsing;
+        public event PopupMenuShowingEventHandler PopupMenuShowing;
         public event RowEventHandler GroupRowExpanded;
         public event ColumnEventHandler ColumnWidthChanged;
         public event EventHandler ColumnPositionChanged, RowCountChanged, Click, DoubleClick;
@@ -200,7 +201,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             g.CellMouseDown += (s, e) =>
             {
                 if (e.RowIndex < 0 || e.RowIndex >= vis.Count) return;
-                if (e.Button == MouseButtons.Right && e.ColumnIndex >= 0) g.CurrentCell = g[e.ColumnIndex, e.RowIndex];
+                if (e.Button == MouseButtons.Right && e.ColumnIndex >= 0) { g.CurrentCell = g[e.ColumnIndex, e.RowIndex]; PopupMenuShowing?.Invoke(this, new PopupMenuShowingEventArgs()); }
                 if (e.Button == MouseButtons.Left && e.Clicks == 1 && vis[e.RowIndex] < 0) Toggle(vis[e.RowIndex]);
             };
             g.ColumnHeaderMouseClick += (s, e) =>
@@ -294,8 +295,10 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (renaming) return;
             // Mono's BindingSource drops its DataMember and lists the parent BindingSource's item itself when the
             // parent's DataSource is set; the member is then the item's list whose rows have this grid's columns, or its only list.
-            if (list is BindingSource child && child.DataMember == "" && child.DataSource is BindingSource parent && child.Count > 0 && parent.Position >= 0 && ReferenceEquals(child[0], parent[0]))
+            // While the parent has no position yet the member cannot be named, and the item is no row of the grid.
+            if (list is BindingSource child && child.DataMember == "" && child.DataSource is BindingSource parent && child.Count > 0 && parent.Count > 0 && ReferenceEquals(child[0], parent[0]))
             {
+                if (parent.Position < 0) return;
                 var lists = child[0].GetType().GetProperties().Where(p => typeof(IList).IsAssignableFrom(p.PropertyType) && p.PropertyType.IsGenericType).ToList();
                 var member = lists.FirstOrDefault(p => Columns.Any(c => !string.IsNullOrEmpty(c.FieldName) && p.PropertyType.GetGenericArguments()[0].GetProperty(c.FieldName) != null))
                     ?? (lists.Count == 1 ? lists[0] : null);
@@ -335,7 +338,8 @@ namespace DevExpress.XtraGrid.Views.Grid
             focused = at >= 0 ? at : data.Count == 0 ? GridControl.InvalidRowHandle : prev < 0 ? 0 : Math.Min(prev, data.Count - 1);
             if (focused != GridControl.InvalidRowHandle && !vis.Contains(focused)) focused = vis.Count > 0 ? vis[0] : GridControl.InvalidRowHandle;
             SyncSoon();
-            if (focused != prev || !ReferenceEquals(keep, GetFocusedRow())) FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(prev, focused));
+            // FocusedRowChanged tells of a new focused row handle; a reload that keeps the handle raises none.
+            if (focused != prev) FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(prev, focused));
             if (count != vis.Count) RowCountChanged?.Invoke(this, EventArgs.Empty);
         }
 

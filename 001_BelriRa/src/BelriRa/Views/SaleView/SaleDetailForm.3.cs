@@ -27,7 +27,7 @@ namespace BelriRa.Views.SaleView
         // Whether the recommendations were shown before a prescription hid them.
         private bool _recommendationsWereVisible;
 
-        private void gridView1OnPopupMenuShowing(object sender, ItemClickEventArgs e)
+        private void gridView1OnPopupMenuShowing(object sender, PopupMenuShowingEventArgs e)
         {
             try
             {

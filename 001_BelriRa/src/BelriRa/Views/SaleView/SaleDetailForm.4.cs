@@ -242,6 +242,8 @@ namespace BelriRa.Views.SaleView
             this.gridView1.RowCellStyle += new global::DevExpress.XtraGrid.Views.Grid.RowCellStyleEventHandler(this.gridView1_RowCellStyle);
             this.gridView1.RowStyle += new global::DevExpress.XtraGrid.Views.Grid.RowStyleEventHandler(this.gridView1_RowStyle);
             this.gridView1.KeyUp += new global::System.Windows.Forms.KeyEventHandler(this.saledGridView_KeyUp);
+            this.gridView1.FocusedRowChanged += new global::DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventHandler(this.gridView1_FocusedRowChanged);
+            this.gridView1.PopupMenuShowing += new global::DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler(this.gridView1OnPopupMenuShowing);
             // 
             // colDelete
             // 
@@ -629,6 +631,7 @@ namespace BelriRa.Views.SaleView
             this.barButtonPrint.ImageOptions.LargeImage = ((global::System.Drawing.Image)(resources.GetObject("apFnPZM1uv.ImageOptions.LargeImage")));
             this.barButtonPrint.Name = "apFnPZM1uv";
             this.barButtonPrint.PaintStyle = global::DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph;
+            this.barButtonPrint.ItemClick += new global::DevExpress.XtraBars.ItemClickEventHandler(this.barHumo_ItemClick);
             // 
             // barButtonSave
             // 
@@ -637,6 +640,7 @@ namespace BelriRa.Views.SaleView
             this.barButtonSave.ImageOptions.Image = ((global::System.Drawing.Image)(resources.GetObject("k7fnsbL3Yj.ImageOptions.Image")));
             this.barButtonSave.ImageOptions.LargeImage = ((global::System.Drawing.Image)(resources.GetObject("k7fnsbL3Yj.ImageOptions.LargeImage")));
             this.barButtonSave.Name = "k7fnsbL3Yj";
+            this.barButtonSave.ItemClick += new global::DevExpress.XtraBars.ItemClickEventHandler(this.barHumoPayByCard_ItemClick);
             // 
             // barButtonUpdateBarcode
             // 
@@ -645,6 +649,7 @@ namespace BelriRa.Views.SaleView
             this.barButtonUpdateBarcode.ImageOptions.Image = ((global::System.Drawing.Image)(resources.GetObject("v27ntUZlyN.ImageOptions.Image")));
             this.barButtonUpdateBarcode.Name = "v27ntUZlyN";
             this.barButtonUpdateBarcode.PaintStyle = global::DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph;
+            this.barButtonUpdateBarcode.ItemClick += new global::DevExpress.XtraBars.ItemClickEventHandler(this.online_ItemClick);
             // 
             // barButtonConfirmSale
             // 
@@ -1209,6 +1214,7 @@ namespace BelriRa.Views.SaleView
             this.simpleButtonClearCheck.Size = new global::System.Drawing.Size(176, 26);
             this.simpleButtonClearCheck.TabIndex = 4;
             this.simpleButtonClearCheck.Text = "Очистить чек";
+            this.simpleButtonClearCheck.Click += new global::System.EventHandler(this.simpleButton3_Click);
             // 
             // checkButtonToggle
             // 
@@ -1404,7 +1410,7 @@ namespace BelriRa.Views.SaleView
             this.skipTakePayment = Item("Без оплаты", null);
             this.addPromotion = Item("Скидка на все товары", this.OnbarButtonItem1Click);
             this.prescriptionInfo = Item("Рецепт", this.prescriptionInfo_ItemClick);
-            this.addRecipe = Item("Рецепт DMED", null);
+            this.addRecipe = Item("Рецепт DMED", this.simpleButton1_Click);
             this.showRecommendations = Item("Рекомендации", this.bar_Recommendation_ItemClick);
             this.refreshReccomendations = Item("Обновить", this.barItem4_ItemClick_1);
             this.barLinkContainerItem1 = new global::DevExpress.XtraBars.BarLinkContainerItem { Caption = "Оплата картой" };
