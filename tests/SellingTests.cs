@@ -1,0 +1,180 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using BelriRa.Managers.Settings.Models;
+using BelriRa.Views;
+using BelriRa.Views.DMED;
+using BelriRa.Views.RestView;
+using BelriRa.Views.DocumentView.SaleView;
+using BelriRa.Views.SaleView;
+using LanvoLix;
+using LanvoLix.Models.Documents;
+using LanvoLix.Models.Settings;
+using Xunit;
+
+namespace BelriRa.Tests
+{
+    // Selling through the sale window as the main window's keys, the cashier's clicks and the close prompts reach it.
+    // Each dialog a job opens is answered as the cashier would (see Answer). Needs a display.
+    [Collection("Database")]
+    public class SellingTests : IDisposable
+    {
+        // F9, F10 and F11: cash through the Humo payment form, then the Humo and the Uzcard card.
+        [Fact]
+        public void PaymentKeys_OpenThePaymentFormOfTheirWay()
+        {
+            using (var sale = NewSale())
+            {
+                var byCard = typeof(PaymentForm).GetField("_isOpenCustomerInfoForm", BindingFlags.NonPublic | BindingFlags.Instance);
+                var opened = Answer(() => { sale.PaymentByCash(); sale.PayByCard(PaymentTypeEnum.Humo); sale.PayByCard(PaymentTypeEnum.Uzcard); }, f => DialogResult.Cancel)
+                    .OfType<PaymentForm>().Select(f => (f.PaymentType, (bool)byCard.GetValue(f)));
+                Assert.Equal(new[] { (PaymentTypeEnum.Humo, false), (PaymentTypeEnum.Humo, true), (PaymentTypeEnum.Uzcard, true) }, opened);
+            }
+        }
+
+        // F2: the DMED prescription search opens with its prescription code dialog.
+        [Fact]
+        public void F2_OpensTheDmedPrescriptionSearch()
+        {
+            AppSettingsManager.Manager.Save(SettingsNameEnum.DMED, new DMEDModel { Enable = true, PharmacyId = 7, TOKEN = "token", ApiUrl = StandIns.Address + "v1.1/" });
+            using (var sale = NewSale())
+            {
+                sale.Show();
+                Assert.Contains(Answer(sale.ShowDMEDReceiptInputForm, f => DialogResult.Cancel), f => f is PrescriptionQrCodeScanForm);
+            }
+        }
+
+        // A right click on a sale line opens the line's discount dialog.
+        [Fact]
+        public void RightClickOnALine_OpensItsDiscount()
+        {
+            using (var sale = NewSale())
+            {
+                sale.Show();
+                Application.DoEvents();
+                var rows = sale.gridView1.GridControl.Controls.OfType<DataGridView>().Single();
+                var mouseDown = typeof(DataGridView).GetMethod("OnCellMouseDown", BindingFlags.NonPublic | BindingFlags.Instance);
+                var rightClick = new DataGridViewCellMouseEventArgs(1, 0, 1, 1, new MouseEventArgs(MouseButtons.Right, 1, 1, 1, 0));
+                Assert.Contains(Answer(() => mouseDown.Invoke(rows, new object[] { rightClick }), f => DialogResult.Cancel), f => f is SetDiscountForm);
+            }
+        }
+
+        // "Нет" at «Вы хотите закрыть программу?» leaves the main window working: a batch from the stock panel
+        // still goes into the open sale.
+        [Fact]
+        public void CloseAnsweredNo_LeavesTheMainWindowWorking()
+        {
+            using (var main = MainWindowWithNewSale())
+            {
+                // Under Mono an exception no handler catches ends in Application.Exit, and so in this question.
+                Assert.Contains(Answer(Application.Exit, f => DialogResult.No), f => f.Text == "Вопрос");
+                Answer(() => PubSub.InvokeOnChangePrice(new RestModel { BatchId = NoShpa() }), f => DialogResult.Cancel);
+                Assert.Equal(1, ((SaleDetailForm)main.ActiveDocumentForm).gridView1.RowCount);
+            }
+        }
+
+        // A sale tab closed (its question answered Yes) closes without a NullReferenceException in Mono's MDI window
+        // manager (the window was disposed, and its MdiParent emptied, while its close still read it).
+        [Fact]
+        public void ClosingASaleTab_RaisesNoError()
+        {
+            using (var main = MainWindowWithNewSale())
+            {
+                var errors = new List<Exception>();
+                ThreadExceptionEventHandler error = (s, e) => errors.Add(e.Exception);
+                Application.ThreadException += error;
+                var tab = main.ActiveDocumentForm;
+                try { Answer(tab.Close, f => DialogResult.Yes); }
+                finally { Application.ThreadException -= error; }
+                Assert.DoesNotContain(errors, x => x is NullReferenceException);
+                Assert.True(tab.IsDisposed);
+            }
+        }
+
+        Shift shift;
+
+        // A new sale (a shift open for it) with one unit of Но-шпа.
+        SaleDetailForm NewSale()
+        {
+            OpenShift();
+            var sale = new SaleDetailForm();
+            Answer(() => sale.AddOneQuantity(NoShpa(), ""), f => DialogResult.Cancel);
+            return sale;
+        }
+
+        // Behind the licence check, as Program.Main goes on: the seeded user logs in as the login button does,
+        // the configuration and permissions load, the main window opens and its new-sale item opens a sale tab.
+        MainForm MainWindowWithNewSale()
+        {
+            OpenShift();
+            using (var login = new LoginForm())
+            {
+                var model = (Views.LoginView.LoginViewModel)typeof(LoginForm).GetField("model", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(login);
+                model.UserName = "admin";
+                model.Password = "1234";
+                typeof(LoginForm).GetMethod("buttonLogin_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(login, new object[] { null, EventArgs.Empty });
+            }
+            AppConfigManager.Init();
+            UserPermisionManager.Init();
+            MainForm main = null;
+            // The services the main window reaches at start are not all there; their error boxes are closed.
+            Answer(() =>
+            {
+                main = new MainForm();
+                main.Show();
+                ((DevExpress.XtraBars.BarItem)typeof(MainForm).GetField("newSaleBarButtonItem", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main)).PerformClick();
+            }, f => DialogResult.OK);
+            return main;
+        }
+
+        void OpenShift()
+        {
+            using (var db = new QuameniaKassaContext())
+            {
+                AppStateManager.User = db.Users.First();
+                shift = new Shift { Id = Guid.NewGuid(), OpenedAt = DateTime.Now, OpenedBy = "Администратор", Number = (db.Shifts.Max(s => (int?)s.Number) ?? 0) + 1 };
+                db.Shifts.Add(shift);
+                db.SaveChanges();
+            }
+        }
+
+        public void Dispose()
+        {
+            using (var db = new QuameniaKassaContext())
+            {
+                if (shift != null)
+                    db.Shifts.Find(shift.Id).ClosedAt = DateTime.Now;
+                db.SaveChanges();
+            }
+        }
+
+        static Guid NoShpa()
+        {
+            using (var db = new QuameniaKassaContext())
+                return new BatchRestService(db).Rest.First(r => r.ProductName.StartsWith("Но-шпа")).BatchId;
+        }
+
+        // Runs the job; each modal window it opens is answered and listed.
+        static List<Form> Answer(Action job, Func<Form, DialogResult> answer)
+        {
+            var seen = new List<Form>();
+            using (var timer = new System.Windows.Forms.Timer { Interval = 50 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (var form in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && !seen.Contains(f)).ToList())
+                    {
+                        seen.Add(form);
+                        form.DialogResult = answer(form);
+                    }
+                };
+                timer.Start();
+                job();
+            }
+            return seen;
+        }
+    }
+}
