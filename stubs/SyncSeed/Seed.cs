@@ -75,6 +75,8 @@ namespace SyncSeed
                 db.Batchs.Add(batch);
                 db.BatchOperations.Add(new BatchOperation { Id = Guid.NewGuid(), BatchId = batch.Id, DocType = DocType.Supply, DocId = batch.supplyItemId, Quantity = 20, IsActivated = true, TimeStamp = now, Document = "Приход" });
             }
+            // The pharmacy takes DMED prescriptions, through the DMED service stand-in on this machine.
+            db.Settings.Add(new Setting { Key = "DMED", Value = "{\"Enable\":true,\"PharmacyId\":7,\"TOKEN\":\"token\",\"ApiUrl\":\"http://127.0.0.1:8085/v1.1/\"}" });
             db.Settings.Add(new Setting { Key = "ShiftSettings", Value = "{\"ShiftByUser\":false,\"MaxShiftHour\":24,\"ShowPaymentTotalByFakt\":false}" });
             db.SaveChanges();
         }
