@@ -47,10 +47,12 @@ namespace DevExpress.Data.Helpers
         /// <summary>When the child lists its parent's item, names the item's member (a list for grids and look-ups, else not)
         /// whose rows (the list's items, else the member's value) have the most of the fields, then the one the owner's field
         /// holding the child is named after (its name holds the member's, or the member's holds it less "BindingSource"), then
-        /// the first; with neither, the only list. True when named.</summary>
+        /// the first; with neither, the only list. True when named, or while the parent has no position (the member cannot be
+        /// named yet, and the parent's item is nothing to read).</summary>
         public static bool Name(BindingSource child, IEnumerable<string> fields, bool lists, Control owner)
         {
-            if (Renaming || child.DataMember != "" || !(child.DataSource is BindingSource parent) || child.Count == 0 || parent.Position < 0 || !ReferenceEquals(child[0], parent[0])) return false;
+            if (Renaming || child.DataMember != "" || !(child.DataSource is BindingSource parent) || child.Count == 0 || parent.Count == 0 || !ReferenceEquals(child[0], parent[0])) return false;
+            if (parent.Position < 0) return true;
             var members = child[0].GetType().GetProperties().Where(p => IsList(p) == lists).ToList();
             var names = fields.Where(f => !string.IsNullOrEmpty(f)).Select(f => f.Split('.')[0]).ToList();
             int Fits(PropertyInfo p) => names.Count(f => Row(p).GetProperty(f, BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase) != null);

@@ -101,6 +101,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public event CustomColumnSortEventHandler CustomColumnSort;
         public event CustomRowCellEditEventHandler CustomRowCellEdit;
         public event RowAllowEventHandler GroupRowCollapsing;
+        public event PopupMenuShowingEventHandler PopupMenuShowing;
         public event RowEventHandler GroupRowExpanded;
         public event ColumnEventHandler ColumnWidthChanged;
         public event EventHandler ColumnPositionChanged, RowCountChanged, Click, DoubleClick;
@@ -201,7 +202,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             g.CellMouseDown += (s, e) =>
             {
                 if (e.RowIndex < 0 || e.RowIndex >= vis.Count) return;
-                if (e.Button == MouseButtons.Right && e.ColumnIndex >= 0) g.CurrentCell = g[e.ColumnIndex, e.RowIndex];
+                if (e.Button == MouseButtons.Right && e.ColumnIndex >= 0) { g.CurrentCell = g[e.ColumnIndex, e.RowIndex]; PopupMenuShowing?.Invoke(this, new PopupMenuShowingEventArgs()); }
                 if (e.Button == MouseButtons.Left && e.Clicks == 1 && vis[e.RowIndex] < 0) Toggle(vis[e.RowIndex]);
             };
             g.ColumnHeaderMouseClick += (s, e) =>
@@ -279,7 +280,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         public void RefreshData()
         {
             // A chained binding source whose member Mono dropped lists the parent's item; the member is then the item's list
-            // whose rows have this grid's columns, or its only list.
+            // whose rows have this grid's columns, or its only list. While the parent has no position
+            // yet the member cannot be named, and the item is no row of the grid.
             if (ChainedSource.Renaming || list is BindingSource child && ChainedSource.Name(child, Columns.Select(c => c.FieldName), true, GridControl)) return;
             var keep = GetFocusedRow(); int prev = focused, count = vis.Count;
             IEnumerable<object> rows = list?.Cast<object>() ?? Enumerable.Empty<object>();
@@ -315,7 +317,8 @@ namespace DevExpress.XtraGrid.Views.Grid
             focused = at >= 0 ? at : data.Count == 0 ? GridControl.InvalidRowHandle : prev < 0 ? 0 : Math.Min(prev, data.Count - 1);
             if (focused != GridControl.InvalidRowHandle && !vis.Contains(focused)) focused = vis.Count > 0 ? vis[0] : GridControl.InvalidRowHandle;
             SyncSoon();
-            if (focused != prev || !ReferenceEquals(keep, GetFocusedRow())) FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(prev, focused));
+            // FocusedRowChanged tells of a new focused row handle; a reload that keeps the handle raises none.
+            if (focused != prev) FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(prev, focused));
             if (count != vis.Count) RowCountChanged?.Invoke(this, EventArgs.Empty);
         }
 
