@@ -39,9 +39,10 @@ namespace BelriRa.Helpers
             this._lastKeyTime = DateTime.Now;
             inputArray += inputValue.ToString();
             // Only one worker runs at a time. Later keys just extend its wait.
-            if (!_isWorking) Task.Factory.StartNew(RunWork);
             // True means the key joined a scan already in progress.
-            return _isWorking;
+            if (_isWorking) return true;
+            Task.Factory.StartNew(RunWork);
+            return false;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
