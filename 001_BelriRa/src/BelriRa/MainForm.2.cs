@@ -389,7 +389,7 @@ namespace BelriRa
                     // The LogOut flag tells MainForm_FormClosing to skip the exit prompt on the
                     // close that follows.
                     AppStateManager.LogOut = true;
-                    PubSub.RefreshMainForm();
+                    PubSub.InvokeOnClose();
                 }
             }
             catch (Exception ex)

@@ -84,6 +84,7 @@ namespace BelriRa
 
         internal static void InvokeNoneParamEvent() => OnChooseProducts?.Invoke();
         internal static void InvokeOnViewLoadBarcode(string text) => OnViewLoadBarcode?.Invoke(text);
+        internal static void InvokeOnClose() => OnClose?.Invoke();
         internal static void SubscribeRestChanged(RestChangedHandler handler) => OnGetTransitRests += handler;
         internal static void UnsubscribeRestChanged(RestChangedHandler handler) => OnGetTransitRests -= handler;
         internal static void SubscribeAddItem(RestItemHandler handler) => onAddProduct += handler;
