@@ -70,14 +70,14 @@ namespace DevExpress.XtraLayout
 
         protected override void OnLayout(LayoutEventArgs e)
         {
-            base.OnLayout(e);
-            if (initializing || root == null) return;
+            if (initializing || root == null) { base.OnLayout(e); return; }
             foreach (var hidden in HiddenItems) Place(hidden, Rectangle.Empty, false);
             var min = AutoScrollMinSize = new Size(root.Size.Width, root.Size.Height - Collapse(root));
             // Leave room for the scroll bar the other direction brings, so it does not bring a second one.
             var p = AutoScrollPosition; var c = ClientSize;
             int w = c.Width - (min.Height > c.Height ? SystemInformation.VerticalScrollBarWidth : 0), h = c.Height - (min.Width > c.Width ? SystemInformation.HorizontalScrollBarHeight : 0);
             Place(root, new Rectangle(p.X, p.Y, Math.Max(w, min.Width), Math.Max(h, min.Height)), true);
+            base.OnLayout(e);
         }
 
         T Decor<T>(BaseLayoutItem item) where T : Control, new()

@@ -44,7 +44,8 @@ namespace DevExpress.XtraSplashScreen
             }
             var f = current;
             current = null;
-            if (f.InvokeRequired) f.Invoke(new Action(f.Close)); else f.Close();
+            // Disposed, not closed: under Mono, Close is ignored while another form's modal loop runs (a dialog shown after its constructor showed the panel).
+            if (f.InvokeRequired) f.Invoke(new Action(f.Dispose)); else f.Dispose();
         }
     }
 }
