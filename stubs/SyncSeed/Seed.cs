@@ -14,13 +14,16 @@ namespace SyncSeed
     {
         public const string UserName = "admin", Password = "1234";
 
-        // SyncSeed.exe [connection string]: with a connection string, writes DbCon.txt (encrypted) and DbMig.txt to the current folder first.
+        // SyncSeed.exe [connection string]: with a connection string, writes DbCon.txt (encrypted) and DbMig.txt to the current folder first,
+        // and SavedConfig.json pointing the pharmacy service, MXIK lookup, Click fiscal service and hub at the service stand-ins (port 8085).
         public static void Main(string[] args)
         {
             if (args.Length > 0)
             {
                 File.WriteAllText("DbCon.txt", StringCipher.EncryptString(args[0]));
                 File.WriteAllText("DbMig.txt", "");
+                const string standIns = "http://127.0.0.1:8085";
+                File.WriteAllText("SavedConfig.json", "{\n  \"CentralHubUrl\": \"" + standIns + "/signalr\",\n  \"MxikUrl\": \"" + standIns + "\",\n  \"ClickFiscalUrl\": \"" + standIns + "/mobile/biller.php\",\n  \"ServiceApiUrl\": \"" + standIns + "/pos/api/v2\"\n}");
             }
             using (var db = new QuameniaKassaContext()) Fill(db);
             Console.WriteLine("Пользователь: " + UserName + ", пароль: " + Password);

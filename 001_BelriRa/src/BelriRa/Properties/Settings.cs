@@ -12,7 +12,7 @@ namespace BelriRa.Properties
         /// <summary>
         /// Address of the company's server (api/MoveOut and the like).
         /// </summary>
-        [UserScopedSetting, DefaultSettingValue("http://127.0.0.1")]
+        [UserScopedSetting, DefaultSettingValue("http://127.0.0.1:8085")]
         public string ServerUrl
         {
             get { return (string)this["ServerUrl"]; }
