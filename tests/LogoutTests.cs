@@ -1,11 +1,14 @@
 using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
 using BelriRa.Views.LoginView;
 using Xunit;
 
 namespace BelriRa.Tests
 {
     // Сменить пользователя and Выйти: MainForm.LogOutAndStartLoginForm closes the main window with no exit prompt, so
-    // Program's loop (Application.Run returns, ExitApp stays false) shows the login again. Needs a display (build.sh).
+    // Program's Application.Run returns and its loop (ExitApp false) shows the login again. The window runs on a thread of
+    // its own, whose work left queued ends with it. Needs a display (build.sh).
     [Collection("Database")]
     public class LogoutTests
     {
@@ -13,13 +16,16 @@ namespace BelriRa.Tests
         public void LogOut_ClosesTheMainWindow()
         {
             new LoginViewModel(null) { UserName = SyncSeed.Seed.UserName, Password = SyncSeed.Seed.Password }.LoginWithUserName();
-            using (var main = new MainForm())
+            var program = new Thread(() =>
             {
-                main.Show();
-                typeof(MainForm).GetMethod("LogOutAndStartLoginForm", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, null);
-                Assert.True(main.IsDisposed);
-                Assert.False(AppStateManager.ExitApp);
-            }
+                var main = new MainForm();
+                main.Shown += (s, e) => typeof(MainForm).GetMethod("LogOutAndStartLoginForm", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, null);
+                Application.Run(main);
+            }) { IsBackground = true };
+            program.SetApartmentState(ApartmentState.STA);
+            program.Start();
+            Assert.True(program.Join(60000));
+            Assert.False(AppStateManager.ExitApp);
             AppStateManager.LogOut = false;
         }
     }

@@ -72,8 +72,9 @@ namespace DevExpress.XtraEditors
         public object StyleController { get; set; }
         public string ToolTip { get => toolTip; set { toolTip = value; tips.SetToolTip(this, value); } }
         protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); Appearance.ApplyTo(this); }
-        // A WinForms Button raises no DoubleClick; this one does on the second click of a double click, after its Click.
-        protected override void OnMouseUp(MouseEventArgs e) { base.OnMouseUp(e); if (e.Button == MouseButtons.Left && e.Clicks == 2) { OnDoubleClick(e); OnMouseDoubleClick(e); } }
+        // A WinForms Button raises no DoubleClick; this one does on the second click of a double click, after its Click and
+        // once the mouse is released (a dialog its handler shows gets the mouse).
+        protected override void OnMouseUp(MouseEventArgs e) { base.OnMouseUp(e); if (e.Button == MouseButtons.Left && e.Clicks == 2) BeginInvoke(new Action(() => { OnDoubleClick(e); OnMouseDoubleClick(e); })); }
     }
 
     /// <summary>A push button that stays down while Checked.</summary>
