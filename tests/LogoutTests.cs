@@ -1,3 +1,4 @@
+using System;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -24,7 +25,9 @@ namespace BelriRa.Tests
             }) { IsBackground = true };
             program.SetApartmentState(ApartmentState.STA);
             program.Start();
-            Assert.True(program.Join(60000));
+            // the wait panel may be one this thread showed, which the main window closes through this thread
+            for (var deadline = DateTime.Now.AddMinutes(1); program.IsAlive && DateTime.Now < deadline; program.Join(50)) Application.DoEvents();
+            Assert.False(program.IsAlive);
             Assert.False(AppStateManager.ExitApp);
             AppStateManager.LogOut = false;
         }
