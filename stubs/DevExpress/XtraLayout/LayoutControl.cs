@@ -72,7 +72,7 @@ namespace DevExpress.XtraLayout
         {
             if (initializing || root == null) { base.OnLayout(e); return; }
             foreach (var hidden in HiddenItems) Place(hidden, Rectangle.Empty, false);
-            var min = AutoScrollMinSize = new Size(root.Size.Width, root.Size.Height - Collapse(root));
+            var min = AutoScrollMinSize = new Size(root.Size.Width, root.Size.Height - Collapse(root) + Grow(root).net);
             // Leave room for the scroll bar the other direction brings, so it does not bring a second one.
             var p = AutoScrollPosition; var c = ClientSize;
             int w = c.Width - (min.Height > c.Height ? SystemInformation.VerticalScrollBarWidth : 0), h = c.Height - (min.Width > c.Width ? SystemInformation.HorizontalScrollBarHeight : 0);
@@ -165,6 +165,35 @@ namespace DevExpress.XtraLayout
 
         static int Collapse(BaseLayoutItem item) => item is LayoutControlGroup g ? Gaps(g).Sum(b => b.bottom - b.top) : 0;
 
+        // The least height an item's control shows its content in under Mono, whose controls need more than the scaled
+        // designer sizes leave: a one-line editor's box keeps its own height, a button draws its caption only with room
+        // for the text inside its 4-px frame. The item's padding gives way first.
+        static int Need(LayoutControlItem li)
+        {
+            var c = li.Control;
+            var box = c is XtraEditors.BaseEdit && c.Controls.Count > 0 ? c.Controls[0] : null;
+            int need = c is ButtonBase ? TextRenderer.MeasureText(c.Text, c.Font).Height + 8
+                : box is TextBoxBase t && !t.Multiline || box is ComboBox || box is DateTimePicker ? box.Height : 0;
+            return need + (li.TextVisible && li.TextLocation == DevExpress.Utils.Locations.Top ? li.TextSize.Height + li.Distance(2) : 0);
+        }
+
+        // Rows whose controls need more height grow (steps down by the growth below their bottoms); empty space items alone
+        // in their rows give that room back first. net is what the group grows by in all.
+        static (List<(int y, int d)> steps, int net) Grow(LayoutControlGroup g)
+        {
+            var shown = g.Items.Where(i => i.Visibility == LayoutVisibility.Always).ToList();
+            var steps = shown.Select(i => (y: i.Location.Y + i.Size.Height, d: (i is LayoutControlItem li && li.Control != null ? Need(li) : i is LayoutControlGroup cg ? i.Size.Height - Collapse(i) + Grow(cg).net : 0) - (i.Size.Height - Collapse(i))))
+                .Where(s => s.d > 0).GroupBy(s => s.y).Select(s => (y: s.Key, d: s.Max(x => x.d))).ToList();
+            int left = steps.Sum(s => s.d);
+            foreach (var e in shown.OfType<EmptySpaceItem>().Where(e => !shown.Any(o => o != e && o.Location.Y < e.Location.Y + e.Size.Height && o.Location.Y + o.Size.Height > e.Location.Y)).OrderBy(e => e.Location.Y))
+            {
+                int take = Math.Min(left, e.Size.Height);
+                if (take > 0) steps.Add((e.Location.Y + e.Size.Height, -take));
+                left -= take;
+            }
+            return (steps, left);
+        }
+
         void PlaceChildren(LayoutControlGroup g, Rectangle r, bool shown)
         {
             var ext = Extent(g.Items);
@@ -173,19 +202,22 @@ namespace DevExpress.XtraLayout
             int closed = Shift(int.MaxValue);
             var inner = Inner(r, new Size(g.Size.Width, g.Size.Height - closed), new Size(ext.Width, ext.Height - closed), g.GroupBordersVisible && g != root ? 20 : 0);
             double sx = ext.Width > 0 ? Math.Max(1, (double)inner.Width / ext.Width) : 1;
-            int extraH = Math.Max(0, inner.Height - (ext.Height - closed));
+            var (steps, net) = Grow(g);
+            int Move(int y) => steps.Where(s => s.y <= y).Sum(s => s.d);
+            int extraH = Math.Max(0, inner.Height - (ext.Height - closed) - net);
             foreach (var item in g.Items)
             {
                 int x = inner.X + (int)(item.Location.X * sx), right = inner.X + (int)((item.Location.X + item.Size.Width) * sx);
-                int bottom = item.Location.Y + item.Size.Height, h = item.Size.Height - Collapse(item) + (bottom >= ext.Height ? extraH : 0);
-                Place(item, new Rectangle(x, inner.Y + item.Location.Y - Shift(item.Location.Y), right - x, h), shown);
+                int top = item.Location.Y, bottom = top + item.Size.Height, h = item.Size.Height - Collapse(item) + Move(bottom) - Move(top) + (bottom >= ext.Height ? extraH : 0);
+                Place(item, new Rectangle(x, inner.Y + top - Shift(top) + Move(top), right - x, h), shown);
             }
         }
 
         void PlaceItem(LayoutControlItem li, Rectangle r, bool shown)
         {
             var pad = li.Padding ?? new Utils.Padding(2);
-            r = Rectangle.FromLTRB(r.Left + pad.Left, r.Top + pad.Top, r.Right - pad.Right, r.Bottom - pad.Bottom);
+            int cut = li.Control == null ? 0 : Math.Min(pad.Top + pad.Bottom, Math.Max(0, Need(li) - (r.Height - pad.Top - pad.Bottom)));
+            r = Rectangle.FromLTRB(r.Left + pad.Left, r.Top + pad.Top - cut / 2, r.Right - pad.Right, r.Bottom - pad.Bottom + cut - cut / 2);
             bool hasText = li.TextVisible && !string.IsNullOrEmpty(li.Text);
             var label = hasText || decor.ContainsKey(li) ? Decor<Label>(li) : null;
             var c = li.Control;
