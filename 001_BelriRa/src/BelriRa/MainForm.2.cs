@@ -529,23 +529,21 @@ namespace BelriRa
                 if (e.Cancel)
                     return;
 
-                // On logout, a confirmed exit or an answer No, the method returns before
-                // DisposeResources; that block is reached only when the closing steps throw.
+                // On logout or a confirmed exit the window's events and raw input are released by
+                // DisposeResources below; an answer No returns before it.
                 if (AppStateManager.LogOut)
                 {
                     StopBackgroundServices();
                     SaveAllOpenedDocuments();
-                    return;
                 }
 
                 //Chiqish oyna ogohlantiradi
-                if (DevExpress.XtraEditors.XtraMessageBox.Show("Вы хотите закрыть программу?", "Вопрос",
+                else if (DevExpress.XtraEditors.XtraMessageBox.Show("Вы хотите закрыть программу?", "Вопрос",
                         MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
                     AppStateManager.ExitApp = true;
                     StopBackgroundServices();
                     SaveAllOpenedDocuments();
-                    return;
                 }
                 else
                 {
