@@ -62,6 +62,19 @@ namespace BelriRa.Tests
             }
         }
 
+        // The add-to-sale dialog: the packs typed into its count are the quantity it adds to the sale.
+        [Fact]
+        public void AddToSale_TypedPacks_AreTheQuantityAdded()
+        {
+            using (var view = new AddToSaleDetailView())
+            {
+                view.LoadInfo(NoShpa());
+                view.Show();
+                ((DevExpress.XtraEditors.SpinEdit)typeof(AddToSaleDetailView).GetField("packageCountEdit", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(view)).EditValue = 2m;
+                Assert.Equal(2m, view.Quantity);
+            }
+        }
+
         // "Нет" at «Вы хотите закрыть программу?» leaves the main window working: a batch from the stock panel
         // still goes into the open sale.
         [Fact]

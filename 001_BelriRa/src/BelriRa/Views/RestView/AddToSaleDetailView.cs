@@ -655,7 +655,7 @@ namespace BelriRa.Views.RestView
             // 
             // manufacturerTextEdit
             // 
-            this.manufacturerTextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.modelBindingSource, "Manufacturer", true));
+            this.manufacturerTextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.modelBindingSource, "FactoryName", true));
             this.manufacturerTextEdit.Location = new System.Drawing.Point(137, 78);
             this.manufacturerTextEdit.Name = "manufacturerTextEdit";
             this.manufacturerTextEdit.Properties.ReadOnly = true;
@@ -722,7 +722,7 @@ namespace BelriRa.Views.RestView
             // 
             // expiryDateEdit
             // 
-            this.expiryDateEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.modelBindingSource, "ExpiryDate", true));
+            this.expiryDateEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.modelBindingSource, "ShelfLife", true));
             this.expiryDateEdit.EditValue = null;
             this.expiryDateEdit.Location = new System.Drawing.Point(137, 168);
             this.expiryDateEdit.Name = "expiryDateEdit";
@@ -777,7 +777,7 @@ namespace BelriRa.Views.RestView
             // 
             // packageCountEdit
             // 
-            this.packageCountEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.modelBindingSource, "PackageQuantity", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.packageCountEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.modelBindingSource, "Quantity", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.packageCountEdit.EditValue = new decimal(new int[] {
             0,
             0,
