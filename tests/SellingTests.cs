@@ -76,8 +76,8 @@ namespace BelriRa.Tests
             }
         }
 
-        // A sale tab closed (its question answered Yes) closes without a NullReferenceException in Mono's MDI window
-        // manager (the window was disposed, and its MdiParent emptied, while its close still read it).
+        // A sale tab closed (its question answered Yes), and the next sale opened, raise no error: no NullReferenceException
+        // in Mono's MDI window manager, no ArgumentException when the stock panel takes the focus back.
         [Fact]
         public void ClosingASaleTab_RaisesNoError()
         {
@@ -87,9 +87,9 @@ namespace BelriRa.Tests
                 ThreadExceptionEventHandler error = (s, e) => errors.Add(e.Exception);
                 Application.ThreadException += error;
                 var tab = main.ActiveDocumentForm;
-                try { Answer(tab.Close, f => DialogResult.Yes); }
+                try { Answer(tab.Close, f => DialogResult.Yes); Answer(NewSaleItem(main).PerformClick, f => DialogResult.OK); }
                 finally { Application.ThreadException -= error; }
-                Assert.DoesNotContain(errors, x => x is NullReferenceException);
+                Assert.Empty(errors);
                 Assert.True(tab.IsDisposed);
             }
         }
@@ -125,10 +125,13 @@ namespace BelriRa.Tests
             {
                 main = new MainForm();
                 main.Show();
-                ((DevExpress.XtraBars.BarItem)typeof(MainForm).GetField("newSaleBarButtonItem", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main)).PerformClick();
+                NewSaleItem(main).PerformClick();
             }, f => DialogResult.OK);
             return main;
         }
+
+        static DevExpress.XtraBars.BarItem NewSaleItem(MainForm main) =>
+            (DevExpress.XtraBars.BarItem)typeof(MainForm).GetField("newSaleBarButtonItem", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main);
 
         void OpenShift()
         {

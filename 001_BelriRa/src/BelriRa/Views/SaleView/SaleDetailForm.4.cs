@@ -1246,7 +1246,7 @@ namespace BelriRa.Views.SaleView
             this.labelControlTabsNumber.Appearance.Options.UseBackColor = true;
             this.labelControlTabsNumber.Appearance.Options.UseFont = true;
             this.labelControlTabsNumber.Appearance.Options.UseForeColor = true;
-            this.labelControlTabsNumber.DataBindings.Add(new global::System.Windows.Forms.Binding("Text", this.saleDetailViewModelBindingSource, "TabsNumber", true));
+            this.labelControlTabsNumber.DataBindings.Add(new global::System.Windows.Forms.Binding("Text", this.saleDetailViewModelBindingSource, "DisplayText", true));
             this.labelControlTabsNumber.Location = new global::System.Drawing.Point(758, 1);
             this.labelControlTabsNumber.Name = "EcDnvD0S56";
             this.labelControlTabsNumber.Padding = new global::System.Windows.Forms.Padding(2);
@@ -1377,7 +1377,7 @@ namespace BelriRa.Views.SaleView
             this.Controls.Add(this.barDockControlRight);
             this.Controls.Add(this.barDockControlBottom);
             this.Controls.Add(this.barDockControlTop);
-            this.DataBindings.Add(new global::System.Windows.Forms.Binding("Text", this.saleDetailViewModelBindingSource, "TabsNumber", true));
+            this.DataBindings.Add(new global::System.Windows.Forms.Binding("Text", this.saleDetailViewModelBindingSource, "DisplayText", true));
             this.IconOptions.Icon = ((global::System.Drawing.Icon)(resources.GetObject("SaleDetailForm.IconOptions.Icon")));
             this.KeyPreview = true;
             this.Name = "SaleDetailForm";
