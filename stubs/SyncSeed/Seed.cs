@@ -70,11 +70,12 @@ namespace SyncSeed
                 db.PaymentTypes.Add(new PaymentType { Id = (int)paymentTypes[i].Item1, Name = paymentTypes[i].Item2, PaymentView = paymentTypes[i].Item3, OrderIndex = (byte)(i + 1) });
             var unit = new Unit { Id = Guid.NewGuid(), Name = "упаковка", ShortName = "уп" };
             db.Units.Add(unit);
-            // Each product with its MELDEVIO package (code and name), as the back office classifies it.
-            var products = new[] { ("Парацетамол 500 мг №10", "4780000000011", 3500m, 1501001), ("Аспирин 100 мг №20", "4780000000028", 12000m, 1501002), ("Но-шпа 40 мг №24", "4780000000035", 21000m, 1501003) };
-            foreach (var (name, barcode, price, packageCode) in products)
+            // Each product with its class code (MXIK) and MELDEVIO package (code and name), as the back office classifies it.
+            var products = new[] { ("Парацетамол 500 мг №10", "4780000000011", 3500m, 1501001, "03004001005001001"), ("Аспирин 100 мг №20", "4780000000028", 12000m, 1501002, "03004001006001002"),
+                ("Но-шпа 40 мг №24", "4780000000035", 21000m, 1501003, "03004001007001003") };
+            foreach (var (name, barcode, price, packageCode, mxik) in products)
             {
-                var product = new Product { Id = Guid.NewGuid(), Name = name, Barcode = barcode, UnitId = unit.Id, PieceCount = 10, MeldevioPackageCode = packageCode, MeldevioPackageName = "упаковка" };
+                var product = new Product { Id = Guid.NewGuid(), Name = name, Barcode = barcode, UnitId = unit.Id, PieceCount = 10, MXIK = mxik, MeldevioPackageCode = packageCode, MeldevioPackageName = "упаковка" };
                 db.Products.Add(product);
                 var batch = new Batch { Id = Guid.NewGuid(), ProductId = product.Id, supplyItemId = Guid.NewGuid(), BuyPrice = price * 0.8m, SalePrice = price, VAT = 12,
                     Series = "A1", SupplierName = "Поставщик", StartQuantity = 20, ShelfLife = now.AddYears(2), StartTime = now, UpdatedTimeStamp = now };

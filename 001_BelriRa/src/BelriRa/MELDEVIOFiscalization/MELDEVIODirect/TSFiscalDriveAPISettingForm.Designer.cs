@@ -137,7 +137,7 @@ namespace BelriRa.MELDEVIOFiscalization.MELDEVIODirect
             // 
             // editUrl
             // 
-            this.editUrl.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.modelBindingSource, "Url", true));
+            this.editUrl.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.modelBindingSource, "AIPAddress", true));
             this.editUrl.Location = new System.Drawing.Point(24, 156);
             this.editUrl.Name = "editUrl";
             this.editUrl.Size = new System.Drawing.Size(461, 26);
@@ -168,7 +168,7 @@ namespace BelriRa.MELDEVIOFiscalization.MELDEVIODirect
             // 
             // chkEnabled
             // 
-            this.chkEnabled.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.modelBindingSource, "IsEnabled", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.chkEnabled.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.modelBindingSource, "IsActive", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.chkEnabled.Location = new System.Drawing.Point(12, 12);
             this.chkEnabled.Name = "chkEnabled";
             this.chkEnabled.Properties.Caption = "Включено";
@@ -179,7 +179,7 @@ namespace BelriRa.MELDEVIOFiscalization.MELDEVIODirect
             // 
             // editTin
             // 
-            this.editTin.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.modelBindingSource, "Tin", true));
+            this.editTin.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.modelBindingSource, "INN", true));
             this.editTin.Location = new System.Drawing.Point(24, 208);
             this.editTin.Name = "editTin";
             this.editTin.Size = new System.Drawing.Size(461, 26);
@@ -188,7 +188,7 @@ namespace BelriRa.MELDEVIOFiscalization.MELDEVIODirect
             // 
             // editCompanyName
             // 
-            this.editCompanyName.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.modelBindingSource, "CompanyName", true));
+            this.editCompanyName.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.modelBindingSource, "OficcialName", true));
             this.editCompanyName.Location = new System.Drawing.Point(24, 260);
             this.editCompanyName.Name = "editCompanyName";
             this.editCompanyName.Size = new System.Drawing.Size(461, 26);
@@ -267,7 +267,7 @@ namespace BelriRa.MELDEVIOFiscalization.MELDEVIODirect
             // 
             // layoutGroupSettings
             // 
-            this.layoutGroupSettings.DataBindings.Add(new System.Windows.Forms.Binding("Enabled", this.modelBindingSource, "IsEnabled", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.layoutGroupSettings.DataBindings.Add(new System.Windows.Forms.Binding("Enabled", this.modelBindingSource, "IsActive", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.layoutGroupSettings.Items.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] {
             this.layoutItemTin,
             this.layoutItemCompanyName,
