@@ -288,6 +288,7 @@ namespace BelriRa
 			PubSub.SubscribeClose(new PubSub.CloseHandler(this.OnCloseRequested));
 			PubSub.SubscribeNotif(new PubSub.NotifHandler(this.OnNotif));
 			PubSub.SubscribeUpdate(new PubSub.UpdateHandler(this.OnUpdate));
+			PubSub.OnViewLoadNotEndDocuments += this.OpenNotClosedSales;
 		}
 
 		private void UnsubscribeEvents()
@@ -301,6 +302,7 @@ namespace BelriRa
 			PubSub.UnsubscribeClose(new PubSub.CloseHandler(this.OnCloseRequested));
 			PubSub.UnsubscribeNotif(new PubSub.NotifHandler(this.OnNotif));
 			PubSub.UnsubscribeUpdate(new PubSub.UpdateHandler(this.OnUpdate));
+			PubSub.OnViewLoadNotEndDocuments -= this.OpenNotClosedSales;
 		}
 
 		/// <summary>
