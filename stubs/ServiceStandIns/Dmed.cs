@@ -11,7 +11,7 @@ namespace ServiceStandIns
         class Prescription
         {
             public int Id, Remaining;
-            public string Number, SafeCode, Pinfl, Medication, Atc, Status = "active";
+            public string Number, SafeCode, Pinfl, Medication, Atc, Status = "ACTIVE";
         }
 
         /// <summary>
@@ -31,7 +31,7 @@ namespace ServiceStandIns
             Program.Map("PUT", "prescription/issue", r => Check(r, (p, amount) =>
             {
                 p.Remaining -= amount;
-                if (p.Remaining == 0) p.Status = "issued";
+                if (p.Remaining == 0) p.Status = "FINISHED";
                 return new Reply(new { message = "Рецепт выдан" });
             }));
             Program.Map("GET", "dmed/doctor/prescription/find/(?<no>[^/]+)", r =>
@@ -65,7 +65,7 @@ namespace ServiceStandIns
             if (p == null) return new Reply(new { message = "Рецепт не найден" }, 404);
             var body = (JObject)r.Json;
             var amount = (int?)body["drug_amount"] ?? 0;
-            if (p.Status != "active") return new Reply(new { message = "Рецепт уже выдан" }, 422);
+            if (p.Status != "ACTIVE") return new Reply(new { message = "Рецепт уже выдан" }, 422);
             if (amount <= 0 || amount > p.Remaining) return new Reply(new { message = $"Количество {amount} больше остатка по рецепту {p.Remaining}" }, 422);
             if (body["uzpharminfo_id"] == null && body["marking_code"] == null && (body["gtin"] == null || body["serial_number"] == null))
                 return new Reply(new { message = "Не указан препарат" }, 422);
