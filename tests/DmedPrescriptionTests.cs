@@ -14,6 +14,17 @@ namespace BelriRa.Tests
     [Collection("Database")]
     public class DmedPrescriptionTests
     {
+        // F2's search, for the patient the prescription's QR code names, lists the patient's active prescriptions.
+        [Fact]
+        public void Search_ListsThePatientsActivePrescriptions()
+        {
+            AppSettingsManager.Manager.Save(SettingsNameEnum.DMED, new DMEDModel { Enable = true, PharmacyId = 7, TOKEN = "token", ApiUrl = StandIns.Address + "v1.1/" });
+            DmedApiClient.ResetInstance();
+            var search = new BelriRa.FormPrescription.Helpers.DrugViewModel();
+            search.Load("ACTIVE", "30101900000011", false);
+            Assert.Contains(search.Items, p => p.Id == 101);
+        }
+
         // A prescription line is checked before the sale and issued with the sale; issuing it again
         // brings back the service's refusal as the manager's error.
         [Fact]

@@ -126,6 +126,28 @@ namespace BelriRa.Tests
             FiscalizesSaleAndReturn_AndTheClosedShiftHoldsBoth(factory, Assert.IsType<FiscalizationManager>(factory.GetManager()));
         });
 
+        // The fiscal module's address, entered in its settings window (switched on, so its parameters open) and saved,
+        // is what its manager reads.
+        [Fact]
+        public void FiscalModuleSettings_SaveTheEnteredAddress() => InNewFolder(() =>
+        {
+            new TSFiscalDriveAPISettingsViewModel(null) { Model = new TSFiscalDriveAPISettingsModel { IsActive = true } }.Save();
+            using (var form = new TSFiscalDriveAPISettingForm())
+            {
+                form.Show();
+                var url = Field<DevExpress.XtraEditors.TextEdit>(form, "editUrl");
+                url.Focus();
+                url.EditValue = "http://127.0.0.1:8085";
+                var save = Field<DevExpress.XtraEditors.SimpleButton>(form, "btnSave");
+                save.Focus(); // the address is taken when the box is left, as the cashier's click on Сохранить leaves it
+                save.PerformClick();
+            }
+            var saved = TSFiscalDriveAPISettingsViewModel.LoadSettings();
+            Assert.Equal((true, "http://127.0.0.1:8085"), (saved.IsActive, saved.AIPAddress));
+        });
+
+        static T Field<T>(object form, string name) => (T)form.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form);
+
         // The fiscal drive's manager (TSPOS with protocol 4, as the factory chooses it), against the fiscal drive stand-in.
         [Fact]
         public void FiscalDrive_FiscalizesSaleAndReturn() => InNewFolder(() =>

@@ -40,6 +40,7 @@ namespace BelriRa.Tests
             {
                 using (var main = new MainForm())
                 {
+                    main.Disposed += (s, e) => SellingTests.ReleaseEvents(main);
                     main.Show();
                     var newSale = (DevExpress.XtraBars.BarItem)typeof(MainForm).GetField("newSaleBarButtonItem", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main);
                     newSale.PerformClick();

@@ -94,6 +94,19 @@ namespace BelriRa.Tests
             }
         }
 
+        // The sales journal, once a return is made, asks the main window to open the unfinished documents: an unfinished
+        // sale opens as a tab.
+        [Fact]
+        public void UnfinishedDocuments_OpenAsTabsWhenAsked()
+        {
+            using (var main = MainWindowWithNewSale())
+            using (var unfinished = new SaleDetailForm())
+            {
+                Answer(PubSub.LoadNotClosedDocuments, f => DialogResult.OK);
+                Assert.Contains(main.MdiChildren, f => f.Text == unfinished.Text);
+            }
+        }
+
         Shift shift;
 
         // A new sale (a shift open for it) with one unit of Но-шпа.
@@ -124,11 +137,16 @@ namespace BelriRa.Tests
             Answer(() =>
             {
                 main = new MainForm();
+                main.Disposed += (s, e) => ReleaseEvents(main);
                 main.Show();
                 NewSaleItem(main).PerformClick();
             }, f => DialogResult.OK);
             return main;
         }
+
+        // What a confirmed close does: the window's PubSub events and raw input are released (a window disposed unclosed keeps them).
+        internal static void ReleaseEvents(MainForm main) =>
+            typeof(MainForm).GetMethod("DisposeResources", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, null);
 
         static DevExpress.XtraBars.BarItem NewSaleItem(MainForm main) =>
             (DevExpress.XtraBars.BarItem)typeof(MainForm).GetField("newSaleBarButtonItem", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main);
