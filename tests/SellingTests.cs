@@ -89,8 +89,8 @@ namespace BelriRa.Tests
             }
         }
 
-        // A sale tab closed (its question answered Yes) closes without a NullReferenceException in Mono's MDI window
-        // manager (the window was disposed, and its MdiParent emptied, while its close still read it).
+        // A sale tab closed (its question answered Yes), and the next sale opened, raise no error: no NullReferenceException
+        // in Mono's MDI window manager, no ArgumentException when the stock panel takes the focus back.
         [Fact]
         public void ClosingASaleTab_RaisesNoError()
         {
@@ -100,10 +100,23 @@ namespace BelriRa.Tests
                 ThreadExceptionEventHandler error = (s, e) => errors.Add(e.Exception);
                 Application.ThreadException += error;
                 var tab = main.ActiveDocumentForm;
-                try { Answer(tab.Close, f => DialogResult.Yes); }
+                try { Answer(tab.Close, f => DialogResult.Yes); Answer(NewSaleItem(main).PerformClick, f => DialogResult.OK); }
                 finally { Application.ThreadException -= error; }
-                Assert.DoesNotContain(errors, x => x is NullReferenceException);
+                Assert.Empty(errors);
                 Assert.True(tab.IsDisposed);
+            }
+        }
+
+        // The sales journal, once a return is made, asks the main window to open the unfinished documents: an unfinished
+        // sale opens as a tab.
+        [Fact]
+        public void UnfinishedDocuments_OpenAsTabsWhenAsked()
+        {
+            using (var main = MainWindowWithNewSale())
+            using (var unfinished = new SaleDetailForm())
+            {
+                Answer(PubSub.LoadNotClosedDocuments, f => DialogResult.OK);
+                Assert.Contains(main.MdiChildren, f => f.Text == unfinished.Text);
             }
         }
 
@@ -137,11 +150,19 @@ namespace BelriRa.Tests
             Answer(() =>
             {
                 main = new MainForm();
+                main.Disposed += (s, e) => ReleaseEvents(main);
                 main.Show();
-                ((DevExpress.XtraBars.BarItem)typeof(MainForm).GetField("newSaleBarButtonItem", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main)).PerformClick();
+                NewSaleItem(main).PerformClick();
             }, f => DialogResult.OK);
             return main;
         }
+
+        // What a confirmed close does: the window's PubSub events and raw input are released (a window disposed unclosed keeps them).
+        internal static void ReleaseEvents(MainForm main) =>
+            typeof(MainForm).GetMethod("DisposeResources", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, null);
+
+        static DevExpress.XtraBars.BarItem NewSaleItem(MainForm main) =>
+            (DevExpress.XtraBars.BarItem)typeof(MainForm).GetField("newSaleBarButtonItem", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main);
 
         void OpenShift()
         {
