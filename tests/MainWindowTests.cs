@@ -16,8 +16,8 @@ namespace BelriRa.Tests
     [Collection("Database")]
     public class MainWindowTests
     {
-        [Fact]
-        public void Login_ThenNewSaleItem_OpensASaleDocument()
+        // The seeded user logs in as the login button does; the configuration and permissions load as Program.Main goes on.
+        internal static void LogInAsProgramDoes()
         {
             using (var login = new LoginForm())
             {
@@ -29,6 +29,12 @@ namespace BelriRa.Tests
             }
             AppConfigManager.Init();
             UserPermisionManager.Init();
+        }
+
+        [Fact]
+        public void Login_ThenNewSaleItem_OpensASaleDocument()
+        {
+            LogInAsProgramDoes();
             var shift = new Shift { Id = Guid.NewGuid(), OpenedAt = DateTime.Now, OpenedBy = AppStateManager.User.Name };
             using (var db = new QuameniaKassaContext())
             {
@@ -42,8 +48,7 @@ namespace BelriRa.Tests
                 {
                     main.Disposed += (s, e) => SellingTests.ReleaseEvents(main);
                     main.Show();
-                    var newSale = (DevExpress.XtraBars.BarItem)typeof(MainForm).GetField("newSaleBarButtonItem", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main);
-                    newSale.PerformClick();
+                    SellingTests.NewSaleItem(main).PerformClick();
                     Assert.IsType<SaleDetailForm>(main.ActiveDocumentForm);
                 }
             }

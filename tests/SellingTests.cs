@@ -136,15 +136,7 @@ namespace BelriRa.Tests
         MainForm MainWindowWithNewSale()
         {
             OpenShift();
-            using (var login = new LoginForm())
-            {
-                var model = (Views.LoginView.LoginViewModel)typeof(LoginForm).GetField("model", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(login);
-                model.UserName = "admin";
-                model.Password = "1234";
-                typeof(LoginForm).GetMethod("buttonLogin_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(login, new object[] { null, EventArgs.Empty });
-            }
-            AppConfigManager.Init();
-            UserPermisionManager.Init();
+            MainWindowTests.LogInAsProgramDoes();
             MainForm main = null;
             // The services the main window reaches at start are not all there; their error boxes are closed.
             Answer(() =>
@@ -161,7 +153,7 @@ namespace BelriRa.Tests
         internal static void ReleaseEvents(MainForm main) =>
             typeof(MainForm).GetMethod("DisposeResources", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, null);
 
-        static DevExpress.XtraBars.BarItem NewSaleItem(MainForm main) =>
+        internal static DevExpress.XtraBars.BarItem NewSaleItem(MainForm main) =>
             (DevExpress.XtraBars.BarItem)typeof(MainForm).GetField("newSaleBarButtonItem", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main);
 
         void OpenShift()
