@@ -1,6 +1,8 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using BelriRa.Managers.Settings.Models;
 using BelriRa.Views.DMED;
 using BelriRa.Views.SaleView;
@@ -23,6 +25,32 @@ namespace BelriRa.Tests
             var search = new BelriRa.FormPrescription.Helpers.DrugViewModel();
             search.Load("ACTIVE", "30101900000011", false);
             Assert.Contains(search.Items, p => p.Id == 101);
+        }
+
+        // F2's list of the patient's prescriptions: the one the cashier ticks (Space on its check box) is the one taken.
+        [Fact]
+        public void PrescriptionList_TheTickedOneIsTaken()
+        {
+            AppSettingsManager.Manager.Save(SettingsNameEnum.DMED, new DMEDModel { Enable = true, PharmacyId = 7, TOKEN = "token", ApiUrl = StandIns.Address + "v1.1/" });
+            DmedApiClient.ResetInstance();
+            using (var view = new DMEDPrescriptionGetFromAPIDetailView())
+            {
+                // the patient's prescription QR code scanned into the search's first dialog
+                SellingTests.Answer(() => view.Search(), f =>
+                {
+                    var code = (Control)f.GetType().GetField("txtQRCodeInput", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+                    code.Text = "RX-30101900000011-4821";
+                    f.GetType().GetMethod("txtQRCodeInput_KeyPress", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { code, new KeyPressEventArgs('\r') });
+                    return DialogResult.OK;
+                });
+                view.Show();
+                var grid = view.Controls.OfType<DataGridView>().Single();
+                grid.CurrentCell = grid[0, grid.Rows.Cast<DataGridViewRow>().Single(r => ((DrugFlatDto)r.DataBoundItem).Id == 101).Index];
+                foreach (var key in new[] { "OnKeyDown", "OnKeyUp" })
+                    typeof(DataGridView).GetMethod(key, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new KeyEventArgs(Keys.Space) });
+                grid.EndEdit(); // as OK does
+                Assert.Equal(new int?[] { 101 }, view.Prescriptions.Select(p => p.Id));
+            }
         }
 
         // A prescription line is checked before the sale and issued with the sale; issuing it again

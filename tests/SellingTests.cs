@@ -47,6 +47,26 @@ namespace BelriRa.Tests
             }
         }
 
+        // F2's prescription, ticked and taken into the sale, goes with the line added next: the line's prescription is stored,
+        // for the payment to issue it.
+        [Fact]
+        public void Prescription_GoesWithTheLineAddedNext()
+        {
+            AppSettingsManager.Manager.Save(SettingsNameEnum.DMED, new DMEDModel { Enable = true, PharmacyId = 7, TOKEN = "token", ApiUrl = StandIns.Address + "v1.1/" });
+            DmedApiClient.ResetInstance();
+            var search = new BelriRa.FormPrescription.Helpers.DrugViewModel();
+            search.Load("ACTIVE", "30101900000011", false);
+            using (var sale = NewSale())
+            {
+                sale.Show();
+                sale.SetPrescription(search.Items.Where(p => p.Id == 101).ToList());
+                Answer(() => sale.AddOneQuantity(NoShpa(), ""), f => DialogResult.OK);
+                var line = (SaleItemModel)sale.gridView1.GetRow(sale.gridView1.RowCount - 1);
+                using (var db = new QuameniaKassaContext())
+                    Assert.Contains(db.DmedPrescriptions.Where(d => d.SaleItemId == line.Id).ToList(), d => d.PrescriptionId == "101");
+            }
+        }
+
         // A right click on a sale line opens the line's discount dialog.
         [Fact]
         public void RightClickOnALine_OpensItsDiscount()
@@ -184,7 +204,7 @@ namespace BelriRa.Tests
         }
 
         // Runs the job; each modal window it opens is answered and listed.
-        static List<Form> Answer(Action job, Func<Form, DialogResult> answer)
+        internal static List<Form> Answer(Action job, Func<Form, DialogResult> answer)
         {
             var seen = new List<Form>();
             using (var timer = new System.Windows.Forms.Timer { Interval = 50 })

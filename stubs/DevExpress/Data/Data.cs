@@ -41,14 +41,25 @@ namespace DevExpress.Data.Helpers
     {
         static readonly ConditionalWeakTable<BindingSource, object> followed = new ConditionalWeakTable<BindingSource, object>();
 
+        static readonly ConditionalWeakTable<BindingSource, string[]> designed = new ConditionalWeakTable<BindingSource, string[]>();
+
+        /// <summary>Keeps the member the designer names on a binding source given to a grid before Mono drops it.</summary>
+        public static void Keep(BindingSource child)
+        {
+            if (designed.TryGetValue(child, out _)) return;
+            var named = new[] { child.DataMember };
+            designed.Add(child, named);
+            child.DataMemberChanged += (s, e) => { if (child.DataMember != "") named[0] = child.DataMember; };
+        }
+
         /// <summary>True while a member is named again: the child lists the parent's item for a moment.</summary>
         [ThreadStatic] public static bool Renaming;
 
         /// <summary>When the child lists its parent's item, names the item's member (a list for grids and look-ups, else not)
-        /// whose rows (the list's items, else the member's value) have the most of the fields, then the one the owner's field
-        /// holding the child is named after (its name holds the member's, or the member's holds it less "BindingSource"), then
-        /// the first; with neither, the only list. True when named, or while the parent has no position (the member cannot be
-        /// named yet, and the parent's item is nothing to read).</summary>
+        /// the designer named (see Keep), else the one whose rows (the list's items, else the member's value) have the most of
+        /// the fields, then the one the owner's field holding the child is named after (its name holds the member's, or the
+        /// member's holds it less "BindingSource"), then the first; with neither, the only list. True when named, or while the
+        /// parent has no position (the member cannot be named yet, and the parent's item is nothing to read).</summary>
         public static bool Name(BindingSource child, IEnumerable<string> fields, bool lists, Control owner)
         {
             if (Renaming || child.DataMember != "" || !(child.DataSource is BindingSource parent) || child.Count == 0 || parent.Count == 0 || !ReferenceEquals(child[0], parent[0])) return false;
@@ -59,7 +70,7 @@ namespace DevExpress.Data.Helpers
             var held = FieldName(owner, child); var stem = held.Replace("BindingSource", "");
             int Named(PropertyInfo p) => held.IndexOf(p.Name, StringComparison.OrdinalIgnoreCase) >= 0 ? p.Name.Length
                 : stem != "" && p.Name.IndexOf(stem, StringComparison.OrdinalIgnoreCase) >= 0 ? stem.Length : 0;
-            var member = members.OrderByDescending(Fits).ThenByDescending(Named).FirstOrDefault(p => Fits(p) + Named(p) > 0) ?? (lists && members.Count == 1 ? members[0] : null);
+            var member = members.FirstOrDefault(p => designed.TryGetValue(child, out var n) && p.Name == n[0]) ?? members.OrderByDescending(Fits).ThenByDescending(Named).FirstOrDefault(p => Fits(p) + Named(p) > 0) ?? (lists && members.Count == 1 ? members[0] : null);
             if (member == null) return false;
             child.DataMember = member.Name;
             return true;

@@ -33,7 +33,7 @@ namespace DevExpress.XtraGrid
         }
 
         public object MenuManager { get; set; }
-        public object DataSource { get => dataSource; set { dataSource = value; Bind(); } }
+        public object DataSource { get => dataSource; set { dataSource = value; if (value is BindingSource b) DevExpress.Data.Helpers.ChainedSource.Keep(b); Bind(); } }
         public string DataMember { get => dataMember; set { dataMember = value ?? ""; Bind(); } }
         public BaseView MainView
         {

@@ -1,6 +1,7 @@
 using BelriRa.FormPrescription.Helpers;
 using DevExpress.XtraEditors;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
 
@@ -40,7 +41,9 @@ namespace BelriRa.Views.DMED
                 XtraMessageBox.Show("Рецепты не найдены", Text);
                 return false;
             }
-            grid.DataSource = _viewModel.Items;
+            // Mono's DataGridView makes the columns of a plain List<T> read-only, so the tick
+            // would not toggle; a BindingList over the same rows keeps them editable.
+            grid.DataSource = new BindingList<DrugFlatDto>(_viewModel.Items) { AllowNew = false };
             return true;
         }
     }

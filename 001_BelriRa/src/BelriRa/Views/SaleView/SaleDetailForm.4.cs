@@ -825,7 +825,7 @@ namespace BelriRa.Views.SaleView
             // 
             // listSalerBindingSource
             // 
-            this.listSalerBindingSource.DataMember = "ListSaler";
+            this.listSalerBindingSource.DataMember = "PrescriptionItems";
             this.listSalerBindingSource.DataSource = this.saleDetailViewModelBindingSource;
             // 
             // gridViewSalers
