@@ -82,6 +82,31 @@ namespace BelriRa.Tests
             }
         }
 
+        // The line's discount dialog shows the line's price and sum; a discount typed per unit lowers the sum.
+        [Fact]
+        public void LineDiscount_ShowsThePriceAndTheSumLessTheDiscount()
+        {
+            using (var sale = NewSale())
+            {
+                sale.Show();
+                Application.DoEvents();
+                var rows = sale.gridView1.GridControl.Controls.OfType<DataGridView>().Single();
+                var mouseDown = typeof(DataGridView).GetMethod("OnCellMouseDown", BindingFlags.NonPublic | BindingFlags.Instance);
+                var rightClick = new DataGridViewCellMouseEventArgs(1, 0, 1, 1, new MouseEventArgs(MouseButtons.Right, 1, 1, 1, 0));
+                var shown = new List<object>();
+                Answer(() => mouseDown.Invoke(rows, new object[] { rightClick }), f =>
+                {
+                    Func<string, DevExpress.XtraEditors.BaseEdit> edit = name => (DevExpress.XtraEditors.BaseEdit)typeof(SetDiscountForm).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+                    shown.Add(edit("priceTextEdit").EditValue);
+                    edit("formattedDiscountSumCalcEdit").EditValue = 1000m;
+                    edit("formattedDiscountSumCalcEdit").DoValidate(); // as the cashier leaves the box
+                    shown.Add(edit("totalSumCalcEdit").EditValue);
+                    return DialogResult.Cancel;
+                });
+                Assert.Equal(new object[] { 21000m, 20000m }, shown);
+            }
+        }
+
         // The add-to-sale dialog: the packs typed into its count are the quantity it adds to the sale.
         [Fact]
         public void AddToSale_TypedPacks_AreTheQuantityAdded()

@@ -236,7 +236,7 @@ namespace BelriRa.Views.DocumentView.SaleView
             // 
             // priceTextEdit
             // 
-            this.priceTextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.discountSaleItemBindingSource, "Price", true));
+            this.priceTextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.discountSaleItemBindingSource, "SalePrice", true));
             this.priceTextEdit.Location = new System.Drawing.Point(80, 140);
             this.priceTextEdit.Name = "priceTextEdit";
             this.priceTextEdit.Properties.AllowFocused = false;
@@ -268,7 +268,7 @@ namespace BelriRa.Views.DocumentView.SaleView
             // 
             // formattedDiscountSumCalcEdit
             // 
-            this.formattedDiscountSumCalcEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.discountSaleItemBindingSource, "DiscountSum", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.formattedDiscountSumCalcEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.discountSaleItemBindingSource, "Discount", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.formattedDiscountSumCalcEdit.Location = new System.Drawing.Point(237, 242);
             this.formattedDiscountSumCalcEdit.Name = "formattedDiscountSumCalcEdit";
             this.formattedDiscountSumCalcEdit.Properties.AllowNullInput = DevExpress.Utils.DefaultBoolean.True;
@@ -347,7 +347,7 @@ namespace BelriRa.Views.DocumentView.SaleView
             // 
             // totalSumCalcEdit
             // 
-            this.totalSumCalcEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.discountSaleItemBindingSource, "TotalSum", true));
+            this.totalSumCalcEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.discountSaleItemBindingSource, "TotalSoldPrice", true));
             this.totalSumCalcEdit.Location = new System.Drawing.Point(237, 302);
             this.totalSumCalcEdit.Name = "totalSumCalcEdit";
             this.totalSumCalcEdit.Properties.AllowFocused = false;
