@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using BelriRa.OnlinePayment;
+using BelriRa.OnlinePayment.Xazna;
 using BelriRa.ViewModel;
 using BelriRa.Views.SaleView;
 using ClickLibrary.Services;
@@ -76,6 +77,39 @@ namespace BelriRa.Tests
                 form.Start();
                 Assert.True(form.Join(10000));
                 Assert.Equal("", note);
+            }
+            finally
+            {
+                Environment.CurrentDirectory = cwd;
+            }
+        }
+
+        // The Xazna settings (the login window's settings): the API key typed and saved with Сохранить is in the settings file,
+        // and the window closes with no error.
+        [Fact]
+        public void XaznaSettings_SaveTheTypedKey()
+        {
+            var cwd = Environment.CurrentDirectory;
+            Environment.CurrentDirectory = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "belrira-" + Guid.NewGuid().ToString("N"))).FullName;
+            try
+            {
+                new XaznaSettingsViewModel(null).SaveSettings(); // saved once before, so the window finds its file
+                using (var form = new XaznaSettingsForm())
+                {
+                    var errors = SellingTests.Answer(() =>
+                    {
+                        form.Show();
+                        var key = Controls(form).OfType<DevExpress.XtraEditors.TextEdit>().Single(e => e.Name == "apiKeyTextEdit");
+                        key.EditValue = "key-1";
+                        key.DoValidate(); // as the cashier leaves the box
+                        Controls(form).OfType<DevExpress.XtraEditors.SimpleButton>().Single(b => b.Text == "Сохранить").PerformClick();
+                    }, f => DialogResult.OK);
+                    Assert.Empty(errors);
+                    Assert.Equal(DialogResult.OK, form.DialogResult);
+                }
+                var saved = new XaznaSettingsViewModel(null);
+                saved.LoadSettings();
+                Assert.Equal("key-1", saved.Settings.secretKey);
             }
             finally
             {

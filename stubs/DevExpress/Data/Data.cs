@@ -101,8 +101,10 @@ namespace DevExpress.Data.Helpers
                     || e.PropertyDescriptor != null && e.PropertyDescriptor.Name != child.DataMember) return;
                 if (ReferenceEquals(child.List, ListBindingHelper.GetList(parent.Current, child.DataMember))) { child.ResetBindings(false); return; }
                 var member = child.DataMember;
+                child.SuspendBinding(); // the bound editors skip the moment the parent's item is listed (they would write to members it lacks)
                 Renaming = true; child.DataMember = ""; Renaming = false;
                 child.DataMember = member;
+                child.ResumeBinding();
             };
         }
     }

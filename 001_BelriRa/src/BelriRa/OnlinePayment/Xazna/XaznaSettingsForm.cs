@@ -178,7 +178,7 @@ namespace BelriRa.OnlinePayment.Xazna
             // 
             // apiKeyTextEdit
             // 
-            apiKeyTextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", bindingSource1, "ApiKey", true));
+            apiKeyTextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", bindingSource1, "secretKey", true));
             apiKeyTextEdit.Location = new System.Drawing.Point(124, 81);
             apiKeyTextEdit.Name = "apiKeyTextEdit";
             apiKeyTextEdit.Properties.PasswordChar = '*';
