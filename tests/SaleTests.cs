@@ -14,7 +14,7 @@ namespace BelriRa.Tests
     {
         // A sale made as SaleDetailForm makes it, in an open shift: a new receipt, a batch from the stock query added,
         // its quantity changed, the receipt saved (parked for payment), the shift closed. Gives the sale's view model and the batch.
-        static SaleDetailViewModel ParkedSale(out RestModel rest)
+        internal static SaleDetailViewModel ParkedSale(out RestModel rest)
         {
             var shift = new Shift { Id = Guid.NewGuid(), OpenedAt = DateTime.Now, OpenedBy = "Администратор" };
             using (var db = new QuameniaKassaContext())

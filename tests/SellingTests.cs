@@ -120,6 +120,58 @@ namespace BelriRa.Tests
             }
         }
 
+        // A paid sale returned from the sales journal and paid back from its return tab in cash (F9, the button): the return
+        // closes with its negative sum paid in cash, the stock comes back and the journal shows the sale returned.
+        [Fact]
+        public void Return_PaidBackInCash_ClosesWithTheNegativeSumInCash_AndTheStockBack()
+        {
+            var (saleId, returnId) = ReturnPaidBack(false, PaymentTypeEnum.Humo, out var rest);
+            using (var db = new QuameniaKassaContext())
+            {
+                Assert.Equal((SaleState.Close, SaleState.Returned), (db.Sales.Find(returnId).SaleState, db.Sales.Find(saleId).SaleState));
+                var paid = db.SalePayments.Single(p => p.SaleId == returnId);
+                Assert.Equal(((int)PaymentTypeEnum.Naqt, -3 * rest.PriceSales), (paid.PaymentTypeId, paid.Amount));
+                Assert.Equal(rest.Quantity, new BatchRestService(db).GetBatchRest(rest.BatchId).Quantity);
+            }
+        }
+
+        // Paid back by card (F11): the refund is written under the card's type.
+        [Fact]
+        public void Return_PaidBackByCard_WritesTheCardType()
+        {
+            var (_, returnId) = ReturnPaidBack(true, PaymentTypeEnum.Uzcard, out var rest);
+            using (var db = new QuameniaKassaContext())
+            {
+                var paid = db.SalePayments.Single(p => p.SaleId == returnId);
+                Assert.Equal(((int)PaymentTypeEnum.Uzcard, -3 * rest.PriceSales), (paid.PaymentTypeId, paid.Amount));
+            }
+        }
+
+        // A sale of three packs of Аспирин paid in cash, as PaymentForm confirms it. Gives the sale and the batch before it.
+        static Guid PaidSale(out RestModel rest)
+        {
+            var sale = SaleTests.ParkedSale(out rest);
+            var payment = new SalePaymentViewModel(null, PaymentTypeEnum.Naqt);
+            payment.Load(sale.Model.Id);
+            payment.Cash = payment.Amount;
+            payment.ConfirmPayment();
+            return sale.Model.Id;
+        }
+
+        // The journal's Возврат on a paid sale, then the return tab's payment form answered with its OK.
+        (Guid, Guid) ReturnPaidBack(bool byCard, PaymentTypeEnum card, out RestModel rest)
+        {
+            var saleId = PaidSale(out rest);
+            OpenShift();
+            new SaleSearchViewModel(null).ReturnSale(saleId);
+            Guid returnId;
+            using (var db = new QuameniaKassaContext())
+                returnId = db.Sales.Single(s => s.ParentId == saleId).Id;
+            using (var tab = new ReturnDetailForm(returnId))
+                Answer(() => tab.ShowCancelPaymentForm(byCard, card), f => { f.AcceptButton?.PerformClick(); return DialogResult.OK; });
+            return (saleId, returnId);
+        }
+
         Shift shift;
 
         // A new sale (a shift open for it) with one unit of Но-шпа.

@@ -68,7 +68,9 @@ namespace BelriRa {
 						ProductName = p.Name,
 						FactoryName = m.Name,
 						Country = c.Name,
-						Quantity = context.BatchOperations.Where(o => o.BatchId == b.Id).Sum(o => (decimal?)(o.DocType == DocType.Sale || o.DocType == DocType.Return || o.DocType == DocType.MoveOut || o.DocType == DocType.WriteOff ? -o.Quantity : o.Quantity)) ?? 0m,
+						// A sale takes its lines' quantities, a return from a customer its lines' negative ones,
+						// so both are subtracted and the return gives the stock back.
+						Quantity = context.BatchOperations.Where(o => o.BatchId == b.Id).Sum(o => (decimal?)(o.DocType == DocType.Sale || o.DocType == DocType.ReturnFromCustomer || o.DocType == DocType.Return || o.DocType == DocType.MoveOut || o.DocType == DocType.WriteOff ? -o.Quantity : o.Quantity)) ?? 0m,
 						PriceSales = b.SalePrice,
 						PriceBuy = b.BuyPrice,
 						VAT = b.VAT,

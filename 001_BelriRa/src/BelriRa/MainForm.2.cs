@@ -589,6 +589,7 @@ namespace BelriRa
             {
                 var saleDetailForm = ActiveDocumentForm as IPaymentSupportForm;
                 saleDetailForm?.PaymentByCash();
+                (ActiveDocumentForm as ReturnDetailForm)?.ShowCancelPaymentForm(false, PaymentTypeEnum.Humo);
             }
 
             // КИЯ просканировать
@@ -596,6 +597,7 @@ namespace BelriRa
             {
                 var saleDetailForm = ActiveDocumentForm as IPaymentSupportForm;
                 saleDetailForm?.PayByCard(PaymentTypeEnum.Uzcard);
+                (ActiveDocumentForm as ReturnDetailForm)?.ShowCancelPaymentForm(true, PaymentTypeEnum.Uzcard);
             }
 
             // ХУМО просканировать
@@ -603,6 +605,7 @@ namespace BelriRa
             {
                 var saleDetailForm = ActiveDocumentForm as IPaymentSupportForm;
                 saleDetailForm?.PayByCard(PaymentTypeEnum.Humo);
+                (ActiveDocumentForm as ReturnDetailForm)?.ShowCancelPaymentForm(true, PaymentTypeEnum.Humo);
             }
 
             // Открыть оплату

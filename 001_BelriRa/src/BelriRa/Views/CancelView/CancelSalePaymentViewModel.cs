@@ -364,6 +364,9 @@ namespace BelriRa.Views.CancelView
                 sale.Notes = Note;
                 sale.CustomerId = CustomerId;
                 sale.SaleState = SaleState.Close;
+                // The sale paid back is marked Returned, which the sales journal shows in red.
+                if (sale.ParentId != null)
+                    db.Sales.First(x => x.Id == sale.ParentId).SaleState = SaleState.Returned;
                 // The receipt date is reset at cancellation time, so it dates from the cancel, not
                 // from the original sale.
                 sale.Date = this.GetDatabaseTime();

@@ -4,13 +4,16 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
+using BelriRa.Views.CancelView;
 using BelriRa.Views.SaleReturnView;
+using LanvoLix.Models.Settings;
 
 namespace BelriRa.Views.SaleView
 {
     /// <summary>
     /// An unfinished return reopened as a document: its lines (quantities are negative and can be
-    /// changed), removing a line, and deleting the whole return.
+    /// changed), removing a line, deleting the whole return, and paying it back (F9 cash, F10 Humo,
+    /// F11 Uzcard, as the sale tab's payment keys), which closes the document.
     /// </summary>
     public class ReturnDetailForm : XtraForm
     {
@@ -59,6 +62,20 @@ namespace BelriRa.Views.SaleView
                 Run(() => _viewModel.RemoveItem(item.Id));
         }
 
+        public void ShowCancelPaymentForm(bool payByCard, PaymentTypeEnum paymentType)
+        {
+            try
+            {
+                using (var form = new CancelSalePaymentForm(_viewModel.Model.Id, payByCard, paymentType))
+                    if (form.ShowDialog() == DialogResult.OK)
+                        Close();
+            }
+            catch (Exception ex)
+            {
+                XtraMessageBox.Show(ex.Message);
+            }
+        }
+
         private void deleteButton_Click(object sender, EventArgs e)
         {
             if (XtraMessageBox.Show("Удалить документ возврата?", "Подтверждение", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes) return;
@@ -84,7 +101,9 @@ namespace BelriRa.Views.SaleView
             removeItemButton.Click += removeItemButton_Click;
             var deleteButton = new SimpleButton { Text = "Удалить документ", Width = 140 };
             deleteButton.Click += deleteButton_Click;
-            toolPanel.Controls.AddRange(new Control[] { titleLabel, removeItemButton, deleteButton });
+            var payButton = new SimpleButton { Text = "Вернуть деньги (F9)", Width = 140 };
+            payButton.Click += (s, e) => ShowCancelPaymentForm(false, PaymentTypeEnum.Humo);
+            toolPanel.Controls.AddRange(new Control[] { titleLabel, payButton, removeItemButton, deleteButton });
             toolPanel.Dock = DockStyle.Top;
             toolPanel.Height = 36;
             gridControl1.Dock = DockStyle.Fill;
