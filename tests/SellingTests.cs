@@ -108,15 +108,27 @@ namespace BelriRa.Tests
         }
 
         // The sales journal, once a return is made, asks the main window to open the unfinished documents: an unfinished
-        // sale opens as a tab.
+        // sale and the return open as tabs, the sale already open is not opened a second time, and a second return asks
+        // again with no error.
         [Fact]
         public void UnfinishedDocuments_OpenAsTabsWhenAsked()
         {
+            var paid = new[] { PaidSale(out _), PaidSale(out _) };
             using (var main = MainWindowWithNewSale())
             using (var unfinished = new SaleDetailForm())
             {
-                Answer(PubSub.LoadNotClosedDocuments, f => DialogResult.OK);
+                var open = main.ActiveDocumentForm;
+                foreach (var saleId in paid)
+                {
+                    new SaleSearchViewModel(null).ReturnSale(saleId);
+                    Answer(PubSub.LoadNotClosedDocuments, f => DialogResult.OK);
+                }
                 Assert.Contains(main.MdiChildren, f => f.Text == unfinished.Text);
+                Assert.Single(main.MdiChildren, f => f.Text == open.Text);
+                Assert.Equal(2, main.MdiChildren.OfType<ReturnDetailForm>().Count());
+                // The returns are deleted (the journal's Отменить возврат), so later main windows open none.
+                foreach (var saleId in paid)
+                    new SaleSearchViewModel(null).CancelReturnSale(saleId);
             }
         }
 

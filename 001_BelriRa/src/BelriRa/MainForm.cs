@@ -175,7 +175,8 @@ namespace BelriRa
 					bool flag3 = baseDocument.Form != null;
 					if (flag3)
 					{
-						BaseForm baseForm = (BaseForm)baseDocument.Form;
+						// A return tab (ReturnDetailForm) is no BaseForm, so the document's form is read as a Form.
+						Form baseForm = baseDocument.Form;
 						bool flag4 = baseForm != null && baseForm.Tag != null && baseForm.Tag.ToString() == saleId.ToString();
 						if (flag4)
 						{

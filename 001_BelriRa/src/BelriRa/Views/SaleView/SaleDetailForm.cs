@@ -159,6 +159,9 @@ namespace BelriRa.Views.SaleView
             saleDetailViewModelBindingSource.DataSource = _viewModel;
             new BelriRa.Helpers.GridControlLayoutSaver(gridView2, PAMPSLBLgyTTDNc4uTc.pNmpSKBMMaWj2IKBTh6.GjBT6aGO3jj(113668));
             _viewModel.New();
+            // The tab holds its sale's Id, as OpenNotClosedSales tags the tabs it opens, so the
+            // journal's reload of the unfinished documents does not open this sale a second time.
+            Tag = _viewModel.Model.Id.ToString();
             _viewModel.Load();
             LoadGridLayout();
             CheckVisibilityOfFiscal();
