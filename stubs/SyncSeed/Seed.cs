@@ -1,9 +1,10 @@
-// Stands in for the back-office sync: writes the register info, branch, user, permissions, payment types, stock and settings it would deliver.
+// Stands in for the back-office sync: writes the register info, branches, a customer with a loyalty card, user, permissions, payment types, stock and settings it would deliver.
 using System;
 using System.IO;
 using LanvoLix;
 using LanvoLix.Common;
 using LanvoLix.Models;
+using LanvoLix.Models.Customers;
 using LanvoLix.Models.Refs;
 using LanvoLix.Models.Settings;
 using LanvoLix.Models.UserAuthentification;
@@ -37,6 +38,10 @@ namespace SyncSeed
             var now = DateTime.Now;
             db.RegiterInfos.Add(new RegisterInfo { Id = Guid.NewGuid(), Login = "apteka", Token = StringCipher.EncryptString(branchId.ToString()), HardwareId = "" });
             db.Branchs.Add(new Branch { Id = branchId, name = "Аптека №1", Type = BranchTypes.POS, IsActive = true, LicensedUntil = now.AddYears(1) });
+            // A second branch of the same company, where Перемещение в филиал moves goods to.
+            db.Branchs.Add(new Branch { Id = Guid.NewGuid(), name = "Аптека №2", Type = BranchTypes.POS, IsActive = true, LicensedUntil = now.AddYears(1) });
+            // A customer with a loyalty card, which Баланс карты лояльности finds by its number or phone.
+            db.Customers.Add(new Customer { Id = Guid.NewGuid(), Name = "Иванова Мадина", Phone = "998901234567", DiscountCard = "2000000000017" });
             // Money-operation types the back office delivers too: the expense form (Расход) offers those not hidden.
             db.MoneyOperationTypes.Add(new MoneyOperationType { Id = 1, Name = "Расход" });
             db.MoneyOperationTypes.Add(new MoneyOperationType { Id = 2, Name = "Приход" });
