@@ -421,7 +421,7 @@ namespace BelriRa.Views.SaleView
             {
                 try
                 {
-                    // The date is committed to StartDate before the reload reads it.
+                    // The date is committed to DateFrom before the reload reads it.
                     this.startDateTime.DoValidate();
                     LoadThisForm();
                 }
@@ -438,7 +438,7 @@ namespace BelriRa.Views.SaleView
             {
                 try
                 {
-                    // The date is committed to EndDate before the reload reads it.
+                    // The date is committed to DateTo before the reload reads it.
                     this.endDateTime.DoValidate();
                     LoadThisForm();
                 }
@@ -864,7 +864,7 @@ namespace BelriRa.Views.SaleView
             // 
             // saleUserColumn
             // 
-            this.saleUserColumn.FieldName = "UserName";
+            this.saleUserColumn.FieldName = "UpdatedBy";
             this.saleUserColumn.Name = "saleUserColumn";
             this.saleUserColumn.Visible = true;
             this.saleUserColumn.VisibleIndex = 3;
@@ -882,7 +882,7 @@ namespace BelriRa.Views.SaleView
             // 
             // saleStateColumn
             // 
-            this.saleStateColumn.FieldName = "ReceiptStateDisplay";
+            this.saleStateColumn.FieldName = "ReceiptState";
             this.saleStateColumn.Name = "saleStateColumn";
             this.saleStateColumn.Visible = true;
             this.saleStateColumn.VisibleIndex = 5;
@@ -898,17 +898,17 @@ namespace BelriRa.Views.SaleView
             // 
             // saleItemCountColumn
             // 
-            this.saleItemCountColumn.FieldName = "ItemCount";
+            this.saleItemCountColumn.FieldName = "ItemsCount";
             this.saleItemCountColumn.Name = "saleItemCountColumn";
             this.saleItemCountColumn.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
-            new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum, "ItemCount", "{0:n0}")});
+            new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum, "ItemsCount", "{0:n0}")});
             this.saleItemCountColumn.Visible = true;
             this.saleItemCountColumn.VisibleIndex = 7;
             this.saleItemCountColumn.Width = 78;
             // 
             // saleCommentColumn
             // 
-            this.saleCommentColumn.FieldName = "Comment";
+            this.saleCommentColumn.FieldName = "Note";
             this.saleCommentColumn.Name = "saleCommentColumn";
             this.saleCommentColumn.Visible = true;
             this.saleCommentColumn.VisibleIndex = 13;
@@ -918,10 +918,10 @@ namespace BelriRa.Views.SaleView
             // 
             this.amountColumn.DisplayFormat.FormatString = "{0:n2}";
             this.amountColumn.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
-            this.amountColumn.FieldName = "TotalAmount";
+            this.amountColumn.FieldName = "Amount";
             this.amountColumn.Name = "amountColumn";
             this.amountColumn.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
-            new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum, "TotalAmount", "{0:n2}")});
+            new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum, "Amount", "{0:n2}")});
             this.amountColumn.Visible = true;
             this.amountColumn.VisibleIndex = 8;
             this.amountColumn.Width = 150;
@@ -930,10 +930,10 @@ namespace BelriRa.Views.SaleView
             // 
             this.saleCashColumn.DisplayFormat.FormatString = "{0:n2}";
             this.saleCashColumn.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
-            this.saleCashColumn.FieldName = "Cash";
+            this.saleCashColumn.FieldName = "PaymentCash";
             this.saleCashColumn.Name = "saleCashColumn";
             this.saleCashColumn.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
-            new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum, "Cash", "{0:n2}")});
+            new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum, "PaymentCash", "{0:n2}")});
             this.saleCashColumn.Visible = true;
             this.saleCashColumn.VisibleIndex = 9;
             this.saleCashColumn.Width = 163;
@@ -952,7 +952,7 @@ namespace BelriRa.Views.SaleView
             // 
             // saleCustomerColumn
             // 
-            this.saleCustomerColumn.FieldName = "CustomerName";
+            this.saleCustomerColumn.FieldName = "Customer";
             this.saleCustomerColumn.Name = "saleCustomerColumn";
             this.saleCustomerColumn.Visible = true;
             this.saleCustomerColumn.VisibleIndex = 12;
@@ -962,10 +962,10 @@ namespace BelriRa.Views.SaleView
             // 
             this.saleCostColumn.DisplayFormat.FormatString = "{0:n2}";
             this.saleCostColumn.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
-            this.saleCostColumn.FieldName = "Cost";
+            this.saleCostColumn.FieldName = "BuyAmount";
             this.saleCostColumn.Name = "saleCostColumn";
             this.saleCostColumn.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
-            new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum, "Cost", "{0:n2}")});
+            new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum, "BuyAmount", "{0:n2}")});
             this.saleCostColumn.Visible = true;
             this.saleCostColumn.VisibleIndex = 10;
             this.saleCostColumn.Width = 114;
@@ -986,10 +986,10 @@ namespace BelriRa.Views.SaleView
             // 
             this.saleUzcardColumn.DisplayFormat.FormatString = "{0:n2}";
             this.saleUzcardColumn.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
-            this.saleUzcardColumn.FieldName = "UzcardAmount";
+            this.saleUzcardColumn.FieldName = "PaymentUzCard";
             this.saleUzcardColumn.Name = "saleUzcardColumn";
             this.saleUzcardColumn.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
-            new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum, "UzcardAmount", "{0:n2}")});
+            new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum, "PaymentUzCard", "{0:n2}")});
             this.saleUzcardColumn.Visible = true;
             this.saleUzcardColumn.VisibleIndex = 15;
             this.saleUzcardColumn.Width = 150;
@@ -998,10 +998,10 @@ namespace BelriRa.Views.SaleView
             // 
             this.saleHumoColumn.DisplayFormat.FormatString = "{0:n2}";
             this.saleHumoColumn.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
-            this.saleHumoColumn.FieldName = "HumoAmount";
+            this.saleHumoColumn.FieldName = "PaymentHUMO";
             this.saleHumoColumn.Name = "saleHumoColumn";
             this.saleHumoColumn.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
-            new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum, "HumoAmount", "{0:n2}")});
+            new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum, "PaymentHUMO", "{0:n2}")});
             this.saleHumoColumn.Visible = true;
             this.saleHumoColumn.VisibleIndex = 16;
             this.saleHumoColumn.Width = 150;
@@ -1010,10 +1010,10 @@ namespace BelriRa.Views.SaleView
             // 
             this.saleClickColumn.DisplayFormat.FormatString = "{0:n2}";
             this.saleClickColumn.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
-            this.saleClickColumn.FieldName = "ClickAmount";
+            this.saleClickColumn.FieldName = "PaymentClick";
             this.saleClickColumn.Name = "saleClickColumn";
             this.saleClickColumn.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
-            new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum, "ClickAmount", "{0:n2}")});
+            new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum, "PaymentClick", "{0:n2}")});
             this.saleClickColumn.Visible = true;
             this.saleClickColumn.VisibleIndex = 19;
             this.saleClickColumn.Width = 150;
@@ -1022,10 +1022,10 @@ namespace BelriRa.Views.SaleView
             // 
             this.salePaymeColumn.DisplayFormat.FormatString = "{0:n2}";
             this.salePaymeColumn.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
-            this.salePaymeColumn.FieldName = "PaymeAmount";
+            this.salePaymeColumn.FieldName = "PaymentPayme";
             this.salePaymeColumn.Name = "salePaymeColumn";
             this.salePaymeColumn.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
-            new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum, "PaymeAmount", "{0:n2}")});
+            new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum, "PaymentPayme", "{0:n2}")});
             this.salePaymeColumn.Visible = true;
             this.salePaymeColumn.VisibleIndex = 20;
             this.salePaymeColumn.Width = 150;
@@ -1034,10 +1034,10 @@ namespace BelriRa.Views.SaleView
             // 
             this.saleUzumColumn.DisplayFormat.FormatString = "{0:n2}";
             this.saleUzumColumn.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
-            this.saleUzumColumn.FieldName = "UzumAmount";
+            this.saleUzumColumn.FieldName = "PaymentUzum";
             this.saleUzumColumn.Name = "saleUzumColumn";
             this.saleUzumColumn.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
-            new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum, "UzumAmount", "{0:n2}")});
+            new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum, "PaymentUzum", "{0:n2}")});
             this.saleUzumColumn.Visible = true;
             this.saleUzumColumn.VisibleIndex = 21;
             this.saleUzumColumn.Width = 150;
@@ -1058,20 +1058,20 @@ namespace BelriRa.Views.SaleView
             // 
             this.saleDebtColumn.DisplayFormat.FormatString = "{0:n2}";
             this.saleDebtColumn.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
-            this.saleDebtColumn.FieldName = "DebtAmount";
+            this.saleDebtColumn.FieldName = "PaymentCredit";
             this.saleDebtColumn.Name = "saleDebtColumn";
             this.saleDebtColumn.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
-            new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum, "DebtAmount", "{0:n2}")});
+            new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum, "PaymentCredit", "{0:n2}")});
             this.saleDebtColumn.Visible = true;
             this.saleDebtColumn.VisibleIndex = 22;
             this.saleDebtColumn.Width = 150;
             // 
             // saleBonusColumn
             // 
-            this.saleBonusColumn.FieldName = "BonusAmount";
+            this.saleBonusColumn.FieldName = "PaymentUDS";
             this.saleBonusColumn.Name = "saleBonusColumn";
             this.saleBonusColumn.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
-            new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum, "BonusAmount", "{0:n2}")});
+            new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum, "PaymentUDS", "{0:n2}")});
             this.saleBonusColumn.Visible = true;
             this.saleBonusColumn.VisibleIndex = 24;
             this.saleBonusColumn.Width = 150;
@@ -1103,10 +1103,10 @@ namespace BelriRa.Views.SaleView
             // 
             this.saleVatColumn.DisplayFormat.FormatString = "{0:n0}";
             this.saleVatColumn.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
-            this.saleVatColumn.FieldName = "VatAmount";
+            this.saleVatColumn.FieldName = "VATAmount";
             this.saleVatColumn.Name = "saleVatColumn";
             this.saleVatColumn.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
-            new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum, "VatAmount", "{0:n2}")});
+            new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum, "VATAmount", "{0:n2}")});
             this.saleVatColumn.Visible = true;
             this.saleVatColumn.VisibleIndex = 23;
             this.saleVatColumn.Width = 135;
@@ -1200,7 +1200,7 @@ namespace BelriRa.Views.SaleView
             // 
             // endDateTime
             // 
-            this.endDateTime.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.mainBindingSource, "EndDate", true));
+            this.endDateTime.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.mainBindingSource, "DateTo", true));
             this.endDateTime.EditValue = null;
             this.endDateTime.Location = new System.Drawing.Point(237, 12);
             this.endDateTime.MaximumSize = new System.Drawing.Size(120, 0);
@@ -1217,7 +1217,7 @@ namespace BelriRa.Views.SaleView
             // 
             // startDateTime
             // 
-            this.startDateTime.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.mainBindingSource, "StartDate", true));
+            this.startDateTime.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.mainBindingSource, "DateFrom", true));
             this.startDateTime.EditValue = null;
             this.startDateTime.Location = new System.Drawing.Point(82, 12);
             this.startDateTime.MaximumSize = new System.Drawing.Size(120, 0);
