@@ -271,10 +271,10 @@ namespace BelriRa.Views.ClientWindow
             //
             colShortName.AppearanceCell.Options.UseTextOptions = true;
             colShortName.AppearanceCell.TextOptions.WordWrap = DevExpress.Utils.WordWrap.Wrap;
-            colShortName.FieldName = "ShortName";
+            colShortName.FieldName = "ProductName";
             colShortName.Name = "qUPT0UW74S7";
             colShortName.OptionsColumn.AllowShowHide = false;
-            colShortName.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] { new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Count, "ShortName", "Всего: {0}") });
+            colShortName.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] { new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Count, "ProductName", "Всего: {0}") });
             colShortName.Visible = true;
             colShortName.VisibleIndex = 1;
             colShortName.Width = 412;
@@ -292,7 +292,7 @@ namespace BelriRa.Views.ClientWindow
             // 
             colCount.DisplayFormat.FormatString = "D";
             colCount.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
-            colCount.FieldName = "Count";
+            colCount.FieldName = "Quantity";
             colCount.Name = "kmfT0Rw79aD";
             colCount.OptionsColumn.AllowShowHide = false;
             colCount.Width = 86;
@@ -301,7 +301,7 @@ namespace BelriRa.Views.ClientWindow
             //
             colPrice.DisplayFormat.FormatString = "N";
             colPrice.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
-            colPrice.FieldName = "Price";
+            colPrice.FieldName = "SalePrice";
             colPrice.Name = "mKXT0Dvqy10";
             colPrice.OptionsColumn.AllowShowHide = false;
             colPrice.Visible = true;
@@ -347,7 +347,7 @@ namespace BelriRa.Views.ClientWindow
             //
             // colTotalNDS
             // 
-            colTotalNDS.FieldName = "TotalNDS";
+            colTotalNDS.FieldName = "VATAmount";
             colTotalNDS.Name = "xdfT0H2ujKQ";
             colTotalNDS.OptionsColumn.AllowShowHide = false;
             colTotalNDS.Visible = true;
@@ -368,7 +368,7 @@ namespace BelriRa.Views.ClientWindow
             // 
             // colSerialNumber
             // 
-            colSerialNumber.FieldName = "SerialNumber";
+            colSerialNumber.FieldName = "Series";
             colSerialNumber.Name = "m8aT0PnBGFQ";
             // 
             // colWarehouseOwnerMRP
@@ -392,7 +392,7 @@ namespace BelriRa.Views.ClientWindow
             //
             colTotalPrice.DisplayFormat.FormatString = "N";
             colTotalPrice.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
-            colTotalPrice.FieldName = "TotalPrice";
+            colTotalPrice.FieldName = "TotalSalePrice";
             colTotalPrice.Name = "xI2T0tjZaFt";
             colTotalPrice.Width = 103;
             // 

@@ -38,6 +38,8 @@ namespace BelriRa.Views.ClientWindow
 
             // Подписаться
             PubSub.Sub(new PubSub.SaleBagsHandler(OnShowSaleBags));
+            // Пустая корзина, пока продажа не открыта: итог 0, а не образец дизайнера
+            OnShowSaleBags(new List<SaleItemModel>());
             
             // Запустить таймер
             clockTimer.Interval = 1000;
