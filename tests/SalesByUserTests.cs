@@ -1,6 +1,11 @@
 using System;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using BelriRa.Views.Reports.SalesByUser;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Grid;
 using LanvoLix;
 using LanvoLix.Models.Documents;
 using LanvoLix.Models.Settings;
@@ -39,6 +44,42 @@ namespace BelriRa.Tests
             var row = Assert.Single(vm.Items);
             Assert.Equal(("Кассир", 2, 6000m, 4000m, 2000m), (row.UpdatedBy, row.SalesCount, row.Amount, row.PaymentCash, row.PaymentUzCard));
             Assert.Null(row.PaymentClick);
+        }
+
+        // Отчёты → Продажи по пользователям: the period in its date editors, the cashier picked by name in its box and
+        // «Загрузить» list that cashier's sales of the day as one row with the cashier, the receipt count and the total.
+        [Fact]
+        public void Report_ListsTheChosenCashiersSalesOfThePeriod()
+        {
+            var day = DateTime.Today.AddDays(-5);
+            LanvoLix.Models.UserAuthentification.AppUser admin;
+            using (var db = new QuameniaKassaContext())
+            {
+                admin = db.Users.First();
+                var number = db.Sales.Max(s => (int?)s.Number) ?? 0;
+                foreach (var (user, name, amount) in new[] { (admin.Id, admin.Name, 2000m), (admin.Id, admin.Name, 3000m), (Guid.NewGuid(), "Кассир", 7000m) })
+                    db.Sales.Add(new Sale { Id = Guid.NewGuid(), ShiftId = Guid.NewGuid(), Number = ++number, Date = day.AddHours(10), SaleState = SaleState.Close, SaleType = SaleType.RetailSale, CreatedBy = name, UpdatedBy = name, UserId = user, ItemsCount = 1, SaleAmount = amount });
+                db.SaveChanges();
+            }
+
+            using (var report = new SalesByUserListView())
+            {
+                T Field<T>(string name) => (T)typeof(SalesByUserListView).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(report);
+                void Until(Func<bool> done) { for (var deadline = DateTime.Now.AddSeconds(30); !done() && DateTime.Now < deadline;) Application.DoEvents(); }
+                void Enter(string editor, object value) { var e = Field<BaseEdit>(editor); e.EditValue = value; e.DoValidate(); }
+                report.Show();
+                Enter("edFromDate", day);
+                Enter("edToDate", day.AddDays(1).AddMilliseconds(-1));
+                Until(() => report.Enabled && Field<LookUpEdit>("userLookUpEdit").Properties.GetDisplayText(admin.Id) == admin.Name);
+                Enter("userLookUpEdit", admin.Id);
+                Field<SimpleButton>("faq").PerformClick();
+                var rows = Field<GridView>("gridView1");
+                Until(() => rows.RowCount > 0 && report.Enabled);
+
+                Assert.Equal(1, rows.RowCount);
+                var columns = new[] { "usernameColumn", "operationCountColumn", "recordClosedColumn" };
+                Assert.Equal(new object[] { admin.Name, 2, 5000m }, columns.Select(c => rows.GetRowCellValue(0, Field<GridColumn>(c))));
+            }
         }
     }
 }

@@ -177,20 +177,20 @@ namespace BelriRa.Views.Reports.SalesByUser
             // 
             // userLookUpEdit
             // 
-            this.userLookUpEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.filterBindingSource, "Username", true));
+            this.userLookUpEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.filterBindingSource, "UserId", true));
             this.userLookUpEdit.Location = new System.Drawing.Point(436, 12);
             this.userLookUpEdit.Name = "userLookUpEdit";
             this.userLookUpEdit.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.userLookUpEdit.Properties.Columns.AddRange(new DevExpress.XtraEditors.Controls.LookUpColumnInfo[] {
-            new DevExpress.XtraEditors.Controls.LookUpColumnInfo("Username", "User")});
+            new DevExpress.XtraEditors.Controls.LookUpColumnInfo("Name", "User")});
             this.userLookUpEdit.Properties.DataSource = this.userListBindingSource;
-            this.userLookUpEdit.Properties.DisplayMember = "Username";
+            this.userLookUpEdit.Properties.DisplayMember = "Name";
             this.userLookUpEdit.Properties.NullText = "Все";
             this.userLookUpEdit.Properties.ShowFooter = false;
             this.userLookUpEdit.Properties.ShowHeader = false;
             this.userLookUpEdit.Properties.ShowLines = false;
-            this.userLookUpEdit.Properties.ValueMember = "Username";
+            this.userLookUpEdit.Properties.ValueMember = "Id";
             this.userLookUpEdit.Size = new System.Drawing.Size(315, 26);
             this.userLookUpEdit.StyleController = this.layoutControl1;
             this.userLookUpEdit.TabIndex = 13;
@@ -222,7 +222,7 @@ namespace BelriRa.Views.Reports.SalesByUser
             // 
             // usersBindingSource
             // 
-            this.usersBindingSource.DataMember = "Records";
+            this.usersBindingSource.DataMember = "Items";
             this.usersBindingSource.DataSource = this.bindingSource;
             // 
             // gridView1
@@ -263,10 +263,10 @@ namespace BelriRa.Views.Reports.SalesByUser
             // 
             this.usernameColumn.DisplayFormat.FormatString = "#,##0";
             this.usernameColumn.DisplayFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
-            this.usernameColumn.FieldName = "Username";
+            this.usernameColumn.FieldName = "UpdatedBy";
             this.usernameColumn.Name = "usernameColumn";
             this.usernameColumn.SummaryItem.DisplayFormat = "{0:#,##0}";
-            this.usernameColumn.SummaryItem.FieldName = "Username";
+            this.usernameColumn.SummaryItem.FieldName = "UpdatedBy";
             this.usernameColumn.SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.Count;
             this.usernameColumn.Visible = true;
             this.usernameColumn.VisibleIndex = 0;
@@ -328,7 +328,7 @@ namespace BelriRa.Views.Reports.SalesByUser
             // 
             // recordClosedColumn
             // 
-            this.recordClosedColumn.FieldName = "RecordClosedSum";
+            this.recordClosedColumn.FieldName = "Amount";
             this.recordClosedColumn.Name = "recordClosedColumn";
             this.recordClosedColumn.Visible = true;
             this.recordClosedColumn.VisibleIndex = 2;
@@ -473,7 +473,7 @@ namespace BelriRa.Views.Reports.SalesByUser
             // 
             // edFromDate
             // 
-            this.edFromDate.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.filterBindingSource, "FromDate", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.edFromDate.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.filterBindingSource, "DateFrom", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.edFromDate.EditValue = null;
             this.edFromDate.Location = new System.Drawing.Point(237, 12);
             this.edFromDate.MaximumSize = new System.Drawing.Size(120, 0);
@@ -489,7 +489,7 @@ namespace BelriRa.Views.Reports.SalesByUser
             // 
             // edToDate
             // 
-            this.edToDate.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.filterBindingSource, "ToDate", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.edToDate.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.filterBindingSource, "DateTill", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.edToDate.EditValue = null;
             this.edToDate.Location = new System.Drawing.Point(82, 12);
             this.edToDate.MaximumSize = new System.Drawing.Size(120, 0);
