@@ -10,7 +10,9 @@ namespace BelriRa.Views.DocumentView.SaleView {
         {
             this.components = new System.ComponentModel.Container();
             this.receiptViewModelBindingSource = new System.Windows.Forms.BindingSource(this.components);
+            this.receiptViewModelBindingSource.DataSource = typeof(ReceiptViewModel);
             this.bViewModelBindingSource = new System.Windows.Forms.BindingSource(this.components);
+            this.bViewModelBindingSource.DataSource = typeof(BelriRa.Views.SaleView.SaleDetailViewModel);
             this._itemPosition = new System.Windows.Forms.BindingSource(this.bViewModelBindingSource, "Items");
             this.searchRestControl = new DevExpress.XtraEditors.SearchControl { Dock = System.Windows.Forms.DockStyle.Top };
             this.gridControl3 = new DevExpress.XtraGrid.GridControl { Dock = System.Windows.Forms.DockStyle.Left, Width = 420, DataSource = this.receiptViewModelBindingSource, DataMember = "Items" };
