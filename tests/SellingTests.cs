@@ -75,6 +75,21 @@ namespace BelriRa.Tests
             }
         }
 
+        // The add-to-sale dialog: a pack count emptied with Backspace is 0 packs, not an error that ends in the exit question.
+        [Fact]
+        public void AddToSale_EmptiedPackCount_IsZeroPacks()
+        {
+            using (var view = new AddToSaleDetailView())
+            {
+                view.LoadInfo(NoShpa());
+                view.Show();
+                var packs = (DevExpress.XtraEditors.SpinEdit)typeof(AddToSaleDetailView).GetField("packageCountEdit", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(view);
+                packs.EditValue = 2m;
+                packs.Controls.OfType<TextBox>().Single().Text = "";
+                Assert.Equal(0m, view.Quantity);
+            }
+        }
+
         // "Нет" at «Вы хотите закрыть программу?» leaves the main window working: a batch from the stock panel
         // still goes into the open sale.
         [Fact]

@@ -252,6 +252,8 @@ namespace DevExpress.XtraEditors
         public decimal Value { get => EditValue == null ? 0m : Convert.ToDecimal(EditValue); set => EditValue = value; }
         public event EventHandler ValueChanged;
         protected override void OnEditValueChanged() { base.OnEditValueChanged(); ValueChanged?.Invoke(this, EventArgs.Empty); }
+        /// <summary>Emptied, it holds 0 unless null input is allowed, so a bound int or decimal gets 0, not DBNull.</summary>
+        protected override object ParseText(string text) => base.ParseText(text) ?? (Properties.AllowNullInput == DefaultBoolean.True ? null : (object)0m);
         protected override string DisplayText => Properties.DisplayFormat.FormatType == FormatType.None && !Properties.IsNumericMask && EditValue is decimal d && !Inner.Focused
             ? Math.Round(d, Properties.Precision).ToString(CultureInfo.CurrentCulture) : base.DisplayText;
     }
@@ -267,7 +269,7 @@ namespace DevExpress.XtraEditors
         public event EventHandler ValueChanged;
         protected override void OnEditValueChanged() { base.OnEditValueChanged(); ValueChanged?.Invoke(this, EventArgs.Empty); }
         decimal Clamp(decimal v) => Properties.MaxValue > Properties.MinValue ? Math.Min(Properties.MaxValue, Math.Max(Properties.MinValue, v)) : v;
-        protected override object ParseText(string text) => base.ParseText(text) is decimal d ? Clamp(Properties.IsFloatValue ? d : Math.Truncate(d)) : (object)null;
+        protected override object ParseText(string text) => base.ParseText(text) is decimal d ? Clamp(Properties.IsFloatValue ? d : Math.Truncate(d)) : Properties.AllowNullInput == DefaultBoolean.True ? null : (object)Clamp(0m);
         protected override void OnKeyDown(KeyEventArgs e)
         {
             base.OnKeyDown(e);
