@@ -90,6 +90,24 @@ namespace BelriRa.Tests
             }
         }
 
+        // F9 in the sale lines after a dialog opened from them closed (the cash payment, cancelled) opens the cash payment
+        // again through the main window's keys: the closed dialog gives the focus back to the lines.
+        [Fact]
+        public void F9InTheSaleLines_AfterADialog_OpensTheCashPayment()
+        {
+            using (var main = MainWindowWithNewSale())
+            {
+                var sale = (SaleDetailForm)main.ActiveDocumentForm;
+                Answer(() => sale.AddOneQuantity(NoShpa(), ""), f => DialogResult.Cancel);
+                var lines = sale.gridView1.GridControl.Controls.OfType<DataGridView>().Single();
+                lines.Focus();
+                Answer(sale.PaymentByCash, f => DialogResult.Cancel);
+                Assert.True(lines.Focused);
+                var f9 = Message.Create(lines.Handle, 0x100, (IntPtr)Keys.F9, IntPtr.Zero);
+                Assert.Contains(Answer(() => lines.WindowTarget.OnMessage(ref f9), f => DialogResult.Cancel), f => f is PaymentForm);
+            }
+        }
+
         // "Нет" at «Вы хотите закрыть программу?» leaves the main window working: a batch from the stock panel
         // still goes into the open sale.
         [Fact]

@@ -2,6 +2,7 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Controls;
@@ -37,6 +38,18 @@ namespace DevExpress.XtraEditors
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         /// <summary>Whether the title bar has its close button; WinForms shows or hides the title bar's buttons together.</summary>
         public bool CloseBox { get => ControlBox; set => ControlBox = value; }
+
+        // A closed dialog gives the focus back to the control that had it, as the owner's activation does on Windows
+        // (Mono with no window manager leaves it on no window, and keys reach nothing).
+        Control hadFocus;
+        protected override void OnLoad(EventArgs e) { if (Modal) hadFocus = FocusedControl(); base.OnLoad(e); }
+        protected override void OnFormClosed(FormClosedEventArgs e) { base.OnFormClosed(e); if (hadFocus?.IsDisposed == false) hadFocus.Focus(); }
+        internal static Control FocusedControl()
+        {
+            Control c = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.ContainsFocus);
+            while (c != null && !c.Focused) c = c.Controls.Cast<Control>().FirstOrDefault(x => x.ContainsFocus);
+            return c;
+        }
     }
 
     public class XtraUserControl : UserControl
@@ -47,11 +60,16 @@ namespace DevExpress.XtraEditors
     /// <summary>Shows a message box and returns the user's answer.</summary>
     public static class XtraMessageBox
     {
-        public static DialogResult Show(string text) => MessageBox.Show(text);
-        public static DialogResult Show(string text, string caption) => MessageBox.Show(text, caption ?? "");
-        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) => MessageBox.Show(text, caption ?? "", buttons, icon);
-        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton) =>
-            MessageBox.Show(text, caption ?? "", buttons, icon, defaultButton);
+        public static DialogResult Show(string text) => Show(text, "");
+        public static DialogResult Show(string text, string caption) => Show(text, caption, MessageBoxButtons.OK, MessageBoxIcon.None);
+        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) => Show(text, caption, buttons, icon, MessageBoxDefaultButton.Button1);
+        /// <summary>Then the control that had the focus has it again (see XtraForm).</summary>
+        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton)
+        {
+            var had = XtraForm.FocusedControl();
+            try { return MessageBox.Show(text, caption ?? "", buttons, icon, defaultButton); }
+            finally { if (had?.IsDisposed == false) had.Focus(); }
+        }
     }
 
     public class SimpleButtonImageOptions

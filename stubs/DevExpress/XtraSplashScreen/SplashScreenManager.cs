@@ -30,8 +30,11 @@ namespace DevExpress.XtraSplashScreen
             current.TopMost = true;
             var area = parentForm != null && parentForm.Visible ? parentForm.Bounds : Screen.PrimaryScreen.WorkingArea;
             current.Location = new Point(area.Left + (area.Width - current.Width) / 2, area.Top + (area.Height - current.Height) / 2);
+            // Shown without taking the focus, as DevExpress's wait forms are: keys keep going to the control that has it.
+            var had = DevExpress.XtraEditors.XtraForm.FocusedControl();
             current.Show();
             current.Refresh();
+            had?.Focus();
         }
 
         public static void CloseForm(bool throwExceptionIfAlreadyClosed)
