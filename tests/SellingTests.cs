@@ -108,6 +108,34 @@ namespace BelriRa.Tests
             }
         }
 
+        // With the scanner set up, a barcode whose keys come under 20 ms apart is a scan: its product's add-to-sale dialog
+        // opens. F9 typed after a pause is the keyboard's and opens the cash payment.
+        [Fact]
+        public void ScannedBarcode_OpensItsProduct_AndF9TypedAfterStillWorks()
+        {
+            using (var main = MainWindowWithNewSale())
+            {
+                AppConfigManager.Model.BarcodeDeviceName = RawInput_dll.RawInput.ScannerDeviceName;
+                var sale = (SaleDetailForm)main.ActiveDocumentForm;
+                Answer(() => sale.AddOneQuantity(NoShpa(), ""), f => DialogResult.Cancel);
+                var lines = sale.gridView1.GridControl.Controls.OfType<DataGridView>().Single();
+                var keys = (IMessageFilter)typeof(MainForm).GetField("rawInput", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main);
+                void Press(Keys key, char c)
+                {
+                    foreach (var m in new[] { Message.Create(lines.Handle, 0x100, (IntPtr)key, IntPtr.Zero), Message.Create(lines.Handle, 0x102, (IntPtr)c, IntPtr.Zero) })
+                        if (c != 0 || m.Msg == 0x100) { var k = m; if (!keys.PreFilterMessage(ref k)) lines.WindowTarget.OnMessage(ref k); }
+                }
+                try
+                {
+                    var scan = Answer(() => { foreach (var c in "4780000000028\r") Press(c == '\r' ? Keys.Return : (Keys)c, c); }, f => DialogResult.Cancel);
+                    Assert.Contains(scan, f => f is AddToSaleDetailView d && d.Model.ProductName == "Аспирин 100 мг №20");
+                    Thread.Sleep(50);
+                    Assert.Contains(Answer(() => Press(Keys.F9, '\0'), f => DialogResult.Cancel), f => f is PaymentForm);
+                }
+                finally { AppConfigManager.Model.BarcodeDeviceName = ""; }
+            }
+        }
+
         // "Нет" at «Вы хотите закрыть программу?» leaves the main window working: a batch from the stock panel
         // still goes into the open sale.
         [Fact]
