@@ -258,9 +258,15 @@ namespace BelriRa.Tests
 
         // Behind the licence check, as Program.Main goes on: the seeded user logs in as the login button does,
         // the configuration and permissions load, the main window opens and its new-sale item opens a sale tab.
+        // Earlier tests' unfinished sales are parked, so the window restores none of them over the new sale.
         MainForm MainWindowWithNewSale()
         {
             OpenShift();
+            using (var db = new QuameniaKassaContext())
+            {
+                foreach (var open in db.Sales.Where(s => s.SaleState == SaleState.Open)) open.SaleState = SaleState.Delay;
+                db.SaveChanges();
+            }
             MainWindowTests.LogInAsProgramDoes();
             MainForm main = null;
             // The services the main window reaches at start are not all there; their error boxes are closed.
