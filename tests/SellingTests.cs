@@ -120,6 +120,67 @@ namespace BelriRa.Tests
             }
         }
 
+        // The add-to-sale dialog: a pack count emptied with Backspace is 0 packs, not an error that ends in the exit question.
+        [Fact]
+        public void AddToSale_EmptiedPackCount_IsZeroPacks()
+        {
+            using (var view = new AddToSaleDetailView())
+            {
+                view.LoadInfo(NoShpa());
+                view.Show();
+                var packs = (DevExpress.XtraEditors.SpinEdit)typeof(AddToSaleDetailView).GetField("packageCountEdit", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(view);
+                packs.EditValue = 2m;
+                packs.Controls.OfType<TextBox>().Single().Text = "";
+                Assert.Equal(0m, view.Quantity);
+            }
+        }
+
+        // F9 in the sale lines after a dialog opened from them closed (the cash payment, cancelled) opens the cash payment
+        // again through the main window's keys: the closed dialog gives the focus back to the lines.
+        [Fact]
+        public void F9InTheSaleLines_AfterADialog_OpensTheCashPayment()
+        {
+            using (var main = MainWindowWithNewSale())
+            {
+                var sale = (SaleDetailForm)main.ActiveDocumentForm;
+                Answer(() => sale.AddOneQuantity(NoShpa(), ""), f => DialogResult.Cancel);
+                var lines = sale.gridView1.GridControl.Controls.OfType<DataGridView>().Single();
+                lines.Focus();
+                Answer(sale.PaymentByCash, f => DialogResult.Cancel);
+                Assert.True(lines.Focused);
+                var f9 = Message.Create(lines.Handle, 0x100, (IntPtr)Keys.F9, IntPtr.Zero);
+                Assert.Contains(Answer(() => lines.WindowTarget.OnMessage(ref f9), f => DialogResult.Cancel), f => f is PaymentForm);
+            }
+        }
+
+        // With the scanner set up, a barcode whose keys come under 20 ms apart is a scan: its product's add-to-sale dialog
+        // opens. F9 typed after a pause is the keyboard's and opens the cash payment.
+        [Fact]
+        public void ScannedBarcode_OpensItsProduct_AndF9TypedAfterStillWorks()
+        {
+            using (var main = MainWindowWithNewSale())
+            {
+                AppConfigManager.Model.BarcodeDeviceName = RawInput_dll.RawInput.ScannerDeviceName;
+                var sale = (SaleDetailForm)main.ActiveDocumentForm;
+                Answer(() => sale.AddOneQuantity(NoShpa(), ""), f => DialogResult.Cancel);
+                var lines = sale.gridView1.GridControl.Controls.OfType<DataGridView>().Single();
+                var keys = (IMessageFilter)typeof(MainForm).GetField("rawInput", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main);
+                void Press(Keys key, char c)
+                {
+                    foreach (var m in new[] { Message.Create(lines.Handle, 0x100, (IntPtr)key, IntPtr.Zero), Message.Create(lines.Handle, 0x102, (IntPtr)c, IntPtr.Zero) })
+                        if (c != 0 || m.Msg == 0x100) { var k = m; if (!keys.PreFilterMessage(ref k)) lines.WindowTarget.OnMessage(ref k); }
+                }
+                try
+                {
+                    var scan = Answer(() => { foreach (var c in "4780000000028\r") Press(c == '\r' ? Keys.Return : (Keys)c, c); }, f => DialogResult.Cancel);
+                    Assert.Contains(scan, f => f is AddToSaleDetailView d && d.Model.ProductName == "Аспирин 100 мг №20");
+                    Thread.Sleep(50);
+                    Assert.Contains(Answer(() => Press(Keys.F9, '\0'), f => DialogResult.Cancel), f => f is PaymentForm);
+                }
+                finally { AppConfigManager.Model.BarcodeDeviceName = ""; }
+            }
+        }
+
         // "Нет" at «Вы хотите закрыть программу?» leaves the main window working: a batch from the stock panel
         // still goes into the open sale.
         [Fact]
@@ -153,16 +214,80 @@ namespace BelriRa.Tests
         }
 
         // The sales journal, once a return is made, asks the main window to open the unfinished documents: an unfinished
-        // sale opens as a tab.
+        // sale and the return open as tabs, the sale already open is not opened a second time, and a second return asks
+        // again with no error.
         [Fact]
         public void UnfinishedDocuments_OpenAsTabsWhenAsked()
         {
+            var paid = new[] { PaidSale(out _), PaidSale(out _) };
             using (var main = MainWindowWithNewSale())
             using (var unfinished = new SaleDetailForm())
             {
-                Answer(PubSub.LoadNotClosedDocuments, f => DialogResult.OK);
+                var open = main.ActiveDocumentForm;
+                foreach (var saleId in paid)
+                {
+                    new SaleSearchViewModel(null).ReturnSale(saleId);
+                    Answer(PubSub.LoadNotClosedDocuments, f => DialogResult.OK);
+                }
                 Assert.Contains(main.MdiChildren, f => f.Text == unfinished.Text);
+                Assert.Single(main.MdiChildren, f => f.Text == open.Text);
+                Assert.Equal(2, main.MdiChildren.OfType<ReturnDetailForm>().Count());
+                // The returns are deleted (the journal's Отменить возврат), so later main windows open none.
+                foreach (var saleId in paid)
+                    new SaleSearchViewModel(null).CancelReturnSale(saleId);
             }
+        }
+
+        // A paid sale returned from the sales journal and paid back from its return tab in cash (F9, the button): the return
+        // closes with its negative sum paid in cash, the stock comes back and the journal shows the sale returned.
+        [Fact]
+        public void Return_PaidBackInCash_ClosesWithTheNegativeSumInCash_AndTheStockBack()
+        {
+            var (saleId, returnId) = ReturnPaidBack(false, PaymentTypeEnum.Humo, out var rest);
+            using (var db = new QuameniaKassaContext())
+            {
+                Assert.Equal((SaleState.Close, SaleState.Returned), (db.Sales.Find(returnId).SaleState, db.Sales.Find(saleId).SaleState));
+                var paid = db.SalePayments.Single(p => p.SaleId == returnId);
+                Assert.Equal(((int)PaymentTypeEnum.Naqt, -3 * rest.PriceSales), (paid.PaymentTypeId, paid.Amount));
+                Assert.Equal(rest.Quantity, new BatchRestService(db).GetBatchRest(rest.BatchId).Quantity);
+            }
+        }
+
+        // Paid back by card (F11): the refund is written under the card's type.
+        [Fact]
+        public void Return_PaidBackByCard_WritesTheCardType()
+        {
+            var (_, returnId) = ReturnPaidBack(true, PaymentTypeEnum.Uzcard, out var rest);
+            using (var db = new QuameniaKassaContext())
+            {
+                var paid = db.SalePayments.Single(p => p.SaleId == returnId);
+                Assert.Equal(((int)PaymentTypeEnum.Uzcard, -3 * rest.PriceSales), (paid.PaymentTypeId, paid.Amount));
+            }
+        }
+
+        // A sale of three packs of Аспирин paid in cash, as PaymentForm confirms it. Gives the sale and the batch before it.
+        static Guid PaidSale(out RestModel rest)
+        {
+            var sale = SaleTests.ParkedSale(out rest);
+            var payment = new SalePaymentViewModel(null, PaymentTypeEnum.Naqt);
+            payment.Load(sale.Model.Id);
+            payment.Cash = payment.Amount;
+            payment.ConfirmPayment();
+            return sale.Model.Id;
+        }
+
+        // The journal's Возврат on a paid sale, then the return tab's payment form answered with its OK.
+        (Guid, Guid) ReturnPaidBack(bool byCard, PaymentTypeEnum card, out RestModel rest)
+        {
+            var saleId = PaidSale(out rest);
+            OpenShift();
+            new SaleSearchViewModel(null).ReturnSale(saleId);
+            Guid returnId;
+            using (var db = new QuameniaKassaContext())
+                returnId = db.Sales.Single(s => s.ParentId == saleId).Id;
+            using (var tab = new ReturnDetailForm(returnId))
+                Answer(() => tab.ShowCancelPaymentForm(byCard, card), f => { f.AcceptButton?.PerformClick(); return DialogResult.OK; });
+            return (saleId, returnId);
         }
 
         Shift shift;
@@ -178,9 +303,15 @@ namespace BelriRa.Tests
 
         // Behind the licence check, as Program.Main goes on: the seeded user logs in as the login button does,
         // the configuration and permissions load, the main window opens and its new-sale item opens a sale tab.
+        // Earlier tests' unfinished sales are parked, so the window restores none of them over the new sale.
         MainForm MainWindowWithNewSale()
         {
             OpenShift();
+            using (var db = new QuameniaKassaContext())
+            {
+                foreach (var open in db.Sales.Where(s => s.SaleState == SaleState.Open)) open.SaleState = SaleState.Delay;
+                db.SaveChanges();
+            }
             MainWindowTests.LogInAsProgramDoes();
             MainForm main = null;
             // The services the main window reaches at start are not all there; their error boxes are closed.
