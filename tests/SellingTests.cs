@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -47,8 +48,8 @@ namespace BelriRa.Tests
             }
         }
 
-        // F2's prescription, ticked and taken into the sale, goes with the line added next: the line's prescription is stored,
-        // for the payment to issue it.
+        // F2's prescription, ticked and taken into the sale, goes with the line added next: checked at DMED, the line's
+        // prescription is stored for the payment to issue it.
         [Fact]
         public void Prescription_GoesWithTheLineAddedNext()
         {
@@ -56,14 +57,25 @@ namespace BelriRa.Tests
             DmedApiClient.ResetInstance();
             var search = new BelriRa.FormPrescription.Helpers.DrugViewModel();
             search.Load("ACTIVE", "30101900000011", false);
-            using (var sale = NewSale())
+            var cwd = Environment.CurrentDirectory; // the DMED client writes its request log under the working folder
+            Environment.CurrentDirectory = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "belrira-dmed-" + Guid.NewGuid().ToString("N"))).FullName;
+            try
             {
-                sale.Show();
-                sale.SetPrescription(search.Items.Where(p => p.Id == 101).ToList());
-                Answer(() => sale.AddOneQuantity(NoShpa(), ""), f => DialogResult.OK);
-                var line = (SaleItemModel)sale.gridView1.GetRow(sale.gridView1.RowCount - 1);
-                using (var db = new QuameniaKassaContext())
-                    Assert.Contains(db.DmedPrescriptions.Where(d => d.SaleItemId == line.Id).ToList(), d => d.PrescriptionId == "101");
+                using (var sale = NewSale())
+                {
+                    sale.Show();
+                    sale.SetPrescription(search.Items.Where(p => p.Id == 101).ToList());
+                    // the line then focused refuses its quantity dialog while a prescription is open (the hidden string 114280)
+                    Answer(() => sale.AddOneQuantity(NoShpa(), ""), f => DialogResult.OK);
+                    var line = (SaleItemModel)sale.gridView1.GetRow(sale.gridView1.RowCount - 1);
+                    using (var db = new QuameniaKassaContext())
+                        Assert.Contains(db.DmedPrescriptions.Where(d => d.SaleItemId == line.Id).ToList(), d => d.PrescriptionId == "101");
+                }
+            }
+            finally
+            {
+                Directory.Delete(Environment.CurrentDirectory, true);
+                Environment.CurrentDirectory = cwd;
             }
         }
 

@@ -1,4 +1,4 @@
-// Stands in for the back-office sync: writes the register info, branches, a customer with a loyalty card, user, permissions, payment types, stock and settings it would deliver.
+// Stands in for the back-office sync: writes the register info, branches, a customer with a loyalty card, user, permissions, payment types, stock (with its drug register ids) and settings it would deliver.
 using System;
 using System.IO;
 using LanvoLix;
@@ -82,6 +82,8 @@ namespace SyncSeed
             {
                 var product = new Product { Id = Guid.NewGuid(), Name = name, Barcode = barcode, UnitId = unit.Id, PieceCount = 10, MXIK = mxik, MeldevioPackageCode = packageCode, MeldevioPackageName = "упаковка" };
                 db.Products.Add(product);
+                // its drug in the drug register (UzPharmInfo), by which DMED checks the drug of a prescription
+                db.UzPharmInfos.Add(new UzPharmInfo { boxGroupId = db.UzPharmInfos.Local.Count + 1, linkedProductGuid = product.Id });
                 var batch = new Batch { Id = Guid.NewGuid(), ProductId = product.Id, supplyItemId = Guid.NewGuid(), BuyPrice = price * 0.8m, SalePrice = price, VAT = 12,
                     Series = "A1", SupplierName = "Поставщик", StartQuantity = 20, ShelfLife = now.AddYears(2), StartTime = now, UpdatedTimeStamp = now };
                 db.Batchs.Add(batch);

@@ -159,16 +159,17 @@ namespace BelriRa.Views.DMED
         {
             // The path is relative, so the folder lands under the process's current working
             // directory, which is not necessarily the executable's folder. One folder is made per
-            // day, for example debug\Logs\DMED\05.03.2024.
-            string path = @"debug\Logs\DMED\" + DateTime.Today.ToString("dd.MM.yyyy");
+            // day, for example debug\Logs\DMED\05.03.2024 (joined with the system's separator, as
+            // Mono takes a backslash for part of a folder name when it creates the folder).
+            string path = Path.Combine("debug", "Logs", "DMED", DateTime.Today.ToString("dd.MM.yyyy"));
             DirectoryInfo directoryInfo = new DirectoryInfo(path);
             if(!directoryInfo.Exists)
             {
                 directoryInfo.Create();
             }
             // Files are named by tick count, so two entries written within the same tick overwrite
-            // each other. The escaped "\\" adds a doubled separator, which Windows accepts.
-            File.WriteAllText(path + @"\\" + DateTime.Now.Ticks.ToString() + ".json", json);
+            // each other.
+            File.WriteAllText(Path.Combine(path, DateTime.Now.Ticks.ToString() + ".json"), json);
         }
     }
 }
