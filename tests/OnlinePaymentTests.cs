@@ -84,30 +84,33 @@ namespace BelriRa.Tests
             }
         }
 
-        // The Xazna settings (the login window's settings): the API key typed and saved with Сохранить is in the settings file,
-        // and the window closes with no error.
+        // The Xazna settings (the login window's settings): the window shows the saved API key, and the key typed over it and
+        // saved with Сохранить is in the settings file; the window closes with no error.
         [Fact]
-        public void XaznaSettings_SaveTheTypedKey()
+        public void XaznaSettings_ShowTheSavedKey_AndSaveTheTypedOne()
         {
             var cwd = Environment.CurrentDirectory;
             Environment.CurrentDirectory = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "belrira-" + Guid.NewGuid().ToString("N"))).FullName;
             try
             {
-                new XaznaSettingsViewModel(null).SaveSettings(); // saved once before, so the window finds its file
+                var saved = new XaznaSettingsViewModel(null);
+                saved.Settings.secretKey = "key-0";
+                saved.SaveSettings();
                 using (var form = new XaznaSettingsForm())
                 {
+                    object shown = null;
                     var errors = SellingTests.Answer(() =>
                     {
                         form.Show();
                         var key = Controls(form).OfType<DevExpress.XtraEditors.TextEdit>().Single(e => e.Name == "apiKeyTextEdit");
+                        shown = key.EditValue;
                         key.EditValue = "key-1";
                         key.DoValidate(); // as the cashier leaves the box
                         Controls(form).OfType<DevExpress.XtraEditors.SimpleButton>().Single(b => b.Text == "Сохранить").PerformClick();
                     }, f => DialogResult.OK);
                     Assert.Empty(errors);
-                    Assert.Equal(DialogResult.OK, form.DialogResult);
+                    Assert.Equal(("key-0", DialogResult.OK), (shown, form.DialogResult));
                 }
-                var saved = new XaznaSettingsViewModel(null);
                 saved.LoadSettings();
                 Assert.Equal("key-1", saved.Settings.secretKey);
             }

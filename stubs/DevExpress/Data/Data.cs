@@ -105,6 +105,7 @@ namespace DevExpress.Data.Helpers
                 Renaming = true; child.DataMember = ""; Renaming = false;
                 child.DataMember = member;
                 child.ResumeBinding();
+                child.ResetBindings(false); // and then show the new item's values
             };
         }
     }
