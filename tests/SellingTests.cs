@@ -75,6 +75,23 @@ namespace BelriRa.Tests
             }
         }
 
+        // The add-to-sale dialog shows its pack count, no other window of its layout (a group's frame) over it, and its OK button.
+        [Fact]
+        public void AddToSale_PackCountAndOk_AreInSight()
+        {
+            using (var view = new AddToSaleDetailView())
+            {
+                view.LoadInfo(NoShpa());
+                view.Show();
+                var pack = (Control)Field(view, "packageCountEdit");
+                Assert.DoesNotContain(pack.Parent.Controls.Cast<Control>(), c => c != pack && c.Visible && c.Bounds.IntersectsWith(pack.Bounds));
+                var ok = (Control)Field(view, "btnOk");
+                Assert.True(ok.Parent.ClientRectangle.Contains(ok.Bounds), $"{ok.Bounds} outside {ok.Parent.ClientRectangle}");
+            }
+        }
+
+        static object Field(object o, string name) => o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+
         // "Нет" at «Вы хотите закрыть программу?» leaves the main window working: a batch from the stock panel
         // still goes into the open sale.
         [Fact]

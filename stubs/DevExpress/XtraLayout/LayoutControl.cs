@@ -30,12 +30,13 @@ namespace DevExpress.XtraLayout
     public class OptionsCustomizationForm { public Rectangle? DesignTimeCustomizationFormPositionAndSize { get; set; } }
 
     /// <summary>Lays out Root: each item's rectangle comes from its designer Location/Size, widened in proportion and
-    /// stretched down when the control is larger than designed; groups become group boxes, tabbed groups tab strips.</summary>
+    /// stretched down when the control is larger than designed; groups get painted frames, tabbed groups tab strips.</summary>
     public class LayoutControl : ContainerControl, ISupportInitialize
     {
         LayoutControlGroup root;
         bool initializing, syncingTabs;
         readonly Dictionary<BaseLayoutItem, Control> decor = new Dictionary<BaseLayoutItem, Control>();
+        readonly Dictionary<LayoutControlGroup, (Rectangle r, string text)> frames = new Dictionary<LayoutControlGroup, (Rectangle r, string text)>();
 
         public LayoutControl() { AutoScroll = true; Root = new LayoutControlGroup { GroupBordersVisible = false }; }
 
@@ -76,12 +77,29 @@ namespace DevExpress.XtraLayout
         {
             if (initializing || root == null) { base.OnLayout(e); return; }
             foreach (var hidden in HiddenItems) Place(hidden, Rectangle.Empty, false);
-            var min = AutoScrollMinSize = new Size(root.Size.Width, root.Size.Height - Collapse(root) + Grow(root).net);
+            // The layout widens so that each shown control gets its own minimum width.
+            double wide = root.All().OfType<LayoutControlItem>().Where(i => i.Visible && i.Control != null && i.Size.Width > 0).Select(i => (i.Control.MinimumSize.Width + 4.0) / i.Size.Width).DefaultIfEmpty(1).Max();
+            int full = root.Size.Height - Collapse(root) + Grow(root).net;
+            var min = AutoScrollMinSize = new Size((int)(root.Size.Width * Math.Max(1, wide)), full);
             // Leave room for the scroll bar the other direction brings, so it does not bring a second one.
             var p = AutoScrollPosition; var c = ClientSize;
             int w = c.Width - (min.Height > c.Height ? SystemInformation.VerticalScrollBarWidth : 0), h = c.Height - (min.Width > c.Width ? SystemInformation.HorizontalScrollBarHeight : 0);
             Place(root, new Rectangle(p.X, p.Y, Math.Max(w, min.Width), Math.Max(h, min.Height)), true);
+            // A dialog the layout fills opens (once scaled, when its window is made) large enough for what its controls need under Mono.
+            if (Parent is Form f && Dock == DockStyle.Fill && f.IsHandleCreated && !f.IsMdiChild && f.WindowState == FormWindowState.Normal)
+                f.ClientSize += new Size(Math.Max(0, min.Width - ClientSize.Width), Math.Max(0, full - ClientSize.Height));
+            Invalidate();
             base.OnLayout(e);
+        }
+
+        // The controls' own heights (fonts put on as their windows are made) are known only now.
+        protected override void OnCreateControl() { base.OnCreateControl(); PerformLayout(); }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            foreach (var (r, text) in frames.Values)
+                GroupBoxRenderer.DrawGroupBox(e.Graphics, new Rectangle(r.X + AutoScrollPosition.X, r.Y + AutoScrollPosition.Y, r.Width, r.Height), text, Font, System.Windows.Forms.VisualStyles.GroupBoxState.Normal);
         }
 
         T Decor<T>(BaseLayoutItem item) where T : Control, new()
@@ -91,7 +109,7 @@ namespace DevExpress.XtraLayout
                 decor[item] = c = new T();
                 Controls.Add(c);
                 if (c is TabControl tabs) tabs.SelectedIndexChanged += (s, e) => { if (tabs.SelectedTab != null && !syncingTabs) ((TabbedControlGroup)item).SelectedTabPage = (LayoutControlGroup)tabs.SelectedTab.Tag; };
-                if (c is GroupBox || c is TabControl) c.SendToBack(); else c.BringToFront();
+                if (c is TabControl) c.SendToBack(); else c.BringToFront();
             }
             return (T)c;
         }
@@ -121,11 +139,9 @@ namespace DevExpress.XtraLayout
             }
             else if (item is LayoutControlGroup g)
             {
-                if (g.GroupBordersVisible && g != root)
-                {
-                    var box = Decor<GroupBox>(g);
-                    box.Text = g.TextVisible ? g.Text : ""; box.Bounds = r; box.Visible = shown;
-                }
+                // Group frames are painted, not child windows: Mono stacks a window made after its siblings above them.
+                if (g.GroupBordersVisible && g != root && shown) frames[g] = (new Rectangle(r.X - AutoScrollPosition.X, r.Y - AutoScrollPosition.Y, r.Width, r.Height), g.TextVisible ? g.Text : "");
+                else frames.Remove(g);
                 PlaceChildren(g, r, shown);
             }
             else if (item is SimpleLabelItem sl)
