@@ -90,6 +90,21 @@ namespace BelriRa.Tests
             }
         }
 
+        // The sale tab, in the room it gets in a 1280×1024 main window: its lines take the room of the hidden payments
+        // group, up to the payments beside them, and the footer below them is in sight.
+        [Fact]
+        public void SaleLines_TakeTheRoomOfTheHiddenPayments()
+        {
+            using (var sale = NewSale())
+            {
+                sale.Show();
+                sale.Size = new System.Drawing.Size(1276, 520);
+                Assert.InRange(((Control)Field(sale, "gridControlPayments")).Left - sale.gridView1.GridControl.Right, 0, 20);
+                var footer = (Control)Field(sale, "panelControlFooter");
+                Assert.True(footer.Parent.ClientRectangle.Contains(footer.Bounds), $"{footer.Bounds} outside {footer.Parent.ClientRectangle}");
+            }
+        }
+
         static object Field(object o, string name) => o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
 
         // "Нет" at «Вы хотите закрыть программу?» leaves the main window working: a batch from the stock panel

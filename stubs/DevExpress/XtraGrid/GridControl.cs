@@ -49,6 +49,15 @@ namespace DevExpress.XtraGrid
         public void BeginInit() => initializing = true;
         public void EndInit() { initializing = false; Bind(); }
         protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); (mainView as GridView)?.RefreshData(); }
+
+        // Column widths follow the form when it scales to another font or DPI, as the designer's other sizes do (once: Mono
+        // scales a control's location and size in two calls, and the location alone of one a layout places).
+        protected override void ScaleControl(SizeF factor, BoundsSpecified specified)
+        {
+            base.ScaleControl(factor, specified);
+            if ((specified & BoundsSpecified.X) != 0 && mainView is GridView view)
+                foreach (var column in view.Columns) column.Width = (int)Math.Round(column.Width * factor.Width);
+        }
         protected override void Dispose(bool disposing) { if (disposing) (mainView as GridView)?.Detach(); base.Dispose(disposing); }
 
         public void ExportToXlsx(string path) => (mainView as GridView)?.ExportToXlsx(path);

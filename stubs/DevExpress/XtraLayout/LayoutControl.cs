@@ -80,7 +80,7 @@ namespace DevExpress.XtraLayout
             // The layout widens so that each shown control gets its own minimum width.
             double wide = root.All().OfType<LayoutControlItem>().Where(i => i.Visible && i.Control != null && i.Size.Width > 0).Select(i => (i.Control.MinimumSize.Width + 4.0) / i.Size.Width).DefaultIfEmpty(1).Max();
             int full = root.Size.Height - Collapse(root) + Grow(root).net;
-            var min = AutoScrollMinSize = new Size((int)(root.Size.Width * Math.Max(1, wide)), full);
+            var min = AutoScrollMinSize = new Size((int)(root.Size.Width * Math.Max(1, wide)), Math.Max(Math.Min(full, ClientSize.Height), full - Give(root)));
             // Leave room for the scroll bar the other direction brings, so it does not bring a second one.
             var p = AutoScrollPosition; var c = ClientSize;
             int w = c.Width - (min.Height > c.Height ? SystemInformation.VerticalScrollBarWidth : 0), h = c.Height - (min.Width > c.Width ? SystemInformation.HorizontalScrollBarHeight : 0);
@@ -187,14 +187,14 @@ namespace DevExpress.XtraLayout
 
         // The least height an item's control shows its content in under Mono, whose controls need more than the scaled
         // designer sizes leave: a one-line editor's box keeps its own height, a button draws its caption only with room
-        // for the text inside its 4-px frame. The item's padding gives way first.
+        // for the text inside its 4-px frame, any control its minimum height. The item's padding gives way first.
         static int Need(LayoutControlItem li)
         {
             var c = li.Control;
             var box = c is XtraEditors.BaseEdit && c.Controls.Count > 0 ? c.Controls[0] : null;
             int need = c is ButtonBase ? TextRenderer.MeasureText(c.Text, c.Font).Height + 8
                 : box is TextBoxBase t && !t.Multiline || box is ComboBox || box is DateTimePicker ? box.Height : 0;
-            return need + (li.TextVisible && li.TextLocation == DevExpress.Utils.Locations.Top ? li.TextSize.Height + li.Distance(2) : 0);
+            return Math.Max(need, c.MinimumSize.Height) + (li.TextVisible && li.TextLocation == DevExpress.Utils.Locations.Top ? li.TextSize.Height + li.Distance(2) : 0);
         }
 
         // Rows whose controls need more height grow (steps down by the growth below their bottoms); empty space items alone
@@ -214,6 +214,10 @@ namespace DevExpress.XtraLayout
             return (steps, left);
         }
 
+        // The height an item gives up when its layout is too low: a grid keeps 60 px of its rows.
+        static int Give(BaseLayoutItem i) => i is LayoutControlItem li && li.Control is XtraGrid.GridControl ? Math.Max(0, i.Size.Height - 60)
+            : i is LayoutControlGroup g ? g.Items.Where(o => o.Visibility == LayoutVisibility.Always).Select(Give).DefaultIfEmpty(0).Max() : 0;
+
         void PlaceChildren(LayoutControlGroup g, Rectangle r, bool shown)
         {
             var ext = Extent(g.Items);
@@ -222,12 +226,21 @@ namespace DevExpress.XtraLayout
             int closed = Shift(int.MaxValue);
             var inner = Inner(r, new Size(g.Size.Width, g.Size.Height - closed), new Size(ext.Width, ext.Height - closed), g.GroupBordersVisible && g != root ? 20 : 0);
             double sx = ext.Width > 0 ? Math.Max(1, (double)inner.Width / ext.Width) : 1;
+            // A hidden item with nothing shown over it gives its columns to the items beside it in its rows.
+            var holes = g.Items.Where(o => o.Visibility != LayoutVisibility.Always && !g.Items.Any(s => s.Visibility == LayoutVisibility.Always && new Rectangle(s.Location, s.Size).IntersectsWith(new Rectangle(o.Location, o.Size)))).ToList();
             var (steps, net) = Grow(g);
+            // With too little room the tallest grid (or group holding one) gives up height.
+            var giver = g.Items.Where(i => i.Visibility == LayoutVisibility.Always).OrderByDescending(Give).FirstOrDefault();
+            int shortage = Math.Min(ext.Height - closed + net - inner.Height, giver == null ? 0 : Give(giver));
+            if (shortage > 0) steps.Add((giver.Location.Y + giver.Size.Height, -shortage));
             int Move(int y) => steps.Where(s => s.y <= y).Sum(s => s.d);
             int extraH = Math.Max(0, inner.Height - (ext.Height - closed) - net);
             foreach (var item in g.Items)
             {
-                int x = inner.X + (int)(item.Location.X * sx), right = inner.X + (int)((item.Location.X + item.Size.Width) * sx);
+                var band = holes.Where(o => o != item && o.Location.Y <= item.Location.Y && item.Location.Y + item.Size.Height <= o.Location.Y + o.Size.Height).ToList();
+                int Left(int at) => at - band.Where(o => o.Location.X + o.Size.Width <= at).Sum(o => o.Size.Width);
+                double k = sx * ext.Width / Math.Max(1, Left(ext.Width));
+                int x = inner.X + (int)(Left(item.Location.X) * k), right = inner.X + (int)(Left(item.Location.X + item.Size.Width) * k);
                 int top = item.Location.Y, bottom = top + item.Size.Height, h = item.Size.Height - Collapse(item) + Move(bottom) - Move(top) + (bottom >= ext.Height ? extraH : 0);
                 Place(item, new Rectangle(x, inner.Y + top - Shift(top) + Move(top), right - x, h), shown);
             }
