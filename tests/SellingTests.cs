@@ -105,6 +105,18 @@ namespace BelriRa.Tests
             }
         }
 
+        // F9's payment form shows the sum to pay: its label is as high as a line of its 25-pt font.
+        [Fact]
+        public void PaymentForm_ShowsTheSumToPay()
+        {
+            using (var sale = NewSale())
+            {
+                Label sum = null;
+                Answer(sale.PaymentByCash, f => { if (f is PaymentForm) sum = (Label)Field(f, "lblAmount"); return DialogResult.Cancel; });
+                Assert.True(sum.Height >= sum.PreferredHeight, $"{sum.Height} < {sum.PreferredHeight}");
+            }
+        }
+
         static object Field(object o, string name) => o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
 
         // "Нет" at «Вы хотите закрыть программу?» leaves the main window working: a batch from the stock panel

@@ -187,12 +187,12 @@ namespace DevExpress.XtraLayout
 
         // The least height an item's control shows its content in under Mono, whose controls need more than the scaled
         // designer sizes leave: a one-line editor's box keeps its own height, a button draws its caption only with room
-        // for the text inside its 4-px frame, any control its minimum height. The item's padding gives way first.
+        // for the text inside its 4-px frame, a label a line of its font, any control its minimum height. The item's padding gives way first.
         static int Need(LayoutControlItem li)
         {
             var c = li.Control;
             var box = c is XtraEditors.BaseEdit && c.Controls.Count > 0 ? c.Controls[0] : null;
-            int need = c is ButtonBase ? TextRenderer.MeasureText(c.Text, c.Font).Height + 8
+            int need = c is ButtonBase ? TextRenderer.MeasureText(c.Text, c.Font).Height + 8 : c is Label label ? label.PreferredHeight
                 : box is TextBoxBase t && !t.Multiline || box is ComboBox || box is DateTimePicker ? box.Height : 0;
             return Math.Max(need, c.MinimumSize.Height) + (li.TextVisible && li.TextLocation == DevExpress.Utils.Locations.Top ? li.TextSize.Height + li.Distance(2) : 0);
         }
