@@ -136,6 +136,50 @@ namespace BelriRa.Tests
             }
         }
 
+        // The add-to-sale dialog shows its pack count, no other window of its layout (a group's frame) over it, and its OK button.
+        [Fact]
+        public void AddToSale_PackCountAndOk_AreInSight()
+        {
+            using (var view = new AddToSaleDetailView())
+            {
+                view.LoadInfo(NoShpa());
+                view.Show();
+                var pack = (Control)Field(view, "packageCountEdit");
+                Assert.DoesNotContain(pack.Parent.Controls.Cast<Control>(), c => c != pack && c.Visible && c.Bounds.IntersectsWith(pack.Bounds));
+                var ok = (Control)Field(view, "btnOk");
+                Assert.True(ok.Parent.ClientRectangle.Contains(ok.Bounds), $"{ok.Bounds} outside {ok.Parent.ClientRectangle}");
+            }
+        }
+
+        // The sale tab, in the room it gets in a 1280×1024 main window: its lines take the room of the hidden payments
+        // group, up to the payments beside them, and the footer below them is in sight.
+        [Fact]
+        public void SaleLines_TakeTheRoomOfTheHiddenPayments()
+        {
+            using (var sale = NewSale())
+            {
+                sale.Show();
+                sale.Size = new System.Drawing.Size(1276, 520);
+                Assert.InRange(((Control)Field(sale, "gridControlPayments")).Left - sale.gridView1.GridControl.Right, 0, 20);
+                var footer = (Control)Field(sale, "panelControlFooter");
+                Assert.True(footer.Parent.ClientRectangle.Contains(footer.Bounds), $"{footer.Bounds} outside {footer.Parent.ClientRectangle}");
+            }
+        }
+
+        // F9's payment form shows the sum to pay: its label is as high as a line of its 25-pt font.
+        [Fact]
+        public void PaymentForm_ShowsTheSumToPay()
+        {
+            using (var sale = NewSale())
+            {
+                Label sum = null;
+                Answer(sale.PaymentByCash, f => { if (f is PaymentForm) sum = (Label)Field(f, "lblAmount"); return DialogResult.Cancel; });
+                Assert.True(sum.Height >= sum.PreferredHeight, $"{sum.Height} < {sum.PreferredHeight}");
+            }
+        }
+
+        static object Field(object o, string name) => o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+
         // "Нет" at «Вы хотите закрыть программу?» leaves the main window working: a batch from the stock panel
         // still goes into the open sale.
         [Fact]
