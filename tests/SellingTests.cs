@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -47,6 +48,37 @@ namespace BelriRa.Tests
             }
         }
 
+        // F2's prescription, ticked and taken into the sale, goes with the line added next: checked at DMED, the line's
+        // prescription is stored for the payment to issue it.
+        [Fact]
+        public void Prescription_GoesWithTheLineAddedNext()
+        {
+            AppSettingsManager.Manager.Save(SettingsNameEnum.DMED, new DMEDModel { Enable = true, PharmacyId = 7, TOKEN = "token", ApiUrl = StandIns.Address + "v1.1/" });
+            DmedApiClient.ResetInstance();
+            var search = new BelriRa.FormPrescription.Helpers.DrugViewModel();
+            search.Load("ACTIVE", "30101900000011", false);
+            var cwd = Environment.CurrentDirectory; // the DMED client writes its request log under the working folder
+            Environment.CurrentDirectory = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "belrira-dmed-" + Guid.NewGuid().ToString("N"))).FullName;
+            try
+            {
+                using (var sale = NewSale())
+                {
+                    sale.Show();
+                    sale.SetPrescription(search.Items.Where(p => p.Id == 101).ToList());
+                    // the line then focused refuses its quantity dialog while a prescription is open (the hidden string 114280)
+                    Answer(() => sale.AddOneQuantity(NoShpa(), ""), f => DialogResult.OK);
+                    var line = (SaleItemModel)sale.gridView1.GetRow(sale.gridView1.RowCount - 1);
+                    using (var db = new QuameniaKassaContext())
+                        Assert.Contains(db.DmedPrescriptions.Where(d => d.SaleItemId == line.Id).ToList(), d => d.PrescriptionId == "101");
+                }
+            }
+            finally
+            {
+                Directory.Delete(Environment.CurrentDirectory, true);
+                Environment.CurrentDirectory = cwd;
+            }
+        }
+
         // A right click on a sale line opens the line's discount dialog.
         [Fact]
         public void RightClickOnALine_OpensItsDiscount()
@@ -59,6 +91,31 @@ namespace BelriRa.Tests
                 var mouseDown = typeof(DataGridView).GetMethod("OnCellMouseDown", BindingFlags.NonPublic | BindingFlags.Instance);
                 var rightClick = new DataGridViewCellMouseEventArgs(1, 0, 1, 1, new MouseEventArgs(MouseButtons.Right, 1, 1, 1, 0));
                 Assert.Contains(Answer(() => mouseDown.Invoke(rows, new object[] { rightClick }), f => DialogResult.Cancel), f => f is SetDiscountForm);
+            }
+        }
+
+        // The line's discount dialog shows the line's price and sum; a discount typed per unit lowers the sum.
+        [Fact]
+        public void LineDiscount_ShowsThePriceAndTheSumLessTheDiscount()
+        {
+            using (var sale = NewSale())
+            {
+                sale.Show();
+                Application.DoEvents();
+                var rows = sale.gridView1.GridControl.Controls.OfType<DataGridView>().Single();
+                var mouseDown = typeof(DataGridView).GetMethod("OnCellMouseDown", BindingFlags.NonPublic | BindingFlags.Instance);
+                var rightClick = new DataGridViewCellMouseEventArgs(1, 0, 1, 1, new MouseEventArgs(MouseButtons.Right, 1, 1, 1, 0));
+                var shown = new List<object>();
+                Answer(() => mouseDown.Invoke(rows, new object[] { rightClick }), f =>
+                {
+                    Func<string, DevExpress.XtraEditors.BaseEdit> edit = name => (DevExpress.XtraEditors.BaseEdit)typeof(SetDiscountForm).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+                    shown.Add(edit("priceTextEdit").EditValue);
+                    edit("formattedDiscountSumCalcEdit").EditValue = 1000m;
+                    edit("formattedDiscountSumCalcEdit").DoValidate(); // as the cashier leaves the box
+                    shown.Add(edit("totalSumCalcEdit").EditValue);
+                    return DialogResult.Cancel;
+                });
+                Assert.Equal(new object[] { 21000m, 20000m }, shown);
             }
         }
 
@@ -359,7 +416,7 @@ namespace BelriRa.Tests
         }
 
         // Runs the job; each modal window it opens is answered and listed.
-        static List<Form> Answer(Action job, Func<Form, DialogResult> answer)
+        internal static List<Form> Answer(Action job, Func<Form, DialogResult> answer)
         {
             var seen = new List<Form>();
             using (var timer = new System.Windows.Forms.Timer { Interval = 50 })
