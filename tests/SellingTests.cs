@@ -79,22 +79,8 @@ namespace BelriRa.Tests
             }
         }
 
-        // A right click on a sale line opens the line's discount dialog.
-        [Fact]
-        public void RightClickOnALine_OpensItsDiscount()
-        {
-            using (var sale = NewSale())
-            {
-                sale.Show();
-                Application.DoEvents();
-                var rows = sale.gridView1.GridControl.Controls.OfType<DataGridView>().Single();
-                var mouseDown = typeof(DataGridView).GetMethod("OnCellMouseDown", BindingFlags.NonPublic | BindingFlags.Instance);
-                var rightClick = new DataGridViewCellMouseEventArgs(1, 0, 1, 1, new MouseEventArgs(MouseButtons.Right, 1, 1, 1, 0));
-                Assert.Contains(Answer(() => mouseDown.Invoke(rows, new object[] { rightClick }), f => DialogResult.Cancel), f => f is SetDiscountForm);
-            }
-        }
-
-        // The line's discount dialog shows the line's price and sum; a discount typed per unit lowers the sum.
+        // A right click on a sale line opens the line's discount dialog, which shows the line's price and sum; a discount typed
+        // per unit lowers the sum.
         [Fact]
         public void LineDiscount_ShowsThePriceAndTheSumLessTheDiscount()
         {
@@ -106,15 +92,15 @@ namespace BelriRa.Tests
                 var mouseDown = typeof(DataGridView).GetMethod("OnCellMouseDown", BindingFlags.NonPublic | BindingFlags.Instance);
                 var rightClick = new DataGridViewCellMouseEventArgs(1, 0, 1, 1, new MouseEventArgs(MouseButtons.Right, 1, 1, 1, 0));
                 var shown = new List<object>();
-                Answer(() => mouseDown.Invoke(rows, new object[] { rightClick }), f =>
+                Assert.Contains(Answer(() => mouseDown.Invoke(rows, new object[] { rightClick }), f =>
                 {
-                    Func<string, DevExpress.XtraEditors.BaseEdit> edit = name => (DevExpress.XtraEditors.BaseEdit)typeof(SetDiscountForm).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+                    Func<string, DevExpress.XtraEditors.BaseEdit> edit = name => (DevExpress.XtraEditors.BaseEdit)Field(f, name);
                     shown.Add(edit("priceTextEdit").EditValue);
                     edit("formattedDiscountSumCalcEdit").EditValue = 1000m;
                     edit("formattedDiscountSumCalcEdit").DoValidate(); // as the cashier leaves the box
                     shown.Add(edit("totalSumCalcEdit").EditValue);
                     return DialogResult.Cancel;
-                });
+                }), f => f is SetDiscountForm);
                 Assert.Equal(new object[] { 21000m, 20000m }, shown);
             }
         }
@@ -127,7 +113,7 @@ namespace BelriRa.Tests
             {
                 view.LoadInfo(NoShpa());
                 view.Show();
-                ((DevExpress.XtraEditors.SpinEdit)typeof(AddToSaleDetailView).GetField("packageCountEdit", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(view)).EditValue = 2m;
+                ((DevExpress.XtraEditors.SpinEdit)Field(view, "packageCountEdit")).EditValue = 2m;
                 Assert.Equal(2m, view.Quantity);
             }
         }
@@ -140,7 +126,7 @@ namespace BelriRa.Tests
             {
                 view.LoadInfo(NoShpa());
                 view.Show();
-                var packs = (DevExpress.XtraEditors.SpinEdit)typeof(AddToSaleDetailView).GetField("packageCountEdit", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(view);
+                var packs = (DevExpress.XtraEditors.SpinEdit)Field(view, "packageCountEdit");
                 packs.EditValue = 2m;
                 packs.Controls.OfType<TextBox>().Single().Text = "";
                 Assert.Equal(0m, view.Quantity);
@@ -176,7 +162,7 @@ namespace BelriRa.Tests
                 var sale = (SaleDetailForm)main.ActiveDocumentForm;
                 Answer(() => sale.AddOneQuantity(NoShpa(), ""), f => DialogResult.Cancel);
                 var lines = sale.gridView1.GridControl.Controls.OfType<DataGridView>().Single();
-                var keys = (IMessageFilter)typeof(MainForm).GetField("rawInput", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main);
+                var keys = (IMessageFilter)Field(main, "rawInput");
                 void Press(Keys key, char c)
                 {
                     foreach (var m in new[] { Message.Create(lines.Handle, 0x100, (IntPtr)key, IntPtr.Zero), Message.Create(lines.Handle, 0x102, (IntPtr)c, IntPtr.Zero) })
@@ -386,7 +372,7 @@ namespace BelriRa.Tests
             typeof(MainForm).GetMethod("DisposeResources", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, null);
 
         internal static DevExpress.XtraBars.BarItem NewSaleItem(MainForm main) =>
-            (DevExpress.XtraBars.BarItem)typeof(MainForm).GetField("newSaleBarButtonItem", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main);
+            (DevExpress.XtraBars.BarItem)Field(main, "newSaleBarButtonItem");
 
         void OpenShift()
         {
