@@ -327,8 +327,13 @@ namespace BelriRa.Tests
             Guid returnId;
             using (var db = new QuameniaKassaContext())
                 returnId = db.Sales.Single(s => s.ParentId == saleId).Id;
+            // The OK button is clicked as soon as the dialog shows, before Mono lets it take the focus (PerformClick would skip it).
             using (var tab = new ReturnDetailForm(returnId))
-                Answer(() => tab.ShowCancelPaymentForm(byCard, card), f => { f.AcceptButton?.PerformClick(); return DialogResult.OK; });
+                Answer(() => tab.ShowCancelPaymentForm(byCard, card), f =>
+                {
+                    if (f.AcceptButton is Control ok) typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(ok, new object[] { EventArgs.Empty });
+                    return DialogResult.OK;
+                });
             return (saleId, returnId);
         }
 
