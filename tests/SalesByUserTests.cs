@@ -1,4 +1,7 @@
 using System;
+using System.Collections.Generic;
+using System.IO;
+using System.IO.Compression;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -47,7 +50,8 @@ namespace BelriRa.Tests
         }
 
         // Отчёты → Продажи по пользователям: the period in its date editors, the cashier picked by name in its box and
-        // «Загрузить» list that cashier's sales of the day as one row with the cashier, the receipt count and the total.
+        // «Загрузить» list that cashier's sales of the day as one row with the cashier, the receipt count and the total;
+        // «Все» then lists every cashier, and Excel saves those rows.
         [Fact]
         public void Report_ListsTheChosenCashiersSalesOfThePeriod()
         {
@@ -79,6 +83,33 @@ namespace BelriRa.Tests
                 Assert.Equal(1, rows.RowCount);
                 var columns = new[] { "usernameColumn", "operationCountColumn", "recordClosedColumn" };
                 Assert.Equal(new object[] { admin.Name, 2, 5000m }, columns.Select(c => rows.GetRowCellValue(0, Field<GridColumn>(c))));
+
+                // «Все», picked in the box, lists every cashier.
+                Field<LookUpEdit>("userLookUpEdit").Controls.OfType<ComboBox>().Single().SelectedIndex = 0;
+                Field<SimpleButton>("faq").PerformClick();
+                Until(() => rows.RowCount == 2 && report.Enabled);
+                Assert.Equal(new object[] { admin.Name, "Кассир" }, new[] { 0, 1 }.Select(r => rows.GetRowCellValue(r, Field<GridColumn>("usernameColumn"))));
+
+                // Excel after that load: the file named in its save dialog holds the rows on screen.
+                IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
+                var file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xlsx");
+                using (var answer = new Timer { Interval = 200, Enabled = true })
+                {
+                    answer.Tick += (s, e) =>
+                    {
+                        if (!(Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal) is Form dialog)) return;
+                        answer.Stop();
+                        All(dialog).OfType<ComboBox>().First(b => b.Text.StartsWith("Продажа по кассирам")).Text = file;
+                        dialog.AcceptButton.PerformClick();
+                    };
+                    Field<SimpleButton>("printExcelButton").PerformClick();
+                }
+                using (var xlsx = new ZipArchive(File.OpenRead(file)))
+                using (var sheet = new StreamReader(xlsx.GetEntry("xl/worksheets/sheet1.xml").Open()))
+                {
+                    var cells = sheet.ReadToEnd();
+                    Assert.All(new[] { admin.Name, "Кассир", "5000", "7000" }, s => Assert.Contains(s, cells));
+                }
             }
         }
     }
