@@ -8,6 +8,7 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using LanvoLix;
 using LanvoLix.Models.Documents;
+using LanvoLix.Models.Refs;
 using LanvoLix.Models.Settings;
 using Xunit;
 
@@ -48,6 +49,49 @@ namespace BelriRa.Tests
 
                 var columns = new[] { "saleUserColumn", "saleStateColumn", "saleItemCountColumn", "amountColumn", "saleCashColumn", "saleUzcardColumn" };
                 Assert.Equal(new object[] { "Кассир", SaleState.Close, 2, 5000m, 3000m, 2000m }, columns.Select(c => sales.GetRowCellValue(row, Field<GridColumn>(c))));
+            }
+        }
+
+        // The focused sale's lines show their manufacturer, pieces in a pack, expiry, sums before and after the discount, cost and VAT.
+        [Fact]
+        public void Journal_FocusedSale_ShowsItsLinesSums()
+        {
+            var day = DateTime.Today.AddDays(-4);
+            int number;
+            DateTime? expiry;
+            using (var db = new QuameniaKassaContext())
+            {
+                number = (db.Sales.Max(s => (int?)s.Number) ?? 0) + 1;
+                var batch = db.Batchs.First();
+                expiry = batch.ShelfLife;
+                var maker = new Manufacturer { Id = Guid.NewGuid(), Name = "Гедеон Рихтер" };
+                var product = new Product { Id = Guid.NewGuid(), Name = "Но-шпа", ManufacturerId = maker.Id, UnitId = db.Units.First().Id };
+                var sale = new Sale { Id = Guid.NewGuid(), ShiftId = Guid.NewGuid(), Number = number, Date = day.AddHours(10), SaleState = SaleState.Close, SaleType = SaleType.RetailSale, CreatedBy = "Кассир", UpdatedBy = "Кассир", UserId = Guid.NewGuid(), ItemsCount = 1, SaleAmount = 6300m };
+                db.Manufacturers.Add(maker);
+                db.Products.Add(product);
+                db.Sales.Add(sale);
+                db.SaleItems.Add(new SaleItem { Id = Guid.NewGuid(), SaleId = sale.Id, BatchId = batch.Id, ProductId = product.Id, ProductName = "Но-шпа", Quantity = 2m, PieceCount = 10, SalePrice = 3500m, SaleAmount = 7000m, DiscountAmount = 700m, SoldAmount = 6300m, BuyAmount = 5600m, VATAmount = 675m });
+                db.SaveChanges();
+            }
+
+            using (var journal = new SaleListView())
+            {
+                T Field<T>(string name) => (T)typeof(SaleListView).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(journal);
+                journal.Show();
+                while (!journal.Enabled)
+                    Application.DoEvents();
+                var from = Field<DateEdit>("startDateTime");
+                from.EditValue = day;
+                from.DoValidate();
+                Field<SimpleButton>("findButton").PerformClick();
+                var sales = Field<GridView>("saleListView");
+                int row;
+                for (var deadline = DateTime.Now.AddSeconds(30); ((row = sales.LocateByValue("Number", number)) < 0 || !journal.Enabled) && DateTime.Now < deadline;)
+                    Application.DoEvents();
+                sales.FocusedRowHandle = row;
+
+                var columns = new[] { "itemManufacturerColumn", "itemUnitsInPackColumn", "itemExpiryDateColumn", "itemSumColumn", "itemAmountColumn", "itemCostColumn", "itemVatColumn" };
+                Assert.Equal(new object[] { "Гедеон Рихтер", 10, expiry, 7000m, 6300m, 5600m, 675m }, columns.Select(c => Field<GridView>("saleItemView").GetRowCellValue(0, Field<GridColumn>(c))));
             }
         }
     }

@@ -1309,7 +1309,7 @@ namespace BelriRa.Views.SaleView
             // 
             // itemManufacturerColumn
             // 
-            this.itemManufacturerColumn.FieldName = "Manufacturer";
+            this.itemManufacturerColumn.FieldName = "FactoryName";
             this.itemManufacturerColumn.Name = "itemManufacturerColumn";
             this.itemManufacturerColumn.OptionsColumn.AllowEdit = false;
             this.itemManufacturerColumn.OptionsColumn.ReadOnly = true;
@@ -1363,7 +1363,7 @@ namespace BelriRa.Views.SaleView
             // 
             // itemUnitsInPackColumn
             // 
-            this.itemUnitsInPackColumn.FieldName = "UnitsInPack";
+            this.itemUnitsInPackColumn.FieldName = "PiecesCount";
             this.itemUnitsInPackColumn.Name = "itemUnitsInPackColumn";
             this.itemUnitsInPackColumn.OptionsColumn.AllowEdit = false;
             this.itemUnitsInPackColumn.OptionsColumn.ReadOnly = true;
@@ -1389,12 +1389,12 @@ namespace BelriRa.Views.SaleView
             // 
             this.itemAmountColumn.DisplayFormat.FormatString = "{0:#,##0.00}";
             this.itemAmountColumn.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
-            this.itemAmountColumn.FieldName = "Amount";
+            this.itemAmountColumn.FieldName = "TotalSoldPrice";
             this.itemAmountColumn.Name = "itemAmountColumn";
             this.itemAmountColumn.OptionsColumn.AllowEdit = false;
             this.itemAmountColumn.OptionsColumn.ReadOnly = true;
             this.itemAmountColumn.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
-            new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum, "Amount", "{0:#,##0.00}")});
+            new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum, "TotalSoldPrice", "{0:#,##0.00}")});
             this.itemAmountColumn.Visible = true;
             this.itemAmountColumn.VisibleIndex = 15;
             this.itemAmountColumn.Width = 145;
@@ -1423,23 +1423,23 @@ namespace BelriRa.Views.SaleView
             // 
             this.itemSumColumn.DisplayFormat.FormatString = "{0:#,##0.00}";
             this.itemSumColumn.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
-            this.itemSumColumn.FieldName = "Sum";
+            this.itemSumColumn.FieldName = "TotalSalePrice";
             this.itemSumColumn.Name = "itemSumColumn";
             this.itemSumColumn.OptionsColumn.AllowEdit = false;
             this.itemSumColumn.OptionsColumn.ReadOnly = true;
             this.itemSumColumn.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
-            new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum, "Sum", "{0:#,##0.00}")});
+            new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum, "TotalSalePrice", "{0:#,##0.00}")});
             this.itemSumColumn.Visible = true;
             this.itemSumColumn.VisibleIndex = 14;
             // 
             // itemCostColumn
             // 
-            this.itemCostColumn.FieldName = "Cost";
+            this.itemCostColumn.FieldName = "TotalBuyPrice";
             this.itemCostColumn.Name = "itemCostColumn";
             this.itemCostColumn.OptionsColumn.AllowEdit = false;
             this.itemCostColumn.OptionsColumn.ReadOnly = true;
             this.itemCostColumn.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
-            new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum, "Cost", "{0:#,##0.00}")});
+            new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum, "TotalBuyPrice", "{0:#,##0.00}")});
             this.itemCostColumn.Visible = true;
             this.itemCostColumn.VisibleIndex = 12;
             this.itemCostColumn.Width = 112;
@@ -1488,7 +1488,7 @@ namespace BelriRa.Views.SaleView
             // 
             this.itemExpiryDateColumn.DisplayFormat.FormatString = "dd.MM.yyyy";
             this.itemExpiryDateColumn.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Custom;
-            this.itemExpiryDateColumn.FieldName = "ExpiryDate";
+            this.itemExpiryDateColumn.FieldName = "ShelfLife";
             this.itemExpiryDateColumn.Name = "itemExpiryDateColumn";
             this.itemExpiryDateColumn.OptionsColumn.AllowEdit = false;
             this.itemExpiryDateColumn.OptionsColumn.ReadOnly = true;
@@ -1509,7 +1509,7 @@ namespace BelriRa.Views.SaleView
             // 
             this.itemVatColumn.DisplayFormat.FormatString = "{0:#,##0.00}";
             this.itemVatColumn.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
-            this.itemVatColumn.FieldName = "VatSum";
+            this.itemVatColumn.FieldName = "VATAmount";
             this.itemVatColumn.Name = "itemVatColumn";
             this.itemVatColumn.OptionsColumn.AllowEdit = false;
             this.itemVatColumn.OptionsColumn.ReadOnly = true;
