@@ -133,6 +133,19 @@ namespace BelriRa.Tests
             }
         }
 
+        // The add-to-sale dialog's Цена за шт.: a pack of 10 at 12 000 is 1 200 a piece.
+        [Fact]
+        public void AddToSale_ShowsThePiecePrice()
+        {
+            using (var db = new QuameniaKassaContext())
+            using (var view = new AddToSaleDetailView())
+            {
+                view.LoadInfo(new BatchRestService(db).Rest.First(r => r.ProductName.StartsWith("Аспирин")).BatchId);
+                view.Show();
+                Assert.Equal(1200m, ((DevExpress.XtraEditors.TextEdit)Field(view, "piecePriceTextEdit")).EditValue);
+            }
+        }
+
         // F9 in the sale lines after a dialog opened from them closed (the cash payment, cancelled) opens the cash payment
         // again through the main window's keys: the closed dialog gives the focus back to the lines.
         [Fact]

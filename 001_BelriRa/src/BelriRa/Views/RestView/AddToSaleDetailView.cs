@@ -97,7 +97,7 @@ namespace BelriRa.Views.RestView
         }
 
         /// <summary>
-        /// Call this before showing the form. It creates the view model, binds it, loads the batch,
+        /// Call this before showing the form. It creates the view model, loads the batch, binds it,
         /// and sets which quantity, narcotic and prescription items are visible. editMode only
         /// relabels the OK button.
         /// </summary>
@@ -109,8 +109,8 @@ namespace BelriRa.Views.RestView
             }
 
             viewModel = new RestViewModel(this);
-            this.addToSaleBindingSource.DataSource = viewModel;
             viewModel.Load(batchId);
+            this.addToSaleBindingSource.DataSource = viewModel;
 
             // Zero means no preset quantity, so the quantity left by Load is kept.
             if (defaulQuantity != 0)
@@ -867,7 +867,7 @@ namespace BelriRa.Views.RestView
             // 
             // piecePriceTextEdit
             // 
-            this.piecePriceTextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.modelBindingSource, "PricePerPiece", true));
+            this.piecePriceTextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.modelBindingSource, "PieceSalePrice", true));
             this.piecePriceTextEdit.Location = new System.Drawing.Point(137, 258);
             this.piecePriceTextEdit.Name = "piecePriceTextEdit";
             this.piecePriceTextEdit.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold);
