@@ -52,7 +52,8 @@ namespace BelriRa.Tests
             }
         }
 
-        // The focused sale's lines show their manufacturer, pieces in a pack, expiry, sums before and after the discount, cost and VAT.
+        // «Найти» in a journal opened on today's sales shows the lines of the sale it leaves focused: their manufacturer,
+        // pieces in a pack, expiry, sums before and after the discount, cost and VAT.
         [Fact]
         public void Journal_FocusedSale_ShowsItsLinesSums()
         {
@@ -70,6 +71,7 @@ namespace BelriRa.Tests
                 db.Manufacturers.Add(maker);
                 db.Products.Add(product);
                 db.Sales.Add(sale);
+                db.Sales.Add(new Sale { Id = Guid.NewGuid(), ShiftId = Guid.NewGuid(), Number = number + 1, Date = DateTime.Now, SaleState = SaleState.Close, SaleType = SaleType.RetailSale, CreatedBy = "Кассир", UpdatedBy = "Кассир", UserId = Guid.NewGuid() });
                 db.SaleItems.Add(new SaleItem { Id = Guid.NewGuid(), SaleId = sale.Id, BatchId = batch.Id, ProductId = product.Id, ProductName = "Но-шпа", Quantity = 2m, PieceCount = 10, SalePrice = 3500m, SaleAmount = 7000m, DiscountAmount = 700m, SoldAmount = 6300m, BuyAmount = 5600m, VATAmount = 675m });
                 db.SaveChanges();
             }
@@ -80,16 +82,17 @@ namespace BelriRa.Tests
                 journal.Show();
                 while (!journal.Enabled)
                     Application.DoEvents();
-                var from = Field<DateEdit>("startDateTime");
-                from.EditValue = day;
-                from.DoValidate();
+                foreach (var editor in new[] { "startDateTime", "endDateTime" })
+                {
+                    Field<DateEdit>(editor).EditValue = day;
+                    Field<DateEdit>(editor).DoValidate();
+                }
                 Field<SimpleButton>("findButton").PerformClick();
                 var sales = Field<GridView>("saleListView");
-                int row;
-                for (var deadline = DateTime.Now.AddSeconds(30); ((row = sales.LocateByValue("Number", number)) < 0 || !journal.Enabled) && DateTime.Now < deadline;)
+                for (var deadline = DateTime.Now.AddSeconds(30); (sales.RowCount != 1 || !journal.Enabled) && DateTime.Now < deadline;)
                     Application.DoEvents();
-                sales.FocusedRowHandle = row;
 
+                Assert.Equal(number, ((SaleModel)sales.GetFocusedRow()).Number);
                 var columns = new[] { "itemManufacturerColumn", "itemUnitsInPackColumn", "itemExpiryDateColumn", "itemSumColumn", "itemAmountColumn", "itemCostColumn", "itemVatColumn" };
                 Assert.Equal(new object[] { "Гедеон Рихтер", 10, expiry, 7000m, 6300m, 5600m, 675m }, columns.Select(c => Field<GridView>("saleItemView").GetRowCellValue(0, Field<GridColumn>(c))));
             }

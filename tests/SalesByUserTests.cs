@@ -97,10 +97,11 @@ namespace BelriRa.Tests
                 {
                     answer.Tick += (s, e) =>
                     {
-                        if (!(Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal) is Form dialog)) return;
+                        var name = Application.OpenForms.Cast<Form>().Where(f => f.Modal).SelectMany(All).OfType<ComboBox>().FirstOrDefault(b => b.Text.StartsWith("Продажа по кассирам"));
+                        if (name == null) return;
                         answer.Stop();
-                        All(dialog).OfType<ComboBox>().First(b => b.Text.StartsWith("Продажа по кассирам")).Text = file;
-                        dialog.AcceptButton.PerformClick();
+                        name.Text = file;
+                        name.FindForm().AcceptButton.PerformClick();
                     };
                     Field<SimpleButton>("printExcelButton").PerformClick();
                 }

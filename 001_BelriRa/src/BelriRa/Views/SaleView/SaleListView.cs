@@ -177,8 +177,7 @@ namespace BelriRa.Views.SaleView
         void LoadThisForm()
         {
             this.mainBindingSource.EndEdit();
-            this.LoadData(WriteDataModel.LoadSales);
-            LoadItems();
+            this.LoadData(() => { WriteDataModel.LoadSales(); this.Invoke(new Action(LoadItems)); });
         }
 
         void FormShown(object sender, EventArgs e)
