@@ -204,7 +204,10 @@ namespace DevExpress.XtraEditors.Repository
         public object GetRowByValue(object value)
         {
             var list = List;
-            if (list == null || value == null) return null;
+            if (list == null) return null;
+            // An empty value (null, or DBNull as Mono's Binding reads it) picks the row whose value is empty (an «all»
+            // row), shown where DevExpress shows NullText.
+            if (value is DBNull) value = null;
             foreach (var row in list) if (Same(GetMember(row, ValueMember), value)) return row;
             return null;
         }
