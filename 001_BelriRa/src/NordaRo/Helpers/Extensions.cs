@@ -12,6 +12,9 @@ namespace NordaRo.Helpers
     /// </summary>
     static class Extensions
     {
+        // Background tasks log their failures at once; the day's file takes one writer at a time.
+        static readonly object errorFile = new object();
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void ShowError(this Exception ex)
         {
@@ -86,6 +89,7 @@ namespace NordaRo.Helpers
                 var path = di2.FullName;
                 // One file per calendar day, named from the short date in the current culture; the
                 // true argument appends, so a day's errors build up in one file.
+                lock (errorFile)
                 using (System.IO.StreamWriter sw = new System.IO.StreamWriter(System.IO.Path.Combine(path, DateTime.Today.ToShortDateString() + ".ДатаИОшибка.txt"), true))
                 {
                     // Each entry starts with a blank line and the full timestamp, then a separator
