@@ -111,6 +111,7 @@ namespace BelriRa.Tests
                     var cells = sheet.ReadToEnd();
                     Assert.All(new[] { admin.Name, "Кассир", "5000", "7000" }, s => Assert.Contains(s, cells));
                 }
+                File.Delete(file);
             }
         }
     }
