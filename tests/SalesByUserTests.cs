@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
@@ -91,13 +90,12 @@ namespace BelriRa.Tests
                 Assert.Equal(new object[] { admin.Name, "Кассир" }, new[] { 0, 1 }.Select(r => rows.GetRowCellValue(r, Field<GridColumn>("usernameColumn"))));
 
                 // Excel after that load: the file named in its save dialog holds the rows on screen.
-                IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
                 var file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xlsx");
                 using (var answer = new Timer { Interval = 200, Enabled = true })
                 {
                     answer.Tick += (s, e) =>
                     {
-                        var name = Application.OpenForms.Cast<Form>().Where(f => f.Modal).SelectMany(All).OfType<ComboBox>().FirstOrDefault(b => b.Text.StartsWith("Продажа по кассирам"));
+                        var name = Application.OpenForms.Cast<Form>().Where(f => f.Modal).SelectMany(OnlinePaymentTests.Controls).OfType<ComboBox>().FirstOrDefault(b => b.Text.StartsWith("Продажа по кассирам"));
                         if (name == null) return;
                         answer.Stop();
                         name.Text = file;
