@@ -65,9 +65,9 @@ namespace DevExpress.XtraEditors
             {
                 if (b.DataSource is BindingSource chained) { ChainedSource.Follow(chained); ChainedSource.Name(chained, new[] { b.BindingMemberInfo.BindingMember }, false, this); }
                 var src = b.DataSource is BindingSource bs ? (bs.Count > 0 ? bs.Current : null) : b.DataSource;
+                if (ReferenceEquals(src, cur)) return;
                 // Mono's Binding writes an empty value as DBNull, which a nullable member refuses; .NET writes null.
                 if (src != null && Nullable.GetUnderlyingType(TypeDescriptor.GetProperties(src)[b.BindingMemberInfo.BindingField]?.PropertyType ?? typeof(object)) != null) b.DataSourceNullValue = null;
-                if (ReferenceEquals(src, cur)) return;
                 if (cur != null) cur.PropertyChanged -= Changed;
                 if ((cur = src as INotifyPropertyChanged) != null) cur.PropertyChanged += Changed;
             }
