@@ -158,7 +158,7 @@ namespace BelriRa.Barcodes
             // ANSI code page, so non-ASCII output depends on system settings.
             barCode.Options.QRCode.ShowCodeText = false;
             barCode.Options.QRCode.CompactionMode = QRCodeCompactionMode.Byte;
-            barCode.Options.QRCode.Version = QRCodeVersion.Version1;
+            barCode.Options.QRCode.Version = QRCodeVersion.AutoVersion;
             barCode.CodeBinaryData = Encoding.Default.GetBytes(text);
             barCode.Symbology = Symbology.QRCode;
             // A module of 1 gives the smallest image; callers scale it as needed.
@@ -195,7 +195,7 @@ namespace BelriRa.Barcodes
                 RotationAngle = 0f
             };
             barCode.Options.Code128.ShowCodeText = true;
-            barCode.Symbology = Symbology.Code11;
+            barCode.Symbology = Symbology.Code128;
             barCode.Module = 1;
             Bitmap barCodeImage = barCode.BarCodeImage;
             using (MemoryStream ms = new MemoryStream())
