@@ -286,7 +286,7 @@ namespace BelriRa.OnlinePayment.Xazna
 			{
 				amount = amount,
 				otpData = otp,
-				transactionId = DateTime.Now.Millisecond.ToString()
+				transactionId = DateTime.Now.Ticks.ToString()
 			}, Settings.secretKey);
 			XaznaRequest content = new XaznaRequest
 			{
@@ -432,6 +432,8 @@ namespace BelriRa.OnlinePayment.Xazna
 
 			using (RSA rsa = RSA.Create())
 			{
+				RsaKeyParameters publicKey = (RsaKeyParameters)new Org.BouncyCastle.OpenSsl.PemReader(new StringReader(publicKeyPem)).ReadObject();
+				rsa.ImportParameters(DotNetUtilities.ToRSAParameters(publicKey));
 				byte[] encryptedData = rsa.Encrypt(dataBytes, RSAEncryptionPadding.Pkcs1);
 				return Convert.ToBase64String(encryptedData);
 			}
