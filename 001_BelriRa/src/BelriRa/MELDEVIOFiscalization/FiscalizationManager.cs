@@ -376,9 +376,8 @@ namespace BelriRa.MELDEVIOFiscalization
 
             item.PackageCode = saleItem.MeldevioPackageCode.GetValueOrDefault(0).ToString();
 
-            // The quantity is truncated to a whole number, so fractional quantities lose their
-            // fraction here.
-            item.Amount = (long)Math.Abs(quantity);
+            // The quantity is made non-negative and keeps its fractional part.
+            item.Amount = Math.Abs(quantity);
 
             string descriptionTest = string.Empty;
 
