@@ -25,6 +25,7 @@ namespace BelriRa.MELDEVIOFiscalization.TSFiscal
     {
         static HttpClient client;
         public static string _baseUrl;
+        private static bool _isActive;
 
         public static TSFiscalDriveAPISettingsModel settings;
 
@@ -37,9 +38,10 @@ namespace BelriRa.MELDEVIOFiscalization.TSFiscal
                 client = new HttpClient();
                 var vm = new TSFiscalDriveAPISettingsViewModel(null);
                 vm.Load();
-                IsEnabled = vm.Model.IsActive;
+                _isActive = vm.Model.IsActive;
                 _baseUrl = vm.Model.AIPAddress;
             }
+            IsEnabled = _isActive;
         }
 
         /// <summary>
@@ -670,7 +672,7 @@ namespace BelriRa.MELDEVIOFiscalization.TSFiscal
             {
                 {"receiptType",receiptType.ToString() }
             };
-            PostRequestRespose<string>("api/v2/POS/Open", query, null);
+            PostRequestRespose<string>("api/v2/POS/Open", null, query);
         }
 
         public  void CloseShift()
@@ -681,7 +683,7 @@ namespace BelriRa.MELDEVIOFiscalization.TSFiscal
             {
                 {"receiptType",receiptType.ToString() }
             };
-            PostRequestRespose<string>("api/v2/POS/Close", query, null);
+            PostRequestRespose<string>("api/v2/POS/Close", null, query);
         }
     }
 }
