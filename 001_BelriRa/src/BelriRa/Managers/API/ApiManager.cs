@@ -108,7 +108,14 @@ namespace BelriRa.Managers.API
                 Client.DefaultRequestHeaders.Remove(pNmpSKBMMaWj2IKBTh6.GjBT6aGO3jj(161628));
                 Client.DefaultRequestHeaders.Add(pNmpSKBMMaWj2IKBTh6.GjBT6aGO3jj(161628), registerInfo.Login);
 
-                var loginResponce = POST<LoginResponce>(pNmpSKBMMaWj2IKBTh6.GjBT6aGO3jj(161648), loginInfo);
+                var loginContent = new StringContent(JsonConvert.SerializeObject(loginInfo), Encoding.UTF8, pNmpSKBMMaWj2IKBTh6.GjBT6aGO3jj(21924));
+                var loginResult = Client.PostAsync(pNmpSKBMMaWj2IKBTh6.GjBT6aGO3jj(161648), loginContent).Result;
+                var loginJson = loginResult.Content.ReadAsStringAsync().Result;
+                if (!loginResult.IsSuccessStatusCode)
+                {
+                    throw new Exception(loginResult.ToString() + Environment.NewLine + loginJson);
+                }
+                var loginResponce = JsonConvert.DeserializeObject<LoginResponce>(loginJson);
                 // The service can answer HTTP success yet report failure in StatusCode; only 0
                 // counts as a successful login.
                 if (loginResponce.StatusCode != 0)
