@@ -105,9 +105,16 @@ namespace BelriRa.Managers.xTraceUZ
             if (!result.IsSuccessStatusCode)
             {
                 string message = string.Empty;
-                // Assumes a failing reply is a JSON array of errors with at least one entry; only
-                // the first is shown.
-                var errors = JsonConvert.DeserializeObject<List<xTraceErrorResponseModel>>(responce);
+                // A failing reply is read as a JSON array of errors; only the first is shown, and
+                // the raw reply is shown when it is not such an array or is empty.
+                List<xTraceErrorResponseModel> errors = null;
+                try
+                {
+                    errors = JsonConvert.DeserializeObject<List<xTraceErrorResponseModel>>(responce);
+                }
+                catch (JsonException)
+                {
+                }
                 if(responce.Contains(pNmpSKBMMaWj2IKBTh6.GjBT6aGO3jj(162138)))
                 {
                     message = pNmpSKBMMaWj2IKBTh6.GjBT6aGO3jj(162168) + Environment.NewLine;
@@ -119,7 +126,8 @@ namespace BelriRa.Managers.xTraceUZ
                 {
                     message = pNmpSKBMMaWj2IKBTh6.GjBT6aGO3jj(162454) + Environment.NewLine;
                 }
-                throw new Exception(message + Environment.NewLine + errors[0].ToCustomString(0, 5));
+                string details = errors != null && errors.Count > 0 && errors[0] != null ? errors[0].ToCustomString(0, 5) : responce;
+                throw new Exception(message + Environment.NewLine + details);
             }
 
             return JsonConvert.DeserializeObject<xTraceResponseRootModel>(responce);
