@@ -47,8 +47,8 @@ namespace BelriRa
         {
             try
             {
-                // Runs until an exception escapes, which ends the loop for good; one failed post
-                // or unreadable file stops all later sending.
+                // Runs for the life of the process; a failed post or unreadable file is logged
+                // and left on disk for the next pass.
                 while (true)
                 {
                     if (!Directory.Exists(workingFolder))
@@ -61,9 +61,16 @@ namespace BelriRa
                     // report stays on disk and is retried on the next pass.
                     foreach (FileInfo fileInfo in directory.GetFiles("*_monitor_request.json"))
                     {
-                        MonitorRequest request = JsonConvert.DeserializeObject<MonitorRequest>(File.ReadAllText(fileInfo.FullName));
-                        PostData(request);
-                        File.Delete(fileInfo.FullName);
+                        try
+                        {
+                            MonitorRequest request = JsonConvert.DeserializeObject<MonitorRequest>(File.ReadAllText(fileInfo.FullName));
+                            PostData(request);
+                            File.Delete(fileInfo.FullName);
+                        }
+                        catch (Exception exc)
+                        {
+                            exc.WriteErrorToFile();
+                        }
                     }
 
                     // Waits one minute between passes over the folder.
