@@ -137,6 +137,7 @@ namespace BelriRa.OnlineNKM {
             textEdit1.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", bindingSource1, "ManagerPass", true));
             textEdit1.Location = new System.Drawing.Point(263, 89);
             textEdit1.Name = "textEdit1";
+            textEdit1.Properties.PasswordChar = '*';
             textEdit1.Size = new System.Drawing.Size(236, 26);
             textEdit1.StyleController = dataLayoutControl1;
             textEdit1.TabIndex = 4;
@@ -173,7 +174,6 @@ namespace BelriRa.OnlineNKM {
             textEdit4.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", bindingSource1, "Port", true));
             textEdit4.Location = new System.Drawing.Point(263, 149);
             textEdit4.Name = "textEdit4";
-            textEdit4.Properties.PasswordChar = '*';
             textEdit4.Size = new System.Drawing.Size(236, 26);
             textEdit4.StyleController = dataLayoutControl1;
             textEdit4.TabIndex = 7;
