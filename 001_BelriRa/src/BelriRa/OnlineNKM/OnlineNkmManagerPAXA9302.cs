@@ -107,8 +107,8 @@ namespace BelriRa.OnlineNKM
 
                 var payments = db.SalePayments.Where(_ => _.SaleId == ReceiptId).ToList();
                 r.data.payments = new List<SaleRequestDTOPayment>();
-                // Payment type ids are folded into the three terminal payment kinds. Id 40 appears
-                // in both PRODUCT_EXCHANGE and CASH, so it is counted twice. A kind whose total is
+                // Payment type ids are folded into the three terminal payment kinds. Id 40 is
+                // counted as PRODUCT_EXCHANGE only. A kind whose total is
                 // zero is left out.
                 var paid = payments.Where(_ => _.PaymentTypeId == 80 || _.PaymentTypeId == 1 || _.PaymentTypeId == 90 || _.PaymentTypeId == 60).Sum(_ => _.Amount);
                 if (paid != 0)
@@ -121,7 +121,7 @@ namespace BelriRa.OnlineNKM
                 {
                     r.data.payments.Add(new OnlineKassa_Library.DTOs.RequestModels.SaleRequestDTOPayment() { amount = (int)(paid * 100m), paymentType = "PRODUCT_EXCHANGE" });
                 }
-                paid = payments.Where(_ => _.PaymentTypeId == 21 || _.PaymentTypeId == 40 || _.PaymentTypeId == 41 || _.PaymentTypeId == 42 || _.PaymentTypeId == 25).Sum(_ => _.Amount);
+                paid = payments.Where(_ => _.PaymentTypeId == 21 || _.PaymentTypeId == 41 || _.PaymentTypeId == 42 || _.PaymentTypeId == 25).Sum(_ => _.Amount);
                 if (paid != 0)
                 {
                     r.data.payments.Add(new OnlineKassa_Library.DTOs.RequestModels.SaleRequestDTOPayment() { amount = (int)(paid * 100m), paymentType = "CASH" });
@@ -269,7 +269,7 @@ namespace BelriRa.OnlineNKM
                 var payments = db.SalePayments.Where(_ => _.SaleId == ReceipId).ToList();
                 r.data.payments = new List<OnlineKassa_Library.DTOs.RequestModels.RefundRequestPayment>();
                 // These payment groupings differ from the sale ones: 60 is not treated as CARD,
-                // 25, 40, 41 and 42 are not treated as CASH, and only 21 counts as cash.
+                // 25, 41 and 42 are not treated as CASH, and only 21 counts as cash.
                 var paid = payments.Where(_ => _.PaymentTypeId == 80 || _.PaymentTypeId == 1 || _.PaymentTypeId == 90).Sum(_ => _.Amount);
                 if (paid != 0)
                 {
@@ -302,7 +302,7 @@ namespace BelriRa.OnlineNKM
                     units = "dona",
                     vat = (double)a.VAT / 100,
                     packageCode = a.MeldevioPackageCode,
-                    discountAmount = (long?)a.Discount * 100           
+                    discountAmount = (long?)(a.Discount * 100)           
                 }).ToList().GroupBy(_ => _.name).SelectMany(a => a.Select((c, i) => new OnlineKassa_Library.DTOs.RequestModels.RefundRequestProduct() { amount = Math.Round(Math.Abs(c.amount), 3), barcode = c.barcode, commissionPINFL = c.commissionPINFL, commissionTIN = c.commissionTIN, discountAmount = c.discountAmount, id = i > 0 ? i.ToString() + "_" + c.id : c.id, name = i > 0 ? i.ToString() + "_" + c.name : c.name, isDecimalUnits = false, labels = c.labels, packageCode = c.packageCode, price = c.price, psid = c.psid, unitCode = c.unitCode, units = c.units, vat = c.vat })).ToList();
                 r.data.products = products;
             }
