@@ -117,7 +117,7 @@ namespace BelriRa.OnlineNKM
                        // Each line is built from one sale item in Order sequence. Price and total
                        // are rounded to three decimals and then scaled to hundredths, so 12.3456
                        // becomes 12.346 and then 1234 once truncated to Int64. The discount is
-                       // truncated to a whole number before scaling, so 7.90 becomes 700.
+                       // scaled to hundredths and then truncated, so 7.90 becomes 790.
                        return new SaleRequestDTOProduct()
                        {
                            id = searchSaleItem.ProductId.ToString(),
@@ -131,7 +131,7 @@ namespace BelriRa.OnlineNKM
                            units = "dona",
                            vat = (Double)searchSaleItem.VAT / 100,
                            packageCode = searchSaleItem.MeldevioPackageCode,
-                           discountAmount = searchSaleItem.Discount != null ? (Int64?)((Int64)searchSaleItem.Discount) * 100 : null,
+                           discountAmount = searchSaleItem.Discount != null ? (Int64?)(searchSaleItem.Discount * 100) : null,
                            customTotalPrice = (Int64)(Math.Round(searchSaleItem.TotalSoldPrice, 3) * 100),
                        };
                    })
@@ -164,15 +164,24 @@ namespace BelriRa.OnlineNKM
 
             var saleDtoToJsonString = JsonConvert.SerializeObject(saleDto, Formatting.Indented);
 
-            if (!System.IO.Directory.Exists(path))
+            try
             {
-                System.IO.Directory.CreateDirectory(path);
-            }
+                if (!System.IO.Directory.Exists(path))
+                {
+                    System.IO.Directory.CreateDirectory(path);
+                }
 
-            // A copy of the request JSON is written before sending, named by document number. A
-            // refund uses the same "OutSale" prefix, so a number shared with a sale overwrites
-            // that sale's file. A failed write stops the request from being sent.
-            System.IO.File.WriteAllText(path + $@"\OutSale{saleDb.Number}.txt", saleDtoToJsonString);
+                // A copy of the request JSON is written before sending, named by document number. A
+                // refund uses the same "OutSale" prefix, so a number shared with a sale overwrites
+                // that sale's file. A failed write is ignored and the request is still sent.
+                System.IO.File.WriteAllText(path + $@"\OutSale{saleDb.Number}.txt", saleDtoToJsonString);
+            }
+            catch (System.IO.IOException)
+            {
+            }
+            catch (UnauthorizedAccessException)
+            {
+            }
 
             // The service is called only after the database context is disposed, so no connection
             // stays open during the network call.
@@ -274,7 +283,7 @@ namespace BelriRa.OnlineNKM
                              units = "dona",
                              vat = (Double)searchSaleItem.VAT / 100,
                              packageCode = searchSaleItem.MeldevioPackageCode,
-                                   discountAmount = searchSaleItem.Discount != null ? (Int64?)((Int64)searchSaleItem.Discount) * 100 : null,
+                                   discountAmount = searchSaleItem.Discount != null ? (Int64?)(searchSaleItem.Discount * 100) : null,
                          };
                      })
                      .GroupBy(x => x.name)
@@ -307,12 +316,21 @@ namespace BelriRa.OnlineNKM
 
             var saleDtoToJsonString = JsonConvert.SerializeObject(requestDTO, Formatting.Indented);
 
-            if (!System.IO.Directory.Exists(path))
+            try
             {
-                System.IO.Directory.CreateDirectory(path);
-            }
+                if (!System.IO.Directory.Exists(path))
+                {
+                    System.IO.Directory.CreateDirectory(path);
+                }
 
-            System.IO.File.WriteAllText(path + $@"\OutSale{@return.Number}.txt", saleDtoToJsonString);
+                System.IO.File.WriteAllText(path + $@"\OutSale{@return.Number}.txt", saleDtoToJsonString);
+            }
+            catch (System.IO.IOException)
+            {
+            }
+            catch (UnauthorizedAccessException)
+            {
+            }
 
             return service.Refund(requestDTO);
         }
