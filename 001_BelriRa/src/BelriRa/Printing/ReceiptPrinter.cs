@@ -215,7 +215,7 @@ namespace BelriRa.Printing {
                     {
 
                         printerStatus = printer["WorkOffline"].ToString().ToLower();
-                        iUseCount = (uint)(printer.Properties["WorkOffline"].Value);
+                        iUseCount = (bool)(printer.Properties["WorkOffline"].Value) ? 1u : 0u;
                         iPrinterStatus = (ushort)(printer.Properties["PrinterStatus"].Value);
                     }
                 }
