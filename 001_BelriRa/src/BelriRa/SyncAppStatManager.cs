@@ -48,6 +48,10 @@ namespace BelriRa
                 {
                     OpenConnection(list[0].AbsoluteUri);
                 }
+                else
+                {
+                    _disconnected = false;
+                }
             });
             return Task.CompletedTask;
         }
