@@ -143,8 +143,11 @@ namespace BelriRa.Views.CustomerView
                             saleItem.DiscountAmount = 0;
                             saleItem.SoldPrice = saleItem.SalePrice;
                             // Restores the line total to the undiscounted SaleAmount instead of
-                            // recalculating it. VATAmount is left unchanged.
+                            // recalculating it. VATAmount is recomputed for lines with a non-zero rate.
                             saleItem.SoldAmount = saleItem.SaleAmount;
+                            if (saleItem.VAT != 0) {
+                                saleItem.VATAmount = VatCalculator.GetVatAmount(saleItem.SoldAmount, saleItem.VAT);
+                            }
                         }
                     } 
                 }
