@@ -69,10 +69,10 @@ namespace BelriRa.Views.DMED
                 // in memory on those rows.
                 var stockpile = query.Where(rest => rest.Quantity > 0).ToList();
 
-                // The name match ignores case because both sides are lowercased. A null MNN, or a
-                // batch whose InternationNames is null, throws a NullReferenceException. An empty
+                // The name match ignores case because both sides are lowercased. A null MNN throws a
+                // NullReferenceException; a batch whose InternationNames is null is skipped. An empty
                 // MNN matches every batch in stock.
-                RestItems.AddRange(stockpile.Where(_=>_.InternationNames.ToLower().Contains(MNN.ToLower())).ToList());
+                RestItems.AddRange(stockpile.Where(_=>_.InternationNames != null && _.InternationNames.ToLower().Contains(MNN.ToLower())).ToList());
             }
             // This is raised even when no batch matched, so the screen shows an empty stock list.
             RaisePropertyChanged("RestItems");
