@@ -67,7 +67,7 @@ namespace BelriRa.Views.DocumentView.SaleView.PrintForms
 
 
 
-            TxtDateTime.Text = model.Date.ToString("dd.MM.yyyy hh:mm:ss");
+            TxtDateTime.Text = model.Date.ToString("dd.MM.yyyy HH:mm:ss");
             TxtChequeNumber.Text = "№" + model.Number;
             // Falls back to an empty string so the text block is blank rather than null when no
             // receipt sequence came back.
