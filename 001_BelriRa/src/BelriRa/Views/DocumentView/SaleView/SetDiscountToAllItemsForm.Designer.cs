@@ -159,7 +159,8 @@ namespace BelriRa.Views.DocumentView.SaleView
             DiscountPercentageEdit.Properties.EditFormat.FormatString = "n2";
             DiscountPercentageEdit.Properties.EditFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
             DiscountPercentageEdit.Properties.Mask.UseMaskAsDisplayFormat = true;
-            DiscountPercentageEdit.Properties.MaskSettings.Set("MaskManagerType", "n2");
+            DiscountPercentageEdit.Properties.MaskSettings.Set("MaskManagerType", typeof(DevExpress.Data.Mask.NumericMaskManager));
+            DiscountPercentageEdit.Properties.MaskSettings.Set("mask", "n2");
             DiscountPercentageEdit.Size = new System.Drawing.Size(189, 26);
             DiscountPercentageEdit.StyleController = dataLayoutControl1;
             DiscountPercentageEdit.TabIndex = 10;
@@ -181,7 +182,8 @@ namespace BelriRa.Views.DocumentView.SaleView
             DiscountEdit.Properties.EditFormat.FormatString = "n2";
             DiscountEdit.Properties.EditFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
             DiscountEdit.Properties.Mask.UseMaskAsDisplayFormat = true;
-            DiscountEdit.Properties.MaskSettings.Set("MaskManagerType", "n2");
+            DiscountEdit.Properties.MaskSettings.Set("MaskManagerType", typeof(DevExpress.Data.Mask.NumericMaskManager));
+            DiscountEdit.Properties.MaskSettings.Set("mask", "n2");
             DiscountEdit.Size = new System.Drawing.Size(189, 26);
             DiscountEdit.StyleController = dataLayoutControl1;
             DiscountEdit.TabIndex = 9;
@@ -215,7 +217,8 @@ namespace BelriRa.Views.DocumentView.SaleView
             SalePriceEdit.Properties.EditFormat.FormatString = "n2";
             SalePriceEdit.Properties.EditFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
             SalePriceEdit.Properties.Mask.UseMaskAsDisplayFormat = true;
-            SalePriceEdit.Properties.MaskSettings.Set("MaskManagerType", "n2");
+            SalePriceEdit.Properties.MaskSettings.Set("MaskManagerType", typeof(DevExpress.Data.Mask.NumericMaskManager));
+            SalePriceEdit.Properties.MaskSettings.Set("mask", "n2");
             SalePriceEdit.Size = new System.Drawing.Size(189, 26);
             SalePriceEdit.StyleController = dataLayoutControl1;
             SalePriceEdit.TabIndex = 11;
