@@ -75,6 +75,7 @@ namespace BelriRa.Views.LoginView
                 if(this.loginAttempt > this.loginAttempFails)
                 {
                     BlockAppUntil(loginAttempFails);
+                    this.loginAttempt = 0;
                 }
 
                 var blockedUntil = GetAppUnlockTime();
@@ -161,6 +162,7 @@ namespace BelriRa.Views.LoginView
                 if (this.loginAttempt > this.loginAttempFails)
                 {
                     BlockAppUntil(loginAttempFails);
+                    this.loginAttempt = 0;
                 }
 
                 var blockedUntil = GetAppUnlockTime();
