@@ -129,6 +129,7 @@ namespace BelriRa.Views.ProductAnalogAndReplacementView
                     var atc_5 = currentAtc.Length > 4 ? currentAtc.Substring(0, 5) : "";
                     var atc_7 = currentAtc.Length > 6 ? currentAtc.Substring(0, 7) : "";
 
+                    var shownIds = Items.Select(i => i.ProductId).ToList();
                     var analogs = batchRestService.Rest
                         .Where(x => x.Atc.Length > 3 && x.Quantity > 0 && x.ProductId != currentProduct.ProductId)
                         .Where(x => x.Atc.StartsWith(atc)).OrderByDescending(x => x.ShelfLife).ToList();
@@ -147,6 +148,10 @@ namespace BelriRa.Views.ProductAnalogAndReplacementView
                     // "N02AX02" shares only the four-character group.
                     foreach (var item in analogs)
                     {
+                        if (shownIds.Contains(item.ProductId))
+                        {
+                            continue;
+                        }
                         if (atc_7 != "" && item.Atc.Length > 6 && item.Atc.Substring(0, 7) == atc_7)
                         {
                             if (analogSetting.Items.Any(x => (x.ViewSource == AnalogViewSource.Quamenia || x.ViewSource == default) && x.Category == AnalogCategory.Analog))
