@@ -85,7 +85,7 @@ namespace BelriRa.Views.ProductLabel
 
             // When the line is already fully scanned, the remaining quantity is zero or negative,
             // so this is the guard that rejects any further code.
-            if (scannedQuantity + currentQuantity > saleLineItem.Quantity)
+            if (currentQuantity <= 0 || scannedQuantity + currentQuantity > saleLineItem.Quantity)
             {
                 throw new Exception("Добавлять больше чем куплено");
             }
@@ -163,7 +163,7 @@ namespace BelriRa.Views.ProductLabel
 
             // Mirror of the sale guard with the sign reversed: the scanned total may not go below
             // the line quantity.
-            if (scannedQuantity + currentQuantity < saleLineItem.Quantity)
+            if (currentQuantity >= 0 || scannedQuantity + currentQuantity < saleLineItem.Quantity)
             {
                 throw new Exception("Добавлять больше чем куплено");
             }
