@@ -73,7 +73,7 @@ namespace BelriRa.Views.Reports.ProductMovement
                 // ordering.
                 Items = query.OrderBy(r => r.ProductName).ToList();
 
-                RaisePropertyChanged("AllProductDocuments");
+                RaisePropertyChanged("Items");
 
             }
         }
