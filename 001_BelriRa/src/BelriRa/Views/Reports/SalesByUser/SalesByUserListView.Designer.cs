@@ -522,7 +522,7 @@ namespace BelriRa.Views.Reports.SalesByUser
             // 
             // lcFromDate
             // 
-            this.lcFromDate.Control = this.edToDate;
+            this.lcFromDate.Control = this.edFromDate;
             this.lcFromDate.Location = new System.Drawing.Point(0, 0);
             this.lcFromDate.Name = "lcFromDate";
             this.lcFromDate.Padding = new DevExpress.XtraLayout.Utils.Padding(20, 2, 2, 2);
@@ -534,7 +534,7 @@ namespace BelriRa.Views.Reports.SalesByUser
             // 
             // lcEndDate
             // 
-            this.lcEndDate.Control = this.edFromDate;
+            this.lcEndDate.Control = this.edToDate;
             this.lcEndDate.Location = new System.Drawing.Point(194, 0);
             this.lcEndDate.Name = "lcEndDate";
             this.lcEndDate.Padding = new DevExpress.XtraLayout.Utils.Padding(10, 2, 2, 2);

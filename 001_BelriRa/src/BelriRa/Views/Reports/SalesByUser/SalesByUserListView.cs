@@ -82,9 +82,7 @@ namespace BelriRa.Views.Reports.SalesByUser
             {
                 SaveFileDialog dlg = new SaveFileDialog();
                 dlg.Filter = "Excel files (.xlsx)|*.xlsx";
-                // The file name starts with the value of edToDate, which the layout labels "От
-                // даты", followed by the value of edFromDate.
-                dlg.FileName = "Продажа по кассирам" + edToDate.Text + " - " + edFromDate.Text;
+                dlg.FileName = "Продажа по кассирам" + edFromDate.Text + " - " + edToDate.Text;
 
                 if (dlg.ShowDialog() == DialogResult.OK)
                 {
