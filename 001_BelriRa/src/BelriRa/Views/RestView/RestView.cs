@@ -1015,18 +1015,24 @@ namespace BelriRa.Views.RestView
 
         private void NotShowMarkingInputMode_ItemClick(object sender, ItemClickEventArgs e)
         {
+            if (!dnotShowBarCheckItem.Checked)
+                return;
             AppConfigManager.Model.MarkingInputMode = MarkingInputMode.DoNotShow;
             AppConfigManager.Save();
         }
 
         private void SowMarkingInputMode_ItemClick(object sender, ItemClickEventArgs e)
         {
+            if (!alwaysShowBarCheckItem.Checked)
+                return;
             AppConfigManager.Model.MarkingInputMode = MarkingInputMode.AlwaysShow;
             AppConfigManager.Save();
         }
 
         private void HideMarkingInputMode_ItemClick(object sender, ItemClickEventArgs e)
         {
+            if (!showIfMarkBarCheckItem.Checked)
+                return;
             AppConfigManager.Model.MarkingInputMode = MarkingInputMode.ShowIfMarked;
             AppConfigManager.Save();
         }
