@@ -19,10 +19,11 @@ namespace BelriRa.Views.RestView
         private List<string> supportedFields = new List<string>();
         private List<RestModel> FindItems { get; set; }
         private List<RestModel> ItemsSoucre { get; set; } = new List<RestModel>();
+        private string _searchText;
         /// <summary>
-        /// While a search is active this returns the filtered list, so UpdateBatch,
-        /// GetRestByBarcode and LoadRefPrice act on search results rather than on the full stock
-        /// list.
+        /// While a search is active this returns the filtered list, so GetRestByBarcode and
+        /// LoadRefPrice act on search results rather than on the full stock list; UpdateBatch
+        /// patches both lists.
         /// </summary>
         public List<RestModel> Items => FindItems ?? ItemsSoucre;
 
@@ -76,6 +77,22 @@ namespace BelriRa.Views.RestView
                 {
                     viewModel.Items.Insert(index, batch);
                 }
+
+                if (FindItems != null)
+                {
+                    var srcIndex = 0;
+                    var src = ItemsSoucre.FirstOrDefault(t => t.BatchId == _batchId);
+                    if (src != null)
+                    {
+                        srcIndex = ItemsSoucre.IndexOf(src);
+                        ItemsSoucre.Remove(src);
+                    }
+
+                    if (batch.Quantity > decimal.Zero)
+                    {
+                        ItemsSoucre.Insert(srcIndex, batch);
+                    }
+                }
             }
             viewModel.RaisePropertyChanged(nameof(Items));
         }
@@ -118,6 +135,8 @@ namespace BelriRa.Views.RestView
                 }
 
             }
+            if (FindItems != null)
+                HandleSearchText(_searchText);
             RaisePropertyChanged(nameof(Items));
         }
 
@@ -238,6 +257,7 @@ namespace BelriRa.Views.RestView
 
         internal void HandleSearchText(string searchText)
         {
+            _searchText = searchText;
             // An empty or whitespace query drops the filter, so Items shows the full list again.
             if (string.IsNullOrWhiteSpace(searchText))
             {
