@@ -281,13 +281,12 @@ internal class SaleReturnViewModel : BaseViewModel
 		decimal num = (from x in quameniaKassaContext.SaleItems
 			where x.BatchId == batchId
 			select x).Sum((SaleItem x) => (decimal?)x.Quantity) ?? 0m;
-		// The cap applies only while the batch has stock above zero; otherwise the requested
-		// quantity passes unchanged. Example: 5 requested, 3 open, so 3 is returned; 0 open
-		// throws.
-		if (rest.Quantity > 0m && quantity > num)
+		// The requested quantity is capped at the open amount. Example: 5 requested, 3 open,
+		// so 3 is returned; 0 or less open throws.
+		if (quantity > num)
 		{
 			quantity = num;
-			if (quantity == 0m)
+			if (quantity <= 0m)
 			{
 				throw new Exception(rest.ProductName + ", " + rest.FactoryName + " - в заказе кол-во = 0");
 			}
@@ -366,7 +365,7 @@ internal class SaleReturnViewModel : BaseViewModel
 		if (quantity > num)
 		{
 			quantity = num;
-			if (quantity == 0m)
+			if (quantity <= 0m)
 			{
 				throw new Exception(rest.ProductName + ", " + rest.FactoryName + " - в заказе кол-во = 0");
 			}
