@@ -373,6 +373,7 @@ namespace BelriRa.Views.SaleView
                 addToSaleDecommentailView.AddRequest = (batchIdNew, quantityNew, productLabelNew) =>
                 {
                     saleItemId = _viewModel.AddItem(batchIdNew, quantityNew, productLabelNew);
+                    batchId = batchIdNew;
                     quantity = quantityNew;
                     productLabel = productLabelNew;
                 };
