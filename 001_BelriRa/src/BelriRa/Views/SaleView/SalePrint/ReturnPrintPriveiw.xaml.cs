@@ -33,11 +33,12 @@ namespace BelriRa.Views.SaleView.SalePrint
 
             TxtNDS.Visibility = Visibility.Visible;
             TxtNDS.Text = string.Format("Сумма НДС - {0}", model.VATAmount);
-            // The subtotal and discount lines show only when a discount exists. Here both the
-            // subtotal and the amount due print the same model.Amount.
+            // The subtotal and discount lines show only when a discount exists. A return's amount is
+            // negative and its discount positive, so the subtotal is the amount due less the discount:
+            // -90 and 10 give -100.
             if (model.DiscountAmount > 0)
             {
-                TxtSum.Text = string.Format("Итого \t {0} сомони", model.Amount);
+                TxtSum.Text = string.Format("Итого \t {0} сомони", model.Amount - model.DiscountAmount);
                 TxtDiscount.Text = string.Format("Скидка \t {0} сомони", model.DiscountAmount);
             }
 
