@@ -141,7 +141,7 @@ namespace BelriRa.Views.SaleView.SalePrint
                     Margin = new Thickness(5, 0, 0, 0),
                     TextWrapping = System.Windows.TextWrapping.Wrap,
                     FontWeight = FontWeights.Medium,
-                    Text = $"Скидка {item.DiscountPercentage} % = {item.DiscountAmount}"
+                    Text = $"Скидка {Math.Round((item.DiscountPercentage ?? 0) * 100, 2)} % = {item.DiscountAmount}"
                 });
 
                 // Items with zero VAT print "БЕЗ НДС" rather than a 0% line.

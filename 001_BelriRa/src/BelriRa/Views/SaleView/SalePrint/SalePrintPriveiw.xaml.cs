@@ -48,8 +48,8 @@ namespace BelriRa.Views.SaleView.SalePrint
                 // model.Amount is the net amount after discount, so the gross is rebuilt here. For
                 // example, Amount 90 with DiscountAmount 10 prints Итого 100 and К оплате 90.
                 TxtSum.Text = $"Итого \t {model.Amount + model.DiscountAmount} сомони";
-                // This is the discount as a share of the gross: 10 / (90 + 10) gives 0.1.
-                var discountPercentage = model.DiscountAmount / (model.Amount + model.DiscountAmount);
+                // This is the discount as a percentage of the gross: 10 * 100 / (90 + 10) gives 10.
+                var discountPercentage = Math.Round(model.DiscountAmount * 100 / (model.Amount + model.DiscountAmount), 2);
                 TxtDiscount.Text =
                     $"Всех \t {model.DiscountAmount} скидка \t {discountPercentage} %";
             }
@@ -133,7 +133,7 @@ namespace BelriRa.Views.SaleView.SalePrint
                 if (item.Discount != 0)
                 {
                     var text3 =
-                        $"Скидка  \t {item.DiscountPercentage} %  \t {item.DiscountAmount} сомони";
+                        $"Скидка  \t {Math.Round((item.DiscountPercentage ?? 0) * 100, 2)} %  \t {item.DiscountAmount} сомони";
 
                     ProductsControl.Children.Add(new TextBlock
                     {
