@@ -445,7 +445,7 @@ namespace BelriRa.Views.SaleView
                 }
 
                 sale.Notes = Note;
-                sale.SaleState = SaleState.Deleted;
+                sale.SaleState = SaleState.Close;
                 sale.CustomerId = Model.CustomerId;
                 // A null value stores no installment period.
                 sale.InstallmentDays = installmentDays;
