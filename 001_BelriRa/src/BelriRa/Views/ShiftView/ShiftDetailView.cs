@@ -665,7 +665,7 @@ namespace BelriRa.Views.ShiftView
             // 
             // userCashAmountTextEdit
             // 
-            userCashAmountTextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", modelBindingSource, "CashAmount", true));
+            userCashAmountTextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", modelByUserBindingSource, "CashAmount", true));
             userCashAmountTextEdit.Location = new System.Drawing.Point(544, 74);
             userCashAmountTextEdit.Margin = new System.Windows.Forms.Padding(4);
             userCashAmountTextEdit.Name = "userCashAmountTextEdit";
