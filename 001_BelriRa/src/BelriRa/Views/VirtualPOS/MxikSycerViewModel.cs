@@ -157,13 +157,13 @@ namespace BelriRa.Views.VirtualPOS
                             barcodeMxik = defaulMxik;
 
 
-                        // Any mismatch writes the default code, not the code the service returned.
+                        // Any mismatch writes the code the service returned, or the default when the lookup failed.
                         if (barcodeMxik != item.ProductMXIK)
                         {
                             var m = new ProductMXIK
                             {
                                 ProductId = product.Id,
-                                MXIK = defaulMxik,
+                                MXIK = barcodeMxik ?? defaulMxik,
                             };
                             context.ProductMXIKs.AddOrUpdate(m);
                             context.SaveChanges();
