@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
 
 namespace ClickLibrary.Models {
@@ -5,7 +6,7 @@ namespace ClickLibrary.Models {
     /// Receipt line item for the Click provider; the attributes limit lengths when DataAnnotations
     /// validation runs, and nothing in this class enforces them on assignment.
     /// </summary>
-    public class Product {
+    public class Product : IValidatableObject {
 
         [StringLength(63)]
         [Required]
@@ -15,10 +16,9 @@ namespace ClickLibrary.Models {
         public string Barcode { get; set; }
 
         /// <summary>
-        /// StringLength applies to each label string and MaxLength to the array count: up to 300
+        /// Validate checks each label string and MaxLength the array count: up to 300
         /// labels of at most 21 characters each.
         /// </summary>
-        [StringLength(maximumLength: 21)]
         [MaxLength(300)]
         public string[] Labels { get; set; }
 
@@ -54,6 +54,16 @@ namespace ClickLibrary.Models {
         /// </summary>
         [Required]
         public CommissionInfo CommissionInfo { get; set; }
+
+        IEnumerable<ValidationResult> IValidatableObject.Validate(ValidationContext validationContext) {
+            if (Labels == null) yield break;
+            foreach (var label in Labels) {
+                if (label != null && label.Length > 21) {
+                    yield return new ValidationResult("Each label must be at most 21 characters.", new[] { nameof(Labels) });
+                    yield break;
+                }
+            }
+        }
     }
 
     public class CommissionInfo {
