@@ -19,7 +19,7 @@ namespace ClickLibrary.Services
             // Clearing first means only the two headers added below are sent, whatever the caller
             // had set.
             requestMessage.Headers.Clear();
-            requestMessage.Headers.Add("Merchant-Id", "18080");
+            requestMessage.Headers.Add("Merchant-Id", HeaderManager.merchant_id);
             requestMessage.Headers.Add("Auth", GenerateAuthHeader());
 
             var responseMessage = await httpClient.SendAsync(requestMessage);
@@ -31,9 +31,9 @@ namespace ClickLibrary.Services
             // Unix time in seconds, e.g. "1700000000". The same string is hashed and sent, so the
             // receiver can recompute the signature.
             var timestamp = ((DateTimeOffset)DateTime.Now).ToUnixTimeSeconds().ToString();
-            var hash = $"{timestamp}{ApiSettings.ApiSecretKey}";
-            // Header form is key:signature:timestamp.
-            return $"{ApiSettings.ApiKey}:{SignatureCalculator(hash)}:{timestamp}";
+            var hash = $"{timestamp}{HeaderManager.secret_key}";
+            // Header form is user id:signature:timestamp.
+            return $"{HeaderManager.merchant_user_id}:{SignatureCalculator(hash)}:{timestamp}";
 
         }
         private static string SignatureCalculator(string reqHash)
