@@ -32,16 +32,19 @@ namespace PaymeLibrary
         /// </summary>
         private static HttpClient HttpClient;
         private  Random random;
+        private readonly string merchantId;
+        private readonly string secretKey;
 
         /// <summary>
-        /// Credentials go into static DataService fields, so creating a second client replaces the
-        /// credentials used by every existing instance.
+        /// Credentials are kept per instance and also copied into the static DataService fields.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public PaymeOnlinePaymentApiClient(string merchanId, string  secretKey)
         {
             DataService.MerchantId = merchanId;
             DataService.SecretKey = secretKey;
+            this.merchantId = merchanId;
+            this.secretKey = secretKey;
 
             Payme_Serialaizer = new JsonSerializer();
             // The static constructor has already created the client, so this check only matters if
@@ -101,7 +104,7 @@ namespace PaymeLibrary
             {
                 NoCache = true
             };
-            // Header value is "merchantId:secretKey" from the static DataService fields.
+            // Header value is "merchantId:secretKey" from this instance's credentials.
             request.Headers.Add("X-Auth", getXauth());
 
             //---  отправляем Post запрос
@@ -146,7 +149,7 @@ namespace PaymeLibrary
         [MethodImpl(MethodImplOptions.NoInlining)]
         private string getXauth()    
         {
-            return DataService.MerchantId + ":" + DataService.SecretKey;
+            return merchantId + ":" + secretKey;
         }
 
         /// <summary>
