@@ -48,10 +48,9 @@ namespace PaymeLibrary.ResponceModels
         public long pay_time { get; set; }
 
         /// <summary>
-        /// Declared int while create_time and pay_time are long; a time value too large for int
-        /// makes deserialization fail instead of truncating.
+        /// Declared long like create_time and pay_time, so a millisecond time value fits.
         /// </summary>
-        public int cancel_time { get; set; }
+        public long cancel_time { get; set; }
         public int state { get; set; }
         public int type { get; set; }
         public bool external { get; set; }

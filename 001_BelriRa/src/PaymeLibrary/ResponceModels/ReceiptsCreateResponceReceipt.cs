@@ -8,11 +8,10 @@ namespace PaymeLibrary.ResponceModels
         public string _id { get; set; }
         public long create_time { get; set; }
         /// <summary>
-        /// Declared int while create_time is long, so a value beyond int range fails to
-        /// deserialize.
+        /// Declared long like create_time, so millisecond timestamps deserialize.
         /// </summary>
-        public int pay_time { get; set; }
-        public int cancel_time { get; set; }
+        public long pay_time { get; set; }
+        public long cancel_time { get; set; }
         public int state { get; set; }
         public int type { get; set; }
         public bool external { get; set; }

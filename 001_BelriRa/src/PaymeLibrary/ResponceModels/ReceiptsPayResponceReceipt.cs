@@ -11,10 +11,9 @@ namespace PaymeLibrary.ResponceModels
         public long create_time { get; set; }
         public long pay_time { get; set; }
         /// <summary>
-        /// Declared int while create_time and pay_time are long, so a millisecond-scale timestamp
-        /// here would overflow during deserialization.
+        /// Declared long like create_time and pay_time, so a millisecond timestamp fits.
         /// </summary>
-        public int cancel_time { get; set; }
+        public long cancel_time { get; set; }
         public int state { get; set; }
         public int type { get; set; }
         public bool external { get; set; }
