@@ -134,8 +134,7 @@ namespace PaymeLibrary
             if (ReceiptsCreateResponceModel.Result == null 
                 || ReceiptsCreateResponceModel.Error!=null)
             {
-                // message is a Message object with ru, uz and en fields, so concatenating it adds
-                // its type name rather than the text.
+                // message is the error text; a ru, uz and en object arrives as its JSON text.
                 throw new Exception("Payme. ReceiptsCreate: "+ReceiptsCreateResponceModel.Error.message);
             }
 

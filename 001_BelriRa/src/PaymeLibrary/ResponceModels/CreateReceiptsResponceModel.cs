@@ -1,4 +1,6 @@
 using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+using System;
 using System.Collections.Generic;
 
 namespace PaymeLibrary.ResponceModels
@@ -20,7 +22,29 @@ namespace PaymeLibrary.ResponceModels
     }
     public class ReceiptsCreateResponceError
     {
+        [JsonConverter(typeof(MessageConverter))]
         public string message { get; set; }
+
+        internal class MessageConverter : JsonConverter
+        {
+            public override bool CanConvert(Type objectType)
+            {
+                return objectType == typeof(string);
+            }
+
+            public override object ReadJson(JsonReader reader, Type objectType, object existingValue, JsonSerializer serializer)
+            {
+                JToken token = JToken.Load(reader);
+                if (token.Type == JTokenType.String || token.Type == JTokenType.Null)
+                    return (string)token;
+                return token.ToString(Formatting.None);
+            }
+
+            public override void WriteJson(JsonWriter writer, object value, JsonSerializer serializer)
+            {
+                writer.WriteValue((string)value);
+            }
+        }
         /// <summary>
         /// Stays 0 when the reply has no error code.
         /// </summary>

@@ -20,6 +20,7 @@ namespace PaymeLibrary.ResponceModels
     /// </summary>
     public class Error
     {
+        [Newtonsoft.Json.JsonConverter(typeof(ReceiptsCreateResponceError.MessageConverter))]
         public string message { get; set; }
         public int code { get; set; }
         public string data { get; set; }
