@@ -12,10 +12,10 @@ namespace PaymeLibrary.ResponceModels
         public object create_time { get; set; }
         public object pay_time { get; set; }
         /// <summary>
-        /// Unlike create_time and pay_time this is int, so a JSON value that does not fit an int
-        /// makes deserialization fail.
+        /// Unlike create_time and pay_time this is long, so a millisecond timestamp fits without
+        /// making deserialization fail.
         /// </summary>
-        public int cancel_time { get; set; }
+        public long cancel_time { get; set; }
         public int state { get; set; }
         public int type { get; set; }
         public bool external { get; set; }
