@@ -12,10 +12,9 @@ namespace PaymeLibrary.ResponceModels
         public long create_time { get; set; }
         public long pay_time { get; set; }
         /// <summary>
-        /// Declared int while the other times are long, so a value above Int32.MaxValue fails to
-        /// deserialize.
+        /// Declared long like the other times, so millisecond timestamps deserialize.
         /// </summary>
-        public int cancel_time { get; set; }
+        public long cancel_time { get; set; }
         public int state { get; set; }
         public int type { get; set; }
         public bool external { get; set; }
