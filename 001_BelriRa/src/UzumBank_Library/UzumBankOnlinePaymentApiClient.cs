@@ -102,7 +102,7 @@ namespace UzumBank_Library
             // Reflection into the private ServicePoint field "useConnect": turning it off keeps
             // the request from being sent as a CONNECT through a proxy. This throws if the runtime
             // lacks that field.
-            var serviceObject = serviceType.GetProperty("ServicePoint", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(httpWebRequest);
+            var serviceObject = serviceType.GetProperty("ServicePoint", System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance).GetValue(httpWebRequest);
             var useConnectObject = serviceObject.GetType().GetField("useConnect", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
             useConnectObject.SetValue(serviceObject, false);
 
