@@ -126,6 +126,15 @@ namespace BelriRa.Tests
             FiscalizesSaleAndReturn_AndTheClosedShiftHoldsBoth(factory, Assert.IsType<FiscalizationManager>(factory.GetManager()));
         });
 
+        // Half a pack of ten goes to the fiscal module as half a unit, with the price of its five pieces.
+        [Fact]
+        public void FiscalModule_SendsAPartPackWithItsFraction() => InNewFolder(() =>
+        {
+            new TSFiscalDriveAPISettingsViewModel(null) { Model = new TSFiscalDriveAPISettingsModel { IsActive = true, AIPAddress = StandIns.Address.TrimEnd('/') } }.Save(); // its first manager fixes the address for all
+            var item = new FiscalizationManager().GetSaleItemDTO(0.5m, new SaleItemModel { ProductName = "Парацетамол", PiecesCount = 10, SalePrice = 12000, SoldPrice = 12000, VAT = 12 }, "");
+            Assert.Equal((0.5m, 6000m), (item.Amount, item.Price));
+        });
+
         // The fiscal module's address, entered in its settings window (switched on, so its parameters open) and saved,
         // is what its manager reads.
         [Fact]
