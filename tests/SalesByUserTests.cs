@@ -71,6 +71,7 @@ namespace BelriRa.Tests
                 void Until(Func<bool> done) { for (var deadline = DateTime.Now.AddSeconds(30); !done() && DateTime.Now < deadline;) Application.DoEvents(); }
                 void Enter(string editor, object value) { var e = Field<BaseEdit>(editor); e.EditValue = value; e.DoValidate(); }
                 report.Show();
+                Assert.Same(Field<BaseEdit>("edFromDate"), Field<DevExpress.XtraLayout.LayoutControlItem>("lcFromDate").Control); // the editor under «От даты»
                 Enter("edFromDate", day);
                 Enter("edToDate", day.AddDays(1).AddMilliseconds(-1));
                 Until(() => report.Enabled && Field<LookUpEdit>("userLookUpEdit").Properties.GetDisplayText(admin.Id) == admin.Name);
