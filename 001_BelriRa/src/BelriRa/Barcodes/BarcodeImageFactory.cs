@@ -28,8 +28,7 @@ namespace BelriRa.Barcodes
             barCode.Symbology = Symbology.QRCode;
             // A module of 1 gives the smallest image; callers scale it as needed.
             barCode.Module = 1;
-            Bitmap barCodeImage = barCode.BarCodeImage;
-            return barCodeImage;
+            return barCode.BarCodeImage;
         }
         public static BitmapImage CreateQrCodeImage(string text)
         {
