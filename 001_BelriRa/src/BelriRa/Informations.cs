@@ -5,7 +5,7 @@ namespace BelriRa.Informations
     /// </summary>
     internal static class Infos
     {
-        public const string QEvent0411 = "Включить автоматический заказ товаров, которых нет в остатке?";
-        public const string QEvent0420 = "Автозаказ товаров";
+        public const string AutoOrderQuestion = "Включить автоматический заказ товаров, которых нет в остатке?";
+        public const string AutoOrderCaption = "Автозаказ товаров";
     }
 }

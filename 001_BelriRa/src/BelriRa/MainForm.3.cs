@@ -198,7 +198,7 @@ namespace BelriRa
             {
                 // Enabling auto order needs a Yes confirmation; unchecking is saved without
                 // asking.
-                if (barCheckItem1.Checked && XtraMessageBox.Show(Informations.Infos.QEvent0411, Informations.Infos.QEvent0420,
+                if (barCheckItem1.Checked && XtraMessageBox.Show(Informations.Infos.AutoOrderQuestion, Informations.Infos.AutoOrderCaption,
                     MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
                 {
                     // Setting Checked may raise CheckedChanged again; with Checked false the
