@@ -487,7 +487,7 @@ namespace BelriRa
 
                                if (xTraceResponseRootModel.Results != null && xTraceResponseRootModel.Results[0].TurnoverData.OwnerInfo != null && xTraceResponseRootModel.Results.Count == 0)
                                 {
-                                    WinFormsApp3.XtraMessageBoxHelper.ShowError("Продукт с таким данным не зарегистрирован!", null);
+                                    Helpers.XtraMessageBoxHelper.ShowError("Продукт с таким данным не зарегистрирован!", null);
                                     _keyChars = string.Empty;
                                     return;
                                 }

@@ -523,7 +523,7 @@ namespace BelriRa
         private void barButtonItem100_ItemClick(object sender, ItemClickEventArgs e)
         {
             // The dialog returns early only on No; any other result goes on to the launch.
-            if (WinFormsApp3.XtraMessageBoxHelper.ShowQuestion("Расчет BarcodeService Init, Process and closing запустится автоматически и потом закроется. Хотите запустить?", null) == DialogResult.No)
+            if (Helpers.XtraMessageBoxHelper.ShowQuestion("Расчет BarcodeService Init, Process and closing запустится автоматически и потом закроется. Хотите запустить?", null) == DialogResult.No)
             {
                 return;
             }

@@ -154,7 +154,7 @@ namespace BelriRa.Views.ProductLabel
                     }
                     else
                     {
-                        WinFormsApp3.XtraMessageBoxHelper.ShowError("Ошибка проверки ", null);
+                        Helpers.XtraMessageBoxHelper.ShowError("Ошибка проверки ", null);
                         // Выделить для удобства повторного сканирования
                         memoEditProductLabel.SelectAll();
                         return;

@@ -134,7 +134,7 @@ namespace BelriRa.Views.SaleView
                     // skipped when no UDS customer was chosen.
                     if (saleModel.Card > UdsCustomer?.user.participant.points)
                     {
-                        WinFormsApp3.XtraMessageBoxHelper.ShowMessage(string.Format("Для списания доступно {0} бонусов!", UdsCustomer.user.participant.points));
+                        Helpers.XtraMessageBoxHelper.ShowMessage(string.Format("Для списания доступно {0} бонусов!", UdsCustomer.user.participant.points));
                         return;
                     }
                 }

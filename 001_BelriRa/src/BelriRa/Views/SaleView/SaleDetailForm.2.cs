@@ -218,10 +218,10 @@ namespace BelriRa.Views.SaleView
                     //Checking Product label requirement
                     if (AppStateManager.Branch.RequireProductLabel)
                     {
-                        WinFormsApp3.XtraMessageBoxHelper.ShowMessage("Товар учун асослар киритилмаган. Якунлаш имкони мавжуд эмас!", null);
+                        Helpers.XtraMessageBoxHelper.ShowMessage("Товар учун асослар киритилмаган. Якунлаш имкони мавжуд эмас!", null);
                         return;
                     }
-                    else if (WinFormsApp3.XtraMessageBoxHelper.ShowQuestion("Товарларимиз асослари киритилмаган. Якунлашга қарор қилсангиз такрибий нарх киримасида ишлатилган нарх билан сотилади. Давом эттирасизми?", null) == DialogResult.No)
+                    else if (Helpers.XtraMessageBoxHelper.ShowQuestion("Товарларимиз асослари киритилмаган. Якунлашга қарор қилсангиз такрибий нарх киримасида ишлатилган нарх билан сотилади. Давом эттирасизми?", null) == DialogResult.No)
                         return;
                 }
             }
@@ -614,10 +614,10 @@ namespace BelriRa.Views.SaleView
                         //Checking Product label requirement
                         if (AppStateManager.Branch.RequireProductLabel)
                         {
-                            WinFormsApp3.XtraMessageBoxHelper.ShowMessage("Товар учун асослар киритилмаган. Якунлаш имкони мавжуд эмас!", null);
+                            Helpers.XtraMessageBoxHelper.ShowMessage("Товар учун асослар киритилмаган. Якунлаш имкони мавжуд эмас!", null);
                             return;
                         }
-                        else if (WinFormsApp3.XtraMessageBoxHelper.ShowQuestion("Товарларимиз асослари киритилмаган. Якунлашга қарор қилсангиз такрибий нарх киримасида ишлатилган нарх билан сотилади. Давом эттирасизми?", null) == DialogResult.No)
+                        else if (Helpers.XtraMessageBoxHelper.ShowQuestion("Товарларимиз асослари киритилмаган. Якунлашга қарор қилсангиз такрибий нарх киримасида ишлатилган нарх билан сотилади. Давом эттирасизми?", null) == DialogResult.No)
                             return;
                     }
                 }

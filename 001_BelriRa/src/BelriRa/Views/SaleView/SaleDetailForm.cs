@@ -536,7 +536,7 @@ namespace BelriRa.Views.SaleView
             {
                 try
                 {
-                    DialogResult result = WinFormsApp3.XtraMessageBoxHelper.ShowQuestion(PAMPSLBLgyTTDNc4uTc.pNmpSKBMMaWj2IKBTh6.GjBT6aGO3jj(108530), null);
+                    DialogResult result = Helpers.XtraMessageBoxHelper.ShowQuestion(PAMPSLBLgyTTDNc4uTc.pNmpSKBMMaWj2IKBTh6.GjBT6aGO3jj(108530), null);
 
                     if (result == DialogResult.Yes)
                     {

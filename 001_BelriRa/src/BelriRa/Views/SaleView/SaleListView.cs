@@ -469,7 +469,7 @@ namespace BelriRa.Views.SaleView
                 // refreshing or closing the form.
                 if (model.ReceiptState == SaleState.Returned)
                 {
-                    if (WinFormsApp3.XtraMessageBoxHelper.ShowQuestion("Отменить возврат?", null) == DialogResult.Yes)
+                    if (Helpers.XtraMessageBoxHelper.ShowQuestion("Отменить возврат?", null) == DialogResult.Yes)
                     {
                         WriteDataModel.CancelReturnSale(model.Id);
                         ShowLoadingPanel();

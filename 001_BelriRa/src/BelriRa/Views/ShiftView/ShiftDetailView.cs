@@ -7,7 +7,6 @@ using BelriRa.Properties;
 using BelriRa.Helpers;
 using BelriRa.Printing;
 using NordaRo.Helpers;
-using WinFormsApp3;
 
 namespace BelriRa.Views.ShiftView
 {

@@ -29,7 +29,7 @@ namespace BelriRa.Views.DocumentView.ReturnFromCustomer
             // Zero is refused even though the editor minimum is 1, so OK never closes with zero.
             if (ReceiptSeq == 0)
             {
-                WinFormsApp3.XtraMessageBoxHelper.ShowMessage(PAMPSLBLgyTTDNc4uTc.pNmpSKBMMaWj2IKBTh6.GjBT6aGO3jj(139780), null);
+                Helpers.XtraMessageBoxHelper.ShowMessage(PAMPSLBLgyTTDNc4uTc.pNmpSKBMMaWj2IKBTh6.GjBT6aGO3jj(139780), null);
                 return;
             }
             // DialogResult is set only after the check passes; closing any other way leaves it

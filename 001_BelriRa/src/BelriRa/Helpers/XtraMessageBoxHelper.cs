@@ -2,7 +2,7 @@ using System.Windows;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 
-namespace WinFormsApp3
+namespace BelriRa.Helpers
 {
     internal static class XtraMessageBoxHelper
     {

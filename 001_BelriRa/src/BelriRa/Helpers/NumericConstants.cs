@@ -1,4 +1,4 @@
-namespace WinFormsApp3
+namespace BelriRa.Helpers
 {
     internal static class NumericConstants
     {
