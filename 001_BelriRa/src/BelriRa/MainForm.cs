@@ -368,7 +368,7 @@ namespace BelriRa
 		/// Adds one unit of the batch to the active document. When no document is cached, it is
 		/// looked up once, and if there is still none the request is dropped.
 		/// </summary>
-		private void OnAddOneQuantity(RestModel v, string qqq)
+		private void OnAddOneQuantity(RestModel v, string productLabel)
 		{
 			try
 			{
@@ -387,7 +387,7 @@ namespace BelriRa
 				IPaymentSupportForm paymentSupportForm = (IPaymentSupportForm)this.ActiveDocumentForm;
 				if (paymentSupportForm != null)
 				{
-					paymentSupportForm.AddOneQuantity(v.BatchId, qqq);
+					paymentSupportForm.AddOneQuantity(v.BatchId, productLabel);
 				}
 			}
 			catch (Exception ex)

@@ -160,24 +160,24 @@ namespace BelriRa.MELDEVIOFiscalization
                 // contribute to no total.
                 foreach (var rr in m11)
                 {
-                    var pppp = service.GetMELDEVIOPaymentByPaymentTypeId(rr.PaymentTypeId);
+                    var meldevioPaymentType = service.GetMELDEVIOPaymentByPaymentTypeId(rr.PaymentTypeId);
 
-                    if (pppp == MELDEVIOPaymentType.BankCard)
+                    if (meldevioPaymentType == MELDEVIOPaymentType.BankCard)
                     {
                         bb += rr.Amount;
                     }
 
-                    if (pppp == MELDEVIOPaymentType.Cash)
+                    if (meldevioPaymentType == MELDEVIOPaymentType.Cash)
                     {
                         b22 += rr.Amount;
                     }
 
-                    if (pppp == MELDEVIOPaymentType.Discount)
+                    if (meldevioPaymentType == MELDEVIOPaymentType.Discount)
                     {
                         bb33 += rr.Amount;
                     }
 
-                    if (pppp == MELDEVIOPaymentType.Other)
+                    if (meldevioPaymentType == MELDEVIOPaymentType.Other)
                     {
                         bb44 += rr.Amount;
                     }
@@ -428,9 +428,9 @@ namespace BelriRa.MELDEVIOFiscalization
                           select new { ss = x, r = r1 }).Where(x => x.ss.Id == saleId)
                           .Select(x => x.r).FirstOrDefault();
 
-                var xfdd = new SaleItemService(d0);
+                var saleItemService = new SaleItemService(d0);
 
-                var kitoModel = xfdd.Get(saleId);
+                var kitoModel = saleItemService.Get(saleId);
 
                 lpp = kitoModel.Where(m => m.IsDeleted == false).ToList();
 
@@ -522,9 +522,9 @@ namespace BelriRa.MELDEVIOFiscalization
 
             using (var d0 = KassaContextFactory.CreateContext())
             {
-                var xfdd = new SaleItemService(d0);
+                var saleItemService = new SaleItemService(d0);
 
-                var kitoModel = xfdd.Get(saleId);
+                var kitoModel = saleItemService.Get(saleId);
 
                 lpp = kitoModel.Where(m => m.IsDeleted == false).ToList();
             }
@@ -600,9 +600,9 @@ namespace BelriRa.MELDEVIOFiscalization
 
             using (var d0 = KassaContextFactory.CreateContext())
             {
-                var xfdd = new SaleItemService(d0);
+                var saleItemService = new SaleItemService(d0);
 
-                var kitoModel = xfdd.Get(saleId);
+                var kitoModel = saleItemService.Get(saleId);
 
                 lpp = kitoModel.Where(m => m.IsDeleted == false).ToList();
 

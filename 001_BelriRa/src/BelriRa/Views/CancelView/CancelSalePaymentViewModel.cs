@@ -118,17 +118,17 @@ namespace BelriRa.Views.CancelView
             }
         }
 
-        internal void SaveFiscalReceiptInfo(FiscalReceipInfo s2)
+        internal void SaveFiscalReceiptInfo(FiscalReceipInfo fiscalReceiptInfo)
         {
             using (QuameniaKassaContext context = DbContext())
             {
                 // A fiscal record already exists for this sale. The new one is still stored, but
                 // under a fresh random SaleId, so it no longer points to the sale.
-                if (context.FiscalReceipInfos.FirstOrDefault(x => x.SaleId == s2.SaleId) != null)
+                if (context.FiscalReceipInfos.FirstOrDefault(x => x.SaleId == fiscalReceiptInfo.SaleId) != null)
                 {
-                    s2.SaleId = Guid.NewGuid();
+                    fiscalReceiptInfo.SaleId = Guid.NewGuid();
                 }
-                context.FiscalReceipInfos.Add(s2);
+                context.FiscalReceipInfos.Add(fiscalReceiptInfo);
                 context.SaveChanges();
             }
         }
