@@ -130,7 +130,7 @@ namespace BelriRa
                     // Only a remainder of at least 0.0005 gets an unlabelled line. Smaller
                     // differences left by summing label quantities are dropped rather than sent as
                     // a near-zero item.
-                    if ((item.Quantity - sumOfQuantity) >= 0.0005m)
+                    if ((item.Quantity - sumOfQuantity) >= Helpers.NumericConstants.Tolerance)
                     {
                         decimal newQuantity = item.Quantity - sumOfQuantity;
                         var itemWithOutLabel = eposItemModelFoctory(newQuantity, item, "");

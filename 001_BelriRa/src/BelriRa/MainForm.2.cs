@@ -94,7 +94,7 @@ namespace BelriRa
         {
             // Limit is 10 open documents; lacking the AddNewSale permission is reported with the
             // same message as reaching the limit.
-            if (tabbedView1.Documents.Count >= 10 || !UserPermisionManager.HasAccess("rightCashbox"))
+            if (tabbedView1.Documents.Count >= 10 || !UserPermisionManager.HasAccess(Helpers.Constants.PERMISSION_KASSIR))
                 throw new Exception("Создать лимит открытых окон!");
 
             var saleDetailForm = new SaleDetailForm();

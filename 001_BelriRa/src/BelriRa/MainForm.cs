@@ -407,10 +407,10 @@ namespace BelriRa
 			this.usersBarButtonItem.Enabled = UserPermisionManager.HasAccess("rightNews");
 			this.categoryBarButtonItem.Enabled = UserPermisionManager.HasAccess("adminCategoryAdd");
 			this.reportBarButtonItem.Enabled = UserPermisionManager.HasAccess("rightReport");
-			this.cashboxBarButtonItem.Enabled = UserPermisionManager.HasAccess("rightCashbox");
-			this.cashboxBarButtonItem2.Enabled = UserPermisionManager.HasAccess("rightCashbox");
-			this.cashboxBarButtonItem3.Enabled = UserPermisionManager.HasAccess("rightCashbox");
-			this.cashboxBarButtonItem.Enabled = UserPermisionManager.HasAccess("rightCashbox");
+			this.cashboxBarButtonItem.Enabled = UserPermisionManager.HasAccess(Helpers.Constants.PERMISSION_KASSIR);
+			this.cashboxBarButtonItem2.Enabled = UserPermisionManager.HasAccess(Helpers.Constants.PERMISSION_KASSIR);
+			this.cashboxBarButtonItem3.Enabled = UserPermisionManager.HasAccess(Helpers.Constants.PERMISSION_KASSIR);
+			this.cashboxBarButtonItem.Enabled = UserPermisionManager.HasAccess(Helpers.Constants.PERMISSION_KASSIR);
 			this.settingsBarButtonItem.Enabled = UserPermisionManager.HasAccess("rightSettings");
 			this.usersBarButtonItem.Enabled = UserPermisionManager.HasAccess("rightUsers");
 			this.fiscalizationBarButtonItem.Enabled = UserPermisionManager.HasAccess("panelFiscalization");

@@ -133,7 +133,7 @@ namespace BelriRa.MELDEVIOFiscalization
                     // line. The 0.0005 threshold keeps rounding leftovers from producing an empty
                     // line; for example, quantity 3 with labels for 1 and 1.9996 leaves 0.0004, so
                     // no extra line is added.
-                    if (i.Quantity - h >= 0.0005m)
+                    if (i.Quantity - h >= Helpers.NumericConstants.Tolerance)
                     {
                         var dtoo = GetSaleItemDTO(i.Quantity - h, i, "");
 

@@ -143,7 +143,7 @@ namespace BelriRa.MELDEVIOFiscalization.TSFiscal
                     // The unlabelled remainder gets one line with an empty label. The 0.0005
                     // threshold drops leftovers from decimal rounding. Continuing the example, a
                     // remainder of 1 becomes a third line.
-                    if (labelLessProds >= (decimal)0.0005)
+                    if (labelLessProds >= Helpers.NumericConstants.Tolerance)
                     {
                         var i = eposItemModelFoctory(labelLessProds, item, "");
                         _itemModelList.Add(i);

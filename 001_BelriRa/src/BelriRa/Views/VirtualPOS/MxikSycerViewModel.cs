@@ -122,7 +122,7 @@ namespace BelriRa.Views.VirtualPOS
                     CheckCounter++;
 
                     // Fraction done, e.g. 3 of 12 items gives 0.25, so ProcessCount becomes 25.
-                    decimal process = (decimal)CheckCounter / ((decimal)items.Count * 1.0m);
+                    decimal process = (decimal)CheckCounter / (decimal)items.Count;
 
 
                     ProcessCount = (int)(process * 100);

@@ -38,7 +38,7 @@ namespace BelriRa.Views.DocumentView.SaleView
                     // The fractional part of Quantity is a share of one pack; with PiecesCount 10,
                     // Quantity 2.3 gives 2 packs and 3 pieces.
                     var qrmDec = (Quantity - (int)Quantity) * PiecesCount;
-                    qrmDec = Math.Round((decimal)qrmDec, 0);
+                    qrmDec = Math.Round(qrmDec, 0);
                     if ((int)Quantity == 0)
                         return string.Format("{0}шт", qrmDec);
                     else
