@@ -1,17 +1,41 @@
+using System.ComponentModel.DataAnnotations;
+using System.Runtime.CompilerServices;
+
 namespace PaymeLibrary.RequestModels
 {
-    /// <summary>
-    /// Both id and token are required for payment.
-    /// </summary>
     public class ReceiptsPayParams
     {
+        [Required]
+        public string id { [MethodImpl(MethodImplOptions.NoInlining)] get; [MethodImpl(MethodImplOptions.NoInlining)] set; }
+
         /// <summary>
-        /// Идентификатор чека
+        /// The card token that pays the receipt, paired with the receipt id above; both are
+        /// Required.
         /// </summary>
-        public string id { set; get; }
+        [Required]
+        public string token { [MethodImpl(MethodImplOptions.NoInlining)] get; [MethodImpl(MethodImplOptions.NoInlining)] set; }
+
         /// <summary>
-        /// Токен карты
+        /// Optional and never created by the constructor, so payer stays null unless the caller
+        /// assigns it.
         /// </summary>
-        public string token { set; get; }
+        public ReceiptsPayPayer payer { [MethodImpl(MethodImplOptions.NoInlining)] get; [MethodImpl(MethodImplOptions.NoInlining)] set; }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public ReceiptsPayParams()
+        {
+        }
+
+    }
+
+    public class ReceiptsPayPayer
+    {
+        public string phone { [MethodImpl(MethodImplOptions.NoInlining)] get; [MethodImpl(MethodImplOptions.NoInlining)] set; }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public ReceiptsPayPayer()
+        {
+        }
+
     }
 }
