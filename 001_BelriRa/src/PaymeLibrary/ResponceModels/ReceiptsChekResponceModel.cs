@@ -1,16 +1,16 @@
 namespace PaymeLibrary.ResponceModels
 {
-#if REPEAT
-    /// <summary>
-    /// Reply to a check call; carries only the state string and no error.
-    /// </summary>
     public class ReceiptsChekResponceModel
     {
-        public ReceiptsChekResponceModelResult Result { set; get; }
+        public string jsonrpc { get; set; }
+        public int id { get; set; }
+        public ReceiptsChekResult result { get; set; }
     }
-#endif
-    public class ReceiptsChekResponceModelResult
+    public class ReceiptsChekResult
     {
-        public string state { set; get; }
+        /// <summary>
+        /// Receipt state as a number; stays 0 if the reply omits it.
+        /// </summary>
+        public int state { get; set; }
     }
 }

@@ -1,19 +1,15 @@
+using Newtonsoft.Json;
 using System.Collections.Generic;
 
 namespace PaymeLibrary.ResponceModels
 {
-#if REPEAT
     /// <summary>
-    /// Reply to a list call; receipts may be null when Error is set.
+    /// A JSON-RPC envelope; result stays null when the reply carries no result key.
     /// </summary>
     public class ReceiptsGetAllResponceModel
     {
-        public ReceiptsGetAllModelResult Result { set; get; }
-        public Error Error { get; set; }
-    }
-#endif
-    public class ReceiptsGetAllModelResult
-    {
-        public List<Payme.ReceiptModel.receipt> receipts { set; get; }
+        public string jsonrpc { get; set; }
+        public int id { get; set; }
+        public List<ReceiptsGetAllResult> result { get; set; }
     }
 }

@@ -1,16 +1,12 @@
 namespace PaymeLibrary.ResponceModels
 {
-#if REPEAT
     /// <summary>
-    /// Reply to a get call; has no Error field, so failures leave Result null.
+    /// Envelope of a JSON-RPC answer; result stays null when the key is absent.
     /// </summary>
     public class ReceiptsGetResponceModel
     {
-        public ReceiptsGetModelResult Result { set; get; }
-    }
-#endif
-    public class ReceiptsGetModelResult
-    {
-        public Payme.ReceiptModel.receipt receipt { set; get; }
+        public string jsonrpc { get; set; }
+        public int id { get; set; }
+        public ReceiptsGetResult result { get; set; }
     }
 }

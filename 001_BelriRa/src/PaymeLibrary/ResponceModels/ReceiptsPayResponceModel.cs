@@ -1,17 +1,49 @@
 namespace PaymeLibrary.ResponceModels
 {
-#if REPEAT
     /// <summary>
-    /// Reply to a pay call; callers must check Error themselves because nothing is thrown.
+    /// JSON-RPC reply envelope; callers check error before trusting result.
     /// </summary>
     public class ReceiptsPayResponceModel
     {
-        public ReceiptsPayResponceModelResult Result { set; get; }
-        public Error Error { set; get; }
+        public string jsonrpc { get; set; }
+        /// <summary>
+        /// Object because JSON-RPC ids may be numbers or strings.
+        /// </summary>
+        public object id { get; set; }
+        public ReceiptsPayResponceResult result { get; set; }
+
+        public Error error { get; set; }
     }
-#endif
-    public class ReceiptsPayResponceModelResult
+
+    /// <summary>
+    /// Error body of a failed JSON-RPC call, with a message and an integer code.
+    /// </summary>
+    public class Error
     {
-        public Payme.ReceiptModel.receipt receipt { set; get; }
+        [Newtonsoft.Json.JsonConverter(typeof(ReceiptsCreateResponceError.MessageConverter))]
+        public string message { get; set; }
+        public int code { get; set; }
+        public string data { get; set; }
+        public string origin { get; set; }
     }
+
+    public class ReceiptsPayResponceAccount
+    {
+        public string name { get; set; }
+        public string title { get; set; }
+        public string value { get; set; }
+    }
+
+    public class ReceiptsPayCard
+    {
+        public string number { get; set; }
+        public string expire { get; set; }
+    }
+
+    public class ReceiptsPayResponceEpos
+    {
+        public string merchantId { get; set; }
+        public string terminalId { get; set; }
+    }
+
 }

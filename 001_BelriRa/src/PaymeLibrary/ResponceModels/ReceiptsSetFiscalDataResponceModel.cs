@@ -1,17 +1,17 @@
 namespace PaymeLibrary.ResponceModels
 {
-#if REPEAT
     /// <summary>
-    /// Reply to a fiscal-data call; note the lower-case result property name.
+    /// JSON-RPC envelope for the fiscal data answer; result is null when the call returns an error.
     /// </summary>
     public class ReceiptsSetFiscalDataResponceModel
     {
-        public ReceiptsSetFiscalDataResponceResult result { set; get; }
-        public Error Error { get; set; }
+        public string jsonrpc { get; set; }
+        public int id { get; set; }
+        public ReceiptsSetFiscalDataResult result { get; set; }
     }
-#endif
-    public class ReceiptsSetFiscalDataResponceResult
+
+    public class ReceiptsSetFiscalDataResult
     {
-        public bool success { set; get; }
+        public bool success { get; set; }
     }
 }
