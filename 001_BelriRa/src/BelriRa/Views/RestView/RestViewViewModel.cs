@@ -62,35 +62,23 @@ namespace BelriRa.Views.RestView
                 var batchRestService = new BatchRestService(dal);
                 var batch = batchRestService.GetBatchRest(_batchId);
 
-                var index = 0;
-                // The replacement keeps the old row's position. A batch not yet listed is inserted
-                // at the top, and one whose quantity has fallen to zero is removed without
-                // replacement.
-                var val = Items.FirstOrDefault(t => t.BatchId == _batchId);
-                if (val != null)
+                // The search results, when a search is active, and the full list.
+                foreach (var items in new[] { viewModel.Items, ItemsSoucre }.Distinct())
                 {
-                    index = viewModel.Items.IndexOf(val);
-                    viewModel.Items.Remove(val);
-                }
-
-                if (batch.Quantity > decimal.Zero)
-                {
-                    viewModel.Items.Insert(index, batch);
-                }
-
-                if (FindItems != null)
-                {
-                    var srcIndex = 0;
-                    var src = ItemsSoucre.FirstOrDefault(t => t.BatchId == _batchId);
-                    if (src != null)
+                    var index = 0;
+                    // The replacement keeps the old row's position. A batch not yet listed is inserted
+                    // at the top, and one whose quantity has fallen to zero is removed without
+                    // replacement.
+                    var val = items.FirstOrDefault(t => t.BatchId == _batchId);
+                    if (val != null)
                     {
-                        srcIndex = ItemsSoucre.IndexOf(src);
-                        ItemsSoucre.Remove(src);
+                        index = items.IndexOf(val);
+                        items.Remove(val);
                     }
 
                     if (batch.Quantity > decimal.Zero)
                     {
-                        ItemsSoucre.Insert(srcIndex, batch);
+                        items.Insert(index, batch);
                     }
                 }
             }
