@@ -97,5 +97,59 @@ namespace BelriRa.Tests
                 Assert.Equal(new object[] { "Гедеон Рихтер", 10, expiry, 7000m, 6300m, 5600m, 675m }, columns.Select(c => Field<GridView>("saleItemView").GetRowCellValue(0, Field<GridColumn>(c))));
             }
         }
+
+        // «Возврат» shows only with the return right, whatever other journal rights the user holds, and is enabled for a paid
+        // sale, not for a paid return.
+        [Fact]
+        public void Journal_ReturnButton_NeedsTheReturnRight_AndIsForASaleOnly()
+        {
+            var day = DateTime.Today.AddDays(-6);
+            var kept = UserPermisionManager.Permissions;
+            using (var db = new QuameniaKassaContext())
+            {
+                AppStateManager.User = db.Users.First();
+                var userId = AppStateManager.User.Id;
+                UserPermisionManager.Permissions = db.Permissions.Where(p => p.UserId == userId).ToList();
+                var number = (db.Sales.Max(s => (int?)s.Number) ?? 0) + 1;
+                foreach (var type in new[] { SaleType.RetailSale, SaleType.ReturnFromCustomer })
+                    db.Sales.Add(new Sale { Id = Guid.NewGuid(), ShiftId = Guid.NewGuid(), Number = number++, Date = day.AddHours(10), SaleState = SaleState.Close, SaleType = type, CreatedBy = "Кассир", UpdatedBy = "Кассир", UserId = userId });
+                db.SaveChanges();
+            }
+            try
+            {
+                using (var journal = new SaleListView())
+                {
+                    T Field<T>(string name) => (T)typeof(SaleListView).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(journal);
+                    journal.Show();
+                    while (!journal.Enabled)
+                        Application.DoEvents();
+                    foreach (var editor in new[] { "startDateTime", "endDateTime" })
+                    {
+                        Field<DateEdit>(editor).EditValue = day;
+                        Field<DateEdit>(editor).DoValidate();
+                    }
+                    Field<SimpleButton>("findButton").PerformClick();
+                    var sales = Field<GridView>("saleListView");
+                    for (var deadline = DateTime.Now.AddSeconds(30); (sales.RowCount != 2 || !journal.Enabled) && DateTime.Now < deadline;)
+                        Application.DoEvents();
+
+                    var returnButton = Field<SimpleButton>("returnButton");
+                    bool EnabledOn(SaleType type)
+                    {
+                        sales.FocusedRowHandle = sales.LocateByValue("SaleType", type);
+                        return returnButton.Enabled;
+                    }
+                    Assert.Equal((true, false), (EnabledOn(SaleType.RetailSale), EnabledOn(SaleType.ReturnFromCustomer)));
+                }
+
+                UserPermisionManager.Permissions = UserPermisionManager.Permissions.Where(p => p.Name != PermissionTable.SALE_REPORT_ALLOW_RETURN_DOCUMENT).ToList();
+                using (var journal = new SaleListView())
+                    Assert.Equal(DevExpress.XtraLayout.Utils.LayoutVisibility.Never, ((DevExpress.XtraLayout.LayoutControlItem)typeof(SaleListView).GetField("returnButtonItem", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(journal)).Visibility);
+            }
+            finally
+            {
+                UserPermisionManager.Permissions = kept;
+            }
+        }
     }
 }

@@ -147,7 +147,7 @@ namespace BelriRa.Views.SaleView
 
             // This controls only whether the return button is visible. Whether it is enabled is
             // set per focused sale.
-            if (UserPermisionManager.HasAccess(PermissionTable.SALE_REPORT_ALLOW_EDIT_EMPLOYEE_PERSON))
+            if (UserPermisionManager.HasAccess(PermissionTable.SALE_REPORT_ALLOW_RETURN_DOCUMENT))
             {
                 this.returnButtonItem.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Always;
             }
@@ -218,11 +218,9 @@ namespace BelriRa.Views.SaleView
                     // when its receipt state is ERROR.
                     closeFiscalReceiptItem.Enabled = model.SaleType == SaleType.RetailSale && model.ReceiptState == SaleState.Error;
 
+                    // The button is enabled for a sale, not a return, in CLOSED or RETURNED, the
+                    // two states OnClickReturnButton acts on.
                     returnButton.Enabled = model.SaleType == SaleType.RetailSale && (model.ReceiptState == SaleState.Close || model.ReceiptState == SaleState.Returned);
-
-                    // The button is enabled for CLOSED and RETURNED, which are the two states
-                    // OnClickReturnButton acts on.
-                    returnButton.Enabled = model.ReceiptState == SaleState.Close || model.ReceiptState == SaleState.Returned;
                 }
                 else
                 {
