@@ -222,15 +222,29 @@ namespace BelriRa.Tests
             }
         }
 
-        // F9's payment form shows the sum to pay: its label is as high as a line of its 25-pt font.
+        // F9's payment form shows the sum to pay: its label is as high as a line of its 25-pt font. «Сдача» shows what the
+        // cash given holds over that sum.
         [Fact]
-        public void PaymentForm_ShowsTheSumToPay()
+        public void PaymentForm_ShowsTheSumToPayAndTheChange()
         {
             using (var sale = NewSale())
             {
                 Label sum = null;
-                Answer(sale.PaymentByCash, f => { if (f is PaymentForm) sum = (Label)Field(f, "lblAmount"); return DialogResult.Cancel; });
+                object change = null;
+                Answer(sale.PaymentByCash, f =>
+                {
+                    if (f is PaymentForm)
+                    {
+                        sum = (Label)Field(f, "lblAmount");
+                        var payment = (SalePaymentViewModel)Field(f, "saleModel");
+                        payment.Cash = payment.Amount + 500m;
+                        Application.DoEvents();
+                        change = ((DevExpress.XtraEditors.BaseEdit)Field(f, "txtAmount")).EditValue;
+                    }
+                    return DialogResult.Cancel;
+                });
                 Assert.True(sum.Height >= sum.PreferredHeight, $"{sum.Height} < {sum.PreferredHeight}");
+                Assert.Equal(500m, change);
             }
         }
 

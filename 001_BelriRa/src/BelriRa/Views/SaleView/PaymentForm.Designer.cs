@@ -338,7 +338,7 @@ namespace BelriRa.Views.SaleView
             // 
             // txtAmount
             // 
-            this.txtAmount.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.saleModelBindingSource, "Amount", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.txtAmount.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", this.saleModelBindingSource, "HitBack", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.txtAmount.Location = new System.Drawing.Point(154, 368);
             this.txtAmount.Margin = new System.Windows.Forms.Padding(4);
             this.txtAmount.Name = "txtAmount";
