@@ -14,7 +14,8 @@ namespace BelriRa.Tests
     public class MeldevioCheckManagerTests
     {
         // SendCheck posts the receipt in minor units to the fiscal module; the module's result comes
-        // back to the caller, and its error comes back as the user's message from ErrorHelper.
+        // back to the caller, and its error comes back as the user's message from ErrorHelper. The unsent receipt asked for
+        // by its number is asked of the module by that number.
         [Fact]
         public void SendCheck_ReturnsTheModuleResultAndThrowsItsError()
         {
@@ -29,7 +30,8 @@ namespace BelriRa.Tests
             var answers = new Queue<string>(new[]
             {
                 "{\"jsonrpc\":\"2.0\",\"id\":1,\"result\":{\"TerminalID\":\"UZ170703100455\",\"ReceiptSeq\":\"1162\",\"DateTime\":\"2026-12-14 10:15:00\",\"FiscalSign\":\"381592655703\",\"AppletVersion\":\"0311\",\"QRCodeURL\":\"https://ofd.test/check?s=1162\"}}",
-                "{\"jsonrpc\":\"2.0\",\"id\":1,\"error\":{\"code\":-32000,\"message\":\"ERROR_RECEIPT_TIME_PAST\"}}"
+                "{\"jsonrpc\":\"2.0\",\"id\":1,\"error\":{\"code\":-32000,\"message\":\"ERROR_RECEIPT_TIME_PAST\"}}",
+                "{\"jsonrpc\":\"2.0\",\"id\":1,\"result\":{\"TerminalID\":\"UZ170703100455\",\"ReceiptSeq\":\"1160\",\"DateTime\":\"2026-12-14 09:40:00\",\"FiscalSign\":\"381592655100\",\"AppletVersion\":\"0311\"}}"
             });
             var requests = new List<string>();
             Task.Run(() =>
@@ -68,6 +70,9 @@ namespace BelriRa.Tests
 
                 var error = Assert.Throws<Exception>(() => manager.SendCheck(check));
                 Assert.Contains("ERROR_RECEIPT_TIME_PAST - Время чека старое", error.Message);
+
+                Assert.Equal("1160", manager.GetFirstUnsendCheckInfoByNumber(1160).Result.ReceiptSeq);
+                Assert.Contains("\"method\":\"GetFirstUnsendCheckInfoByNumber\",\"params\":{\"Number\":1160}", requests[2]);
             }
             finally
             {

@@ -23,12 +23,9 @@ namespace MELDEVIO.CashApp.Logics.Managers
             return service.GetFirstUnsendCheckInfo();
         }
 
-        /// <summary>
-        /// The number is never used; this makes the same call as GetFirstUnsendCheckInfo.
-        /// </summary>
         public UnsendCheckResponseModel GetFirstUnsendCheckInfoByNumber(int number)
         {
-            return service.GetFirstUnsendCheckInfo();
+            return service.GetFirstUnsendCheckInfoByNumber(number);
         }
 
         /// <summary>
