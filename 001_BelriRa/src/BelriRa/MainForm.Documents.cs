@@ -485,7 +485,7 @@ namespace BelriRa
                                xTraceResponseRootModel xTraceResponseRootModel =
                                    xTraceUzManager.Manager.CheckStatusOnline(productLabelInfoForApi.ProductLabel);
 
-                               if (xTraceResponseRootModel.Results != null && xTraceResponseRootModel.Results[0].TurnoverData.OwnerInfo != null && xTraceResponseRootModel.Results.Count == 0)
+                               if (xTraceResponseRootModel.Results == null || xTraceResponseRootModel.Results.Count == 0 || xTraceResponseRootModel.Results[0].TurnoverData.OwnerInfo == null)
                                 {
                                     Helpers.XtraMessageBoxHelper.ShowError("Продукт с таким данным не зарегистрирован!", null);
                                     _keyChars = string.Empty;
