@@ -373,17 +373,17 @@ namespace BelriRa.Views.DocumentView.SaleView.PrintForms
                     Text = "ИКПУ : " + item.MXIK
                 });
 
-                // Only the first part of the barcode is printed when the split yields more than
-                // one part.
+                // Only the first of the comma-separated barcodes is printed when the split yields
+                // more than one part.
                 if (!string.IsNullOrEmpty(item.Barcode))
                 {
                     var barcode = item.Barcode;
-                    var barcodearr = item.Barcode.Split(typeof(char).ToString().ToCharArray(), StringSplitOptions.RemoveEmptyEntries);
+                    var barcodearr = item.Barcode.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
                     if (barcodearr.Count() > 1)
                     {
                         barcode = barcodearr[0];
                     }
-                    barcode = barcode.Replace(typeof(char).ToString(), "");
+                    barcode = barcode.Replace(",", "");
                     ProductsControl.Children.Add(new TextBlock
                     {
                         FontFamily = new FontFamily("Courier New"),
