@@ -37,6 +37,7 @@ namespace BelriRa.Views.SaleView.SalePrint
             TxtDateTime.Text = model.Date.ToString("dd.MM.yyyy HH.mm");
             TxtChequeNumber.Text = "№  чека: " + model.Number.ToString();
             TxtShopPhoneNumber.Text = "Телефон номер: " + settings.PnoneNumber;
+            TxtCaptionLogo.Text = settings.CaptionLogoText;
             TxtHeader.Text = settings.Header;
             TxtOficcialName.Text = settings.OficcialName;
             TxtFooter.Text = settings.Footer;

@@ -30,6 +30,7 @@ namespace BelriRa.Views.SaleView.SalePrint
 
             TxtShopPhoneNumber.Text = $"Тел: {setting.PnoneNumber}";
 
+            TxtCaptionLogo.Text = setting.CaptionLogoText;
             TxtHeader.Text = setting.Header;
             TxtOficcialName.Text = setting.OficcialName;
             TxtFooter.Text = setting.Footer;

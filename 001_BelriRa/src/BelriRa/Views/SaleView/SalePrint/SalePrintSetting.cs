@@ -24,6 +24,8 @@ namespace BelriRa.Views.SaleView.SalePrint
 
         [DisplayName("Логотип")]
         public string CaptionLogoFileName { get; set; }
+        [DisplayName("Надпись логотипа")]
+        public string CaptionLogoText { get; set; }
 
         public static SalePrintSetting LoadSettings()
         {

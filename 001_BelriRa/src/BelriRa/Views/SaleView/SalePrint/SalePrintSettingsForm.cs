@@ -196,7 +196,7 @@ namespace BelriRa.Views.SaleView.SalePrint
 			this.textEdit5.Size = new Size(361, 26);
 			this.textEdit5.StyleController = this.dataLayoutControl1;
 			this.textEdit5.TabIndex = 8;
-			this.textEdit7.DataBindings.Add(new Binding("EditValue", this.sPrintSettingBindingSource, "CaptionLogoFileName", true));
+			this.textEdit7.DataBindings.Add(new Binding("EditValue", this.sPrintSettingBindingSource, "CaptionLogoText", true));
 			this.textEdit7.Location = new Point(196, 42);
 			this.textEdit7.Name = "textEdit7";
 			this.textEdit7.Size = new Size(361, 26);
