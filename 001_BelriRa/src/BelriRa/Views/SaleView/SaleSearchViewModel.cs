@@ -187,7 +187,7 @@ namespace BelriRa.Views.SaleView
 
                 if (sale.SaleState == SaleState.Close)
                     throw new Exception("Продажа уже удалена");
-                if (sale.SaleState == SaleState.Deleted)
+                if (sale.SaleType == SaleType.Online)
                     throw new Exception("Это он-лайн продажа, она будет доступна автоматически.\r\nЕсли вы оформленли, а деньги не вернулись. .");
                 sale.SaleState = SaleState.Deleted;
                 sale.UpdatedBy = AppStateManager.User.Name;
@@ -215,9 +215,9 @@ namespace BelriRa.Views.SaleView
 
                 if (sale.SaleState == SaleState.Close)
                     throw new Exception("Продажа уже удалена");
-                if (sale.SaleState == SaleState.Deleted)
+                if (sale.SaleState != SaleState.Deleted)
                     throw new Exception("Продажа в активном состоянии");
-                sale.SaleState = SaleState.Deleted;
+                sale.SaleState = SaleState.Open;
                 sale.UpdatedBy = AppStateManager.User.Name;
                 sale.UserId = AppStateManager.User.Id;
 
