@@ -248,7 +248,8 @@ namespace BelriRa.Views.CancelView
                     Amount = dbSale.SaleAmount,
                     VATAmount = dbSale.VATAmount,
                     Number = dbSale.Number,
-                    ParentId = dbSale.ParentId
+                    ParentId = dbSale.ParentId,
+                    CustomerId = dbSale.CustomerId
                 };
                 CustomerId = Model.CustomerId;
                 if (!(from x in db.SaleItems
