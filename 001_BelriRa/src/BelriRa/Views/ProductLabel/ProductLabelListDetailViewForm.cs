@@ -315,17 +315,16 @@ namespace BelriRa.Views.ProductLabel
             }
 
 
-            // Any remainder of at least 1 unit either way shows green. For example, -3 shows
-            // "Можно нанести" in green.
-            if (Math.Abs(ViewModel.RemainingQuantity) >= 1)
+            // Any positive remainder, whole or fractional, shows green. For example, 0.5 left
+            // shows "Можно нанести" in green.
+            if (ViewModel.RemainingQuantity > 0)
             {
                 labelItemInfo.Text = $"Можно нанести";
                 labelItemInfo.AppearanceItemCaption.ForeColor = Color.Green;
             }
-            else if (Math.Abs(ViewModel.RemainingQuantity) > 0)
+            else if (ViewModel.RemainingQuantity < 0)
             {
-                // Reached only for a fractional remainder with 0 < |r| < 1. For example, 0.5 left
-                // shows red.
+                // More labels than the quantity were applied. For example, -3 shows red.
                 labelItemInfo.Text = $"Превышение количества";
                 labelItemInfo.AppearanceItemCaption.ForeColor = Color.Red;
             }
