@@ -29,6 +29,6 @@ namespace Payme.ReceiptModel
         public Detail detail { set; get; }
         public bool debug { set; get; }  
         public object operation_receipt_type { set; get; }
-        public CancelPaymentCard phone { set; get; }
+        public string phone { set; get; }
     }
 }
