@@ -140,7 +140,8 @@ namespace BelriRa.Managers
         {
             var jsonContent = new StringContent(JsonConvert.SerializeObject(content, new JsonSerializerSettings() { DateTimeZoneHandling = DateTimeZoneHandling.Local }), Encoding.UTF8, "application/json");
             var response = GetHttpClient().PostAsync(query, jsonContent).Result;
-            if (response.StatusCode == HttpStatusCode.Unauthorized)
+            // A 401 from the register call itself is not retried, since Init posts it again.
+            if (response.StatusCode == HttpStatusCode.Unauthorized && query != "/register/pharmacy")
             {
                 Init();
                 // The content is serialized again for the retry rather than reusing jsonContent.
