@@ -530,11 +530,21 @@ namespace BelriRa.Views.SaleView
         public bool PrintCheque { get; set; }
 
         /// <summary>
-        /// F1 handler. It runs the same transaction as Payment_Click but never prints, whatever the
-        /// checkbox says.
+        /// F1 handler. It runs the same transaction and bonus check as Payment_Click but never
+        /// prints, whatever the checkbox says.
         /// </summary>
         private void Payment2_Click(object sender, EventArgs e)
         {
+            var payed = _model.PaymentAmounts.Where(x => x.Amount > 0 && x.PaymentType == PaymentTypeEnum.Credit).FirstOrDefault();
+            if (payed != null && payed.Amount > 0 && UdsManager.Manager.IsEnable)
+            {
+                if (payed.Amount > UdsCustomer?.user.participant.points)
+                {
+                    XtraMessageBox.Show($"У клиента только {UdsCustomer.user.participant.points} баллов", null);
+                    return;
+                }
+            }
+
             try
             {
                 var settings = AppSettingsManager.Manager.GetIdentityUserOnPaymentSettings();
