@@ -79,23 +79,32 @@ namespace BelriRa.Tests
             using (var journal = new SaleListView())
             {
                 T Field<T>(string name) => (T)typeof(SaleListView).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(journal);
-                journal.Show();
-                while (!journal.Enabled)
-                    Application.DoEvents();
-                foreach (var editor in new[] { "startDateTime", "endDateTime" })
-                {
-                    Field<DateEdit>(editor).EditValue = day;
-                    Field<DateEdit>(editor).DoValidate();
-                }
-                Field<SimpleButton>("findButton").PerformClick();
-                var sales = Field<GridView>("saleListView");
-                for (var deadline = DateTime.Now.AddSeconds(30); (sales.RowCount != 1 || !journal.Enabled) && DateTime.Now < deadline;)
-                    Application.DoEvents();
+                var sales = FindDay(journal, day, 1);
 
                 Assert.Equal(number, ((SaleModel)sales.GetFocusedRow()).Number);
                 var columns = new[] { "itemManufacturerColumn", "itemUnitsInPackColumn", "itemExpiryDateColumn", "itemSumColumn", "itemAmountColumn", "itemCostColumn", "itemVatColumn" };
                 Assert.Equal(new object[] { "Гедеон Рихтер", 10, expiry, 7000m, 6300m, 5600m, 675m }, columns.Select(c => Field<GridView>("saleItemView").GetRowCellValue(0, Field<GridColumn>(c))));
             }
+        }
+
+        // The journal shown, the day typed into both its date editors and «Найти» pressed; gives its sales grid once that
+        // lists the day's rows.
+        static GridView FindDay(SaleListView journal, DateTime day, int rows)
+        {
+            T Field<T>(string name) => (T)typeof(SaleListView).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(journal);
+            journal.Show();
+            while (!journal.Enabled)
+                Application.DoEvents();
+            foreach (var editor in new[] { "startDateTime", "endDateTime" })
+            {
+                Field<DateEdit>(editor).EditValue = day;
+                Field<DateEdit>(editor).DoValidate();
+            }
+            Field<SimpleButton>("findButton").PerformClick();
+            var sales = Field<GridView>("saleListView");
+            for (var deadline = DateTime.Now.AddSeconds(30); (sales.RowCount != rows || !journal.Enabled) && DateTime.Now < deadline;)
+                Application.DoEvents();
+            return sales;
         }
 
         // «Возврат» shows only with the return right, whatever other journal rights the user holds, and is enabled for a paid
@@ -119,21 +128,8 @@ namespace BelriRa.Tests
             {
                 using (var journal = new SaleListView())
                 {
-                    T Field<T>(string name) => (T)typeof(SaleListView).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(journal);
-                    journal.Show();
-                    while (!journal.Enabled)
-                        Application.DoEvents();
-                    foreach (var editor in new[] { "startDateTime", "endDateTime" })
-                    {
-                        Field<DateEdit>(editor).EditValue = day;
-                        Field<DateEdit>(editor).DoValidate();
-                    }
-                    Field<SimpleButton>("findButton").PerformClick();
-                    var sales = Field<GridView>("saleListView");
-                    for (var deadline = DateTime.Now.AddSeconds(30); (sales.RowCount != 2 || !journal.Enabled) && DateTime.Now < deadline;)
-                        Application.DoEvents();
-
-                    var returnButton = Field<SimpleButton>("returnButton");
+                    var sales = FindDay(journal, day, 2);
+                    var returnButton = (SimpleButton)typeof(SaleListView).GetField("returnButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(journal);
                     bool EnabledOn(SaleType type)
                     {
                         sales.FocusedRowHandle = sales.LocateByValue("SaleType", type);
