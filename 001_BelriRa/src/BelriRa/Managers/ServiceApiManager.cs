@@ -21,6 +21,7 @@ namespace BelriRa.Managers
         private static ServiceApiManager instance;
         private HttpClient _httpClient;
         private RegisterInfo registerInfo;
+        private const string RegisterQuery = "/register/pharmacy";
 
         /// <summary>
         /// Not locked, so two threads calling this first can each build an instance and each
@@ -89,7 +90,7 @@ namespace BelriRa.Managers
                 GetHttpClient().DefaultRequestHeaders.Add("login", registerInfo.Login);
                 // The branch id sent is the stored Token converted to a string.
                 var request = new RegisterRequest() { hardwareId = registerInfo.HardwareId, branchId = Convert.ToString(registerInfo.Token) };
-                var responce = POST<RegisterResponce>("/register/pharmacy", request);
+                var responce = POST<RegisterResponce>(RegisterQuery, request);
                 if (responce.StatusCode != 0)
                 {
                     throw new Exception(responce.GetAllMessage());
@@ -141,7 +142,7 @@ namespace BelriRa.Managers
             var jsonContent = new StringContent(JsonConvert.SerializeObject(content, new JsonSerializerSettings() { DateTimeZoneHandling = DateTimeZoneHandling.Local }), Encoding.UTF8, "application/json");
             var response = GetHttpClient().PostAsync(query, jsonContent).Result;
             // A 401 from the register call itself is not retried, since Init posts it again.
-            if (response.StatusCode == HttpStatusCode.Unauthorized && query != "/register/pharmacy")
+            if (response.StatusCode == HttpStatusCode.Unauthorized && query != RegisterQuery)
             {
                 Init();
                 // The content is serialized again for the retry rather than reusing jsonContent.
