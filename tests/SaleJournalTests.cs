@@ -91,7 +91,7 @@ namespace BelriRa.Tests
         // lists the day's rows.
         static GridView FindDay(SaleListView journal, DateTime day, int rows)
         {
-            T Field<T>(string name) => (T)typeof(SaleListView).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(journal);
+            T Field<T>(string name) => (T)SellingTests.Field(journal, name);
             journal.Show();
             while (!journal.Enabled)
                 Application.DoEvents();
@@ -129,7 +129,7 @@ namespace BelriRa.Tests
                 using (var journal = new SaleListView())
                 {
                     var sales = FindDay(journal, day, 2);
-                    var returnButton = (SimpleButton)typeof(SaleListView).GetField("returnButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(journal);
+                    var returnButton = (SimpleButton)SellingTests.Field(journal, "returnButton");
                     bool EnabledOn(SaleType type)
                     {
                         sales.FocusedRowHandle = sales.LocateByValue("SaleType", type);
@@ -140,7 +140,7 @@ namespace BelriRa.Tests
 
                 UserPermisionManager.Permissions = UserPermisionManager.Permissions.Where(p => p.Name != PermissionTable.SALE_REPORT_ALLOW_RETURN_DOCUMENT).ToList();
                 using (var journal = new SaleListView())
-                    Assert.Equal(DevExpress.XtraLayout.Utils.LayoutVisibility.Never, ((DevExpress.XtraLayout.LayoutControlItem)typeof(SaleListView).GetField("returnButtonItem", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(journal)).Visibility);
+                    Assert.Equal(DevExpress.XtraLayout.Utils.LayoutVisibility.Never, ((DevExpress.XtraLayout.LayoutControlItem)SellingTests.Field(journal, "returnButtonItem")).Visibility);
             }
             finally
             {
